@@ -1,0 +1,30 @@
+using Android.Content;
+using Android.Widget;
+using Selfcare.Droid.Activities.AfterSales;
+using Selfcare.Droid.CymevikViewHolders.Base;
+using Selfcare.DAL.Models;
+using Selfcare.BL.Enum;
+using Selfcare.Utils;
+using Android.OS;
+using AndroidX.Core.Content;
+using View = Android.Views.View;
+
+namespace Selfcare.Droid.CymevikViewHolders.AfterSales
+{
+    /// <summary>
+    /// Row for a saved card on the manage-cards screen. Binding is done by
+    /// ManageSavedCardsListViewHolder.
+    /// </summary>
+    public class ManageSavedCardsViewHolder : ManageSavedCardsListViewHolder
+    {
+        public ManageSavedCardsViewHolder(View itemView) : base(itemView)
+        {
+
+        }
+
+        public override void SetHolder(CachingViewHolder holder, PaymentTokenData paymentTokenData , int position)
+        {
+            base.SetHolder(holder, paymentTokenData , position);
+        }
+    }
+}

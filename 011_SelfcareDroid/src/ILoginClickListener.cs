@@ -1,0 +1,10 @@
+namespace Selfcare.Droid
+{
+    /// <summary>
+    /// Callback raised when the login control is tapped.
+    /// </summary>
+    public interface ILoginClickListener
+    {
+        void OnLoginClicked();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Selfcare.Droid
+{	
+	public partial class Resource : _Microsoft.Android.Resource.Designer.ResourceConstant
+	{
+public Resource() {
+					}
+    }
+}

@@ -1,0 +1,34 @@
+using Selfcare.BL.App;
+
+namespace Selfcare.DAL.Models
+{
+    using Newtonsoft.Json;
+
+    /// <summary>
+    /// Immutable postpaid base plan item, bound by parameter name through the marked constructor.
+    /// </summary>
+    public class GetPostpaidAvailableBasePlansItem
+    {
+        public string customerTypeField { get; private set; }
+
+        public int idField { get; private set; }
+        
+        public double mRCField { get; private set; }
+
+        public string product_IdentifierField { get; private set; }
+
+        public string product_NameField { get; private set; }
+        
+        
+        [JsonConstructor]
+        public GetPostpaidAvailableBasePlansItem(string customerTypeField, int idField, double mRCField, string product_IdentifierField, string product_NameField)
+        {
+            this.customerTypeField = customerTypeField;
+            this.idField = idField;
+            this.mRCField = mRCField;
+            this.product_IdentifierField = product_IdentifierField;
+            this.product_NameField = product_NameField;
+        }
+    }
+
+}

@@ -1,0 +1,10 @@
+namespace Selfcare.DAL.Models
+{
+    /// <summary>
+    /// Response from "get-subscription-product-list"
+    /// </summary>
+    public class SubscriptionProductsResponse : ProductPricePlanResponse
+    {
+
+    }
+}

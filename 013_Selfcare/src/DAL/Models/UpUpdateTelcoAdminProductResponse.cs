@@ -1,0 +1,9 @@
+namespace Selfcare.DAL.Models
+{
+    /// <summary>
+    /// Empty reply body.
+    /// </summary>
+    public class UpUpdateTelcoAdminProductResponse
+    {
+    }
+}

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using Selfcare.Matrixx.BL;
+
+namespace Selfcare.Matrixx.DAL
+{
+    public class OnBoardingYourPlan
+    {
+        public MatrixxBundle WelcomePack { get; set; }
+        public bool HasWelcomePack => WelcomePack != null;
+
+        public MatrixxBundle BasePlan { get; set; }
+
+        /// <summary>
+        /// Depends only on BasePlan. If both BasePlan and ByopPlan are set, IsDefaultPlan and
+        /// IsByopPlan are both true.
+        /// </summary>
+        public bool IsDefaultPlan => BasePlan != null;
+
+        public MatrixxByopPlan ByopPlan { get; set; }
+
+        public bool IsByopPlan => ByopPlan != null;
+
+        public List<MatrixxBundle> Addons { get; set; }
+
+        /// <summary>
+        /// A null list and an empty list both count as having no add-ons.
+        /// </summary>
+        public bool HasAddons => Addons != null && Addons.Count > 0;
+
+        public OnBoardingYourPlan()
+        {
+
+        }
+
+        /// <summary>
+        /// Same as the full constructor with no welcome pack.
+        /// </summary>
+        public OnBoardingYourPlan(MatrixxBundle basePlan, MatrixxByopPlan byopPlan, List<MatrixxBundle> addons) : this(null, basePlan, byopPlan, addons)
+        {
+            
+        }
+
+        public OnBoardingYourPlan(MatrixxBundle welcomePack, MatrixxBundle basePlan, MatrixxByopPlan byopPlan, List<MatrixxBundle> addons)
+        {
+            WelcomePack = welcomePack;
+            BasePlan = basePlan;
+            ByopPlan = byopPlan;
+            Addons = addons;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Selfcare.PCL.B2B.BL.Models
+{
+    public class ValidateCRNResponse
+    {
+        /// <summary>
+        /// True when the CRN can be used.
+        /// </summary>
+        public bool IsCRNAvailable { get; set; }
+    }
+}

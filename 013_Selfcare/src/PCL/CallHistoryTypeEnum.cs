@@ -1,0 +1,14 @@
+namespace Selfcare.PCL
+{
+    /// <summary>
+    /// Call history category.
+    /// </summary>
+    public enum CallHistoryTypeEnum
+    {
+        Data,
+        Voice,
+        SMS,
+        VAS,
+        CareerBilling
+    }
+}

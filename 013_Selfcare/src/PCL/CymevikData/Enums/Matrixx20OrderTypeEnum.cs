@@ -1,0 +1,8 @@
+namespace Selfcare.PCL.CymevikData.Enums
+{
+    public enum Matrixx20OrderTypeEnum
+    {
+        PURCHASE,
+        CANCEL
+    }
+}

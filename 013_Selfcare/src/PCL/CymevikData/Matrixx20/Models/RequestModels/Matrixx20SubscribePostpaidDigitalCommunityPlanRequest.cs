@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Selfcare.PCL.CymevikWidgetsElements.Entities;
+
+namespace Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels
+{
+    /// <summary>
+    /// A null list goes out as null, and an empty list goes out as an empty array.
+    /// </summary>
+    public class Matrixx20SubscribePostpaidDigitalCommunityPlanRequest
+    {
+        [JsonProperty("msisdn")]
+        public string Msisdn { get; set; }
+
+        [JsonProperty("orderItems")]
+        public List<Matrixx20OrderItem> OrderItems { get; set; }
+    }
+}

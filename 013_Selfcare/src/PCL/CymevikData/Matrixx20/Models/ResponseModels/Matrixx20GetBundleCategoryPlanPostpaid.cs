@@ -1,0 +1,7 @@
+namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
+{
+    public class Matrixx20GetBundleCategoryPlanPostpaid : Matrixx20GetBundleCategoryPlan
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace Selfcare.PCL.CymevikWidgetsElements.Enums
+{
+    public enum FontStyleEnum
+    {
+        CymevikHeavy,
+        NotoSans,
+        NotoSansBold,
+        NotoSansLight,
+        RubikSemiBold,
+        OmaniRial
+    }
+}

@@ -1,0 +1,8 @@
+namespace Selfcare.PCL.CymevikWidgetsElements.Enums
+{
+    public enum OffersAndBenefitsTabsEnum
+    {
+        Benefits,
+        Offers
+    }
+}

@@ -1,0 +1,9 @@
+namespace Selfcare.PCL.CymevikWidgetsElements.Enums
+{
+    public enum OoPlanSubscriptionStateEnum
+    {
+        NONE,
+        SELECTED,
+        EDITED
+    }
+}

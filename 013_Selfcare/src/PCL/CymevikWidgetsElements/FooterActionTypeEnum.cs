@@ -1,0 +1,8 @@
+namespace Selfcare.PCL.CymevikWidgetsElements
+{
+    public enum FooterActionTypeEnum
+    {
+        Next,
+        Back
+    }
+}

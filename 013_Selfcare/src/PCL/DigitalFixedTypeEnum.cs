@@ -1,0 +1,11 @@
+namespace Selfcare.PCL
+{
+    /// <summary>
+    /// Starts at 1, so SIM is 2.
+    /// </summary>
+    public enum DigitalFixedTypeEnum
+    {
+        MYORDER = 1,
+        SIM
+    }
+}

@@ -1,0 +1,11 @@
+namespace Selfcare.PCL
+{
+    /// <summary>
+    /// Fixed bundle kind.
+    /// </summary>
+    public enum FixedBundleType
+    {
+        INTERNET,
+        VOICE
+    }
+}

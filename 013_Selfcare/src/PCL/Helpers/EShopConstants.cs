@@ -1,0 +1,15 @@
+namespace Selfcare.PCL.Helpers
+{
+    public enum EShopPlanType
+    {
+        Standard,
+        Saved
+    }
+
+    public enum EShopPlanName
+    {
+        Prepaid,
+        Postpaid
+    }
+
+}

@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+
+namespace Selfcare.PCL.Matrixx.Matrixx20.Models.RequestModels
+{
+    /// <summary>
+    /// Adds no fields; it serializes exactly like its base class.
+    /// </summary>
+    public class Matrixx20GetBundleCategoryPlanPostpaidRequest : Matrixx20GetBundleCategoryPlan
+    {
+        
+    }
+}

@@ -1,0 +1,51 @@
+namespace Selfcare.PCL
+{
+    using DAL.Base;
+    using GalaSoft.MvvmLight.Command;
+    using Models;
+    using Selfcare.DAL.Services;
+    using Selfcare.PCL.Interfaces;
+    using Selfcare.PCL.Languages;
+    using Selfcare.PCL.CymevikData;
+    using Selfcare.PCL.Resources;
+    using Selfcare.PCL.ViewModels.Base;
+    using Selfcare.PCL.ViewModels.SmartSearchViewModels;
+    using Selfcare.Utils;
+    using static Selfcare.PCL.Utils.PopUpInformationContent;
+    using Selfcare.PCL.Extensions;
+
+    /// <summary>
+    /// Represents the Track Request View Model
+    /// </summary>
+    public class TrackRequestViewModel : Matrixx20BaseNavigationViewModel
+    {
+        #region global variables
+        protected string _requestNumber;
+        #endregion
+
+        #region constructors
+
+        /// <summary>
+        /// TrackRequestViewModel constructor
+        /// </summary>
+        public TrackRequestViewModel() : base()
+        {
+
+            LoadLabels();
+        }
+
+        #endregion
+        public string RequestNumber
+        {
+            get { return _requestNumber; }
+            set { Set(() => RequestNumber, ref _requestNumber, value); }
+        }
+
+        private void LoadLabels()
+        {
+            // Placeholder value set on construction; nothing else in this class assigns the
+            // request number.
+            RequestNumber = "Hello";
+        }
+    }
+}

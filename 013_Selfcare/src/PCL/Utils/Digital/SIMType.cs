@@ -1,0 +1,9 @@
+namespace Selfcare.PCL.Utils.Digital
+{
+    public enum SIMType
+    {
+        physicalSim,
+        esim,
+        standard
+    }
+}

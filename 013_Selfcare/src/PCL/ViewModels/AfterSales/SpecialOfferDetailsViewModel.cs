@@ -1,0 +1,73 @@
+using System;
+using System.Threading.Tasks;
+using Selfcare;
+using Selfcare.DAL.Base;
+using Selfcare.Services;
+using Selfcare.Services.Interface;
+using Selfcare.Utils;
+using Selfcare.ViewModels;
+using Selfcare.ViewModels.Client;
+using Selfcare.ViewModels.Interface.Base;
+using Selfcare.ViewModels.Matrixx20.Interface;
+using Selfcare.ViewModels.Osb7;
+using Selfcare.ViewModels.Osb7.Interface;
+using Selfcare.ViewModels.ThreeDS;
+using Xamarin.Essentials;
+using Selfcare.PCL.ViewModels.Base;
+using Selfcare.PCL.Services.Interface;
+using Selfcare.PCL.Legacy.DAL.Models.PayBill;
+using Selfcare.PCL.CymevikDAL.Models.Matrixx20.Responses;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
+using Selfcare.DAL.Core.Managers.Client;
+using Selfcare.PCL.Legacy.DAL.NewRequest;
+using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
+using Selfcare.PCL.Constants;
+using PropertyChanged;
+
+namespace Selfcare.PCL.ViewModels.AfterSales
+{
+    /// <summary>
+    /// View model for the special offers screen; it sets a white toolbar and background and the
+    /// screen title, and loads no data of its own.
+    /// </summary>
+    [AddINotifyPropertyChangedInterface]
+
+    public class SpecialOfferDetailsViewModel : Matrixx20BaseNavigationViewModel
+    {
+        public SpecialOfferDetailsViewModel()
+        {
+
+            LoadLabels();
+
+        }
+
+        void LoadLabels()
+        {
+            IsToShowToolbarShadow = false;
+            NavigationBarColor = "#FFFFFF";
+            BackgroundColor = "#FFFFFF";
+            TitleView = _languageManager.Language.Label.SpeicalOfferAndBenifitsTitleLabel;
+        }
+
+
+
+        /// <summary>
+        /// The loading flag is set and cleared straight away with no await between, so only the
+        /// base class load does any work here.
+        /// </summary>
+        public override async Task LoadDataAsync()
+        {
+            await base.LoadDataAsync();
+            IsLoading = true;
+            IsLoading = false;
+        }
+
+        /// <summary>
+        /// Left empty, so the base class's data access step fetches nothing for this screen.
+        /// </summary>
+        protected override async Task DataAccessAsync()
+        {
+
+        }
+    }
+}

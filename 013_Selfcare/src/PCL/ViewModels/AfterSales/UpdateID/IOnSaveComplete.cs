@@ -1,0 +1,7 @@
+namespace Selfcare.PCL.ViewModels.AfterSales.UpdateID
+{
+    public interface IOnSaveComplete
+    {
+        void SaveChanges();
+    }
+}

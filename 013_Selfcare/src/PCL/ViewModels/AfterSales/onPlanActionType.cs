@@ -1,0 +1,8 @@
+namespace Selfcare.PCL.ViewModels.AfterSales
+{
+    internal enum onPlanActionType
+    {
+        cancelAutoRenew,
+        autoRenew
+    }
+}

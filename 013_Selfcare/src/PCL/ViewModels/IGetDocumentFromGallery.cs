@@ -1,0 +1,7 @@
+namespace Selfcare.PCL.ViewModels
+{
+    public interface IGetDocumentFromGallery
+    {
+        void OnGetDocument(string tag, string DocumentImageString);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Selfcare.PCL.XamarinUtils.Interfaces
+{
+    public interface IAnalyticsService
+    {
+        void SendAnalyticsInfoView(string view);
+    }
+}

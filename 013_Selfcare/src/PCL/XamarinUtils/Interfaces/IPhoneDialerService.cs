@@ -1,0 +1,10 @@
+namespace Selfcare.PCL.XamarinUtils.Interfaces
+{
+    public interface IPhoneDialerService
+    {
+        /// <summary>
+        /// Returns whether the dial request was started.
+        /// </summary>
+        bool CallNumber(string number);
+    }
+}

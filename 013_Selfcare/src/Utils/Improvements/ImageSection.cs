@@ -1,0 +1,9 @@
+namespace Selfcare.Utils.Improvements
+{
+    public enum ImageSection
+    {
+        UNKOWN,
+        NOJOOM_OFFERS,
+        HOME_PROMOTIONS
+    }
+}

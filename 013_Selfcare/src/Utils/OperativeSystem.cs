@@ -1,0 +1,8 @@
+namespace Selfcare.Utils
+{
+    public enum OperativeSystem
+    {
+        Android,
+        iOS
+    }
+}
