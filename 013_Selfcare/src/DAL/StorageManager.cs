@@ -6,6 +6,10 @@ using Selfcare.BL.Models;
 using Selfcare.DAL.Models;
 using Selfcare.PCL;
 using Selfcare.PCL.Legacy.DAL.Base;
+using GetQuickDials = Selfcare.DAL.Models.GetQuickDials;
+using RedeemPoints = Selfcare.DAL.Models.RedeemPoints;
+using StoreType = Selfcare.DAL.Models.StoreType;
+using Store = Selfcare.DAL.Models.Store;
 
 namespace Selfcare.DAL
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
-using Acr.UserDialogs;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;

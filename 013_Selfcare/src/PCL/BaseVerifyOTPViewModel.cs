@@ -14,7 +14,6 @@ using Selfcare.BL.EntityManager;
 using Selfcare.Utils;
 using Selfcare.BL.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.DataManager.SimReplacement;
 using Selfcare.PCL.XamarinUtils;
 
 namespace Selfcare.PCL

@@ -1,16 +1,12 @@
 using System;
 using System.Threading.Tasks;
-using Elvivia.XamarinUtils.Utils;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.B2B.BL.Manager;
-using Selfcare.B2B.BL.Utils;
 using Selfcare.DAL.Base;
 using Selfcare.PCL.B2B.BL.Enums;
 using Selfcare.PCL.B2B.BL.Models;
-using Selfcare.PCL.B2B.BL.Utils;
 using Selfcare.PCL.B2B.UI;
-using Selfcare.PCL.Managers;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels;
 using Selfcare.PCL.XamarinUtils;

@@ -189,7 +189,7 @@ namespace Selfcare.PCL
                     }
                     // Logs in as the created user; IsLoading is cleared only by one of the two
                     // callbacks.
-                    BL.EntityManager.LoginManager.Login(new BL.Models.LoginRequest(BL.Models.LoginType.STANDARD, BL.Enum.LoginTypeDetail.Standard, true, createdUser._UserInfo.UserName, _loginManager.Password), new RequestHandler<LoginResponse>(OnLoginSuccessful, OnLoginFailure), null);
+                    Selfcare.BL.EntityManager.LoginManager.Login(new Selfcare.BL.Models.LoginRequest(Selfcare.BL.Models.LoginType.STANDARD, Selfcare.BL.Enum.LoginTypeDetail.Standard, true, createdUser._UserInfo.UserName, _loginManager.Password), new RequestHandler<LoginResponse>(OnLoginSuccessful, OnLoginFailure), null);
                 }
                 catch(Exception e)
                 {
@@ -214,7 +214,7 @@ namespace Selfcare.PCL
             NavigateTo("CompanyRegistrationStatusView", NavigationStackMode.NORMAL);
         }
 
-        private void OnLoginFailure(DAL.Base.RequestError error)
+        private void OnLoginFailure(Selfcare.DAL.Base.RequestError error)
         {
             IsLoading = false;
             IsBusy = false;

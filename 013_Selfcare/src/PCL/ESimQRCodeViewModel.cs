@@ -7,7 +7,6 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.BL.EntityManager;
 using Selfcare.Utils;
 using System.Threading.Tasks;
-using Selfcare.Utils.Configuration;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;

@@ -4,18 +4,12 @@ using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.Validate;
-using Selfcare.PCL.WebUtilities;
-using Selfcare.Utils.Configuration;
-using Selfcare.PCL.Multilingual;
-using Selfcare.Utils.Helpers;
 using Selfcare.BL.EntityManager;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Runtime;
 using System.Runtime.ConstrainedExecution;
 using Selfcare.DAL;
-using Selfcare.BL.EntityManager.cymevikStores;
 
 namespace Selfcare.PCL
 {

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.BL.EntityManager;
-using Selfcare.Extentions;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Matrixx.DAL.Models;
 using Selfcare.PCL.CymevikCore.Managers;
@@ -16,11 +15,8 @@ using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.Utils;
 using Selfcare.PCL.Utils.Digital;
-using Selfcare.PCL.Utils.Enums;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.Enums;
-using Selfcare.Utils.System;
 
 namespace Selfcare.PCL
 {

@@ -11,10 +11,8 @@ using Selfcare.PCL.Legacy.BL.Enum;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.Utils;
 using Selfcare.PCL.Matrixx.DAL.Models;
-using Selfcare.AppManagers;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.PCL.CymevikData;
-using Selfcare.PCL.Legacy.BL.CommonMethods;
 
 namespace Selfcare.PCL
 {

@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.PCL.Legacy.BL.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Services;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.ViewModels.Base;

@@ -73,7 +73,7 @@ namespace Selfcare.PCL
         {
             IsLoading = true;
 
-            Matrixx20Response<DAL.Models.GenerateOtpResponse> response = await Matrixx20UserManager.Instance.GenerateOTP(PhoneNumber, false);
+            Matrixx20Response<Selfcare.DAL.Models.GenerateOtpResponse> response = await Matrixx20UserManager.Instance.GenerateOTP(PhoneNumber, false);
             if(response.HasSuccess)
             {
                 // The phone number is the navigation parameter, so the verification screen knows

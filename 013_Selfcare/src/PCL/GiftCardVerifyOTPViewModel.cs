@@ -4,12 +4,8 @@ using Selfcare.DAL.Base;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.ViewModels.ViewModelManager;
-using Selfcare.PCL.ViewModels.VASGiftCardsViewModels;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.Analytics;
-using Selfcare.Utils.Configuration;
 using System;
 using System.Threading.Tasks;
 using static Selfcare.Utils.Configuration.ConfigEntryConstants;
@@ -133,8 +129,8 @@ namespace Selfcare.PCL
             string contractNature = "";
             // Postpaid and digital postpaid numbers map to "Add_To_Bill"; every other subscription
             // type maps to "Credit_Balance".
-            if (BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.POSTPAID ||
-            BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.POSTPAID_DIGITAL)
+            if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID ||
+            Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID_DIGITAL)
             {
                 contractNature = "Add_To_Bill";
             }
@@ -165,8 +161,8 @@ namespace Selfcare.PCL
         protected override void OTPValidationFailed()
         {
             string contractNature = "";
-            if (BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.POSTPAID ||
-            BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.POSTPAID_DIGITAL)
+            if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID ||
+            Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID_DIGITAL)
             {
                 contractNature = "Add_To_Bill";
             }

@@ -1,6 +1,5 @@
 using System;
 using Selfcare.DAL.Base;
-using Selfcare.DAL.StorageManagement;
 using SQLite;
 
 namespace Selfcare.PCL

@@ -8,12 +8,9 @@ using Selfcare.BL.EntityManager;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Models;
 using Selfcare.Matrixx.BL;
-using Selfcare.PCL.BL.Base;
-using Selfcare.PCL.BL.EntityManager;
 using Selfcare.PCL.Helpers;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
-using Selfcare.PCL.CymevikData.BL.Base.Facebook;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
@@ -21,7 +18,6 @@ using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.AppUtil;
 
 using Matrixx20OnBoardingManager = Selfcare.PCL.CymevikData.Matrixx20.Managers.Matrixx20OnBoardingManager;
 

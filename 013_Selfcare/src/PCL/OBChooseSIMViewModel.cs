@@ -9,8 +9,6 @@ using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikData.Enums;
-using Selfcare.PCL.CymevikData.Matrixx20.DAL.Models.Http.Request;
-using Selfcare.PCL.CymevikData.Matrixx20.DAL.Models.Http.Response;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.DigitalCRM;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
@@ -23,12 +21,9 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Xamarin.Forms;
 using Newtonsoft.Json;
-using Selfcare.Utils.Exceptions;
-using Selfcare.Utils.Extensions;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.BL.Enum;
 using static Selfcare.PCL.Utils.Constants;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ToBeStandard;
 
 namespace Selfcare.PCL
 {

@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
-using Selfcare.PCL.CymevikWidgetsElements.Extensions;
 
 namespace Selfcare.PCL
 {

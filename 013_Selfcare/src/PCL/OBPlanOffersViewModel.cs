@@ -252,7 +252,7 @@ namespace Selfcare.PCL
             {
                 // Android opens the plan details URL in the e-shop web view browser, and other
                 // platforms use a titled web dialog.
-                if (Globals.OPERATIVE_SYSTEM == Utils.OperativeSystem.Android)
+                if (Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.Android)
                 {
                     djv.showEShopWebviewBrowser("", null, null, plan.PlanDetailsURL);
 

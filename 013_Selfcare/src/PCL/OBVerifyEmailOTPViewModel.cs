@@ -1,18 +1,10 @@
-using CymevikData.Matrixx20.Managers.OnBoarding;
-using CymevikData.Matrixx20.Models.RequestModels.QuickOnBoarding;
-using DAL.Base;
-using CymevikCore.Managers.OnBoarding;
 using GalaSoft.MvvmLight.Command;
-using Selfcare.DAL.Services;
 using Selfcare.PCL.ViewModels.Base;
 using System.Threading.Tasks;
 using System;
 
 using Selfcare.PCL.Helpers;
-using CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.Utils.OnBoarding;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.Languages;
 using Selfcare.PCL.Resources;
 using Selfcare.Utils;
 

@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.ViewModels.ViewModelManager;
 using Selfcare.PCL.XamarinUtils;
 using System;
 using System.Threading.Tasks;

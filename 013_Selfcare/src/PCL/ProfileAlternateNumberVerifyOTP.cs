@@ -6,13 +6,11 @@ using Selfcare.BL.EntityManager;
 using Selfcare.BL.Models;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.XamarinUtils;
-using Selfcare.PCL.Managers;
 using Model = Selfcare.BL.Models.Responses.CheckOTPWithMsisdnResponse;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Enums;
-using Selfcare.PCL.CymevikCore.Models.Domains;
 using Selfcare.PCL.CymevikCore.Managers;
 using GalaSoft.MvvmLight.Messaging;
 

@@ -9,7 +9,6 @@ using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.Utils.Interfaces;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.Validation;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,9 +7,7 @@ using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Models;
-using Selfcare.Extensions;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Managers.Helper;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Models.AfterSales.AppRechargeGifts;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
@@ -17,7 +15,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
-using Selfcare.ViewModels.Base;
 
 namespace Selfcare.PCL
 {

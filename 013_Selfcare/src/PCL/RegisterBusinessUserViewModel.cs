@@ -16,7 +16,6 @@ using Selfcare.PCL.BL.Models;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
-using Selfcare.PCL.Utils.Constants;
 using Selfcare.PCL.Utils.Interfaces;
 using Selfcare.PCL.ViewModels;
 using Selfcare.PCL.XamarinUtils.Interfaces;

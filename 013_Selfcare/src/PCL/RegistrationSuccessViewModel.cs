@@ -112,7 +112,7 @@ namespace Selfcare.PCL
                 // A line break is put before the address so it shows on its own line inside the
                 // formatted label.
                 emailId = _languageManager.Language.SpecialChar.LineBreak + loginDetails._UserInfo.EmailId;
-                IsEnterpriseUser =loginDetails._UserInfo.UserType == BL.Enum.UserType.ENTERPRISE;
+                IsEnterpriseUser =loginDetails._UserInfo.UserType == Selfcare.BL.Enum.UserType.ENTERPRISE;
             }
             Email = string.Format(_languageManager.Language.Label.EmailLabel, emailId);
 
@@ -211,7 +211,7 @@ namespace Selfcare.PCL
                 {
                     _loginManager.Password = UserManager.Instance.ActiveUser.GetPassword();
                 }                    
-                LoginManager.Login(new LoginRequest(LoginType.STANDARD, BL.Enum.LoginTypeDetail.Standard, isPasswordLogin: true, userName: loginDetails._UserInfo.UserName, password:_loginManager.Password), new RequestHandler<LoginResponse>(onSuccessfullDelegate: OnLoginSuccessful, errorDelegate: OnLoginFailure));
+                LoginManager.Login(new LoginRequest(LoginType.STANDARD, Selfcare.BL.Enum.LoginTypeDetail.Standard, isPasswordLogin: true, userName: loginDetails._UserInfo.UserName, password:_loginManager.Password), new RequestHandler<LoginResponse>(onSuccessfullDelegate: OnLoginSuccessful, errorDelegate: OnLoginFailure));
             }, canExecute: false);
         }
         void OnLoginSuccessful(LoginResponse response)
@@ -220,7 +220,7 @@ namespace Selfcare.PCL
             IsBusy = false;
             // A null response detail counts as not completed, so the user is sent to create the
             // company profile. Only a COMPLETED status closes the flow.
-            if (response.userLoginDetails?.RegistrationStatus != BL.Enum.RegistrationStatus.COMPLETED )
+            if (response.userLoginDetails?.RegistrationStatus != Selfcare.BL.Enum.RegistrationStatus.COMPLETED )
             {
                 NavigateTo("CreateCompanyProfileView");
             }
@@ -232,7 +232,7 @@ namespace Selfcare.PCL
         /// <summary>
         /// Both flags are reset before the alert, so the user can try again after dismissing it.
         /// </summary>
-        void OnLoginFailure(DAL.Base.RequestError error)
+        void OnLoginFailure(Selfcare.DAL.Base.RequestError error)
         {
             IsLoading = false;
             IsBusy = false;

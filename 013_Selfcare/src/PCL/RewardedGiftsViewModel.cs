@@ -5,16 +5,12 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Models;
-using Selfcare.DAL.Repositories;
-using Selfcare.Extensions;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Managers.Helper;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Models.AfterSales.AppRechargeGifts;
 using Selfcare.PCL.CymevikCore.Models.PrepaidV2;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
-using Selfcare.ViewModels.Base;
 
 namespace Selfcare.PCL
 {
@@ -81,13 +77,13 @@ namespace Selfcare.PCL
 
         public override async Task LoadDataAsync()
         {
-            _clevertapService?.PushViewEventWithProperties(Utils.CleverTapConstants.ScreenName.REWARDED_GIFTS);
+            _clevertapService?.PushViewEventWithProperties(Selfcare.Utils.CleverTapConstants.ScreenName.REWARDED_GIFTS);
             LoadLabels();
             // Not awaited, so the history loads alongside the base load and its exceptions are
             // handled inside GetRewardedHistory.
             GetRewardedHistory();
             await base.LoadDataAsync();
-            _clevertapService?.PushViewEventWithProperties(Utils.CleverTapConstants.ScreenName.REWARDS_GIFTS);
+            _clevertapService?.PushViewEventWithProperties(Selfcare.Utils.CleverTapConstants.ScreenName.REWARDS_GIFTS);
         }
 
         public string MoreDescriptionRechargesWinDataAndMin
@@ -132,7 +128,7 @@ namespace Selfcare.PCL
             return
                 new RelayCommand<RewardedGiftModel>(async (RewardedGiftModel obj) =>
                 {
-                    _clevertapService?.PushClickEventWithProperties(Utils.CleverTapConstants.ButtonActionName.REWARDED_GIFTS_SCRATCHCARD_BTN);
+                    _clevertapService?.PushClickEventWithProperties(Selfcare.Utils.CleverTapConstants.ButtonActionName.REWARDED_GIFTS_SCRATCHCARD_BTN);
                     // Claimed gifts and null taps are ignored. The tap event is still tracked
                     // before this check.
                     if (IsBusy || obj == null || obj.IsSubscribed)
@@ -183,7 +179,7 @@ namespace Selfcare.PCL
             return
                 new RelayCommand(() =>
                 {
-                    _clevertapService?.PushClickEventWithProperties(Utils.CleverTapConstants.ButtonActionName.REWARDED_GIFTS_SCRATCHCARD_CLOSE_BTN);
+                    _clevertapService?.PushClickEventWithProperties(Selfcare.Utils.CleverTapConstants.ButtonActionName.REWARDED_GIFTS_SCRATCHCARD_CLOSE_BTN);
                     if (IsBusy)
                     {
                         return;
@@ -266,11 +262,11 @@ namespace Selfcare.PCL
                 var response = await AppRechargeGiftsManager.SubscribeRechargeGift(SelectedGift.GiftTransactionId);
                 if (response.HasSuccess)
                 {
-                    _clevertapService?.PushViewEventWithRechargeAndWinProperties(Utils.CleverTapConstants.ActionEventName.RECHARGEANDWIN, SelectedGift.EnglishNameDescription, Utils.CleverTapConstants.SuccessName.SUCCESS, "");
+                    _clevertapService?.PushViewEventWithRechargeAndWinProperties(Selfcare.Utils.CleverTapConstants.ActionEventName.RECHARGEANDWIN, SelectedGift.EnglishNameDescription, Selfcare.Utils.CleverTapConstants.SuccessName.SUCCESS, "");
                 }
                 else
                 {
-                    _clevertapService?.PushViewEventWithRechargeAndWinProperties(Utils.CleverTapConstants.ActionEventName.RECHARGEANDWIN, SelectedGift.EnglishNameDescription, Utils.CleverTapConstants.FailureName.FAILURE, "");
+                    _clevertapService?.PushViewEventWithRechargeAndWinProperties(Selfcare.Utils.CleverTapConstants.ActionEventName.RECHARGEANDWIN, SelectedGift.EnglishNameDescription, Selfcare.Utils.CleverTapConstants.FailureName.FAILURE, "");
                 }
             }
             catch (RequestError requestError)

@@ -6,7 +6,6 @@ using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
-using Selfcare.PCL.Resources.LocalizedResources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Selfcare.PCL.Legacy.BL.Models.UpdateIDCardRequest;
+using static Selfcare.PCL.Legacy.BL.Models.UpdateIDCardRequest;
 using Selfcare.PCL.CymevikData.Enums;
 
 namespace Selfcare.PCL

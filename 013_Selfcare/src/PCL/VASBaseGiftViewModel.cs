@@ -1,11 +1,8 @@
 using System;
 
 using GalaSoft.MvvmLight.Command;
-using Selfcare.DAL.Entities;
 using Selfcare.DAL.Models;
-using Selfcare.PCL.Business.Managers.VAS;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.CymevikData.Managers;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.ViewModels.Base;
 

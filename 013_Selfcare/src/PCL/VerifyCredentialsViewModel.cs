@@ -10,7 +10,6 @@ using Selfcare.BL.Models;
 using Selfcare.B2B.BL.Manager;
 using Selfcare.DAL;
 using Selfcare.DAL.Base;
-using Selfcare.DAL.Managers;
 using Selfcare.DAL.Models;
 using Selfcare.PCL;
 using Selfcare.PCL.B2B.BL.Enums;

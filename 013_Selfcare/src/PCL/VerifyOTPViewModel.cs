@@ -15,7 +15,6 @@ using Selfcare.PCL.Resources;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.XamarinUtils.Patterns;
 using Selfcare.Utils;
-using Selfcare.Utils.CustomCymevikNotification.Model;
 using Xamarin.Essentials;
 using Selfcare.PCL.B2B.DAL.Models;
 
@@ -249,7 +248,7 @@ namespace Selfcare.PCL
                 var textToSent = "";
                 // On Arabic iOS the entered code is reversed before it is sent, for example
                 // "123456" becomes "654321". Every other language and platform sends it as typed.
-                if (Globals.ActiveLanguage == BL.Enum.Language.ARABIC && Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
+                if (Globals.ActiveLanguage == Selfcare.BL.Enum.Language.ARABIC && Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
                 {
                     textToSent = ReverseString(PinText);
                 }
@@ -301,7 +300,7 @@ namespace Selfcare.PCL
                         // callbacks below.
                         if (Globals.ISQuickloginFlow)
                         {
-                            LoginManager.Login(new LoginRequest(LoginType.HEADER_ENRICHMENT, BL.Enum.LoginTypeDetail.HeaderEnrichment, true), _msisdn, new RequestHandler<LoginResponse>(OnLoginSuccessful, OnLoginFailure));
+                            LoginManager.Login(new LoginRequest(LoginType.HEADER_ENRICHMENT, Selfcare.BL.Enum.LoginTypeDetail.HeaderEnrichment, true), _msisdn, new RequestHandler<LoginResponse>(OnLoginSuccessful, OnLoginFailure));
                         }
                         else
                         {
@@ -522,7 +521,7 @@ namespace Selfcare.PCL
         public void DoHELogin(bool reachableViaDataNetwork, string msisdn)
         {
             IsLoading = true;
-            var loginRequest = new LoginRequest(LoginType.HEADER_ENRICHMENT, BL.Enum.LoginTypeDetail.HeaderEnrichment, true);
+            var loginRequest = new LoginRequest(LoginType.HEADER_ENRICHMENT, Selfcare.BL.Enum.LoginTypeDetail.HeaderEnrichment, true);
             var loginRequestHandler = new RequestHandler<LoginResponse>(OnLoginSuccessful, OnLoginFailure);
             // Only a data-network login stores msisdn in the header value and in secure storage.
             // Otherwise the header is blanked, and the login call runs in both cases.

@@ -1,4 +1,4 @@
-using Selfcare.BL.Models.VerifySecretCode;
+using static Selfcare.BL.Models.VerifySecretCode;
 using System;
 
 namespace Selfcare.Utils

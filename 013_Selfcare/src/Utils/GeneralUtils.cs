@@ -14,12 +14,10 @@ using Selfcare.PCL;
 using Selfcare.PCL.Legacy.BL;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikData.Enums;
-using Selfcare.DAL.Brokerage.ManageOnePlan.Events;
 using Selfcare.BL.Models;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
-using Selfcare.PCL.CymevikCore.Shopping;
 
 namespace Selfcare.Utils
 {

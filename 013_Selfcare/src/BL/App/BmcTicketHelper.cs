@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Selfcare.BL.Models;
-using Selfcare.BL.Services;
-using Selfcare.DAL.App.CoreProperties;
 using Selfcare.DAL.Models;
-using Selfcare.Validation;
 
 namespace Selfcare.BL.App
 {

@@ -1,5 +1,4 @@
 using Selfcare.BL.Enum;
-using Selfcare.DAL.Constants;
 
 namespace Selfcare.BL.App
 {

@@ -5,11 +5,8 @@ using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Selfcare.BL.App;
 using Selfcare.BL.Enum;
-using Selfcare.BL.ForterObject;
-using Selfcare.BL.Interface;
 using Selfcare.BL.Models;
 using Selfcare.BL.Models.DigitalCRM;
-using Selfcare.BL.ResponseMapper;
 using Selfcare.DAL;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Brokerage;
@@ -25,7 +22,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Brokers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.DigitalCRM;
 using Selfcare.PCL.Legacy.BL.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.Cache;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.ViewModels;
 using Selfcare.PCL.Matrixx.DAL.Models;
@@ -35,8 +31,6 @@ using Selfcare.PCL.Digital.Models;
 using Selfcare.PCL.Utils;
 using CreateCartRequest = Selfcare.PCL.Matrixx.DAL.Models.CreateCartRequest;
 using Selfcare.PCL.Legacy.BL.Enum;
-using Selfcare.PCL.Legacy.BL.ResponseMapper;
-using Selfcare.PCL.Legacy.DAL.Models.DigitalCRM;
 using Selfcare.PCL.CymevikCore.Managers;
 
 namespace Selfcare.BL.EntityManager

@@ -12,6 +12,8 @@ using Selfcare.PCL;
 using Selfcare.PCL.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using System.Linq;
+using RedeemPoints = Selfcare.BL.Models.RedeemPoints;
+using LoyaltyVoucherHistoryGetMessage = Selfcare.DAL.Models.LoyaltyVoucherHistoryGetMessage;
 
 namespace Selfcare.BL.EntityManager
 {

@@ -6,7 +6,6 @@ using Selfcare.DAL.Models;
 using Selfcare.DAL;
 using System.Threading.Tasks;
 using Selfcare.BL.Enum;
-using Selfcare.DAL.Base.Broker;
 using Selfcare.DAL.Base;
 using System.Threading;
 using Selfcare.Utils;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Selfcare.BL.App.Push;
-using Selfcare.DAL.App.Static;
 
 namespace Selfcare.BL.EntityManager
 {

@@ -10,7 +10,6 @@ using Selfcare.DAL;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Brokerage;
 using Selfcare.DAL.Brokerage.Base;
-using Selfcare.DAL.Environment;
 using Selfcare.DAL.Models;
 using Selfcare.Matrixx.BL;
 using Selfcare.PCL;

@@ -1,6 +1,5 @@
 using System;
 using Selfcare.BL.App;
-using Selfcare.BL.File;
 using Selfcare.Utils;
 
 namespace Selfcare.BL.Models

@@ -3,10 +3,8 @@ using System.Globalization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Selfcare.Utils;
-using Selfcare.BL.File;
 using Selfcare.BL.Enum;
 using Selfcare.BL.EntityManager;
-using Selfcare.Utils.Dependency;
 
 
 namespace Selfcare.BL.Models

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Selfcare.DAL.Models.BusinessClubServiceWithHistory;
+using static Selfcare.DAL.Models.BusinessClubServiceWithHistory;
 
 namespace Selfcare.BL.Models
 {

@@ -9,7 +9,6 @@ using Selfcare.PCL.Models;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using static Selfcare.DAL.Brokerage.Base.BaseEntityBroker;
 using System.Net.Http;
-using Selfcare.PCL.Widgets.Ftth.FtthWorkorderProgress;
 
 namespace Selfcare.DAL.Brokerage
 {

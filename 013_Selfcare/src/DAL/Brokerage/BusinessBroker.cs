@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Selfcare.BL;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Models;
-using Selfcare.DAL.Models.Responses;
 using Selfcare.PCL.Legacy.DAL.Models.Business;
 
 namespace Selfcare.DAL.Brokerage

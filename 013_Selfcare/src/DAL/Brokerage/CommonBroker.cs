@@ -6,7 +6,6 @@ using System.Net.Http;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Brokerage.Base;
 using Selfcare.DAL.Models;
-using Selfcare.DAL.Models.Responses;
 using Selfcare.BL.Models;
 using Selfcare.PCL.Models;
 

@@ -6,6 +6,9 @@ using Selfcare.BL.Models.Utils;
 using Selfcare.DAL.Brokerage.Base;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Models;
+using RedeemPoints = Selfcare.BL.Models.RedeemPoints;
+using LoyaltyVoucherHistoryGetMessage = Selfcare.DAL.Models.LoyaltyVoucherHistoryGetMessage;
+using LoyaltyCompany = Selfcare.DAL.Models.LoyaltyCompany;
 
 namespace Selfcare.DAL.Brokerage
 {

@@ -1,15 +1,9 @@
-using Selfcare.BL.DL;
 using Selfcare.BL.Models;
 using System;
 using Selfcare.DAL.Brokerage.Base;
 using System.Threading.Tasks;
 using Selfcare.DAL.Models;
 using Selfcare.PCL;
-using Selfcare.DAL.Models.Error;
-using Selfcare.DAL.Models.Response;
-using Selfcare.DL.DAO;
-using Selfcare.DAL.Models.TripSchedule;
-using Selfcare.DAL.DAO;
 
 namespace Selfcare.DAL.Brokerage
 {

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
+using VanityNumberType = Selfcare.DAL.Models.VanityNumberType;
 
 namespace Selfcare.DAL.Brokerage
 {

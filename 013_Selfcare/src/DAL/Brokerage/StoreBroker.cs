@@ -3,6 +3,8 @@ using Selfcare.DAL.Models;
 using Selfcare.BL.Models;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using StoreType = Selfcare.DAL.Models.StoreType;
+using Store = Selfcare.DAL.Models.Store;
 
 namespace Selfcare.DAL.Brokerage
 {

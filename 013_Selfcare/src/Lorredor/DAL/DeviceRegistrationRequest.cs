@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using Selfcare.BL.Enum;
-using Selfcare.BL.Models.RegisterDeviceRequest;
+using static Selfcare.BL.Models.RegisterDeviceRequest;
 
 namespace Selfcare.Lorredor.DAL
 {

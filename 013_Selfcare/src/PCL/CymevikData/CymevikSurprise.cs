@@ -1,7 +1,6 @@
 using Selfcare.PCL.CymevikCore.Managers.AfterSales;
 using Selfcare.PCL.PushNotifications.Enums;
 using Selfcare.Utils;
-using Selfcare.Utils.Database.Settings;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using Selfcare.DAL.Models;
 using SQLite;
-using Selfcare.DAL.StorageManagement;
 using Selfcare.DAL.Base;
 namespace Selfcare.PCL.CymevikData
 {

@@ -16,14 +16,14 @@ namespace Selfcare.PCL.CymevikData
         public string offerName { get; set; }
         public string offerDesc { get; set; }
         public int orderNumber { get; set; }
-        public BL.Enum.PromotionServiceType promotionServiceType { get; set; }
+        public Selfcare.BL.Enum.PromotionServiceType promotionServiceType { get; set; }
         /// <summary>
         /// An array member that SQLite-net may not map to a column.
         /// </summary>
         public Selfcare.DAL.Models.PeriodicOfferImage[] periodicOfferImage { get; set; }
         public string bannerType { get; set; }
         public string url { get; set; }
-        public BL.Enum.DeepLinkingType deepLinkingType { get; set; }
+        public Selfcare.BL.Enum.DeepLinkingType deepLinkingType { get; set; }
         public string buttonText { get; set; }
         public string category { get; set; }
         public string validity { get; set; }
@@ -53,9 +53,9 @@ namespace Selfcare.PCL.CymevikData
         }
 
 
-        public PromotionBanners(int offerId, string offerName, string offerDesc, int orderNumber, BL.Enum.PromotionServiceType promotionServiceType,
+        public PromotionBanners(int offerId, string offerName, string offerDesc, int orderNumber, Selfcare.BL.Enum.PromotionServiceType promotionServiceType,
             Selfcare.DAL.Models.PeriodicOfferImage[] periodicOfferImage, 
-            string bannerType, string url, BL.Enum.DeepLinkingType deepLinkingType, string buttonText, string category,
+            string bannerType, string url, Selfcare.BL.Enum.DeepLinkingType deepLinkingType, string buttonText, string category,
             string validity, string psnName, string psnValue, string imageGuid, bool confirmationRequired, string specialOfferType, string pageKey, 
             int linkedPromoId, string termsAndConditionText, string termsAndConditionURL, bool isPaymentTypeEnabled, string layoutSize)
         {

@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using Selfcare.DAL.Models;
-using Selfcare.PCL.Model.FixedNumbers;
 
 namespace Selfcare.PCL.CymevikData
 {

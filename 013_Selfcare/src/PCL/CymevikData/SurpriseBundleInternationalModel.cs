@@ -1,5 +1,4 @@
 using Selfcare.BL.Enum;
-using Selfcare.PCL.CymevikData.Internet.InternetModels;
 using Selfcare.PCL.Utils;
 
 namespace Selfcare.PCL.CymevikData

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Plugin.Media.Abstractions;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Interfaces;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.BaseModels;
 using Selfcare.PCL.Resources;

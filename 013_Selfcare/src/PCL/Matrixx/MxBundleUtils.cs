@@ -4,8 +4,6 @@ using System.Globalization;
 using System.Linq;
 
 using Selfcare.PCL.Models;
-using Selfcare.PCL.Matrixx.Constants;
-using Selfcare.PCL.Matrixx.Enums;
 using Selfcare.Utils;
 using Selfcare.PCL.Matrixx.Matrixx20.Models.ResponseModels;
 

@@ -19,18 +19,14 @@ using GalaSoft.MvvmLight.Messaging;
 using Newtonsoft.Json;
 
 //Framework
-using Selfcare.Framework.BL.BusinessObjects.BalanceManagement;
-using Selfcare.Framework.BL.BusinessObjects.UserManagement;
 
 //Selfcare PCL
-using Selfcare.PCL.Core;
 
 //Selfcare Utils
 using Selfcare.Utils;
 
 //Extensions
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Exceptions;
 
 // Core
 using Selfcare.PCL.XamarinUtils;
@@ -40,7 +36,6 @@ using Selfcare.PCL.ViewModels.Base;
 
 // PCL CymeVik Data
 using Selfcare.PCL.CymevikData;
-using Selfcare.PCL.CymevikData.DBManagers.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Base;
@@ -58,16 +53,11 @@ using Selfcare.PCL.Resources;
 using Selfcare.PCL.Matrix.DAL.Brokerage;
 
 // Managers
-using Selfcare.PCL.ManagersImpl;
 using Selfcare.PCL.Matrix.BL.Managers;
-using Selfcare.PCL.CymevikData.Matrixx20.Matrixx20Services;
-using Selfcare.PCL.CymevikData.DBManagers.Services;
-using Selfcare.PCL.CymevikData.Matrixx20.ApiManagers;
 
 // BL
 using Selfcare.BL.App;
 using Selfcare.BL.Models;
-using Selfcare.BL.Responses;
 
 #endregion USING_DIRECTIVES
 

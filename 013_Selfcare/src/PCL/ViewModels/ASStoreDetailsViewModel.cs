@@ -10,9 +10,10 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.XamarinUtils.Interfaces;
 using Selfcare.Utils;
-using Selfcare.PCl.ViewModels;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.BL.Models;
+using LoyaltyCompanyBranch = Selfcare.BL.Models.LoyaltyCompanyBranch;
+using Store = Selfcare.BL.Models.Store;
 namespace Selfcare.PCL.ViewModels
 {
     /// <summary>

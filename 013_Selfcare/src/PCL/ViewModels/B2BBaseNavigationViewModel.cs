@@ -13,10 +13,8 @@ using Selfcare.PCL.Legacy.BL.App.Menu;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.Address;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
-using Selfcare.PCL.CymevikData.Managers.Customers;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.Views;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 

@@ -10,10 +10,8 @@ using Selfcare.PCL.Helpers;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.Address;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
-using Selfcare.PCL.CymevikData.Managers.Customers;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.Views;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 

@@ -142,7 +142,7 @@ namespace Selfcare.PCL.ViewModels
                         var user = UserManager.Instance.ActiveUser;
 
                         // Postpaid and postpaid-digital lines subscribe without any balance check.
-                        if (user.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.POSTPAID || user.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.POSTPAID_DIGITAL)
+                        if (user.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID || user.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID_DIGITAL)
                         {
                             await subscribeToOfferAsync();
                         }

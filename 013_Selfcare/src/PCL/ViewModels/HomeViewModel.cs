@@ -9,8 +9,6 @@ using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
 using Selfcare.BL.Models;
 using Selfcare.PCL.Common.BL;
-using Selfcare.PCL.Common.Interfaces;
-using Selfcare.PCL.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.Utils;

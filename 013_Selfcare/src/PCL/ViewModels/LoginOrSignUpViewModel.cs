@@ -13,7 +13,6 @@ using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.PCL.Views;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;

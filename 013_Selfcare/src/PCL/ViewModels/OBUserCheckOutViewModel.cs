@@ -7,12 +7,10 @@ using Selfcare.BL.Enum;
 using Selfcare.BL.Models;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.B2B.DAL.Models;
-using Selfcare.PCL.BL.Enums;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Matrixx.DAL.Models;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData;
-using Selfcare.PCL.CymevikData.Bean;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
@@ -22,17 +20,14 @@ using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Utils.Interfaces;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
-using Selfcare.Repository;
-using Selfcare.Service;
 using Selfcare.Utils;
-using Selfcare.ViewModel;
-using Selfcare.ViewModel.Managers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
+using Action = System.Action;
 
 namespace Selfcare.PCL.ViewModels
 {

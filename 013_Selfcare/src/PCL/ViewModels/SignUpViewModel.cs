@@ -12,13 +12,10 @@ using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.Utils.Interfaces;
 using MvvmValidation;
 using Selfcare.PCL.Utils;
-using Selfcare.PCL.ViewModels.MVVMObjects;
 using Xamarin.Essentials;
 using HeaderViewBLModelEnums = Selfcare.BL.Models.HeaderViewBLModelEnums;
 using Selfcare.DAL.Models;
 using System;
-using Selfcare.PCL.Utils.FilesManager;
-using Selfcare.PCL.Utils.Enums;
 using System.Linq.Expressions;
 
 namespace Selfcare.PCL.ViewModels

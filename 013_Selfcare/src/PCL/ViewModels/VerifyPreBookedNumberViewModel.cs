@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Selfcare.BL.Models;
 using Selfcare.BL.EntityManager;
 using Selfcare.DAL;
-using Selfcare.BL.EntityManager.Models;
 using Selfcare.Matrixx.BL;
 using Selfcare.PCL.Legacy.BL.App.Menu;
 using GalaSoft.MvvmLight.Messaging;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Selfcare.DAL.Brokerage.Base;
-using Selfcare.Utils.DTO;
 using System;
 using System.Linq;
 using Selfcare.BL.Enum;

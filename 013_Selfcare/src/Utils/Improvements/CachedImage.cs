@@ -6,7 +6,6 @@ using Selfcare.DAL.Base;
 using System.Net.Http;
 using Selfcare.BL.Enum;
 using Selfcare.DAL;
-using Selfcare.Caching.Brokerage;
 
 namespace Selfcare.Utils.Improvements
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Caching.Plugin.Abstractions;
 using Selfcare.DAL;
 using Selfcare.BL.Enum;
 using Selfcare.DAL.Brokerage.Base;
 using Selfcare.DAL.Models;
-using Selfcare.Caching.Brokerage;
 using Selfcare.DAL.Base;
-using Plugin.Caching;
 
 namespace Selfcare.Utils.Improvements
 {

@@ -18,12 +18,8 @@ using Selfcare.Matrixx.DAL;
 using Selfcare.Utils;
 using Selfcare.PCL.B2B.BL;
 using Selfcare.PCL.ViewModels.B2B;
-using Selfcare.Matrixx.DAL.ServiceRequestObjects;
 using Selfcare.PCL.B2B.DAL.Models;
-using Selfcare.PCL.ViewModels.B2BEshop;
-using Selfcare.Matrixx.DAL.ServiceResponseObjects;
 using Selfcare.PCL.Matrixx.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.Matrixx.Matrixx20.Models.Constants;
 using Selfcare.PCL.Legacy.BL.Models;
 
 namespace Selfcare.B2B.BL.Manager

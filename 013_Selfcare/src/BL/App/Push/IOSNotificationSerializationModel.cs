@@ -1,4 +1,3 @@
-using Selfcare.BL.Base;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;

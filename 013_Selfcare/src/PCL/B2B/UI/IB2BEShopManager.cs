@@ -8,7 +8,7 @@ using Selfcare.PCL.B2B.BL.Models;
 using Selfcare.Matrixx.DAL;
 using Selfcare.PCL.ViewModels.B2B.EShop;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Helpers.Anayltics;
+using EShopPlanModel = Selfcare.PCL.B2B.DAL.Models.EShopPlanModel;
 
 namespace Selfcare.PCL.B2B.UI
 {

@@ -5,6 +5,7 @@ using Selfcare.BL.Enum;
 using static Selfcare.BL.Models.MxBundle;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.Utils;
+using OfferType = Selfcare.BL.Models.MxBundle.OfferType;
 
 namespace Selfcare.PCL.Common.BL
 {

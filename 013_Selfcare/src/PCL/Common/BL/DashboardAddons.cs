@@ -5,9 +5,6 @@ using Selfcare.BL.App;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
 using Selfcare.BL.Models;
-using Selfcare.DataBase.Models;
-using Selfcare.PCL.Databases.Addons;
-using Selfcare.PCL.CymevikData.Matrixx20.BL.Utils;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.Utils;
 

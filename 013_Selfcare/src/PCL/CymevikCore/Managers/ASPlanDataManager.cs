@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Models;
-using Selfcare.BL.Utils;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikWidgetsElements;

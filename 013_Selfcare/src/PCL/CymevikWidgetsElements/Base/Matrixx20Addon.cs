@@ -1,8 +1,6 @@
 using GalaSoft.MvvmLight.Ioc;
 using Newtonsoft.Json;
 using Selfcare.BL;
-using Selfcare.BL.Entity.addon;
-using Selfcare.BL.Entity.addon.datagrant;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
 using Selfcare.PCL;
@@ -332,7 +330,7 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Base
             {
                 if (!String.IsNullOrEmpty(DisplayValidityText) && DisplayValidityText.Contains("|"))
                 {
-                    if (Globals.ActiveLanguage == BL.Enum.Language.ARABIC)
+                    if (Globals.ActiveLanguage == Selfcare.BL.Enum.Language.ARABIC)
                     {
                         // For Arabic, the text after the first "|" is kept and any later "|" is
                         // removed. Otherwise the text before it is kept. For example, "A|B" gives

@@ -1,4 +1,3 @@
-using CloudTrace;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.PCL.CymevikCore.Managers;
 

@@ -1,10 +1,8 @@
 using System;
 using Selfcare.BL.Enum;
-using Selfcare.BL.EnumHelper;
 using Selfcare.BL.EntityManager;
 using Selfcare.PCL.Helpers;
 using Selfcare.Utils;
-using Selfcare.PCL.Orm.DataModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 namespace Selfcare.PCL.CymevikWidgetsElements.Base

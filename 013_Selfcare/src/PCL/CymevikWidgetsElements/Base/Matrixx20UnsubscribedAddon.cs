@@ -1,8 +1,6 @@
 using Selfcare.BL.Enum;
 using Selfcare.BL.EntityManager;
-using Selfcare.PCL.BL.Facade;
 using Selfcare.PCL.Helpers;
-using Selfcare.PCL.CymevikCore.BL.Facade;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using Selfcare.BL.EnumHelper;
 using Selfcare.PCL.Helpers;
 using Selfcare.Utils;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Resources;
-using Selfcare.PCL.UiProvider;
 
 namespace Selfcare.PCL.CymevikWidgetsElements.Base
 {

@@ -13,6 +13,9 @@ using Selfcare.BL.EntityManager;
 using Selfcare.PCL.Legacy.BL.Models;
 using Selfcare.PCL.Legacy.BL.Models.CXRequestModels;
 using Selfcare.Matrixx.DAL;
+using MessageSubject = Selfcare.DAL.Models.MessageSubject;
+using GetQuickDials = Selfcare.DAL.Models.GetQuickDials;
+using Branch = Selfcare.DAL.Models.Branch;
 
 namespace Selfcare.PCL.DAL.Brokerage
 {

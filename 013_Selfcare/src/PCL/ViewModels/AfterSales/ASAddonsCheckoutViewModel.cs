@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Matrixx20.DLL.Models.RequestModels.SOAP;
 using Newtonsoft.Json;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
@@ -14,7 +13,6 @@ using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Matrixx.DAL.Models;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.AfterSales;
-using Selfcare.PCL.CymevikData.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
@@ -26,10 +24,8 @@ using Selfcare.PCL.Utils;
 using Selfcare.PCL.Utils.Digital;
 using Selfcare.PCL.ViewModels.AfterSales.MyPlans.MyBill;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.ViewModels.DecoratedViews;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.Base;
 
 
 namespace Selfcare.PCL.ViewModels.AfterSales

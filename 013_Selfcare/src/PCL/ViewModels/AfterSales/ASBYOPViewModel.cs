@@ -83,7 +83,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         public async Task GenerateOtpWithMsisdnAsync(string msisdn)
         {
             IsLoading = true;
-            Matrixx20Response<DAL.Models.GenerateOtpResponse> genOtpResponse = await Matrixx20UserManager.Instance.GenerateOTP(msisdn, false);
+            Matrixx20Response<Selfcare.DAL.Models.GenerateOtpResponse> genOtpResponse = await Matrixx20UserManager.Instance.GenerateOTP(msisdn, false);
             if (genOtpResponse.HasSuccess)
             {
                 NavigateTo("PreToPostVerifyOTP", msisdn);

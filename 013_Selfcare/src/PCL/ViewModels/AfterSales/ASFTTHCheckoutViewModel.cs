@@ -8,7 +8,6 @@ using Selfcare.BL.EntityManager;
 using Selfcare.BL.Models;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.B2B.DAL.Models;
-using Selfcare.PCL.B2B.DAL.Response;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Legacy.DAL.Models;
 using Selfcare.PCL.Legacy.DAL.Models.SecurityLayer;
@@ -25,7 +24,6 @@ using Selfcare.PCL.Utils.Digital;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.CleverTap;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {
@@ -287,7 +285,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 // of digital or LTE digital prepaid users. Credit balance is offered only when the
                 // VAT-inclusive total fits within it. A total of 10.000 with a balance of exactly
                 // 10.000 still shows it.
-                if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.PREPAID_DIGITAL
+                if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL
                     && (UserManager.Instance.ActiveUser.IsDigitalUser || UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid))
                 {
                     IsToShowPayWithLayout = true;
@@ -415,7 +413,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     {
                         // isFromPostPaid is true for every digital user except those on a
                         // PREPAID_DIGITAL subscription.
-                        await SubmitPlanOrder(true, 0, UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.PREPAID_DIGITAL ? false : true, false);
+                        await SubmitPlanOrder(true, 0, UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL ? false : true, false);
                     }
                     else
                     {
@@ -425,8 +423,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 else
                 {
                     //For Pre Pay operation
-                    if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.PREPAID_DIGITAL
-                        || UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.PREPAID)
+                    if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL
+                        || UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID)
                     {
                         // Prepaid lines pay by card through a chain of steps. The handshake leads
                         // to HandshakeSuccessCommand, which starts the journey.
@@ -435,7 +433,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     }
                     else if (UserManager.Instance.ActiveUser.IsDigitalUser)
                     {
-                        await SubmitPlanOrder(true, 0, UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.PREPAID_DIGITAL ? false : true, false);
+                        await SubmitPlanOrder(true, 0, UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL ? false : true, false);
                     }
                     else
                     {
@@ -980,7 +978,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 ContactMediumRequest languageID = new ContactMediumRequest()
                 {
                     Name = "LANGUAGE_ID",
-                    Value = Globals.ActiveLanguage == BL.Enum.Language.ARABIC ? "2" : "1",
+                    Value = Globals.ActiveLanguage == Selfcare.BL.Enum.Language.ARABIC ? "2" : "1",
                     Type = "integer",
                 };
                 contactMedium.Add(languageID);

@@ -15,7 +15,6 @@ using Selfcare.Utils;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikWidgetsElements;
-using Selfcare.BL.Utils;
 using Selfcare.PCL.Resources;
 
 namespace Selfcare.PCL.ViewModels.AfterSales

@@ -1390,7 +1390,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 // Index 2 means Bills only for postpaid numbers. For digital prepaid it means
                 // Credit, which ShowPrePaidPlan covers below.
                 this.ShowBillAndInvoices = this.SelectedNumber.IsLegacyOrDigitalPostpaid && this.SelectedTabLayoutElementIndex == 2;
-                this.ShowCommitmentsTab = this.SelectedNumber.SubscriptionType == BL.Enum.SubscriptionType.POSTPAID_DIGITAL && this.SelectedTabLayoutElementIndex == 3;
+                this.ShowCommitmentsTab = this.SelectedNumber.SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID_DIGITAL && this.SelectedTabLayoutElementIndex == 3;
                 this.IsToShowOldBarredInfo = false;
                 this.ShowPrePaidPlan = (SelectedNumber.IsLegacyPrepaid && !EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid) ? ShowPlans : _hasDigitalPrepaidDetails && SelectedTabLayoutElementIndex == 2;
 
@@ -1615,7 +1615,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 this.IsLoading = true;
                 Matrixx20SubscribedPlan subscribedPlan = this._subscribedActionPlan;
-                BL.Models.User user = EntityManager.UserManager.Instance.ActiveUser;
+                Selfcare.BL.Models.User user = EntityManager.UserManager.Instance.ActiveUser;
 
                 string activemsisdn = EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn;
 
@@ -1694,7 +1694,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 this.IsLoading = true;
                 Matrixx20SubscribedPlan subscribedPlan = this._subscribedActionPlan;
-                BL.Models.User user = EntityManager.UserManager.Instance.ActiveUser;
+                Selfcare.BL.Models.User user = EntityManager.UserManager.Instance.ActiveUser;
 
                 string activemsisdn = EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn;
 

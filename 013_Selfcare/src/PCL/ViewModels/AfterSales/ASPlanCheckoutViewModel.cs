@@ -8,14 +8,12 @@ using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikWidgetsElements;
-using Selfcare.PCL.CymevikWidgetsElements.Base.Address;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Utils;
 using Selfcare.PCL.Utils.Digital;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
-using SmartSIMService;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,8 +29,6 @@ using Selfcare.BL.Enum;
 using Selfcare.BL.Models;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Utils.Otp;
-using Selfcare.PCL.Utils.SecurityLayer;
 using Selfcare.Utils;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
@@ -342,7 +338,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 IsToShowPayWithLayout = true;
                 IsToShowDepositLayout = false;
-                if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.PREPAID_DIGITAL)
+                if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL)
                 {
                     if (UserManager.Instance.ActiveUser.IsDigitalUser || UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid)
                     {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Selfcare.BL.Enum;
 using Selfcare.BL.EntityManager;
-using Selfcare.DAL.Data;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.Extensions;
@@ -20,7 +19,6 @@ using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.BL.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.DataModels;
-using Selfcare.BL.Models.Home;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -15,22 +15,16 @@ namespace Selfcare.PCL.ViewModels.AfterSales
     using Selfcare.BL.EntityManager;
     using Selfcare.BL.Enum;
     using Selfcare.BL.Models;
-    using Selfcare.BL.Models.Matrixx20.Response;
     using Selfcare.DAL.Models;
     using Selfcare.PCL.Extensions;
-    using Selfcare.PCL.CymevikData.Managers;
-    using Selfcare.PCL.CymevikData.Models.CustomerProfilesResponseFamily;
     using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-    using Selfcare.PCL.CymevikData.Models.ResponseModels;
     using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
     using Selfcare.PCL.CymevikData.Matrixx20.Managers;
     using Selfcare.PCL.CymevikWidgetsElements;
     using Selfcare.PCL.CymevikWidgetsElements.Base;
-    using Selfcare.PCL.Resources.PclImages;
-    using Selfcare.PCL.Services.Navigation;
     using Selfcare.PCL.ViewModels.Base;
-    using Selfcare.PCL.Views.Base;
     using Selfcare.Utils;
+    using StringExtensions = Selfcare.PCL.Extensions.StringExtensions;
 
     public class ASRechargeViewModel : Matrixx20BaseNavigationViewModel
     {

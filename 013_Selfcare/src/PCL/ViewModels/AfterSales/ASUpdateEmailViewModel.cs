@@ -7,7 +7,6 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.Interfaces.Services;
 using Selfcare.Utils;
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

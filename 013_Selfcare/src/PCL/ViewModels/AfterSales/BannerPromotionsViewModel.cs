@@ -138,7 +138,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 else
                 {
                     var user = UserManager.Instance.ActiveUser;
-                    if (user.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.POSTPAID || user.GetSelectedNumber().SubscriptionType == BL.Enum.SubscriptionType.POSTPAID_DIGITAL)
+                    if (user.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID || user.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID_DIGITAL)
                         await subscribeToOfferAsync();
                     else
                     {

@@ -33,7 +33,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         public override async Task LoadDataAsync()
         {
 
-            _SubscriptionType = BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType;
+            _SubscriptionType = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType;
             TitleView = _languageManager.Language.Title.AfterSales.SelectAddonTitle;
             ContinueButtonLabel = _languageManager.Language.BtnLabel.Continue;
             await base.LoadDataAsync();
@@ -46,7 +46,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         /// </summary>
         public override void AddonSelected(CymevikWidgetsElements.Base.Matrixx20UnsubscribedAddon selectedAddon)
         {
-            if (!BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsDigital)
+            if (!Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsDigital)
             {
                 _allAddonCollection.ForEach(addon =>
                 {
@@ -112,26 +112,26 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             bool showRetry = false;
             string retryMessage = _languageManager.Language.Error.Oops;
            
-                var subscriptionType = BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType;
+                var subscriptionType = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType;
 
                 // EC users ask for the addon group and all others for halaSIMPlans. Only
                 // PREPAID_DIGITAL is sent as Prepaid; every other type is sent as Postpaid.
                 DigitalGetBundleCategoryPlan planModel = new DigitalGetBundleCategoryPlan(
                     OrderGroupTypeEnum.NEW_PLAN_SALE,
                     ActionReasonCodeEnum.addon,
-                    BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser ? ExpoGroupCodeEnum.addon.ToString() :
+                    Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser ? ExpoGroupCodeEnum.addon.ToString() :
                     ExpoGroupCodeEnum.halaSIMPlans.ToString(),
                     ProductTypeEnum.Mobile,
                     subscriptionType == SubscriptionType.PREPAID_DIGITAL ? "Prepaid" : "Postpaid",
                     BsnFlowSpec.ADD_ON,
                     true,
                     addonBundleAttribute,
-                    BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn,
+                    Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn,
                     null, 
                     "", 
                     false);
 
-                var response = await Matrixx20AddonManager.Instance.GetDealOfTheDayAddOns(BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn,
+                var response = await Matrixx20AddonManager.Instance.GetDealOfTheDayAddOns(Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn,
                     addonBundleAttribute,
                     dodBundleAttribute,
                     planModel);

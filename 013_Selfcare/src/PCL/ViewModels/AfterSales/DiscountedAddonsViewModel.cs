@@ -58,7 +58,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         public override async Task LoadDataAsync()
         {
             SelectedCountry = null;
-            _SubscriptionType = BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType;
+            _SubscriptionType = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType;
             TitleView = _languageManager.Language.Title.AfterSales.DiscountedAddonTitle;
             await base.LoadDataAsync();
             CheckBasePlan(Globals.IsBasePlanAvailable);

@@ -3,10 +3,7 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Models.Fonts;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.ViewModels.Records;
-using Selfcare.Helpers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Newtonsoft.Json;
@@ -15,11 +12,8 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.BL.EntityManager;
 using Selfcare.Utils;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.CymevikData.OOUtils;
 
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.ModelResults;
 using Selfcare.DAL.Base;
-using Selfcare.DAL.Core;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Environment = Selfcare.PCL.CymevikData.Matrixx20.Models.Environment;
 
@@ -48,7 +42,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         /// Created once in the constructor. Refill it rather than replacing it, since this setter
         /// raises no change notification.
         /// </summary>
-        public FastObservableCollection<DAL.Models.cards> GenericPaymentCardsCollection { get; set; }
+        public FastObservableCollection<Selfcare.DAL.Models.cards> GenericPaymentCardsCollection { get; set; }
 
         public string GenericPaymentCardTokenData
         {
@@ -140,7 +134,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         public GenericPaymentCardsViewModel() : base()
         {
             IsToHideBackButton = true;
-            GenericPaymentCardsCollection = new FastObservableCollection<DAL.Models.cards>();
+            GenericPaymentCardsCollection = new FastObservableCollection<Selfcare.DAL.Models.cards>();
 
             // Labels are set here and again in LoadDataAsync, so they reflect the language at the
             // time the screen loads.

@@ -10,7 +10,6 @@ using Selfcare.BL.Models;
 using Selfcare.DAL;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Models;
-using Selfcare.PCL.Managers.Validation;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
@@ -20,9 +19,6 @@ using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.BottomSheetDialog;
-using Selfcare.Utils.Enums;
-using Selfcare.Utils.Managers;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

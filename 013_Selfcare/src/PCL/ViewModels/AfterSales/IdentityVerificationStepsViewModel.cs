@@ -4,19 +4,14 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Newtonsoft.Json;
 using Plugin.Settings;
-using Selfcare.Logs;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.DTOs;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Xamarin.Forms;
-using Selfcare.PCL.CymevikData.API.Managers;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.DTOs.ValueObjects;
-using Selfcare.PCL.Interfaces.CalevertapService.CleverTapModels;
 using Selfcare.Utils;
 
 namespace Selfcare.PCL.ViewModels.AfterSales

@@ -1,12 +1,9 @@
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.NavigationArguments;
 using Selfcare.PCL.Utils;
-using Selfcare.PCL.Utils.LanguageTable;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.BL.EntityManager;
-using Selfcare.DAL.Enums;
 using Selfcare.DAL.Models;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
@@ -61,8 +58,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             set { Set(() => IsToShowCreditBalanceSection, ref _isToShowCreditBalanceSection, value); }
         }
 
-        private DAL.Models.GenericPaymentCardDetails _genericPaymentCardsResponse;
-        public DAL.Models.GenericPaymentCardDetails GenericPaymentCardsResponse
+        private Selfcare.DAL.Models.GenericPaymentCardDetails _genericPaymentCardsResponse;
+        public Selfcare.DAL.Models.GenericPaymentCardDetails GenericPaymentCardsResponse
         {
             get { return _genericPaymentCardsResponse; }
             set { Set(() => GenericPaymentCardsResponse, ref _genericPaymentCardsResponse, value); }

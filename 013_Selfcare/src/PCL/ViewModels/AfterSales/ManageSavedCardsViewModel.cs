@@ -4,14 +4,12 @@ using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.ModelResults;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.BL.EntityManager;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.DAL.Models;
 using Newtonsoft.Json;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.ModelResults.Recharge;
 using Selfcare.DAL.Base;
 using Selfcare.Utils;
 

@@ -8,7 +8,6 @@ using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
 using static Selfcare.Utils.Globals;
 using Selfcare.Utils;
-using Selfcare.PCL.Events;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.XamarinUtils;
@@ -16,7 +15,6 @@ using Selfcare.PCL.Helpers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.OnBoarding;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Selfcare.PCL.CymevikData.Managers;
 using Selfcare.PCL.CymevikData.Enums;
 
 namespace Selfcare.PCL.ViewModels.AfterSales

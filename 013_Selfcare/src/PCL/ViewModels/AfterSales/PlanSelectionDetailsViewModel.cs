@@ -7,11 +7,8 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.Utils;
 using static Selfcare.PCL.CymevikData.OOUtils.Utils;
 using Selfcare.PCL.Models;
-using Selfcare.PCL.CymevikData.Cymevik.Managers;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.BL.EntityManager;
-using Selfcare.BL.CymevikData.Cymevik.Models.RequestModels;
-using Selfcare.BL.CymevikData.Cymevik.Models.ResponseModels.ModelResults;
 using static Selfcare.PCL.CymevikData.OOUtils.Constants;
 
 namespace Selfcare.PCL.ViewModels.AfterSales

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Selfcare.BL.EntityManager;
-using Selfcare.DL.RestBase;
-using Selfcare.Model.Requests;
-using Selfcare.Model.Responses;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
@@ -13,8 +10,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.Constants;
-using Selfcare.Utils.Extensions;
 
 using GalaSoft.MvvmLight.Command;
 using System.Threading.Tasks;

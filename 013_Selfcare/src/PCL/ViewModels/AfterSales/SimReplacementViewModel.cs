@@ -5,7 +5,6 @@ using Selfcare.BL.EntityManager;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.ModelResults;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;

@@ -2,26 +2,12 @@ using System;
 using System.Threading.Tasks;
 using Selfcare;
 using Selfcare.DAL.Base;
-using Selfcare.Services;
-using Selfcare.Services.Interface;
 using Selfcare.Utils;
-using Selfcare.ViewModels;
-using Selfcare.ViewModels.Client;
-using Selfcare.ViewModels.Interface.Base;
-using Selfcare.ViewModels.Matrixx20.Interface;
-using Selfcare.ViewModels.Osb7;
-using Selfcare.ViewModels.Osb7.Interface;
-using Selfcare.ViewModels.ThreeDS;
 using Xamarin.Essentials;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.Services.Interface;
-using Selfcare.PCL.Legacy.DAL.Models.PayBill;
 using Selfcare.PCL.CymevikDAL.Models.Matrixx20.Responses;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.DAL.Core.Managers.Client;
-using Selfcare.PCL.Legacy.DAL.NewRequest;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
-using Selfcare.PCL.Constants;
 using PropertyChanged;
 
 namespace Selfcare.PCL.ViewModels.AfterSales

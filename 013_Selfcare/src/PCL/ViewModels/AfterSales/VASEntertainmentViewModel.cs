@@ -6,36 +6,18 @@ using GalaSoft.MvvmLight.Messaging;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
 using Selfcare.DAL.Base;
-using Selfcare.DAL.Core.Managers.Client;
-using Selfcare.DAL.Core.Managers.MFS;
-using Selfcare.DAL.Legacy.Managers.Client;
 using Selfcare.DAL.Models;
-using Selfcare.DAL.Models.Request.Client;
-using Selfcare.DAL.Models.Request.MFS;
-using Selfcare.DAL.Models.Response.Client;
-using Selfcare.DAL.Models.Response.MFS;
-using Selfcare.PCL.Constants;
-using Selfcare.PCL.ExceptionHandling.Enums;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.GeneralCore.Mapper;
-using Selfcare.PCL.Interface;
-using Selfcare.PCL.Legacy.DAL.Models.NewMobileNumer;
 using Selfcare.PCL.Legacy.DAL.Models.SecurityLayer;
-using Selfcare.PCL.Legacy.DAL.TokenStores;
-using Selfcare.PCL.Managers;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.Services.Interface;
 using Selfcare.Utils;
 using PropertyChanged;
 using Selfcare.PCL.Models;
 using Selfcare.PCL.CymevikDAL.Models.Matrixx20.Responses;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.Legacy.DAL.Managers.NewRequest;
 using System.Linq;
-using Selfcare.PCL.DAL.Core.Managers.OnBoarding;
-using Selfcare.PCL.Legacy.DAL.NewRequest;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

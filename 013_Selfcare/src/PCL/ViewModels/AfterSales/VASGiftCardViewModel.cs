@@ -6,7 +6,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 using Selfcare.PCL.Utils;
-using Selfcare.PCL.Utils.LanguageTable;
 using Selfcare.PCL.ViewModels.Base;
 
 using Selfcare.PCL.XamarinUtils;

@@ -1,8 +1,6 @@
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
-using Selfcare.ConfigurationHandler;
 using Selfcare.DAL.Base;
-using Selfcare.Logging;
 using Selfcare.PCL.B2B.BL.Helpers;
 using Selfcare.PCL.B2B.BL.Manager;
 using Selfcare.PCL.B2B.DAL.Models;

@@ -2,15 +2,11 @@ using GalaSoft.MvvmLight.Command;
 using MvvmValidation;
 using Selfcare.BL.EntityManager;
 using Selfcare.DAL.Base;
-using Selfcare.BL.Entity;
-using Selfcare.Extensions;
-using Selfcare.PCL.B2B.BL.Entities;
 using Selfcare.PCL.B2B.BL.Enums;
 using Selfcare.PCL.B2B.BL.Helpers;
 using Selfcare.PCL.B2B.BL.Manager;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.B2B.Enums;
-using Selfcare.PCL.Enums;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
@@ -20,11 +16,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using Selfcare.PCL.Factory;
 using static Selfcare.PCL.B2B.BL.Utility.B2BConstant;
-using Selfcare.PCL.B2B.BL.Extensions;
-using Selfcare.PCL.Resx;
-using Selfcare.PCL.Services;
 using Xamarin.Essentials;
 
 namespace Selfcare.PCL.ViewModels.B2B

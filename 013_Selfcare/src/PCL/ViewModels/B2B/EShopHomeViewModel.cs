@@ -4,7 +4,6 @@ using System;
 using Selfcare.PCL.B2B.BL.Enums;
 using GalaSoft.MvvmLight.Views;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.B2B.Model;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.B2B.BL.Manager;
 using Selfcare.PCL.B2B.BL.Helpers;

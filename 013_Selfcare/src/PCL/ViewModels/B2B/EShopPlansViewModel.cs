@@ -5,7 +5,6 @@ using System;
 using Selfcare.PCL.B2B.BL.Manager;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.B2B.BL.Enums;
-using Selfcare.PCL.B2B.Model;
 using Selfcare.PCL.Extensions;
 using System.Collections.Generic;
 using GalaSoft.MvvmLight.Command;

@@ -6,20 +6,16 @@ using Selfcare.PCL.XamarinUtils;
 using System;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.PCL.Globals.Constants.Enums;
 using Xamarin.Essentials;
 using Selfcare.BL.Models;
 using System.Collections.Generic;
 using System.Linq;
-using Selfcare.DAL.Enumerations;
 using Selfcare.DAL.Models;
 using Plugin.Settings;
 using Selfcare.PCL.B2B.NavigationParams;
 using Selfcare.PCL.B2B.BL.Manager;
 using Selfcare.BL;
 using Selfcare.BL.EntityManager;
-using Selfcare.PCL.CymevikCore.Managers.Helpers.Enums;
-using Selfcare.PCL.Globals.Constants;
 using Selfcare.DAL.Base;
 using Selfcare.PCL;
 using Selfcare.PCL.B2B.DAL.Models;
@@ -143,7 +139,7 @@ namespace Selfcare.PCL.ViewModels.B2B
                         IsLoading = true;
 
                         var eachNumberCost = GetEachNumberCostForPayment();
-                        await StartPayment(payAmount, null, eachNumberCost, BL.Models.BeginPaymentTransactionRequest.TransactionType.B_2_B_DIGITAL_ACTIVATION);
+                        await StartPayment(payAmount, null, eachNumberCost, Selfcare.BL.Models.BeginPaymentTransactionRequest.TransactionType.B_2_B_DIGITAL_ACTIVATION);
                         IsLoading = false;
                     }
                     catch (RequestError ex)

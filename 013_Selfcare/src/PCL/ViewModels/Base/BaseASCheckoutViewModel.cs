@@ -4,14 +4,9 @@ using Selfcare.BL.EntityManager;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Navigation;
-using Selfcare.PCL.CymevikCore.Utils.CustomException;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.PaymentModels;
-using Selfcare.PCL.CymevikModels.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.CymevikModels.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.Utils;
 using System.Collections.Generic;
@@ -20,7 +15,6 @@ using System.Threading.Tasks;
 using Selfcare.BL.Enum;
 using Selfcare.BL.Models;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.Utils.CleverTapEvent;
 using CleverTapConstants = Selfcare.Utils.CleverTapConstants;
 
 namespace Selfcare.PCL.ViewModels.Base

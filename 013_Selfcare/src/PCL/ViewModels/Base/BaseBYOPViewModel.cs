@@ -1,15 +1,11 @@
 using GalaSoft.MvvmLight.Command;
-using Selfcare.PCL.Miscellaneous.Onboarding;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
-using Selfcare.PCL.CymevikWidgetsElements.Commands;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
-using Selfcare.PCL.XamarinUtils.Navigation;
-using Selfcare.PCL.XamarinUtils.Settings;
 using Selfcare.Utils;
 using System;
 using System.Collections.Generic;

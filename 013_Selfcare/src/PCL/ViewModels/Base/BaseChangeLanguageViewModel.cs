@@ -1,12 +1,9 @@
 using Selfcare.BL.Enum;
 using Selfcare.PCL.Extensions;
 using System.Collections.Generic;
- using Selfcare.PCL.CymevikCore.Entities;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.XamarinUtils;
- using Selfcare.PCL.XamarinUtils.Navigation;
-using Selfcare.PCL.XamarinUtils.Settings;
 using System;
 using System.Linq;
  using System.Threading;

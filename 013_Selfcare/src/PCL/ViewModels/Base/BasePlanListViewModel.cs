@@ -3,20 +3,15 @@ using Selfcare.BL.Enum;
 using Selfcare.BL.EntityManager;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.B2B.DAL.Enums;
 using Selfcare.PCL.B2B.DAL.Models;
-using Selfcare.PCL.Languages.Annotations;
-using Selfcare.PCL.Managers.Languages;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.ViewModels.BoardingTreeData;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Selfcare.PCL.ViewModels.Plans;
 
 namespace Selfcare.PCL.ViewModels.Base
 {

@@ -24,13 +24,10 @@ using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
-using Selfcare.PCL.Services;
 using Selfcare.PCL.Utils;
 using Selfcare.PCL.Utils.Digital;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.Digital;
-using Selfcare.Utils.Extensions;
 using Xamarin.Forms;
 using ResourceService = Selfcare.PCL.Services.ResourceService;
 
@@ -668,7 +665,7 @@ namespace Selfcare.PCL.ViewModels.Base
                     TaxPrice = Convert.ToDouble(OnBoardingDataManager.Instance.SelectedPlanSpecification.submitCart.Price),
                     RegularPrice = Convert.ToDouble(OnBoardingDataManager.Instance.SelectedPlanSpecification.submitCart.Price),
                     PaymentStatus = paymentStatus,
-                    PaidDate = Utils.DateUtils.GetUnixTimestamp(DateTime.Now.Date),
+                    PaidDate = Selfcare.Utils.DateUtils.GetUnixTimestamp(DateTime.Now.Date),
                     Units_of_Currency = Globals.digitalCurrencyCode
                 };
                 // The user's current base plan is appended to the first order item's first
@@ -859,9 +856,9 @@ namespace Selfcare.PCL.ViewModels.Base
             {
                 var homeData = GeneralUtils.GetMxPostpaidHomeModel(dbResult);
 
-                List<BL.Models.MxBundle> list = homeData.MiniBillData.BasePlanBundles;
+                List<Selfcare.BL.Models.MxBundle> list = homeData.MiniBillData.BasePlanBundles;
                 bool foundInDataBase = false;
-                foreach (BL.Models.MxBundle bundleInfo in list)
+                foreach (Selfcare.BL.Models.MxBundle bundleInfo in list)
                 {
                     // A plan counts as already owned when any base-plan bundle's CatalogItemId
                     // equals planId as a string. The loop does not stop at the first match.
@@ -891,9 +888,9 @@ namespace Selfcare.PCL.ViewModels.Base
             {
                 var homeData = GeneralUtils.GetMxPrepaidHomeModel(dbResult);
 
-                List<BL.Models.MxBundle> list = homeData.MiniBillData.BasePlanBundles;
+                List<Selfcare.BL.Models.MxBundle> list = homeData.MiniBillData.BasePlanBundles;
                 bool foundInDataBase = false;
-                foreach (BL.Models.MxBundle bundleInfo in list)
+                foreach (Selfcare.BL.Models.MxBundle bundleInfo in list)
                 {
                     if (bundleInfo.CatalogItemId == planSpecification.planId.ToString())
                     {
@@ -1217,7 +1214,7 @@ GoCancelCommand);
                         DocumentTypeId = VeltezoData.DocumentTypeID,
                         DocumentContent = string.Empty,
                         DocumentExtension = string.Empty,
-                        ExpiryDate = Utils.DateUtils.ConvertStringToLongDate(VeltezoData.DateOfExpiry)
+                        ExpiryDate = Selfcare.Utils.DateUtils.ConvertStringToLongDate(VeltezoData.DateOfExpiry)
                     };
                 }
 
@@ -1254,14 +1251,14 @@ GoCancelCommand);
 
                 OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode).Id;
                 OnBoardingDataManager.Instance.UserInformation.NationalityCode = VeltezoData.NationalityCode;
-                OnBoardingDataManager.Instance.UserInformation.BirthDate = Utils.DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
+                OnBoardingDataManager.Instance.UserInformation.BirthDate = Selfcare.Utils.DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
                 OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new IdentificationDocument()
                 {
                     DocumentTypeId = VeltezoData.DocumentTypeID,
                     DocumentId = VeltezoData.DocumentNumber,
                     DocumentContent = VeltezoData.FrontImageId,
                     DocumentExtension = PclConstants.JPEG,
-                    ExpiryDate = Utils.DateUtils.ConvertStringToLongDate(VeltezoData.DateOfExpiry)
+                    ExpiryDate = Selfcare.Utils.DateUtils.ConvertStringToLongDate(VeltezoData.DateOfExpiry)
                 };
 
             }

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.BL.Enum;
-using Selfcare.BL.Models.ElementModel;
-using Selfcare.DL.Services;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base;

@@ -21,7 +21,6 @@ using Selfcare.PCL.Legacy.BL.Models;
 using Selfcare.PCL.Legacy.DAL.Models;
 using Selfcare.PCL.Legacy.DAL.Models.SecurityLayer;
 using Selfcare.PCL.Matrixx.DAL.Models;
-using Selfcare.PCL.CymevikCore.Manager.SimReplacement;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData.Enums;
@@ -29,19 +28,17 @@ using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Models;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
-using Selfcare.PCL.PCL_Bindings.DataAccessCode.managers;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.Utils;
 using Selfcare.PCL.Utils.Digital;
 using Selfcare.PCL.Utils.Interfaces;
-using Selfcare.PCL.Utils.RequestBuilders;
-using Selfcare.PCL.ViewModels.OB;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.XamarinUtils.Interfaces;
 using Selfcare.Utils;
 using Xamarin.Essentials;
+using AdditionalInformation = Selfcare.BL.Models.AdditionalInformation;
+using Action = System.Action;
 
 namespace Selfcare.PCL.ViewModels.Base
 {
@@ -1785,7 +1782,7 @@ namespace Selfcare.PCL.ViewModels.Base
                 ContactMediumRequest languageContact = new ContactMediumRequest()
                 {
                     Name = "LANGUAGE_ID",
-                    Value = Globals.ActiveLanguage == BL.Enum.Language.ARABIC ? "2" : "1",
+                    Value = Globals.ActiveLanguage == Selfcare.BL.Enum.Language.ARABIC ? "2" : "1",
                     Type = "integer"
                 };
                 contactMediumList.Add(languageContact);

@@ -2,8 +2,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.PCL.CymevikCore.Models.Database;
-using Selfcare.PCL.CymevikCore.Services;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
-using Selfcare.PCL.Entities.ViewModels.OnBoarding.OnBoadingComponentEntities;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;

@@ -12,10 +12,8 @@ using Selfcare.PCL.Extensions;
 using Selfcare.Utils;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.Requests;
 using Selfcare.PCL.CymevikData.Matrixx20.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
-using Selfcare.Framework.Localization;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 
 namespace Selfcare.PCL.ViewModels.OnBoarding

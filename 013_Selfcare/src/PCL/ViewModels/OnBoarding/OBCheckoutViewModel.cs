@@ -18,13 +18,10 @@ using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.XamarinUtils;
-using Selfcare.Utils.Analytics;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels.Byop;
 using Selfcare.Matrixx.BL;
-using Selfcare.PCL.ViewModels.Base.Post;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.BL.Models.Responses;
 
 namespace Selfcare.PCL.ViewModels.OnBoarding
 {

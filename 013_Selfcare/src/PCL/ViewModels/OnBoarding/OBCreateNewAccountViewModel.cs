@@ -1,20 +1,17 @@
 using System;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
-using Matrixx20.Models.Requests.RestRequests;
 using MvvmValidation;
 using Selfcare.BL.EntityManager;
 using Selfcare.Matrixx.BL.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
-using Selfcare.PCL.CymevikService.Services.Multiplay;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.Utils.Matrixx20;
 
 namespace Selfcare.PCL.ViewModels.OnBoarding
 {

@@ -11,8 +11,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.Views.Components.Menu;
-using Selfcare.PCL.WidgetsViewModels;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 

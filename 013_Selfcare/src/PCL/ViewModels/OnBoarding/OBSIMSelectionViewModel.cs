@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
-using Selfcare.PCL.CymevikLanguage;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;

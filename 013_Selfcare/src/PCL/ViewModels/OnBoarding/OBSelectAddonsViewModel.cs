@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.BL.Enum;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
-using Selfcare.PCL.CymevikLanguage;
 using Selfcare.PCL.CymevikData.Matrixx20.Common;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.DigitalCRM;
@@ -20,7 +19,6 @@ using Selfcare.Utils.Improvements;
 using Selfcare.BL.EntityManager;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
-using Selfcare.PCL.CymevikData.Models.CRM;
 
 namespace Selfcare.PCL.ViewModels.OnBoarding
 {

@@ -7,8 +7,6 @@ using Selfcare.Matrixx.BL;
 using Selfcare.Matrixx.DAL;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Matrixx.DAL.Models;
-using Selfcare.PCL.CymevikCore.Analytics;
-using Selfcare.PCL.CymevikCore.ConfigurationManager;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData;
@@ -18,8 +16,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.ViewModels.BillingDetails;
-using Selfcare.PCL.ViewModels.Onboarding;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 

@@ -1,6 +1,5 @@
 using Selfcare.PCL.B2B.DAL.Brokerage;
 using Selfcare.PCL.Legacy.BL.Models.LeadCapture;
-using Selfcare.PCL.Legacy.BL.Models.Shop;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;

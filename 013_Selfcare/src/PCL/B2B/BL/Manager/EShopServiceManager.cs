@@ -22,6 +22,7 @@ using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.ViewModels.B2B;
 using Selfcare.PCL.ViewModels.B2B.EShop;
+using ReserveNumberRequest = Selfcare.PCL.B2B.DAL.Models.ReserveNumberRequest;
 
 namespace Selfcare.PCL.B2B.BL.Manager
 {

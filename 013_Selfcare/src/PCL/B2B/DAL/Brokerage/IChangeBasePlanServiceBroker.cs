@@ -5,6 +5,7 @@ using Selfcare.PCL.B2B.BL.Models;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.CymevikData;
 using Selfcare.Matrixx.DAL;
+using EShopPlanModel = Selfcare.PCL.B2B.DAL.Models.EShopPlanModel;
 
 namespace Selfcare.PCL.B2B.DAL.Brokerage
 {

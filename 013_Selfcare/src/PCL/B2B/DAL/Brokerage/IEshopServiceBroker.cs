@@ -6,6 +6,7 @@ using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.CymevikData;
 using System.Threading;
 using Selfcare.Matrixx.DAL;
+using ReserveNumberRequest = Selfcare.PCL.B2B.DAL.Models.ReserveNumberRequest;
 
 namespace Selfcare.PCL.B2B.DAL.Brokerage
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Selfcare.BL.EntityManager;
-using Selfcare.Model.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Enums;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 

@@ -8,7 +8,6 @@ using Selfcare.PCL.Matrixx.DAL.Models;
 using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20;
-using Selfcare.PCL.CymevikData.Matrixx20.InputModels.LineType;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
@@ -17,14 +16,10 @@ using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.ViewModels.FWA;
 using Selfcare.Utils;
 using GalaSoft.MvvmLight.Messaging;
-using Selfcare.BL.Extensions;
 using Selfcare.BL.Models;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Offer;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Premier;
-using Selfcare.PCL.CymevikData.PostPaid;
+using OneInboxPromotion = Selfcare.BL.Models.OneInboxPromotion;
 
 namespace Selfcare.PCL.CymevikCore.Managers.OnBoarding
 {

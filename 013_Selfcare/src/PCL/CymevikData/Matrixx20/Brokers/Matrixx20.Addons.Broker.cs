@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Models;
-using Selfcare.BL.Models.V2;
 using Selfcare.DAL.Brokerage.Base;
 using Selfcare.PCL.Digital.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;

@@ -1,6 +1,5 @@
 using Selfcare.BL.Models;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.PCL.CymevikData.Matrixx20.Actions.Data;
 using Selfcare.PCL.CymevikData.Matrixx20.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Selfcare.DAL.Base;
-using Selfcare.PCL.CymevikData.CSharp;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Brokers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels.Matrixx20AwardRedemption;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20AwardRedemption;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20BundlePurchase;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
 {
@@ -62,26 +58,26 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                 // no IdTypeID.
                 var request = new Matrixx20BeginPaymentTransactionRequest
                 {
-                    UserId = BL.EntityManager.UserManager.Instance.ActiveUser.Id,
-                    TransactionType = BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsDigital ?
+                    UserId = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.Id,
+                    TransactionType = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsDigital ?
                                       Matrixx20TransactionTypeEnum.DIGITAL_CHANGE_CREDIT_LIMIT.ToString() : Matrixx20TransactionTypeEnum.CHANGE_CREDIT_LIMIT.ToString(),
 
-                    PaymentList = new List<BL.Models.BeginPaymentTransactionRequest.SelfCarePayment>()
+                    PaymentList = new List<Selfcare.BL.Models.BeginPaymentTransactionRequest.SelfCarePayment>()
                     {
-                        new BL.Models.BeginPaymentTransactionRequest.SelfCarePayment(PclConstants.ZERO_VALUE,
-                        BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn,
+                        new Selfcare.BL.Models.BeginPaymentTransactionRequest.SelfCarePayment(PclConstants.ZERO_VALUE,
+                        Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn,
                         1,
                         checkoutValue,
                         0,
                         0)
                     },
-                    ItaResponse = new BL.Models.BeginPaymentTransactionRequest.ItaResponse()
+                    ItaResponse = new Selfcare.BL.Models.BeginPaymentTransactionRequest.ItaResponse()
                     {
                         TotalAmount = (float)checkoutValue,
                     },
                     BundleDetails = new List<Selfcare.Matrixx.DAL.MatrixxOffer>(),
-                    RequestType = BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsLegacyOrDigitalPrepaid ? 1 : 0,
-                    DocumentTypeId = BL.EntityManager.UserManager.Instance.ActiveUser.IdTypeID?.ToString()
+                    RequestType = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsLegacyOrDigitalPrepaid ? 1 : 0,
+                    DocumentTypeId = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IdTypeID?.ToString()
                 };
 
 				Matrixx20BeginPaymentTransactionResponse response = await Matrixx20PaymentBroker.Instance.Matrix20BeginPaymentTransaction(request);
@@ -133,8 +129,8 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                 // PaidAmount 0 and false.
                 var request = new Matrixx20UpdateCreditLimitRequest
                 {
-                    AccountNumber = BL.EntityManager.UserManager.Instance.ActiveUser.Subscription.AccountNo,
-                    Msisdn = BL.EntityManager.UserManager.Instance.ActiveUser.Subscription.Msisdn,
+                    AccountNumber = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.Subscription.AccountNo,
+                    Msisdn = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.Subscription.Msisdn,
                     CollateralType = PCL.CymevikCore.Managers.AfterSales.ASChangeCreditLimitDataManager.Instance.CollateralType.ToString(),
                     Amount = PCL.CymevikCore.Managers.AfterSales.ASChangeCreditLimitDataManager.Instance.NewCreditLimitValue,
                     PaidAmount = PCL.CymevikCore.Managers.AfterSales.ASChangeCreditLimitDataManager.Instance.SecurityDepositValue,

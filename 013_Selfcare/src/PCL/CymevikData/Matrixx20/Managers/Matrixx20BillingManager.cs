@@ -10,7 +10,6 @@ using Selfcare.PCL.Legacy.BL.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Brokers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.BL.Extensions;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
 {

@@ -1,7 +1,6 @@
 using Selfcare.BL.Models;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Brokerage;
-using Selfcare.DAL.Common;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.CymevikData.Matrixx20.Brokers;
 using Selfcare.PCL.CymevikData.Matrixx20.Common;

@@ -14,7 +14,6 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
     using Selfcare.PCL.Legacy.DAL.Models;
     using Selfcare.DAL.Brokerage;
     using Selfcare.BL.EntityManager;
-    using Selfcare.DAL.Manager;
     using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
     using Selfcare.Utils;
     using Selfcare.BL.Enum;

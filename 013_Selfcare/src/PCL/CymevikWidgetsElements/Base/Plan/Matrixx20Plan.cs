@@ -1,5 +1,4 @@
 using Selfcare.PCL.Helpers;
-using Selfcare.PCL.CymevikCore.BL.Facade;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using GalaSoft.MvvmLight.Ioc;

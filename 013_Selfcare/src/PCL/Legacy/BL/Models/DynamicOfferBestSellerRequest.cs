@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Selfcare.Utils.Logging;
 namespace Selfcare.PCL.Legacy.BL.Models
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using Selfcare.DAL.Models;
 using Selfcare.Utils;
-using Selfcare.Utils.GlobalConstants;
 using System;
 
 namespace Selfcare.PCL.Legacy.BL.Models

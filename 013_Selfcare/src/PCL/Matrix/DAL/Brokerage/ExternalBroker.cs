@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Selfcare.BL.App;
-using Selfcare.BL.Managers.Storage;
 using Newtonsoft.Json;
 using Selfcare.PCL.Matrix.DAL.Brokerage;
 using Selfcare.Utils;
@@ -10,19 +9,6 @@ using Position = Xamarin.Essentials.Location;
 using System.Net.Http;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.SalesChanel;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ViewModels.TrackYourService;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.ZBaseline;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.Reoccuring;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels.Roaming;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.BillFlow;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.OrderHistory;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.ProductOffering;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.ProductOffer;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.Reoccuring.Active;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.StaticContent;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.StoreLocatorContent;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ModelTherefore.PCIDSS;
 using Selfcare.PCL.Matrixx.DAL.Models;
 using Selfcare.PCL.CymevikData.Enums;
 

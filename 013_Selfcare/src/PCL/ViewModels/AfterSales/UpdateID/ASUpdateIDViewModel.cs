@@ -9,7 +9,7 @@ using Selfcare.BL.Enum;
 using Selfcare.Matrixx.BL;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Legacy.BL;
-using Selfcare.PCL.Legacy.BL.Models.UpdateIDCardRequest;
+using static Selfcare.PCL.Legacy.BL.Models.UpdateIDCardRequest;
 using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.ViewModels.Base;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Selfcare.PCL.Legacy.BL.Models.UpdateIDCardRequest;
+using static Selfcare.PCL.Legacy.BL.Models.UpdateIDCardRequest;
 
 namespace Selfcare.PCL.ViewModels.AfterSales.UpdateID
 {

@@ -1,7 +1,6 @@
 using Selfcare.BL.Enum;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.Services.Models;
 using Selfcare.Utils;
 using System;
 using System.Threading.Tasks;
@@ -250,11 +249,11 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
             InternationalMins = planSelectedModel.Inclusions?.InternationalMins;
             // The number and its unit come from the same raw field through two separate helpers.
             // EezeeDataType, set at the end, is the unit that goes with this value.
-            EezeeData = Utils.GeneralUtils.ToReadableDataGrantValue(planSelectedModel.Inclusions.EezeeData, 2).ToString();
+            EezeeData = Selfcare.Utils.GeneralUtils.ToReadableDataGrantValue(planSelectedModel.Inclusions.EezeeData, 2).ToString();
             CUGMinutes = planSelectedModel.Inclusions?.CugVoiceQuota;
-            SocialData = Utils.GeneralUtils.ToReadableDataGrantValue(planSelectedModel.Inclusions?.SocialData, 2).ToString();
+            SocialData = Selfcare.Utils.GeneralUtils.ToReadableDataGrantValue(planSelectedModel.Inclusions?.SocialData, 2).ToString();
             // SocialDataWithGB holds the unit for SocialData, worked out from the same raw value.
-            SocialDataWithGB = Utils.GeneralUtils.ToReadableDataGrantUnit(planSelectedModel.Inclusions?.SocialData).ToString();
+            SocialDataWithGB = Selfcare.Utils.GeneralUtils.ToReadableDataGrantUnit(planSelectedModel.Inclusions?.SocialData).ToString();
 
             // Inserting a newline before each asterisk puts every starred note on its own line.
             // For example, "a*b*c" becomes "a\n*b\n*c".
@@ -276,7 +275,7 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
             // above zero.
             IsToShowCUGMinutes = (string.IsNullOrEmpty(CUGMinutes) || Convert.ToInt32(CUGMinutes) <= 0) ? false : true;
 
-            EezeeDataType = Utils.GeneralUtils.ToReadableDataGrantUnit(planSelectedModel.Inclusions?.EezeeData);
+            EezeeDataType = Selfcare.Utils.GeneralUtils.ToReadableDataGrantUnit(planSelectedModel.Inclusions?.EezeeData);
         }
 
         private void LoadLabels()

@@ -3,14 +3,12 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.BL.EntityManager;
-using Selfcare.Model;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.ViewModels.Packages;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 
@@ -296,7 +294,7 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
             IsLoading = false;
             PlanAndExtraText = _languageManager.Language.Label.PlanLabel;
             ChangeButtonText = _languageManager.Language.BtnLabel.Change;
-            B2BPlanTitle = Globals.ActiveLanguage.Equals(BL.Enum.Language.ARABIC) ? planSelectedModel.PlanNameAr : planSelectedModel.PlanNameEn;
+            B2BPlanTitle = Globals.ActiveLanguage.Equals(Selfcare.BL.Enum.Language.ARABIC) ? planSelectedModel.PlanNameAr : planSelectedModel.PlanNameEn;
 
             //inclusions section
             VoiceTitleText = _languageManager.Language.Label.B2BPrepaidCUGAndLocalVoice.ToUpper();
@@ -463,7 +461,7 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
         /// Reached once the card transaction succeeds. Only then is the line subscribed, so a
         /// failed payment never subscribes.
         /// </summary>
-        protected override async void PaymentDoneSuccessfulyHandler(BL.Models.FetchTransactionStatusResponse transactionStatusResponse, int TransactionId)
+        protected override async void PaymentDoneSuccessfulyHandler(Selfcare.BL.Models.FetchTransactionStatusResponse transactionStatusResponse, int TransactionId)
         {
             await SubscribeToPlan();
         }
@@ -472,7 +470,7 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
         /// A payment failure shows the generic failure screen. The server's error text is not
         /// shown.
         /// </summary>
-        protected override void PaymentFailedHandler(BL.Models.FetchTransactionStatusResponse transactionStatusResponse)
+        protected override void PaymentFailedHandler(Selfcare.BL.Models.FetchTransactionStatusResponse transactionStatusResponse)
         {
             IsLoading = false;
             ShowPlanDialogFailure();
@@ -489,7 +487,7 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
             var msisdn = UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn;
             var activeUserType = UserManager.Instance.ActiveUser.Type.ToString();
 
-            var requestParam = new BL.Models.SubscribeToPrepaidCommunity(customerId, msisdn, 0, this.planSelectedModel.BundleCategory, this.planSelectedModel.PlanConfName, activeUserType, IsAutoRenew, true);
+            var requestParam = new Selfcare.BL.Models.SubscribeToPrepaidCommunity(customerId, msisdn, 0, this.planSelectedModel.BundleCategory, this.planSelectedModel.PlanConfName, activeUserType, IsAutoRenew, true);
             var response = await DataPlanManager.SubscribeB2BPrepaidCommunity(requestParam);
 
             IsLoading = false;

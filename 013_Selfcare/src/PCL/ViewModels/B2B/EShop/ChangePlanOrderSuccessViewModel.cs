@@ -1,7 +1,6 @@
 using System;
 using Selfcare.PCL.B2B.BL.Manager;
 using Selfcare.PCL.B2B.NavigationParams;
-using Selfcare.PCL.B2B.UI.Views.EShop;
 using Selfcare.PCL.XamarinUtils;
 using GalaSoft.MvvmLight.Command;
 

@@ -7,14 +7,11 @@ using Plugin.Media.Abstractions;
 using Selfcare.PCL.B2B.BL;
 using Selfcare.PCL.B2B.BL.Enums;
 using Selfcare.PCL.B2B.BL.Models;
-using Selfcare.PCL.B2B.Settings;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.LocalizationResources;
 using Selfcare.PCL.Utils;
 using Selfcare.PCL.ViewModels.B2B.EShop;
 using Selfcare.PCL.XamarinUtils;
-using Selfcare.PCL.Utils.CommonUtils;
 using Selfcare.PCL.B2B.BL.Helpers;
 using Selfcare.Utils;
 

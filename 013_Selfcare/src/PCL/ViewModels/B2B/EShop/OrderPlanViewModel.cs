@@ -6,14 +6,11 @@ using Selfcare.PCL.B2B.BL.Helpers;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.Extensions;
-using Selfcare.PCL.Globals.Constants.Enums;
 using Selfcare.PCL.Utils;
 using Selfcare.PCL.ViewModels.Base;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.PCL.Ioc;
-using Selfcare.PCL.B2B.DAL.Storage;
 
 namespace Selfcare.PCL.ViewModels.B2B.EShop
 {

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.B2B.BL.Manager;
-using Selfcare.PCL.B2B.Localisation;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.XamarinUtils;
 using System;

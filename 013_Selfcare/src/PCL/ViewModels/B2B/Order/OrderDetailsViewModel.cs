@@ -4,10 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.B2B.BL.Manager;
-using Selfcare.PCL.B2B.BL.Model;
 using Selfcare.PCL.Extensions;
 using Selfcare.DAL.Base;
-using Selfcare.PCL.Utils.Helpers;
 using Selfcare.PCL.XamarinUtils;
 
 namespace Selfcare.PCL.ViewModels.B2B.Order

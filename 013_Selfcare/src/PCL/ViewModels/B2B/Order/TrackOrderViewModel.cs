@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.DAL.Base;
 using Selfcare.PCL.B2B.BL.Manager;
-using Selfcare.PCL.B2B.ViewModels;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.ViewModels.B2B;
 using Selfcare.PCL.XamarinUtils;

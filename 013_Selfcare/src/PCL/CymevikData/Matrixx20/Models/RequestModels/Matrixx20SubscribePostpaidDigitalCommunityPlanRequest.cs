@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Selfcare.PCL.CymevikWidgetsElements.Entities;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Selfcare.PCL.CymevikData.Entities;
 using System.Collections.Generic;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels

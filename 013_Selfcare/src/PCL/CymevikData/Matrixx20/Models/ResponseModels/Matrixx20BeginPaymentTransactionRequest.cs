@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Selfcare.BL.Models.BeginPaymentTransactionRequest;
+using static Selfcare.BL.Models.BeginPaymentTransactionRequest;
 using Selfcare.DAL.Models;
-using Selfcare.Legacy.DAL.Models;
 using Selfcare.Matrixx.DAL;
 using Selfcare.PCL.Legacy.DAL.Models.SecurityLayer;
 using Selfcare.PCL.CymevikData.Enums;

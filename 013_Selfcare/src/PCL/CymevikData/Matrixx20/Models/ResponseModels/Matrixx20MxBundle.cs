@@ -4,7 +4,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
-using Selfcare.BL.Models.MxBundle;
+using static Selfcare.BL.Models.MxBundle;
 using Selfcare.Matrixx.BL;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.Utils;

@@ -1,4 +1,4 @@
-using Selfcare.BL.Models.MxBundle;
+using static Selfcare.BL.Models.MxBundle;
 using Selfcare.Matrixx.BL;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using Selfcare.BL.Helper;
-using Selfcare.PCL.CymevikData.Handlers.BL.Interfaces;
 using System.Collections.Generic;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
