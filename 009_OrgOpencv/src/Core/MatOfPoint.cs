@@ -1,0 +1,40 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Org.Opencv.Core {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.opencv.core']/class[@name='MatOfPoint']"
+	[global::Android.Runtime.Register ("org/opencv/core/MatOfPoint", DoNotGenerateAcw=true)]
+	public class MatOfPoint : global::Org.Opencv.Core.Mat {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("org/opencv/core/MatOfPoint", typeof (MatOfPoint));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected MatOfPoint (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

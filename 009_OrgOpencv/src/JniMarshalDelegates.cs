@@ -1,0 +1,28 @@
+using System;
+
+internal delegate void _JniMarshal_PPD_V (IntPtr jnienv, IntPtr klass, double p0);
+internal delegate void _JniMarshal_PPF_V (IntPtr jnienv, IntPtr klass, float p0);
+internal delegate int _JniMarshal_PPIIL_I (IntPtr jnienv, IntPtr klass, int p0, int p1, IntPtr p2);
+internal delegate void _JniMarshal_PPIIL_V (IntPtr jnienv, IntPtr klass, int p0, int p1, IntPtr p2);
+internal delegate IntPtr _JniMarshal_PPII_L (IntPtr jnienv, IntPtr klass, int p0, int p1);
+internal delegate IntPtr _JniMarshal_PPIL_L (IntPtr jnienv, IntPtr klass, int p0, IntPtr p1);
+internal delegate void _JniMarshal_PPIL_V (IntPtr jnienv, IntPtr klass, int p0, IntPtr p1);
+internal delegate IntPtr _JniMarshal_PPI_L (IntPtr jnienv, IntPtr klass, int p0);
+internal delegate int _JniMarshal_PPLLII_I (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, int p2, int p3);
+internal delegate void _JniMarshal_PPLLLLL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3, IntPtr p4);
+internal delegate int _JniMarshal_PPLLLL_I (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
+internal delegate void _JniMarshal_PPLLLL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2, IntPtr p3);
+internal delegate int _JniMarshal_PPLLL_I (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2);
+internal delegate void _JniMarshal_PPLLL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2);
+internal delegate double _JniMarshal_PPLL_D (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+internal delegate int _JniMarshal_PPLL_I (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+internal delegate void _JniMarshal_PPLL_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+internal delegate IntPtr _JniMarshal_PPL_L (IntPtr jnienv, IntPtr klass, IntPtr p0);
+internal delegate void _JniMarshal_PPL_V (IntPtr jnienv, IntPtr klass, IntPtr p0);
+internal delegate bool _JniMarshal_PPL_Z (IntPtr jnienv, IntPtr klass, IntPtr p0);
+internal delegate double _JniMarshal_PP_D (IntPtr jnienv, IntPtr klass);
+internal delegate float _JniMarshal_PP_F (IntPtr jnienv, IntPtr klass);
+internal delegate int _JniMarshal_PP_I (IntPtr jnienv, IntPtr klass);
+internal delegate long _JniMarshal_PP_J (IntPtr jnienv, IntPtr klass);
+internal delegate IntPtr _JniMarshal_PP_L (IntPtr jnienv, IntPtr klass);
+internal delegate void _JniMarshal_PP_V (IntPtr jnienv, IntPtr klass);
