@@ -1,0 +1,147 @@
+// Stand-in for the java.lang classes the project uses (Mono.Android): String, Class, Enum, Number and the boxed
+// types, the interfaces, and JavaSystem. Their content lives in the JVM stand-in's table beside their handle.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Lang
+{
+    [Register("java/lang/CharSequence", "", "Java.Lang.ICharSequenceInvoker")]
+    public partial interface ICharSequence : IJavaObject { }
+
+    [Register("java/lang/Runnable", "", "Java.Lang.IRunnableInvoker")]
+    public partial interface IRunnable : IJavaObject
+    {
+        void Run();
+    }
+
+    [Register("java/lang/AutoCloseable", "", "Java.Lang.IAutoCloseableInvoker")]
+    public partial interface IAutoCloseable : IJavaObject
+    {
+        void Close();
+    }
+
+    [Register("java/lang/Comparable", "", "Java.Lang.IComparableInvoker")]
+    public partial interface IComparable : IJavaObject
+    {
+        int CompareTo(Object o);
+    }
+
+    [Register("java/lang/Cloneable", "", "Java.Lang.ICloneableInvoker")]
+    public partial interface ICloneable : IJavaObject { }
+
+    [Register("java/lang/String", DoNotGenerateAcw = true)]
+    public sealed partial class String : Object, ICharSequence
+    {
+        public String(string value) : base(JvmStandIn.Alloc("java/lang/String", value ?? ""), JniHandleOwnership.TransferLocalRef) { }
+        public String(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public override string ToString() => JvmStandIn.Entry(Handle)?.Value as string;
+    }
+
+    [Register("java/lang/Class", DoNotGenerateAcw = true)]
+    public sealed partial class Class : Object
+    {
+        internal Class(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        // The class's binary name, dotted ("java.lang.String").
+        public string Name => (JvmStandIn.Entry(Handle)?.Value as string)?.Replace('/', '.');
+        public override string ToString() => "class " + Name;
+    }
+
+    [Register("java/lang/Enum", DoNotGenerateAcw = true)]
+    public abstract partial class Enum : Object, IComparable
+    {
+        protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public virtual int CompareTo(Object o) => JvmStandIn.Return<int>(JvmStandIn.Record("call", "java/lang/Enum", "compareTo", "(Ljava/lang/Enum;)I", new object[] { o }, Handle));
+    }
+
+    [Register("java/lang/Number", DoNotGenerateAcw = true)]
+    public abstract partial class Number : Object
+    {
+        protected Number() { }
+        protected Number(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        // The boxed value this Java number holds.
+        protected object Value => JvmStandIn.Entry(Handle)?.Value;
+        public int IntValue() => Convert.ToInt32(Value);
+        public long LongValue() => Convert.ToInt64(Value);
+        public float FloatValue() => Convert.ToSingle(Value);
+        public double DoubleValue() => Convert.ToDouble(Value);
+        public override string ToString() => Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    [Register("java/lang/Boolean", DoNotGenerateAcw = true)]
+    public sealed partial class Boolean : Object
+    {
+        public Boolean(bool value) : base(JvmStandIn.FromManaged(value), JniHandleOwnership.TransferLocalRef) { }
+        public Boolean(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public bool BooleanValue() => (bool)JvmStandIn.Entry(Handle).Value;
+        public override string ToString() => BooleanValue() ? "true" : "false";
+    }
+
+    [Register("java/lang/Byte", DoNotGenerateAcw = true)]
+    public sealed partial class Byte : Number
+    {
+        public Byte(sbyte value) : base(JvmStandIn.FromManaged(value), JniHandleOwnership.TransferLocalRef) { }
+        public Byte(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public sbyte ByteValue() => Convert.ToSByte(Value);
+    }
+
+    [Register("java/lang/Short", DoNotGenerateAcw = true)]
+    public sealed partial class Short : Number
+    {
+        public Short(short value) : base(JvmStandIn.FromManaged(value), JniHandleOwnership.TransferLocalRef) { }
+        public Short(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public short ShortValue() => Convert.ToInt16(Value);
+    }
+
+    [Register("java/lang/Integer", DoNotGenerateAcw = true)]
+    public sealed partial class Integer : Number
+    {
+        public Integer(int value) : base(JvmStandIn.FromManaged(value), JniHandleOwnership.TransferLocalRef) { }
+        public Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    [Register("java/lang/Long", DoNotGenerateAcw = true)]
+    public sealed partial class Long : Number
+    {
+        public Long(long value) : base(JvmStandIn.FromManaged(value), JniHandleOwnership.TransferLocalRef) { }
+        public Long(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    [Register("java/lang/Float", DoNotGenerateAcw = true)]
+    public sealed partial class Float : Number
+    {
+        public Float(float value) : base(JvmStandIn.FromManaged(value), JniHandleOwnership.TransferLocalRef) { }
+        public Float(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    [Register("java/lang/Double", DoNotGenerateAcw = true)]
+    public sealed partial class Double : Number
+    {
+        public Double(double value) : base(JvmStandIn.FromManaged(value), JniHandleOwnership.TransferLocalRef) { }
+        public Double(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    // java.lang.System: the properties of this machine's run (proxy settings come from the host's environment).
+    public static partial class JavaSystem
+    {
+        public static string GetProperty(string name) => name switch
+        {
+            "http.proxyHost" => Proxy()?.Host,
+            "http.proxyPort" => Proxy()?.Port.ToString(),
+            "line.separator" => Environment.NewLine,
+            "user.dir" => Environment.CurrentDirectory,
+            "java.io.tmpdir" => System.IO.Path.GetTempPath(),
+            "os.name" => "Linux",
+            _ => null,
+        };
+
+        static Uri Proxy() =>
+            Environment.GetEnvironmentVariable("http_proxy") is string p && Uri.TryCreate(p, UriKind.Absolute, out var u) ? u : null;
+    }
+}
+
+namespace Java.Lang.Annotation
+{
+    [Register("java/lang/annotation/Annotation", "", "Java.Lang.Annotation.IAnnotationInvoker")]
+    public partial interface IAnnotation : IJavaObject { }
+}
