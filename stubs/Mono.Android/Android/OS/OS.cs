@@ -1,0 +1,53 @@
+// Stand-in for Android.OS (Mono.Android): Build, Bundle, Environment, Parcel and the parcel interfaces.
+using System;
+using Android.Runtime;
+
+namespace Android.OS
+{
+    public partial class Build : Java.Lang.Object
+    {
+        public Build() { }
+        protected Build(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public partial class VERSION : Java.Lang.Object
+        {
+            public VERSION() { }
+            protected VERSION(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        }
+    }
+
+    public enum BuildVersionCodes
+    {
+        Base = 1, Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33, UpsideDownCake = 34,
+    }
+
+    public abstract partial class BaseBundle : Java.Lang.Object
+    {
+        internal BaseBundle() { }
+        protected BaseBundle(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public sealed partial class Bundle : BaseBundle
+    {
+        public Bundle() { }
+        public Bundle(Bundle b) { }
+    }
+
+    public partial class Environment : Java.Lang.Object
+    {
+        public Environment() { }
+        protected Environment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public sealed partial class Parcel : Java.Lang.Object
+    {
+        internal Parcel() { }
+    }
+
+    public partial interface IParcelable : IJavaObject { }
+    public partial interface IParcelableCreator : IJavaObject { }
+    public partial interface IInterface : IJavaObject { }
+
+    [Flags]
+    public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
+}

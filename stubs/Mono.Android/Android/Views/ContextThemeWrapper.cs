@@ -1,0 +1,15 @@
+// Stand-in for Android.Views.ContextThemeWrapper (Mono.Android): a context with a theme; base of Activity.
+using System;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Views
+{
+    public partial class ContextThemeWrapper : ContextWrapper
+    {
+        public ContextThemeWrapper() : base(null) { }
+        public ContextThemeWrapper(Context @base, int themeResId) : base(@base) { ThemeResId = themeResId; }
+        protected ContextThemeWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        internal int ThemeResId;
+    }
+}

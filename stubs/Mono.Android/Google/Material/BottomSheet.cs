@@ -1,0 +1,19 @@
+// Stand-in for Google.Android.Material.BottomSheet (Xamarin.Google.Android.Material): a bottom sheet is a dialog fragment shown over the activity.
+using System;
+using Android.Runtime;
+
+namespace Google.Android.Material.BottomSheet
+{
+    public partial class BottomSheetDialogFragment : AndroidX.AppCompat.App.AppCompatDialogFragment
+    {
+        public BottomSheetDialogFragment() { }
+        protected BottomSheetDialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
+    public partial class BottomSheetDialog : AndroidX.AppCompat.App.AppCompatDialog
+    {
+        public BottomSheetDialog(global::Android.Content.Context context) : base(context) { }
+        public BottomSheetDialog(global::Android.Content.Context context, int theme) : base(context, theme) { }
+        protected BottomSheetDialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
