@@ -9,7 +9,7 @@ namespace Org.Opencv.Core {
 	public class Range : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("org/opencv/core/Range", typeof (Range));
 
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}

@@ -25,13 +25,6 @@ namespace Org.Opencv.Engine
 		{
 		}
 
-		public unsafe global::Android.OS.IBinder AsBinder ()
-		{
-			const string __id = "asBinder.()Landroid/os/IBinder;";
-			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Android.OS.IBinder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-		}
-
 		static Delegate? cb_getEngineVersion;
 #pragma warning disable 0169
 		static Delegate GetGetEngineVersionHandler ()

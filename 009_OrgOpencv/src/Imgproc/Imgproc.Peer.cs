@@ -7,7 +7,7 @@ namespace Org.Opencv.Imgproc {
 	public partial class Imgproc {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("org/opencv/imgproc/Imgproc", typeof (Imgproc));
 
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}

@@ -9,7 +9,7 @@ namespace Org.Opencv.Imgproc {
 	public class Moments : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("org/opencv/imgproc/Moments", typeof (Moments));
 
-		internal static new IntPtr class_ref {
+		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}
