@@ -61,7 +61,7 @@ namespace Org.Ejbca.Cvc
 		}
 
 		[System.Runtime.Versioning.SupportedOSPlatform("android21.0")]
-		protected virtual IList<CVCObject> EncodableFields {
+		protected virtual unsafe IList<CVCObject> EncodableFields {
 			[Register("getEncodableFields", "()Ljava/util/List;", "GetGetEncodableFieldsHandler")]
 			get => JavaList<CVCObject>.FromJniHandle(_members.InstanceMethods.InvokeVirtualObjectMethod("getEncodableFields.()Ljava/util/List;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
@@ -81,7 +81,7 @@ namespace Org.Ejbca.Cvc
 		}
 
 		[System.Runtime.Versioning.SupportedOSPlatform("android21.0")]
-		protected virtual IList<CVCObject> OrderedSubfields {
+		protected virtual unsafe IList<CVCObject> OrderedSubfields {
 			[Register("getOrderedSubfields", "()Ljava/util/List;", "GetGetOrderedSubfieldsHandler")]
 			get => JavaList<CVCObject>.FromJniHandle(_members.InstanceMethods.InvokeVirtualObjectMethod("getOrderedSubfields.()Ljava/util/List;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
@@ -103,7 +103,7 @@ namespace Org.Ejbca.Cvc
 		}
 
 		[System.Runtime.Versioning.SupportedOSPlatform("android21.0")]
-		protected virtual ICollection<CVCObject> Subfields {
+		protected virtual unsafe ICollection<CVCObject> Subfields {
 			[Register("getSubfields", "()Ljava/util/Collection;", "GetGetSubfieldsHandler")]
 			get => JavaCollection<CVCObject>.FromJniHandle(_members.InstanceMethods.InvokeVirtualObjectMethod("getSubfields.()Ljava/util/Collection;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
@@ -177,7 +177,7 @@ namespace Org.Ejbca.Cvc
 
 		[System.Runtime.Versioning.SupportedOSPlatform("android21.0")]
 		[Register("getDEREncoded", "()[B", "GetGetDEREncodedHandler")]
-		public virtual byte[] GetDEREncoded()
+		public virtual unsafe byte[] GetDEREncoded()
 		{
 			return (byte[])JNIEnv.GetArray(_members.InstanceMethods.InvokeVirtualObjectMethod("getDEREncoded.()[B", this, null).Handle, JniHandleOwnership.TransferLocalRef, typeof(byte));
 		}

@@ -14,7 +14,7 @@ namespace Org.Ejbca.Cvc {
 		/// wrapper.
 		/// </summary>
 		[Register (".ctor", "()V", "")]
-		public AccessRightAuthTerm () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe AccessRightAuthTerm () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle that is already set means the base constructor bound a Java peer. Creating
 			// a second Java object here would orphan it.

@@ -128,6 +128,12 @@ namespace Android.Runtime
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Call(jobject, jmethod, parms);
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => JvmStandIn.Return<bool>(Call(jobject, jmethod, null));
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JvmStandIn.Return<bool>(Call(jobject, jmethod, parms));
+        public static sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod) => JvmStandIn.Return<sbyte>(Call(jobject, jmethod, null));
+        public static sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JvmStandIn.Return<sbyte>(Call(jobject, jmethod, parms));
+        public static short CallShortMethod(IntPtr jobject, IntPtr jmethod) => JvmStandIn.Return<short>(Call(jobject, jmethod, null));
+        public static short CallShortMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JvmStandIn.Return<short>(Call(jobject, jmethod, parms));
+        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod) => JvmStandIn.Return<double>(Call(jobject, jmethod, null));
+        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JvmStandIn.Return<double>(Call(jobject, jmethod, parms));
         public static int CallIntMethod(IntPtr jobject, IntPtr jmethod) => JvmStandIn.Return<int>(Call(jobject, jmethod, null));
         public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JvmStandIn.Return<int>(Call(jobject, jmethod, parms));
         public static long CallLongMethod(IntPtr jobject, IntPtr jmethod) => JvmStandIn.Return<long>(Call(jobject, jmethod, null));

@@ -180,6 +180,10 @@ namespace Java.Interop
 
         internal static JniObjectReference ReturnObject(object answer) => new JniObjectReference(FromManaged(answer));
 
+        // A method of a library class that reads one of the object's fields when no answer is registered.
+        internal static object CallOrField(string cls, string name, string sig, IntPtr self, string field) =>
+            Record("call", cls, name, sig, Array.Empty<object>(), self) ?? (Entry(self).Fields.TryGetValue(field, out var v) ? v : null);
+
         // ---- fields ----
 
         internal static object GetField(string kind, string cls, string encoded, IntPtr self)
@@ -190,7 +194,12 @@ namespace Java.Interop
             var fields = self == IntPtr.Zero ? Entry(ClassRef(cls)).Fields : Entry(self).Fields;
             if (fields.TryGetValue(name, out var v)) return v;
             if (self == IntPtr.Zero && type.StartsWith("L") && type != "Ljava/lang/String;")
-                return fields.GetOrAdd(name, _ => Alloc(type.Substring(1, type.Length - 2)));
+                return fields.GetOrAdd(name, _ =>
+                {
+                    var h = Alloc(type.Substring(1, type.Length - 2));
+                    Entry(h).Fields["name"] = name;
+                    return h;
+                });
             return null;
         }
 
@@ -344,7 +353,7 @@ namespace Java.Interop
             if (best != null) return best;
             if (!target.IsAbstract && !target.IsInterface) return target;
             string invoker = target.IsInterface && target.GetCustomAttribute<RegisterAttribute>(false)?.Connector is string c && c.Length > 0
-                ? c.Split(',')[0].Trim() : target.FullName + "Invoker";
+                ? c.Split(',')[0].Trim().Replace('/', '+') : target.FullName + "Invoker";
             return target.Assembly.GetType(invoker)
                 ?? throw new InvalidCastException($"No managed peer type for Java class {javaClass} as {target}: {invoker} is missing.");
         }
@@ -383,7 +392,7 @@ namespace Java.Interop
                     var r = m.GetCustomAttribute<RegisterAttribute>(false);
                     if (r == null || r.Name != name || r.Signature != signature || string.IsNullOrEmpty(r.Connector)) continue;
                     var parts = r.Connector.Split(new[] { ':' }, 2);
-                    var owner = parts.Length > 1 ? Type.GetType(parts[1].Trim()) ?? t.Assembly.GetType(parts[1].Split(',')[0].Trim()) : t;
+                    var owner = parts.Length > 1 ? Type.GetType(parts[1].Trim().Replace('/', '+')) ?? t.Assembly.GetType(parts[1].Split(',')[0].Trim().Replace('/', '+')) : t;
                     connector = owner?.GetMethod(parts[0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
                     if (connector != null) break;
                 }

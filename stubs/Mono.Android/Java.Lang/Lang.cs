@@ -51,6 +51,9 @@ namespace Java.Lang
     public abstract partial class Enum : Object, IComparable
     {
         protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        // The constant's name: what Java answers, else the name of the static field that holds it.
+        public string Name() => JvmStandIn.CallOrField("java/lang/Enum", "name", "()Ljava/lang/String;", Handle, "name") as string;
         public virtual int CompareTo(Object o) => JvmStandIn.Return<int>(JvmStandIn.Record("call", "java/lang/Enum", "compareTo", "(Ljava/lang/Enum;)I", new object[] { o }, Handle));
     }
 

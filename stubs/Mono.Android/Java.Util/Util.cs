@@ -16,6 +16,12 @@ namespace Java.Util
         public IEventListenerInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
+    [Register("java/util/EventObject", DoNotGenerateAcw = true)]
+    public partial class EventObject : Java.Lang.Object, Java.IO.ISerializable
+    {
+        protected EventObject(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
     [Register("java/util/Date", DoNotGenerateAcw = true)]
     public partial class Date : Java.Lang.Object, Java.IO.ISerializable
     {

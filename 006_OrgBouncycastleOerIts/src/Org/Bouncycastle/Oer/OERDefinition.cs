@@ -1937,7 +1937,7 @@ namespace Org.Bouncycastle.Oer
                 if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
                 {
                     throw new global::System.InvalidCastException (
-                        $"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle)}' to type 'org.bouncycastle.oer.OERDefinition.ItemProvider'."
+                        $"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle))}' to type 'org.bouncycastle.oer.OERDefinition.ItemProvider'."
                     );
                 }
                 return handle;
