@@ -1,0 +1,8 @@
+// Replacement for FFImageLoading's CacheType (FFImageLoading.Cache).
+namespace FFImageLoading.Cache
+{
+    public enum CacheType
+    {
+        All,
+    }
+}
