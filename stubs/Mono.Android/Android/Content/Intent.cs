@@ -1,5 +1,9 @@
-// Stand-in for Android.Content.Intent (Mono.Android): what to start (an activity class or an action) and its extras.
+// Stand-in for Android.Content.Intent and Android.OS.Bundle (Mono.Android): what to start (an activity class, or an
+// action with data) and the extras it carries; a bundle is a map of typed values.
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.Content
@@ -7,25 +11,161 @@ namespace Android.Content
     public partial class Intent : Java.Lang.Object
     {
         public Intent() { }
-        public Intent(Intent o) { }
-        public Intent(string action) { }
-        public Intent(string action, Android.Net.Uri uri) { }
-        public Intent(Context packageContext, Type type) { }
+        public Intent(Intent o)
+        {
+            Action = o.Action; Data = o.Data; Type = o.Type; Flags = o.Flags; Component = o.Component; Package = o.Package;
+            categories.AddRange(o.categories);
+            if (o.extras != null) extras = new Bundle(o.extras);
+        }
+        public Intent(string action) { Action = action; }
+        public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
+        public Intent(Context packageContext, Type type) { Component = type; }
         protected Intent(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
 
+        public const string ActionMain = "android.intent.action.MAIN", ActionView = "android.intent.action.VIEW", ActionSend = "android.intent.action.SEND",
+            ActionDial = "android.intent.action.DIAL", ActionCall = "android.intent.action.CALL", ActionSendto = "android.intent.action.SENDTO",
+            ActionGetContent = "android.intent.action.GET_CONTENT", ActionPick = "android.intent.action.PICK", ActionChooser = "android.intent.action.CHOOSER",
+            ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED", ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE",
+            ActionOpenDocument = "android.intent.action.OPEN_DOCUMENT",
+            CategoryLauncher = "android.intent.category.LAUNCHER", CategoryDefault = "android.intent.category.DEFAULT",
+            CategoryOpenable = "android.intent.category.OPENABLE", CategoryBrowsable = "android.intent.category.BROWSABLE",
+            ExtraText = "android.intent.extra.TEXT", ExtraSubject = "android.intent.extra.SUBJECT", ExtraStream = "android.intent.extra.STREAM",
+            ExtraEmail = "android.intent.extra.EMAIL", ExtraIntent = "android.intent.extra.INTENT", ExtraTitle = "android.intent.extra.TITLE",
+            ExtraAllowMultiple = "android.intent.extra.ALLOW_MULTIPLE", ExtraMimeTypes = "android.intent.extra.MIME_TYPES";
+
+        /// <summary>The activity class the intent names (an explicit intent), or null.</summary>
+        internal Type Component;
+        readonly List<string> categories = new List<string>();
+        Bundle extras;
+
+        public string Action { get; set; }
+        public Android.Net.Uri Data { get; set; }
+        public string Type { get; set; }
+        public string Package { get; set; }
+        public ActivityFlags Flags { get; set; }
+        public ICollection<string> Categories => categories.Count == 0 ? null : categories;
+        public Bundle Extras => extras == null ? null : new Bundle(extras);
+
+        public Intent SetAction(string action) { Action = action; return this; }
+        public Intent SetData(Android.Net.Uri data) { Data = data; Type = null; return this; }
+        public Intent SetType(string type) { Type = type; Data = null; return this; }
+        public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
+        public Intent SetPackage(string packageName) { Package = packageName; return this; }
+        public Intent SetClass(Context packageContext, Type type) { Component = type; return this; }
+        public Intent AddCategory(string category) { if (!categories.Contains(category)) categories.Add(category); return this; }
+        public bool HasCategory(string category) => categories.Contains(category);
+        public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
+        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+
+        Bundle E => extras ??= new Bundle();
+        public Intent PutExtra(string name, string value) { E.PutString(name, value); return this; }
+        public Intent PutExtra(string name, bool value) { E.PutBoolean(name, value); return this; }
+        public Intent PutExtra(string name, int value) { E.PutInt(name, value); return this; }
+        public Intent PutExtra(string name, long value) { E.PutLong(name, value); return this; }
+        public Intent PutExtra(string name, float value) { E.PutFloat(name, value); return this; }
+        public Intent PutExtra(string name, double value) { E.PutDouble(name, value); return this; }
+        public Intent PutExtra(string name, string[] value) { E.PutStringArray(name, value); return this; }
+        public Intent PutExtra(string name, Bundle value) { E.PutBundle(name, value); return this; }
+        public Intent PutExtra(string name, IParcelable value) { E.PutParcelable(name, value); return this; }
+        public Intent PutExtras(Bundle extras) { if (extras != null) E.PutAll(extras); return this; }
+        public Intent PutExtras(Intent src) { if (src?.extras != null) E.PutAll(src.extras); return this; }
+        public Intent PutStringArrayListExtra(string name, IList<string> value) { E.PutStringArrayList(name, value); return this; }
+        public void RemoveExtra(string name) => extras?.Remove(name);
+        public bool HasExtra(string name) => extras != null && extras.ContainsKey(name);
+
+        public string GetStringExtra(string name) => extras?.GetString(name);
+        public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
+        public int GetIntExtra(string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt(name, defaultValue);
+        public long GetLongExtra(string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong(name, defaultValue);
+        public float GetFloatExtra(string name, float defaultValue) => extras == null ? defaultValue : extras.GetFloat(name, defaultValue);
+        public double GetDoubleExtra(string name, double defaultValue) => extras == null ? defaultValue : extras.GetDouble(name, defaultValue);
+        public string[] GetStringArrayExtra(string name) => extras?.GetStringArray(name);
+        public IList<string> GetStringArrayListExtra(string name) => extras?.GetStringArrayList(name);
+        public Bundle GetBundleExtra(string name) => extras?.GetBundle(name);
+        public Java.Lang.Object GetParcelableExtra(string name) => extras?.GetParcelable(name);
+
+        public static Intent CreateChooser(Intent target, string title) { var i = new Intent(ActionChooser).PutExtra(ExtraTitle, title); i.E.Map[ExtraIntent] = target; return i; }
+
+        public override string ToString() =>
+            "Intent { " + string.Join(" ", new[] { Action == null ? null : "act=" + Action, Data == null ? null : "dat=" + Data, Type == null ? null : "typ=" + Type,
+                Component == null ? null : "cmp=" + Component.Name, extras == null ? null : "(has extras)" }.Where(s => s != null)) + " }";
+    }
+}
+
+namespace Android.Content
+{
     [Flags]
     public enum ActivityFlags
     {
-        NoHistory = 0x40000000,
-        SingleTop = 0x20000000,
-        NewTask = 0x10000000,
-        MultipleTask = 0x08000000,
-        ClearTop = 0x04000000,
-        ForwardResult = 0x02000000,
-        ClearTask = 0x00008000,
-        ReorderToFront = 0x00020000,
-        NoAnimation = 0x00010000,
-        GrantReadUriPermission = 0x00000001,
+        NoHistory = 0x40000000, SingleTop = 0x20000000, NewTask = 0x10000000, MultipleTask = 0x08000000, ClearTop = 0x04000000,
+        ForwardResult = 0x02000000, ClearTask = 0x00008000, ReorderToFront = 0x00020000, NoAnimation = 0x00010000,
+        GrantReadUriPermission = 0x00000001, GrantWriteUriPermission = 0x00000002,
+    }
+}
+
+namespace Android.OS
+{
+    public abstract partial class BaseBundle : Java.Lang.Object
+    {
+        internal BaseBundle() { }
+        protected BaseBundle(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        internal readonly Dictionary<string, object> Map = new Dictionary<string, object>();
+
+        T At<T>(string key, T defaultValue) => key != null && Map.TryGetValue(key, out var v) && v is T t ? t : defaultValue;
+
+        public bool ContainsKey(string key) => key != null && Map.ContainsKey(key);
+        public ICollection<string> KeySet() => Map.Keys.ToList();
+        public bool IsEmpty => Map.Count == 0;
+        public int Size() => Map.Count;
+        public void Remove(string key) { if (key != null) Map.Remove(key); }
+        public void Clear() => Map.Clear();
+
+        /// <summary>The value under the key as a Java object (numbers and strings as their Java wrappers).</summary>
+        public Java.Lang.Object Get(string key) => key != null && Map.TryGetValue(key, out var v) ? JavaValue(v) : null;
+
+        static Java.Lang.Object JavaValue(object v) => v as Java.Lang.Object;
+
+        public void PutString(string key, string value) => Map[key] = value;
+        public void PutBoolean(string key, bool value) => Map[key] = value;
+        public void PutInt(string key, int value) => Map[key] = value;
+        public void PutLong(string key, long value) => Map[key] = value;
+        public void PutFloat(string key, float value) => Map[key] = value;
+        public void PutDouble(string key, double value) => Map[key] = value;
+        public void PutStringArray(string key, string[] value) => Map[key] = value;
+
+        public string GetString(string key) => At<string>(key, null);
+        public string GetString(string key, string defaultValue) => At(key, defaultValue);
+        public bool GetBoolean(string key) => At(key, false);
+        public bool GetBoolean(string key, bool defaultValue) => At(key, defaultValue);
+        public int GetInt(string key) => At(key, 0);
+        public int GetInt(string key, int defaultValue) => At(key, defaultValue);
+        public long GetLong(string key) => At(key, 0L);
+        public long GetLong(string key, long defaultValue) => At(key, defaultValue);
+        public float GetFloat(string key) => At(key, 0f);
+        public float GetFloat(string key, float defaultValue) => At(key, defaultValue);
+        public double GetDouble(string key) => At(key, 0d);
+        public double GetDouble(string key, double defaultValue) => At(key, defaultValue);
+        public string[] GetStringArray(string key) => At<string[]>(key, null);
+    }
+
+    public sealed partial class Bundle : BaseBundle
+    {
+        public Bundle() { }
+        public Bundle(Bundle b) { if (b != null) PutAll(b); }
+
+        public void PutAll(Bundle bundle) { foreach (var kv in bundle.Map) Map[kv.Key] = kv.Value; }
+        public void PutBundle(string key, Bundle value) => Map[key] = value;
+        public void PutParcelable(string key, IParcelable value) => Map[key] = value;
+        public void PutStringArrayList(string key, IList<string> value) => Map[key] = value?.ToList();
+        public void PutIntegerArrayList(string key, IList<int> value) => Map[key] = value?.ToList();
+        public void PutCharSequence(string key, string value) => Map[key] = value;
+        public Bundle GetBundle(string key) => key != null && Map.TryGetValue(key, out var v) ? v as Bundle : null;
+        public Java.Lang.Object GetParcelable(string key) => key != null && Map.TryGetValue(key, out var v) ? v as Java.Lang.Object : null;
+        public IList<string> GetStringArrayList(string key) => key != null && Map.TryGetValue(key, out var v) ? v as IList<string> : null;
+        public IList<int> GetIntegerArrayList(string key) => key != null && Map.TryGetValue(key, out var v) ? v as IList<int> : null;
+        public string GetCharSequence(string key) => GetString(key);
+
+        public override string ToString() => "Bundle[{" + string.Join(", ", Map.Select(kv => kv.Key + "=" + kv.Value)) + "}]";
     }
 }

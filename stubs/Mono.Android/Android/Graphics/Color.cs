@@ -19,6 +19,45 @@ namespace Android.Graphics
         public byte B => (byte)argb;
         public int ToArgb() => argb;
 
+        public static Color Black => new Color(unchecked((int)0xFF000000));
+        public static Color White => new Color(unchecked((int)0xFFFFFFFF));
+        public static Color Red => new Color(unchecked((int)0xFFFF0000));
+        public static Color Green => new Color(unchecked((int)0xFF00FF00));
+        public static Color Blue => new Color(unchecked((int)0xFF0000FF));
+        public static Color Gray => new Color(unchecked((int)0xFF888888));
+        public static Color DarkGray => new Color(unchecked((int)0xFF444444));
+        public static Color LightGray => new Color(unchecked((int)0xFFCCCCCC));
+        public static Color Yellow => new Color(unchecked((int)0xFFFFFF00));
+        public static Color Transparent => new Color(0);
+
+        public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
+        public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
+        public static int GetAlphaComponent(int color) => (color >> 24) & 0xff;
+        public static int GetRedComponent(int color) => (color >> 16) & 0xff;
+        public static int GetGreenComponent(int color) => (color >> 8) & 0xff;
+        public static int GetBlueComponent(int color) => color & 0xff;
+
+        /// <summary>#RRGGBB, #AARRGGBB or a colour name, as Android's Color.parseColor takes them.</summary>
+        public static Color ParseColor(string colorString)
+        {
+            if (string.IsNullOrEmpty(colorString)) throw new ArgumentException("Unknown color");
+            if (colorString[0] == '#')
+            {
+                var hex = colorString.Substring(1);
+                if ((hex.Length == 6 || hex.Length == 8) && uint.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var v))
+                    return new Color((int)(hex.Length == 6 ? v | 0xff000000 : v));
+                throw new ArgumentException("Unknown color");
+            }
+            return colorString.ToLowerInvariant() switch
+            {
+                "black" => Black, "white" => White, "red" => Red, "green" => Green, "blue" => Blue, "gray" or "grey" => Gray,
+                "darkgray" or "darkgrey" => DarkGray, "lightgray" or "lightgrey" => LightGray, "yellow" => Yellow,
+                "cyan" or "aqua" => new Color(unchecked((int)0xFF00FFFF)), "magenta" or "fuchsia" => new Color(unchecked((int)0xFFFF00FF)),
+                "transparent" => Transparent,
+                _ => throw new ArgumentException("Unknown color"),
+            };
+        }
+
         public static implicit operator int(Color c) => c.argb;
         public static bool operator ==(Color a, Color b) => a.argb == b.argb;
         public static bool operator !=(Color a, Color b) => a.argb != b.argb;

@@ -1,4 +1,5 @@
-// Stand-in for Android.Graphics.Drawables (Mono.Android): drawables as placeholders that remember what they were made from.
+// Stand-in for Android.Graphics.Drawables (Mono.Android): drawables as placeholders that remember what they were made
+// from (a resource, a colour, a bitmap), with the tint, filter, bounds and shape settings they were given.
 using System;
 using Android.Content.Res;
 using Android.Runtime;
@@ -9,15 +10,34 @@ namespace Android.Graphics.Drawables
     {
         protected Drawable() { }
         protected Drawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>What the drawable was made from ("@drawable/name", a colour, a URL), for the screen description.</summary>
+        internal string Source { get; set; }
+        public ColorFilter ColorFilter { get; private set; }
+        public void SetColorFilter(ColorFilter colorFilter) => ColorFilter = colorFilter;
+        public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color, mode);
+        public void ClearColorFilter() => ColorFilter = null;
+        public ColorStateList TintList { get; private set; }
+        public void SetTint(int tintColor) => TintList = ColorStateList.ValueOf(new Color(tintColor));
+        public void SetTintList(ColorStateList tint) => TintList = tint;
+        public virtual int Alpha { get; set; } = 255;
+        public Rect Bounds { get; private set; } = new Rect();
+        public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
+        public virtual int IntrinsicWidth => -1;
+        public virtual int IntrinsicHeight => -1;
+        public virtual Drawable Mutate() => this;
+        public virtual void Draw(Canvas canvas) { }
     }
 
     public partial class BitmapDrawable : Drawable
     {
         public BitmapDrawable() { }
-        public BitmapDrawable(Resources res, Bitmap bitmap) { Bitmap = bitmap; }
-        public BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; }
+        public BitmapDrawable(Resources res, Bitmap bitmap) : this(bitmap) { }
+        public BitmapDrawable(Bitmap bitmap) { Bitmap = bitmap; Source = bitmap?.Source ?? (bitmap == null ? null : $"bitmap {bitmap.Width}x{bitmap.Height}"); }
         protected BitmapDrawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Bitmap Bitmap { get; private set; }
+        public override int IntrinsicWidth => Bitmap?.Width ?? -1;
+        public override int IntrinsicHeight => Bitmap?.Height ?? -1;
     }
 
     public partial class ColorDrawable : Drawable
@@ -32,20 +52,37 @@ namespace Android.Graphics.Drawables
     {
         public ShapeDrawable() { }
         protected ShapeDrawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public Paint Paint { get; } = new Paint();
     }
 
     public partial class PaintDrawable : ShapeDrawable
     {
         public PaintDrawable() { }
-        public PaintDrawable(int color) { this.color = color; }
-        internal int color;
+        public PaintDrawable(int color) { Paint.Color = new Color(color); Source = Paint.Color.ToString(); }
         protected PaintDrawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        internal float[] Radii;
+        public void SetCornerRadius(float radius) => Radii = new[] { radius, radius, radius, radius, radius, radius, radius, radius };
+        public void SetCornerRadii(float[] radii) => Radii = radii;
     }
 
     public partial class GradientDrawable : Drawable
     {
         public GradientDrawable() { }
+        public GradientDrawable(Orientation orientation, int[] colors) { Colors = colors; }
         protected GradientDrawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public int[] Colors { get; set; }
+        public float CornerRadius { get; private set; }
+        internal float[] Radii;
+        internal int StrokeWidth, StrokeColor;
+        public void SetColor(int argb) { Colors = new[] { argb }; Source = new Color(argb).ToString(); }
+        public void SetColor(ColorStateList colors) => SetColor(colors?.DefaultColor ?? 0);
+        public void SetCornerRadius(float radius) => CornerRadius = radius;
+        public void SetCornerRadii(float[] radii) => Radii = radii;
+        public void SetStroke(int width, int color) { StrokeWidth = width; StrokeColor = color; }
+        public void SetShape(ShapeType shape) => Shape = shape;
+        public ShapeType Shape { get; private set; }
         public enum Orientation { TopBottom, TrBl, RightLeft, BrTl, BottomTop, BlTr, LeftRight, TlBr }
     }
+
+    public enum ShapeType { Rectangle = 0, Oval = 1, Line = 2, Ring = 3 }
 }

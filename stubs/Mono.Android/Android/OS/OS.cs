@@ -21,18 +21,6 @@ namespace Android.OS
         Base = 1, Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33, UpsideDownCake = 34,
     }
 
-    public abstract partial class BaseBundle : Java.Lang.Object
-    {
-        internal BaseBundle() { }
-        protected BaseBundle(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
-    public sealed partial class Bundle : BaseBundle
-    {
-        public Bundle() { }
-        public Bundle(Bundle b) { }
-    }
-
     public partial class Environment : Java.Lang.Object
     {
         public Environment() { }
@@ -47,6 +35,7 @@ namespace Android.OS
     public partial interface IParcelable : IJavaObject { }
     public partial interface IParcelableCreator : IJavaObject { }
     public partial interface IInterface : IJavaObject { }
+    public partial interface IBinder : IJavaObject { }
 
     [Flags]
     public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }

@@ -1,5 +1,6 @@
 // Stand-in for Android.Text (Mono.Android): spannable text, HTML, input types and the TextChanged event data.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Android.Text
@@ -38,8 +39,8 @@ namespace Android.Text
 
     public partial class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(string text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
-        public string Text { get; }
+        public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
+        public IEnumerable<char> Text { get; }
         public int Start { get; }
         public int BeforeCount { get; }
         public int AfterCount { get; }

@@ -5,35 +5,160 @@ using Android.Runtime;
 
 namespace Android.Views
 {
-    public abstract partial class LayoutInflater : Java.Lang.Object
-    {
-        protected LayoutInflater(Context context) { Context = context; }
-        protected LayoutInflater(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public virtual Context Context { get; private set; }
-    }
-
-    public partial class MenuInflater : Java.Lang.Object
-    {
-        public MenuInflater(Context context) { Context = context; }
-        protected MenuInflater(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        internal Context Context;
-    }
-
-    public abstract partial class Window : Java.Lang.Object
+    /// <summary>The window of an activity or dialog: its decor view holds the content view. Window settings are kept.</summary>
+    public abstract partial class Window : Java.Lang.Object, Android.OS.IBinder
     {
         protected Window(Context context) { Context = context; }
         protected Window(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public Context Context { get; private set; }
+
+        FrameLayoutDecor decor;
+        public View DecorView => decor ??= new FrameLayoutDecor(Context, this);
+        internal Android.Widget.FrameLayout Content => (Android.Widget.FrameLayout)DecorView.FindViewById(Android.Resource.Id.Content);
+        public View CurrentFocus => DecorView.FindFocus();
+        public SoftInput SoftInputMode { get; private set; }
+        public int WindowAnimations { get; private set; }
+        public WindowManagerFlags Flags { get; private set; }
+        public Android.Graphics.Drawables.Drawable Background { get; private set; }
+        public GravityFlags Gravity { get; private set; }
+        public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
+        public int StatusBarColor { get; private set; }
+        public int NavigationBarColor { get; private set; }
+
+        public void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
+        public void SetLayout(int width, int height) { Attributes.Width = width; Attributes.Height = height; }
+        public void SetGravity(GravityFlags gravity) => Gravity = gravity;
+        public void SetWindowAnimations(int resId) => WindowAnimations = resId;
+        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable drawable) => Background = drawable;
+        public void SetBackgroundDrawableResource(int resId) => Background = Context.Resources.DrawableOf(resId);
+        public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
+        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = Flags & ~mask | flags & mask;
+        public void SetStatusBarColor(Android.Graphics.Color color) => StatusBarColor = color;
+        public void SetNavigationBarColor(Android.Graphics.Color color) => NavigationBarColor = color;
+        public bool RequestFeature(WindowFeatures featureId) => true;
+        public T FindViewById<T>(int id) where T : View => DecorView.FindViewById<T>(id);
+
+        internal void SetContentView(View view, ViewGroup.LayoutParams lp)
+        {
+            var content = Content;
+            content.RemoveAllViews();
+            content.AddView(view, lp ?? new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
+        }
+
+        /// <summary>The decor view: a frame holding the content frame (android:id/content).</summary>
+        sealed class FrameLayoutDecor : Android.Widget.FrameLayout
+        {
+            internal FrameLayoutDecor(Context context, Window window) : base(context)
+            {
+                Window = window;
+                AddView(new Android.Widget.FrameLayout(context) { Id = Android.Resource.Id.Content }, new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent));
+            }
+        }
     }
 
-    public partial interface IMenu : IJavaObject { }
-    public partial interface IMenuItem : IJavaObject { }
+    internal sealed class PhoneWindow : Window
+    {
+        internal PhoneWindow(Context context) : base(context) { }
+    }
 
+    public partial class WindowManagerLayoutParams : ViewGroup.LayoutParams
+    {
+        public WindowManagerLayoutParams() : base(MatchParent, MatchParent) { }
+        public GravityFlags Gravity { get; set; }
+        public float DimAmount { get; set; }
+        public int X { get; set; }
+        public int Y { get; set; }
+        public int WindowAnimations { get; set; }
+    }
+
+    [Flags]
+    public enum WindowManagerFlags { KeepScreenOn = 128, Fullscreen = 1024, Secure = 8192, DimBehind = 2, TranslucentStatus = 67108864, DrawsSystemBarBackgrounds = int.MinValue, LayoutNoLimits = 512 }
+
+    public enum WindowFeatures { NoTitle = 1, ActionBar = 8, ContentTransitions = 12 }
+
+    public partial interface IMenu : IJavaObject
+    {
+        IMenuItem Add(int groupId, int itemId, int order, string title);
+        IMenuItem Add(string title);
+        IMenuItem FindItem(int id);
+        IMenuItem GetItem(int index);
+        int Size();
+        void Clear();
+        void RemoveItem(int id);
+        bool HasVisibleItems { get; }
+    }
+
+    public partial interface IMenuItem : IJavaObject
+    {
+        int ItemId { get; }
+        int GroupId { get; }
+        int Order { get; }
+        bool IsVisible { get; }
+        bool IsEnabled { get; }
+        bool IsChecked { get; }
+        IMenuItem SetVisible(bool visible);
+        IMenuItem SetEnabled(bool enabled);
+        IMenuItem SetChecked(bool @checked);
+        IMenuItem SetTitle(string title);
+        IMenuItem SetIcon(int iconRes);
+    }
+
+    /// <summary>An options menu: the items a menu resource or the code added, with their state.</summary>
+    internal sealed class Menu : Java.Lang.Object, IMenu
+    {
+        internal readonly System.Collections.Generic.List<MenuItem> Items = new System.Collections.Generic.List<MenuItem>();
+        public IMenuItem Add(int groupId, int itemId, int order, string title) { var i = new MenuItem(groupId, itemId, order, title); Items.Add(i); return i; }
+        public IMenuItem Add(string title) => Add(0, 0, 0, title);
+        public IMenuItem FindItem(int id) => Items.Find(i => i.ItemId == id);
+        public IMenuItem GetItem(int index) => Items[index];
+        public int Size() => Items.Count;
+        public void Clear() => Items.Clear();
+        public void RemoveItem(int id) => Items.RemoveAll(i => i.ItemId == id);
+        public bool HasVisibleItems => Items.Exists(i => i.IsVisible);
+    }
+
+    internal sealed class MenuItem : Java.Lang.Object, IMenuItem
+    {
+        internal MenuItem(int groupId, int itemId, int order, string title) { GroupId = groupId; ItemId = itemId; Order = order; Title = title; }
+        internal string Title;
+        internal int Icon;
+        public int ItemId { get; }
+        public int GroupId { get; }
+        public int Order { get; }
+        public bool IsVisible { get; private set; } = true;
+        public bool IsEnabled { get; private set; } = true;
+        public bool IsChecked { get; private set; }
+        public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
+        public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
+        public IMenuItem SetChecked(bool @checked) { IsChecked = @checked; return this; }
+        public IMenuItem SetTitle(string title) { Title = title; return this; }
+        public IMenuItem SetIcon(int iconRes) { Icon = iconRes; return this; }
+        public override string ToString() => Title;
+    }
+
+    /// <summary>Keeps the listeners added to it; with no layout or drawing pass, global-layout and pre-draw
+    /// listeners are called once the host has drained the loop after the view was attached.</summary>
     public sealed partial class ViewTreeObserver : Java.Lang.Object
     {
         internal ViewTreeObserver() { }
-        public partial interface IOnGlobalLayoutListener : IJavaObject { }
-        public partial interface IOnPreDrawListener : IJavaObject { }
+        readonly System.Collections.Generic.List<IOnGlobalLayoutListener> globalLayout = new System.Collections.Generic.List<IOnGlobalLayoutListener>();
+        readonly System.Collections.Generic.List<IOnPreDrawListener> preDraw = new System.Collections.Generic.List<IOnPreDrawListener>();
+        public bool IsAlive => true;
+        public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener l) { globalLayout.Add(l); Schedule(); }
+        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener l) => globalLayout.Remove(l);
+        [Obsolete] public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener l) => globalLayout.Remove(l);
+        public void AddOnPreDrawListener(IOnPreDrawListener l) { preDraw.Add(l); Schedule(); }
+        public void RemoveOnPreDrawListener(IOnPreDrawListener l) => preDraw.Remove(l);
+
+        void Schedule() => new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
+        {
+            foreach (var l in globalLayout.ToArray()) l.OnGlobalLayout();
+            foreach (var l in preDraw.ToArray()) l.OnPreDraw();
+        });
+
+        public partial interface IOnGlobalLayoutListener : IJavaObject { void OnGlobalLayout(); }
+        public partial interface IOnPreDrawListener : IJavaObject { bool OnPreDraw(); }
     }
 
     public abstract partial class InputEvent : Java.Lang.Object

@@ -22,25 +22,29 @@ namespace Android.Widget
         protected BaseAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    public partial class ArrayAdapter : BaseAdapter
-    {
-        public ArrayAdapter(Context context, int resource) { Context = context; Resource = resource; }
-        protected ArrayAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public Context Context { get; private set; }
-        internal int Resource;
-    }
-
     public abstract partial class BaseExpandableListAdapter : Java.Lang.Object, IExpandableListAdapter
     {
         protected BaseExpandableListAdapter() { }
         protected BaseExpandableListAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
+    /// <summary>A toast: shown, it goes to the device's list of toasts (DeviceHost.Toasts, Describe).</summary>
     public partial class Toast : Java.Lang.Object
     {
         public Toast(Context context) { Context = context; }
         protected Toast(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         internal Context Context;
+        internal string Text;
+        public ToastLength Duration { get; set; }
+        public Android.Views.View View { get; set; }
+
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(context) { Text = text, Duration = duration };
+        public static Toast MakeText(Context context, int resId, ToastLength duration) => MakeText(context, context.GetString(resId), duration);
+        public void SetText(string s) => Text = s;
+        public void SetText(int resId) => Text = Context.GetString(resId);
+        public void SetGravity(Android.Views.GravityFlags gravity, int xOffset, int yOffset) { }
+        public virtual void Show() => Android.App.DeviceHost.Toast(Text ?? (View as TextView)?.Text ?? "");
+        public virtual void Cancel() { }
     }
 
     public enum ToastLength { Short = 0, Long = 1 }

@@ -31,6 +31,11 @@ namespace AndroidX.Core.OS
     {
         internal LocaleListCompat(string tags) { Tags = tags ?? ""; }
         internal string Tags;
+        public static LocaleListCompat EmptyLocaleList { get; } = new LocaleListCompat("");
+        public static LocaleListCompat ForLanguageTags(string list) => new LocaleListCompat(list);
+        public bool IsEmpty => Tags.Length == 0;
+        public int Size() => IsEmpty ? 0 : Tags.Split(',').Length;
+        public string ToLanguageTags() => Tags;
     }
 }
 

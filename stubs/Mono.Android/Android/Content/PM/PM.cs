@@ -1,4 +1,5 @@
-// Stand-in for Android.Content.PM (Mono.Android): ApplicationInfo, PackageManager, permission results, manifest enums.
+// Stand-in for Android.Content.PM (Mono.Android): ApplicationInfo, PackageManager (the packages the host says are
+// installed), permission results, manifest enums.
 using System;
 using Android.Runtime;
 
@@ -8,6 +9,8 @@ namespace Android.Content.PM
     {
         public PackageItemInfo() { }
         protected PackageItemInfo(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public string Name { get; set; }
+        public string PackageName { get; set; }
     }
 
     public partial class ApplicationInfo : PackageItemInfo
@@ -20,6 +23,12 @@ namespace Android.Content.PM
     {
         protected PackageManager() { }
         protected PackageManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>The launch intent of an installed package (DeviceHost.InstalledPackages), else null.</summary>
+        public virtual Intent GetLaunchIntentForPackage(string packageName) =>
+            Android.App.DeviceHost.InstalledPackages.Contains(packageName) ? new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).SetPackage(packageName) : null;
+
+        public virtual bool HasSystemFeature(string name) => false;
     }
 
     public enum Permission { Denied = -1, Granted = 0 }
