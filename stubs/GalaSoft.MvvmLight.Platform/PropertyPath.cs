@@ -42,10 +42,6 @@ namespace GalaSoft.MvvmLight.Helpers
             _members = members.Skip(start < 0 ? members.Count - 1 : start).ToArray();
         }
 
-        public string Name => _members.Length == 0 ? null : _members[_members.Length - 1].Name;
-
-        public Type Type => _members.Length == 0 ? _root?.GetType() : MemberType(_members[_members.Length - 1]);
-
         public bool TryGetValue(out object value)
         {
             value = _root;
