@@ -59,7 +59,7 @@ namespace Org.Jmrtd {
 		{
 		}
 
-		public static global::Java.Security.Provider BouncyCastleProvider {
+		public static unsafe global::Java.Security.Provider BouncyCastleProvider {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.jmrtd']/class[@name='Util']/method[@name='getBouncyCastleProvider' and count(parameter)=0]"
 			[Register ("getBouncyCastleProvider", "()Ljava/security/Provider;", "")]
 			get {

@@ -4,6 +4,14 @@ using Java.Interop;
 
 namespace Org.Jmrtd.Cbeff {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='org.jmrtd.cbeff']/interface[@name='BiometricDataBlock']"
+	[Register ("org/jmrtd/cbeff/BiometricDataBlock", "", "Org.Jmrtd.Cbeff.IBiometricDataBlockInvoker")]
+	public partial interface IBiometricDataBlock : IJavaObject, IJavaPeerable {
+		global::Org.Jmrtd.Cbeff.StandardBiometricHeader? StandardBiometricHeader {
+			[Register ("getStandardBiometricHeader", "()Lorg/jmrtd/cbeff/StandardBiometricHeader;", "GetGetStandardBiometricHeaderHandler:Org.Jmrtd.Cbeff.IBiometricDataBlockInvoker, jmrtd")] get;
+		}
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='org.jmrtd.cbeff']/interface[@name='BiometricDataBlock']"
 	[global::Android.Runtime.Register ("org/jmrtd/cbeff/BiometricDataBlock", DoNotGenerateAcw=true)]
 	[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:MarkGenerated", Justification = "This is a binding, and not user code.")]
 	internal class IBiometricDataBlockInvoker : global::Java.Lang.Object, global::Org.Jmrtd.Cbeff.IBiometricDataBlock {

@@ -124,7 +124,7 @@ namespace Org.Jmrtd.Cert
         /// <java-name>
         /// getAccessRight
         /// </java-name>
-        public virtual global::Org.Jmrtd.Cert.CVCAuthorizationTemplate.Permission AccessRight
+        public virtual unsafe global::Org.Jmrtd.Cert.CVCAuthorizationTemplate.Permission AccessRight
         {
             [Register("getAccessRight", "()Lorg/jmrtd/cert/CVCAuthorizationTemplate$Permission;", "GetGetAccessRightHandler")]
             get
@@ -146,7 +146,7 @@ namespace Org.Jmrtd.Cert
         /// getRole
         /// </java-name>
         [Register("getRole", "()Lorg/jmrtd/cert/CVCAuthorizationTemplate$Role;", "GetGetRoleHandler")]
-        public virtual global::Org.Jmrtd.Cert.CVCAuthorizationTemplate.Role GetRole()
+        public virtual unsafe global::Org.Jmrtd.Cert.CVCAuthorizationTemplate.Role GetRole()
         {
             const string __id = "getRole.()Lorg/jmrtd/cert/CVCAuthorizationTemplate$Role;";
             try
@@ -260,7 +260,7 @@ namespace Org.Jmrtd.Cert
             /// <java-name>
             /// getValue
             /// </java-name>
-            public global::System.SByte Value
+            public unsafe global::System.SByte Value
             {
                 [Register("getValue", "()B", "")]
                 get
@@ -332,7 +332,7 @@ namespace Org.Jmrtd.Cert
             /// values
             /// </java-name>
             [Register("values", "()[Lorg/jmrtd/cert/CVCAuthorizationTemplate$Permission;", "")]
-            public static global::Org.Jmrtd.Cert.CVCAuthorizationTemplate.Permission[] Values()
+            public static unsafe global::Org.Jmrtd.Cert.CVCAuthorizationTemplate.Permission[] Values()
             {
                 const string __id = "values.()[Lorg/jmrtd/cert/CVCAuthorizationTemplate$Permission;";
                 try
@@ -442,7 +442,7 @@ namespace Org.Jmrtd.Cert
             /// <java-name>
             /// getValue
             /// </java-name>
-            public global::System.SByte Value
+            public unsafe global::System.SByte Value
             {
                 // Same sbyte mapping as Permission.Value: a Java byte with its top bit set reads
                 // as negative.
@@ -487,7 +487,7 @@ namespace Org.Jmrtd.Cert
             /// values
             /// </java-name>
             [Register("values", "()[Lorg/jmrtd/cert/CVCAuthorizationTemplate$Role;", "")]
-            public static global::Org.Jmrtd.Cert.CVCAuthorizationTemplate.Role[] Values()
+            public static unsafe global::Org.Jmrtd.Cert.CVCAuthorizationTemplate.Role[] Values()
             {
                 const string __id = "values.()[Lorg/jmrtd/cert/CVCAuthorizationTemplate$Role;";
                 try

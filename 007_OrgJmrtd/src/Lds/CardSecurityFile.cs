@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Org.Jmrtd.Lds {
 
@@ -392,7 +393,7 @@ namespace Org.Jmrtd.Lds {
 			// A non-zero handle here means the Java object already exists and this peer is being
 			// bound to it. Returning early stops a second Java object from being constructed for
 			// one managed object.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 
@@ -417,7 +418,7 @@ namespace Org.Jmrtd.Lds {
 		[global::Android.Runtime.Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Collection;[BLjava/security/cert/X509Certificate;)V", "")]
 		public unsafe CardSecurityFile (string? digestAlgorithm, string? digestEncryptionAlgorithm, global::System.Collections.Generic.ICollection<global::Org.Jmrtd.Lds.SecurityInfo>? securityInfos, byte[]? encryptedDigest, global::Java.Security.Cert.X509Certificate? certificate) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 
@@ -465,7 +466,7 @@ namespace Org.Jmrtd.Lds {
 		[global::Android.Runtime.Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Collection;Ljava/security/PrivateKey;Ljava/security/cert/X509Certificate;)V", "")]
 		public unsafe CardSecurityFile (string? digestAlgorithm, string? digestEncryptionAlgorithm, global::System.Collections.Generic.ICollection<global::Org.Jmrtd.Lds.SecurityInfo>? securityInfos, global::Java.Security.IPrivateKey? privateKey, global::Java.Security.Cert.X509Certificate? certificate) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 
@@ -501,7 +502,7 @@ namespace Org.Jmrtd.Lds {
 		[global::Android.Runtime.Register (".ctor", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Collection;Ljava/security/PrivateKey;Ljava/security/cert/X509Certificate;Ljava/lang/String;)V", "")]
 		public unsafe CardSecurityFile (string? digestAlgorithm, string? digestEncryptionAlgorithm, global::System.Collections.Generic.ICollection<global::Org.Jmrtd.Lds.SecurityInfo>? securityInfos, global::Java.Security.IPrivateKey? privateKey, global::Java.Security.Cert.X509Certificate? certificate, string? provider) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 

@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Org.Jmrtd.Protocol {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.jmrtd.protocol']/class[@name='EACTAAPDUSender']"
 	[Register ("org/jmrtd/protocol/EACTAAPDUSender", DoNotGenerateAcw=true)]
-	public class EACTAAPDUSender : global::Java.Lang.Object, global::Org.Jmrtd.Protocol.IAPDULevelEACTACapable {
+	public class EACTAAPDUSender : global::Java.Lang.Object, global::Org.Jmrtd.IAPDULevelEACTACapable {
 		/// <summary>
 		/// Peer member table for the Java class. Every member lookup uses its JNI name, so that
 		/// name must match the Java class exactly or lookup fails at first use.

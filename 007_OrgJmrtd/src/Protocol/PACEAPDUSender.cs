@@ -6,7 +6,7 @@ namespace Org.Jmrtd.Protocol
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.jmrtd.protocol']/class[@name='PACEAPDUSender']"
 	[Register ("org/jmrtd/protocol/PACEAPDUSender", DoNotGenerateAcw=true)]
-	public class PACEAPDUSender : global::Java.Lang.Object, global::Org.Jmrtd.Protocol.IAPDULevelPACECapable {
+	public class PACEAPDUSender : global::Java.Lang.Object, global::Org.Jmrtd.IAPDULevelPACECapable {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='org.jmrtd.protocol']/class[@name='PACEAPDUSender']/field[@name='CAN_PACE_KEY_REFERENCE']"
 		[Register ("CAN_PACE_KEY_REFERENCE")]

@@ -10,7 +10,7 @@ namespace Org.Jmrtd.Protocol
 	/// the runtime constructs it, from a Java reference.
 	/// </summary>
 	[Register ("org/jmrtd/protocol/ReadBinaryAPDUSender", DoNotGenerateAcw=true)]
-	public class ReadBinaryAPDUSender : global::Java.Lang.Object, global::Org.Jmrtd.Protocol.IAPDULevelReadBinaryCapable {
+	public class ReadBinaryAPDUSender : global::Java.Lang.Object, global::Org.Jmrtd.IAPDULevelReadBinaryCapable {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("org/jmrtd/protocol/ReadBinaryAPDUSender", typeof (ReadBinaryAPDUSender));
 
 		internal static IntPtr class_ref {

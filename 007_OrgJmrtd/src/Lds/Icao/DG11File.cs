@@ -10,7 +10,7 @@ namespace Org.Jmrtd.Lds.Icao {
 	/// exists.
 	/// </summary>
 	[global::Android.Runtime.Register ("org/jmrtd/lds/icao/DG11File", DoNotGenerateAcw=true)]
-	public class DG11File : global::Org.Jmrtd.Lds.Icao.DataGroup {
+	public class DG11File : global::Org.Jmrtd.Lds.DataGroup {
 		/// <summary>
 		/// Tag values are written in decimal. 160 is 0xA0.
 		/// </summary>

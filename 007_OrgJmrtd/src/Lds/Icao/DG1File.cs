@@ -6,7 +6,7 @@ namespace Org.Jmrtd.Lds.Icao
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.jmrtd.lds.icao']/class[@name='DG1File']"
 	[global::Android.Runtime.Register ("org/jmrtd/lds/icao/DG1File", DoNotGenerateAcw=true)]
-	public class DG1File : global::Org.Jmrtd.Lds.Icao.DataGroup {
+	public class DG1File : global::Org.Jmrtd.Lds.DataGroup {
 		/// <summary>
 		/// Hides the base class's class_ref, so code naming DG1File gets this Java class rather
 		/// than DataGroup.

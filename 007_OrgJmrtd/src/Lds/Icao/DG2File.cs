@@ -6,7 +6,7 @@ namespace Org.Jmrtd.Lds.Icao
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.jmrtd.lds.icao']/class[@name='DG2File']"
 	[global::Android.Runtime.Register ("org/jmrtd/lds/icao/DG2File", DoNotGenerateAcw=true)]
-	public class DG2File : global::Org.Jmrtd.Lds.Icao.CBEFFDataGroup {
+	public class DG2File : global::Org.Jmrtd.Lds.CBEFFDataGroup {
 		/// <summary>
 		/// Hides CBEFFDataGroup's class_ref, so code naming DG2File gets this Java class.
 		/// </summary>

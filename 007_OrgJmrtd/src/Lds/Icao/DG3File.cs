@@ -11,7 +11,7 @@ namespace Org.Jmrtd.Lds.Icao {
 	/// generated, because the Java class already exists.
 	/// </summary>
 	[global::Android.Runtime.Register ("org/jmrtd/lds/icao/DG3File", DoNotGenerateAcw=true)]
-	public class DG3File : global::Org.Jmrtd.Lds.Icao.CBEFFDataGroup {
+	public class DG3File : global::Org.Jmrtd.Lds.CBEFFDataGroup {
 		/// <summary>
 		/// JNI class handle for this type. It is declared new so that it hides the base class's
 		/// class_ref.

@@ -10,7 +10,7 @@ namespace Org.Jmrtd.Lds.Icao {
 	/// the same forwarding pattern as DG3File.
 	/// </summary>
 	[global::Android.Runtime.Register ("org/jmrtd/lds/icao/DG4File", DoNotGenerateAcw=true)]
-	public class DG4File : global::Org.Jmrtd.Lds.Icao.CBEFFDataGroup {
+	public class DG4File : global::Org.Jmrtd.Lds.CBEFFDataGroup {
 		/// <summary>
 		/// JNI class handle for this type. It hides the base class's class_ref.
 		/// </summary>

@@ -11,7 +11,7 @@ namespace Org.Jmrtd.Lds.Icao {
 	/// DisplayedImageDataGroup.
 	/// </summary>
 	[global::Android.Runtime.Register ("org/jmrtd/lds/icao/DG5File", DoNotGenerateAcw=true)]
-	public class DG5File : global::Org.Jmrtd.Lds.Icao.DisplayedImageDataGroup {
+	public class DG5File : global::Org.Jmrtd.Lds.DisplayedImageDataGroup {
 		internal static new IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
@@ -66,7 +66,7 @@ namespace Org.Jmrtd.Lds.Icao {
 		}
 
 		[global::Android.Runtime.Register (".ctor", "(Ljava/util/List;)V", "")]
-		public unsafe DG5File (global::System.Collections.Generic.IList<global::Org.Jmrtd.Lds.Icao.DisplayedImageInfo> images)
+		public unsafe DG5File (global::System.Collections.Generic.IList<global::Org.Jmrtd.Lds.DisplayedImageInfo> images)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
@@ -74,7 +74,7 @@ namespace Org.Jmrtd.Lds.Icao {
 
 			// The list is converted to a Java list local reference. It is deleted in finally
 			// whether or not the constructor throws.
-			var __id_0 = global::Android.Runtime.JavaList<global::Org.Jmrtd.Lds.Icao.DisplayedImageInfo>.ToLocalJniHandle (images);
+			var __id_0 = global::Android.Runtime.JavaList<global::Org.Jmrtd.Lds.DisplayedImageInfo>.ToLocalJniHandle (images);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (__id_0);

@@ -10,7 +10,7 @@ namespace Org.Jmrtd.Lds.Icao
 	/// wrapper is emitted, so the Java class itself is used.
 	/// </summary>
 	[global::Android.Runtime.Register("org/jmrtd/lds/icao/DG6File", DoNotGenerateAcw = true)]
-	public class DG6File : Org.Jmrtd.Lds.Icao.DisplayedImageDataGroup
+	public class DG6File : Org.Jmrtd.Lds.DisplayedImageDataGroup
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("org/jmrtd/lds/icao/DG6File", typeof (DG6File));
 

@@ -10,7 +10,7 @@ namespace Org.Jmrtd.Lds.Icao
 	/// itself is used, with no wrapper emitted.
 	/// </summary>
 	[global::Android.Runtime.Register("org/jmrtd/lds/icao/DG7File", DoNotGenerateAcw = true)]
-	public class DG7File : Org.Jmrtd.Lds.Icao.DisplayedImageDataGroup
+	public class DG7File : Org.Jmrtd.Lds.DisplayedImageDataGroup
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("org/jmrtd/lds/icao/DG7File", typeof (DG7File));
 
@@ -75,14 +75,14 @@ namespace Org.Jmrtd.Lds.Icao
 
 		[global::Android.Runtime.Register (".ctor", "(Ljava/util/List;)V", "")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "_members.InstanceMethods provides information about the method being invoked.")]
-		public unsafe DG7File (global::System.Collections.Generic.IList<global::Org.Jmrtd.Lds.Icao.DisplayedImageInfo> images) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe DG7File (global::System.Collections.Generic.IList<global::Org.Jmrtd.Lds.DisplayedImageInfo> images) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
 
 			// The images list is turned into a java.util.List local reference for the call. It is
 			// released in the finally block.
-			IntPtr native_images = global::Android.Runtime.JavaList<global::Org.Jmrtd.Lds.Icao.DisplayedImageInfo>.ToLocalJniHandle (images);
+			IntPtr native_images = global::Android.Runtime.JavaList<global::Org.Jmrtd.Lds.DisplayedImageInfo>.ToLocalJniHandle (images);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_images);

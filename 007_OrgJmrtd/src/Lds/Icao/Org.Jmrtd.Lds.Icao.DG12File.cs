@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Org.Jmrtd.Lds.Icao {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.jmrtd.lds.icao']/class[@name='DG12File']"
 	[global::Android.Runtime.Register ("org/jmrtd/lds/icao/DG12File", DoNotGenerateAcw=true)]
-	public class DG12File : Org.Jmrtd.Lds.Icao.DataGroup {
+	public class DG12File : Org.Jmrtd.Lds.DataGroup {
 
 		/// <summary>
 		/// Managed peer of the Java DG12File class; every member forwards to the Java object

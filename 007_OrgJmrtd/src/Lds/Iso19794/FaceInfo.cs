@@ -10,7 +10,7 @@ namespace Org.Jmrtd.Lds.Iso19794
     /// is built for this type.
     /// </summary>
     [global::Android.Runtime.Register("org/jmrtd/lds/iso19794/FaceInfo", DoNotGenerateAcw=true)]
-    public class FaceInfo : global::Org.Jmrtd.Lds.Iso19794.AbstractListInfo, global::Org.Jmrtd.Cbeff.IBiometricDataBlock
+    public class FaceInfo : global::Org.Jmrtd.Lds.AbstractListInfo, global::Org.Jmrtd.Cbeff.IBiometricDataBlock
     {
 
         /// <summary>

@@ -7,7 +7,7 @@ using Java.Interop;
 namespace Org.Jmrtd.Lds.Iso19794
 {
 	[Register ("org/jmrtd/lds/iso19794/FingerImageInfo", DoNotGenerateAcw=true)]
-	public partial class FingerImageInfo : global::Org.Jmrtd.Lds.Iso19794.AbstractImageInfo {
+	public partial class FingerImageInfo : global::Org.Jmrtd.Lds.AbstractImageInfo {
 		// Metadata.xml XPath class reference: path="/api/package[@name='org.jmrtd.lds.iso19794']/class[@name='FingerImageInfo']"
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1810:AvoidStaticConstructors", Justification = "Required to marshal use as a parameter.")]
 		internal static new nint class_ref {

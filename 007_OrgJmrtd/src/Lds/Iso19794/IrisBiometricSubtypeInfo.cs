@@ -14,7 +14,7 @@ namespace Org.Jmrtd.Lds.Iso19794 {
 	/// org/jmrtd/lds/iso19794/IrisBiometricSubtypeInfo
 	/// </java-name>
 	[global::Android.Runtime.Register ("org/jmrtd/lds/iso19794/IrisBiometricSubtypeInfo", DoNotGenerateAcw=true)]
-	public class IrisBiometricSubtypeInfo : global::Org.Jmrtd.Lds.Iso19794.AbstractListInfo {
+	public class IrisBiometricSubtypeInfo : global::Org.Jmrtd.Lds.AbstractListInfo {
 
 		/// <summary>
 		/// Eye position codes to compare with BiometricSubtype. Right is 1 and left is 2, so the

@@ -11,7 +11,7 @@ namespace Org.Jmrtd.Lds.Iso19794 {
 	/// org/jmrtd/lds/iso19794/IrisImageInfo
 	/// </java-name>
 	[global::Android.Runtime.Register ("org/jmrtd/lds/iso19794/IrisImageInfo", DoNotGenerateAcw=true)]
-	public class IrisImageInfo : global::Org.Jmrtd.Lds.Iso19794.AbstractImageInfo {
+	public class IrisImageInfo : global::Org.Jmrtd.Lds.AbstractImageInfo {
 
 		/// <summary>
 		/// Quality bands are inclusive ranges: high 76 to 100, medium 51 to 75, low 26 to 50. A

@@ -10,7 +10,7 @@ namespace Org.Jmrtd.Lds.Iso19794
 {
     // Metadata.xml XPath class reference: path="/api/package[@name='org.jmrtd.lds.iso19794']/class[@name='IrisInfo']"
     [global::Android.Runtime.Register("org/jmrtd/lds/iso19794/IrisInfo", DoNotGenerateAcw=true)]
-    public class IrisInfo : global::Org.Jmrtd.Lds.Iso19794.AbstractListInfo, global::Org.Jmrtd.Cbeff.IBiometricDataBlock, global::Java.IO.ISerializable
+    public class IrisInfo : global::Org.Jmrtd.Lds.AbstractListInfo, global::Org.Jmrtd.Cbeff.IBiometricDataBlock, global::Java.IO.ISerializable
     {
         /// <summary>
         /// Hides the base's class_ref with the JNI class handle for

@@ -7,7 +7,7 @@ namespace Org.Jmrtd.Lds.Iso19794 {
 	/// org/jmrtd/lds/iso19794/FaceImageInfo
 	/// </java-name>
 	[global::Android.Runtime.Register ("org/jmrtd/lds/iso19794/FaceImageInfo", DoNotGenerateAcw=true)]
-	public partial class FaceImageInfo : global::Org.Jmrtd.Lds.Iso19794.AbstractImageInfo {
+	public partial class FaceImageInfo : global::Org.Jmrtd.Lds.AbstractImageInfo {
 		// Metadata.xml XPath field reference: path="/api/package[@name='org.jmrtd.lds.iso19794']/class[@name='FaceImageInfo']/field[@name='EXPRESSION_EYES_LOOKING_AWAY']"
 		[Register ("EXPRESSION_EYES_LOOKING_AWAY")]
 		public const /*System.Int16*/short ExpressionEyesLookingAway = (short) 5;
