@@ -10,8 +10,21 @@ namespace Java.IO
     [Register("java/io/Serializable", "", "Java.IO.ISerializableInvoker")]
     public partial interface ISerializable : IJavaObject { }
 
+    [Register("java/io/Serializable", DoNotGenerateAcw = true)]
+    internal partial class ISerializableInvoker : Java.Lang.Object, ISerializable
+    {
+        public ISerializableInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
     [Register("java/io/Closeable", "", "Java.IO.ICloseableInvoker")]
     public partial interface ICloseable : Java.Lang.IAutoCloseable { }
+
+    [Register("java/io/Closeable", DoNotGenerateAcw = true)]
+    internal partial class ICloseableInvoker : Java.Lang.Object, ICloseable
+    {
+        public ICloseableInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public void Close() => JvmStandIn.Record("call", "java/io/Closeable", "close", "()V", Array.Empty<object>(), Handle);
+    }
 
     [Register("java/io/File", DoNotGenerateAcw = true)]
     public partial class File : Java.Lang.Object, ISerializable

@@ -129,12 +129,15 @@ namespace Java.Interop
 
         internal static (string Class, string Name, string Sig) Method(IntPtr id) => methodIds[(long)id];
 
-        // The Java class of a managed type: its [Register]ed name, or for a managed subclass the name of the Java class
+        // The Java class of a managed type: its [Register]ed name; for a platform class its package and name
+        // (Android.Content.Intent: android/content/Intent); for a managed subclass the name of the Java class
         // generated for it ("crc64<hash of its namespace>/Name", as the real build names them).
         internal static string JavaClassOf(Type t)
         {
             if (t.GetCustomAttribute<RegisterAttribute>(false) is RegisterAttribute r) return r.Name;
             if (!typeof(IJavaObject).IsAssignableFrom(t)) return "java/lang/Object";
+            if (t.Assembly == typeof(JvmStandIn).Assembly)
+                return t.Namespace.ToLowerInvariant().Replace('.', '/') + "/" + t.FullName.Substring(t.Namespace.Length + 1).Replace('+', '$');
             ulong hash = 14695981039346656037;
             foreach (var ch in t.Namespace + ":" + t.Assembly.GetName().Name) hash = (hash ^ ch) * 1099511628211;
             return "crc64" + hash.ToString("x16") + "/" + t.Name;
@@ -348,7 +351,7 @@ namespace Java.Interop
 
         internal static Type PeerType(string javaClass, Type target)
         {
-            var candidates = Bound(javaClass).Where(t => target.IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface).ToList();
+            var candidates = Bound(javaClass).Where(t => target.IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && !t.ContainsGenericParameters).ToList();
             var best = candidates.FirstOrDefault(t => !t.Name.EndsWith("Invoker")) ?? candidates.FirstOrDefault();
             if (best != null) return best;
             if (!target.IsAbstract && !target.IsInterface) return target;

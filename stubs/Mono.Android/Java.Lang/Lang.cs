@@ -21,14 +21,26 @@ namespace Java.Lang
         void Close();
     }
 
-    [Register("java/lang/Comparable", "", "Java.Lang.IComparableInvoker")]
-    public partial interface IComparable : IJavaObject
+    // Peers of Java objects that implement these interfaces and have no managed class: their calls go to Java.
+    [Register("java/lang/CharSequence", DoNotGenerateAcw = true)]
+    internal partial class ICharSequenceInvoker : Object, ICharSequence
     {
-        int CompareTo(Object o);
+        public ICharSequenceInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
-    [Register("java/lang/Cloneable", "", "Java.Lang.ICloneableInvoker")]
-    public partial interface ICloneable : IJavaObject { }
+    [Register("java/lang/Runnable", DoNotGenerateAcw = true)]
+    internal partial class IRunnableInvoker : Object, IRunnable
+    {
+        public IRunnableInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public void Run() => JvmStandIn.Record("call", "java/lang/Runnable", "run", "()V", Array.Empty<object>(), Handle);
+    }
+
+    [Register("java/lang/AutoCloseable", DoNotGenerateAcw = true)]
+    internal partial class IAutoCloseableInvoker : Object, IAutoCloseable
+    {
+        public IAutoCloseableInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public void Close() => JvmStandIn.Record("call", "java/lang/AutoCloseable", "close", "()V", Array.Empty<object>(), Handle);
+    }
 
     [Register("java/lang/String", DoNotGenerateAcw = true)]
     public sealed partial class String : Object, ICharSequence
@@ -48,13 +60,12 @@ namespace Java.Lang
     }
 
     [Register("java/lang/Enum", DoNotGenerateAcw = true)]
-    public abstract partial class Enum : Object, IComparable
+    public abstract partial class Enum : Object, Java.IO.ISerializable
     {
         protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         // The constant's name: what Java answers, else the name of the static field that holds it.
         public string Name() => JvmStandIn.CallOrField("java/lang/Enum", "name", "()Ljava/lang/String;", Handle, "name") as string;
-        public virtual int CompareTo(Object o) => JvmStandIn.Return<int>(JvmStandIn.Record("call", "java/lang/Enum", "compareTo", "(Ljava/lang/Enum;)I", new object[] { o }, Handle));
     }
 
     [Register("java/lang/Number", DoNotGenerateAcw = true)]
@@ -124,22 +135,27 @@ namespace Java.Lang
         public Double(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
-    // java.lang.System: the properties of this machine's run (proxy settings come from the host's environment).
+    // java.lang.System's properties as a phone with no proxy configured has them; SetProperty changes them for the run.
     public static partial class JavaSystem
     {
-        public static string GetProperty(string name) => name switch
-        {
-            "http.proxyHost" => Proxy()?.Host,
-            "http.proxyPort" => Proxy()?.Port.ToString(),
-            "line.separator" => Environment.NewLine,
-            "user.dir" => Environment.CurrentDirectory,
-            "java.io.tmpdir" => System.IO.Path.GetTempPath(),
-            "os.name" => "Linux",
-            _ => null,
-        };
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> properties =
+            new System.Collections.Concurrent.ConcurrentDictionary<string, string>
+            {
+                ["line.separator"] = "\n",
+                ["file.separator"] = "/",
+                ["os.name"] = "Linux",
+                ["java.io.tmpdir"] = System.IO.Path.GetTempPath(),
+                ["user.dir"] = Environment.CurrentDirectory,
+            };
 
-        static Uri Proxy() =>
-            Environment.GetEnvironmentVariable("http_proxy") is string p && Uri.TryCreate(p, UriKind.Absolute, out var u) ? u : null;
+        public static string GetProperty(string name) => properties.TryGetValue(name, out var v) ? v : null;
+
+        public static string SetProperty(string name, string value)
+        {
+            properties.TryGetValue(name, out var old);
+            properties[name] = value;
+            return old;
+        }
     }
 }
 
@@ -147,4 +163,10 @@ namespace Java.Lang.Annotation
 {
     [Register("java/lang/annotation/Annotation", "", "Java.Lang.Annotation.IAnnotationInvoker")]
     public partial interface IAnnotation : IJavaObject { }
+
+    [Register("java/lang/annotation/Annotation", DoNotGenerateAcw = true)]
+    internal partial class IAnnotationInvoker : Java.Lang.Object, IAnnotation
+    {
+        public IAnnotationInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
 }
