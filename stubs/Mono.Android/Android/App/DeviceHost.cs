@@ -42,6 +42,14 @@ namespace Android.App
         /// for a result; by default the user backs out (Canceled).</summary>
         public static Func<Intent, (Result result, Intent data)> ExternalActivity { get; set; }
         public static TextWriter LogEcho { get => Log.Echo; set => Log.Echo = value; }
+        /// <summary>The folder that holds the device's storage (app files, cache, sdcard); a fresh temporary one by default.</summary>
+        public static string StorageRoot { get; set; } = Path.Combine(Path.GetTempPath(), "android-device-" + System.Environment.ProcessId);
+        internal static Java.IO.File Storage(string path)
+        {
+            var dir = Path.Combine(StorageRoot, path);
+            Directory.CreateDirectory(dir);
+            return new Java.IO.File(dir);
+        }
         public static TimeSpan DelayHorizon { get; set; } = TimeSpan.FromSeconds(10);
         public static TimeSpan MaxWait { get; set; } = TimeSpan.FromSeconds(30);
         public static TimeSpan QuietTime { get; set; } = TimeSpan.FromMilliseconds(30);
@@ -371,6 +379,7 @@ namespace Android.App
         {
             for (View v = view; v != null; v = v.Parent as View)
             {
+                if (v is TextView link && !link.HasOnClickListeners && link.ClickLink()) return;
                 if (v.Clickable || v.HasOnClickListeners || v.Focusable && v is EditText)
                 {
                     if (!v.Enabled) return;
@@ -419,6 +428,28 @@ namespace Android.App
                 }
             });
         }
+
+        /// <summary>A link followed in a web view's page.</summary>
+        public static void WebNavigate(Android.Webkit.WebView view, string url) => Run(() => view.Navigate(url));
+
+        /// <summary>A file input in a web view's page: the chrome client's file chooser; returns what the page got
+        /// (null when the chooser was not shown or the user backed out).</summary>
+        public static Android.Net.Uri[] WebChooseFile(Android.Webkit.WebView view, params string[] acceptTypes)
+        {
+            Java.Lang.Object received = null;
+            Run(() => view.WebChromeClient?.OnShowFileChooser(view, new ValueCallback(v => received = v), new Android.Webkit.DeviceFileChooserParams(acceptTypes)));
+            return received == null ? null : Android.Runtime.JavaArray<Java.Lang.Object>.FromJniHandle(received.Handle, Android.Runtime.JniHandleOwnership.DoNotTransfer)?.OfType<Android.Net.Uri>().ToArray();
+        }
+
+        sealed class ValueCallback : Java.Lang.Object, Android.Webkit.IValueCallback
+        {
+            readonly Action<Java.Lang.Object> onValue;
+            internal ValueCallback(Action<Java.Lang.Object> onValue) { this.onValue = onValue; }
+            public void OnReceiveValue(Java.Lang.Object value) => onValue(value);
+        }
+
+        /// <summary>A pull-to-refresh on a swipe refresh layout.</summary>
+        public static void PullToRefresh(AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout view) => Run(view.Pull);
 
         public static void SelectMenuItem(int id) => Run(() =>
         {

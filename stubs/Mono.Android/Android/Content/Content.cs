@@ -35,6 +35,8 @@ namespace Android.Content
         {
             if (uri == null) throw new ArgumentNullException(nameof(uri));
             if (uri.Scheme == "file" || uri.Scheme == null) return uri.Path;
+            lock (AndroidX.Core.Content.FileProvider.Shared)
+                if (AndroidX.Core.Content.FileProvider.Shared.TryGetValue(uri.ToString(), out var shared)) return shared;
             throw new FileNotFoundException("No content provider: " + uri);
         }
     }

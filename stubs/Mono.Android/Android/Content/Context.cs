@@ -55,6 +55,12 @@ namespace Android.Content
             _ => null,
         };
 
+        public virtual Java.IO.File FilesDir => DeviceHost.Storage("data/" + PackageName + "/files");
+        public virtual Java.IO.File CacheDir => DeviceHost.Storage("data/" + PackageName + "/cache");
+        public virtual Java.IO.File ExternalCacheDir => DeviceHost.Storage("sdcard/Android/data/" + PackageName + "/cache");
+        public virtual Java.IO.File GetExternalFilesDir(string type) => DeviceHost.Storage("sdcard/Android/data/" + PackageName + "/files" + (type == null ? "" : "/" + type));
+        public virtual Java.IO.File GetDir(string name, FileCreationMode mode) => DeviceHost.Storage("data/" + PackageName + "/app_" + name);
+
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Get(name);
 
         public virtual Permission CheckSelfPermission(string permission) => DeviceHost.IsGranted(permission) ? Permission.Granted : Permission.Denied;

@@ -67,6 +67,7 @@ namespace Android.Content
         public Intent PutExtra(string name, string[] value) { E.PutStringArray(name, value); return this; }
         public Intent PutExtra(string name, Bundle value) { E.PutBundle(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { E.PutParcelable(name, value); return this; }
+        public Intent PutExtra(string name, Java.IO.ISerializable value) { E.PutSerializable(name, value); return this; }
         public Intent PutExtras(Bundle extras) { if (extras != null) E.PutAll(extras); return this; }
         public Intent PutExtras(Intent src) { if (src?.extras != null) E.PutAll(src.extras); return this; }
         public Intent PutStringArrayListExtra(string name, IList<string> value) { E.PutStringArrayList(name, value); return this; }
@@ -83,6 +84,7 @@ namespace Android.Content
         public IList<string> GetStringArrayListExtra(string name) => extras?.GetStringArrayList(name);
         public Bundle GetBundleExtra(string name) => extras?.GetBundle(name);
         public Java.Lang.Object GetParcelableExtra(string name) => extras?.GetParcelable(name);
+        public Java.IO.ISerializable GetSerializableExtra(string name) => extras?.GetSerializable(name);
 
         public static Intent CreateChooser(Intent target, string title) { var i = new Intent(ActionChooser).PutExtra(ExtraTitle, title); i.E.Map[ExtraIntent] = target; return i; }
 
@@ -94,6 +96,13 @@ namespace Android.Content
 
 namespace Android.Content
 {
+    public partial class ActivityNotFoundException : Android.Util.AndroidRuntimeException
+    {
+        public ActivityNotFoundException() { }
+        public ActivityNotFoundException(string message) : base(message) { }
+        protected ActivityNotFoundException(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+
     [Flags]
     public enum ActivityFlags
     {
@@ -124,7 +133,17 @@ namespace Android.OS
         /// <summary>The value under the key as a Java object (numbers and strings as their Java wrappers).</summary>
         public Java.Lang.Object Get(string key) => key != null && Map.TryGetValue(key, out var v) ? JavaValue(v) : null;
 
-        static Java.Lang.Object JavaValue(object v) => v as Java.Lang.Object;
+        static Java.Lang.Object JavaValue(object v) => v switch
+        {
+            Java.Lang.Object o => o,
+            string s => new Java.Lang.String(s),
+            bool b => new Java.Lang.Boolean(b),
+            int i => new Java.Lang.Integer(i),
+            long l => new Java.Lang.Long(l),
+            float f => new Java.Lang.Float(f),
+            double d => new Java.Lang.Double(d),
+            _ => null,
+        };
 
         public void PutString(string key, string value) => Map[key] = value;
         public void PutBoolean(string key, bool value) => Map[key] = value;
@@ -160,6 +179,8 @@ namespace Android.OS
         public void PutStringArrayList(string key, IList<string> value) => Map[key] = value?.ToList();
         public void PutIntegerArrayList(string key, IList<int> value) => Map[key] = value?.ToList();
         public void PutCharSequence(string key, string value) => Map[key] = value;
+        public void PutSerializable(string key, Java.IO.ISerializable value) => Map[key] = value;
+        public Java.IO.ISerializable GetSerializable(string key) => key != null && Map.TryGetValue(key, out var v) ? v as Java.IO.ISerializable : null;
         public Bundle GetBundle(string key) => key != null && Map.TryGetValue(key, out var v) ? v as Bundle : null;
         public Java.Lang.Object GetParcelable(string key) => key != null && Map.TryGetValue(key, out var v) ? v as Java.Lang.Object : null;
         public IList<string> GetStringArrayList(string key) => key != null && Map.TryGetValue(key, out var v) ? v as IList<string> : null;

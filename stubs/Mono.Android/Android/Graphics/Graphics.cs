@@ -81,9 +81,9 @@ namespace Android.Graphics
             return c ^ 0xffffffff;
         }
 
-        public sealed partial class CompressFormat : Java.Lang.Object
+        public sealed partial class CompressFormat : Java.Lang.Enum
         {
-            internal CompressFormat(string name) { Name = name; }
+            internal CompressFormat(string name) : base(Java.Interop.JvmStandIn.Alloc("android/graphics/Bitmap$CompressFormat", name), JniHandleOwnership.TransferLocalRef) { Name = name; }
             internal string Name;
             public static CompressFormat Jpeg { get; } = new CompressFormat("JPEG");
             public static CompressFormat Png { get; } = new CompressFormat("PNG");
@@ -91,9 +91,9 @@ namespace Android.Graphics
             public override string ToString() => Name;
         }
 
-        public sealed partial class Config : Java.Lang.Object
+        public sealed partial class Config : Java.Lang.Enum
         {
-            internal Config(string name) { Name = name; }
+            internal Config(string name) : base(Java.Interop.JvmStandIn.Alloc("android/graphics/Bitmap$Config", name), JniHandleOwnership.TransferLocalRef) { Name = name; }
             internal string Name;
             public static Config Argb8888 { get; } = new Config("ARGB_8888");
             public static Config Rgb565 { get; } = new Config("RGB_565");
@@ -206,10 +206,10 @@ namespace Android.Graphics
         public ColorFilter SetColorFilter(ColorFilter filter) { ColorFilter = filter; return filter; }
         public float MeasureText(string text) => (text ?? "").Length * TextSize * 0.5f;
 
-        public sealed partial class Style : Java.Lang.Object
+        public sealed partial class Style : Java.Lang.Enum
         {
             readonly string name;
-            Style(string name) { this.name = name; }
+            Style(string name) : base(Java.Interop.JvmStandIn.Alloc("android/graphics/Paint$Style", name), JniHandleOwnership.TransferLocalRef) { this.name = name; }
             public static Style Fill { get; } = new Style("FILL");
             public static Style Stroke { get; } = new Style("STROKE");
             public static Style FillAndStroke { get; } = new Style("FILL_AND_STROKE");
@@ -235,9 +235,9 @@ namespace Android.Graphics
         public PorterDuff() { }
         protected PorterDuff(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public sealed partial class Mode : Java.Lang.Object
+        public sealed partial class Mode : Java.Lang.Enum
         {
-            internal Mode(string name) { Name = name; }
+            internal Mode(string name) : base(Java.Interop.JvmStandIn.Alloc("android/graphics/PorterDuff$Mode", name), JniHandleOwnership.TransferLocalRef) { Name = name; }
             internal string Name;
             public static Mode Clear { get; } = new Mode("CLEAR");
             public static Mode Src { get; } = new Mode("SRC");

@@ -16,6 +16,7 @@ namespace Android.Net
         public static readonly Uri Empty = new StringUri("");
         public static Uri Parse(string uriString) => new StringUri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
         public static Uri FromParts(string scheme, string ssp, string fragment) => Parse(scheme + ":" + System.Uri.EscapeDataString(ssp) + (fragment == null ? "" : "#" + fragment));
+        public static Uri FromFile(Java.IO.File file) => Parse("file://" + file.AbsolutePath);
         public static string Encode(string s) => s == null ? null : System.Uri.EscapeDataString(s);
         public static string Decode(string s) => s == null ? null : System.Uri.UnescapeDataString(s);
 

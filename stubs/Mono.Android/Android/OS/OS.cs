@@ -1,4 +1,5 @@
-// Stand-in for Android.OS (Mono.Android): Build, Bundle, Environment, Parcel and the parcel interfaces.
+// Stand-in for Android.OS (Mono.Android): Build (the stand-in device: API 33), Environment (storage under the host's
+// device folder), Parcel and the parcel interfaces.
 using System;
 using Android.Runtime;
 
@@ -9,10 +10,19 @@ namespace Android.OS
         public Build() { }
         protected Build(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        public static string Manufacturer => "Stand-in";
+        public static string Model => "Android stand-in device";
+        public static string Brand => "standin";
+        public static string Device => "standin";
+        public static string Product => "standin";
+
         public partial class VERSION : Java.Lang.Object
         {
             public VERSION() { }
             protected VERSION(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
+            public static string Release => "13";
+            public static string Sdk => "33";
         }
     }
 
@@ -25,6 +35,16 @@ namespace Android.OS
     {
         public Environment() { }
         protected Environment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public const string MediaMounted = "mounted";
+        public static string DirectoryPictures => "Pictures";
+        public static string DirectoryDownloads => "Download";
+        public static string DirectoryDocuments => "Documents";
+        public static string DirectoryDcim => "DCIM";
+        public static string ExternalStorageState => MediaMounted;
+        public static Java.IO.File ExternalStorageDirectory => Android.App.DeviceHost.Storage("sdcard");
+        public static Java.IO.File DataDirectory => Android.App.DeviceHost.Storage("data");
+        public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new Java.IO.File(ExternalStorageDirectory, type);
     }
 
     public sealed partial class Parcel : Java.Lang.Object

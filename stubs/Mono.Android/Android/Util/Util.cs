@@ -109,11 +109,11 @@ namespace Android.Util
         }
     }
 
-    public partial class AndroidRuntimeException : Exception
+    public partial class AndroidRuntimeException : Java.Lang.RuntimeException
     {
         public AndroidRuntimeException() { }
         public AndroidRuntimeException(string message) : base(message) { }
-        protected AndroidRuntimeException(IntPtr javaReference, JniHandleOwnership transfer) { }
+        protected AndroidRuntimeException(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     [Flags]

@@ -221,9 +221,15 @@ namespace Android.Views.InputMethods
     [Flags]
     public enum ShowFlags { Implicit = 1, Forced = 2 }
 
+    /// <summary>The soft keyboard: shown for a view or hidden; the state is kept for the host.</summary>
     public sealed partial class InputMethodManager : Java.Lang.Object
     {
         internal InputMethodManager() { }
+        internal bool Shown;
+        public bool IsActive => Shown;
+        public bool ShowSoftInput(Android.Views.View view, ShowFlags flags) { Shown = true; return true; }
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { bool was = Shown; Shown = false; return was; }
+        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) => Shown = !Shown;
     }
 }
 

@@ -50,10 +50,10 @@ namespace Android.Widget
             if (image != null) sb.Append(" [image ").Append(image.Source ?? image.GetType().Name).Append(']');
         }
 
-        public sealed partial class ScaleType : Java.Lang.Object
+        public sealed partial class ScaleType : Java.Lang.Enum
         {
             readonly string name;
-            ScaleType(string name) { this.name = name; }
+            ScaleType(string name) : base(Java.Interop.JvmStandIn.Alloc("android/widget/ImageView$ScaleType", name), JniHandleOwnership.TransferLocalRef) { this.name = name; }
             public static ScaleType Center { get; } = new ScaleType("center");
             public static ScaleType CenterCrop { get; } = new ScaleType("centerCrop");
             public static ScaleType CenterInside { get; } = new ScaleType("centerInside");

@@ -61,7 +61,31 @@ namespace Android.Widget
         // ---- text
         public virtual string Text { get => text; set => SetText(value); }
 
-        public void SetText(string value) => ChangeText(value ?? "");
+        public void SetText(string value) { formatted = null; ChangeText(value ?? ""); }
+        public void SetText(Java.Lang.ICharSequence value, BufferType type) { formatted = value; ChangeText(value?.ToString() ?? ""); }
+        public void SetText(char[] value, int start, int len) => SetText(new string(value, start, len));
+
+        /// <summary>The text with its spans when it was set as spanned text, else the plain text.</summary>
+        public Java.Lang.ICharSequence TextFormatted
+        {
+            get => formatted ?? new Java.Lang.String(text);
+            set => SetText(value, BufferType.Normal);
+        }
+        Java.Lang.ICharSequence formatted;
+        public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
+
+        readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
+        public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
+        public void RemoveTextChangedListener(ITextWatcher watcher) => watchers.Remove(watcher);
+
+        /// <summary>A tap on a text view whose links take taps: the first clickable span's OnClick.</summary>
+        internal bool ClickLink()
+        {
+            if (MovementMethod == null || !(formatted is SpannableText s)) return false;
+            var span = s.Spans.Select(x => x.what).OfType<Android.Text.Style.ClickableSpan>().FirstOrDefault();
+            span?.OnClick(this);
+            return span != null;
+        }
         public void SetText(int resid) => SetText(Context.GetString(resid));
         public void Append(string value) => SetText(text + value);
         public int Length() => text.Length;
@@ -71,11 +95,16 @@ namespace Android.Widget
         {
             var old = text;
             if (old == value) return;
+            var oldSeq = new Java.Lang.String(old);
+            foreach (var w in watchers.ToList()) w.BeforeTextChanged(oldSeq, 0, old.Length, value.Length);
             beforeTextChanged?.Invoke(this, new TextChangedEventArgs(old, 0, old.Length, value.Length));
             text = value;
             SelectionStart = SelectionEnd = value.Length;
+            var editable = formatted as IEditable ?? new SpannableStringBuilder(value);
+            foreach (var w in watchers.ToList()) w.OnTextChanged(editable, 0, old.Length, value.Length);
             textChanged?.Invoke(this, new TextChangedEventArgs(value, 0, old.Length, value.Length));
-            afterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(null));
+            foreach (var w in watchers.ToList()) w.AfterTextChanged(editable);
+            afterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(editable));
         }
 
         EventHandler<TextChangedEventArgs> textChanged, beforeTextChanged;
@@ -168,9 +197,9 @@ namespace Android.Widget
             public KeyEvent Event { get; private set; }
         }
 
-        public sealed partial class BufferType : Java.Lang.Object
+        public sealed partial class BufferType : Java.Lang.Enum
         {
-            BufferType(string name) { this.name = name; }
+            BufferType(string name) : base(Java.Interop.JvmStandIn.Alloc("android/widget/TextView$BufferType", name), JniHandleOwnership.TransferLocalRef) { this.name = name; }
             readonly string name;
             public static BufferType Normal { get; } = new BufferType("NORMAL");
             public static BufferType Spannable { get; } = new BufferType("SPANNABLE");

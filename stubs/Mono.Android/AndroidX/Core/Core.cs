@@ -1,5 +1,13 @@
-// Stand-in for AndroidX.Core (Xamarin.AndroidX.Core) and the other AndroidX helpers the app names: ContextCompat, ActivityCompat, ResourcesCompat, LocaleListCompat, FileProvider, NotificationCompat, ViewCompat, Lifecycle, Transitions.
+// Stand-in for AndroidX.Core (Xamarin.AndroidX.Core) and the other AndroidX helpers the app names: ContextCompat,
+// ActivityCompat, ResourcesCompat, LocaleListCompat, FileProvider, NotificationCompat, ViewCompat, Lifecycle,
+// Transitions; they answer from the platform stand-in.
 using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Content.PM;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
 using Android.Runtime;
 
 namespace AndroidX.Core.Content
@@ -8,12 +16,29 @@ namespace AndroidX.Core.Content
     {
         protected ContextCompat() { }
         protected ContextCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public static int GetColor(Context context, int id) => context.Resources.ColorValue(id);
+        public static ColorStateList GetColorStateList(Context context, int id) => context.Resources.GetColorStateList(id);
+        public static Drawable GetDrawable(Context context, int id) => context.Resources.DrawableOf(id);
+        public static int CheckSelfPermission(Context context, string permission) => (int)context.CheckSelfPermission(permission);
+        public static void StartActivity(Context context, Intent intent, Android.OS.Bundle options) => context.StartActivity(intent);
+        public static Java.IO.File[] GetExternalFilesDirs(Context context, string type) => new[] { context.GetExternalFilesDir(type) };
     }
 
+    /// <summary>Shares app files as content: URIs, which the device's content resolver opens again.</summary>
     public partial class FileProvider : Android.Content.ContentProvider
     {
         public FileProvider() { }
         protected FileProvider(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file)
+        {
+            var uri = Android.Net.Uri.Parse("content://" + authority + "/root" + file.AbsolutePath);
+            lock (Shared) Shared[uri.ToString()] = file.AbsolutePath;
+            return uri;
+        }
+
+        internal static readonly Dictionary<string, string> Shared = new Dictionary<string, string>();
     }
 }
 
@@ -22,6 +47,16 @@ namespace AndroidX.Core.Content.Resources
     public sealed partial class ResourcesCompat : Java.Lang.Object
     {
         internal ResourcesCompat() { }
+
+        /// <summary>The typeface of a font resource (it remembers the font's name).</summary>
+        public static Typeface GetFont(Context context, int id)
+        {
+            var (type, name) = context.Resources.NameOf(id);
+            return Typeface.Create("@" + type + "/" + name, TypefaceStyle.Normal);
+        }
+
+        public static Color GetColor(Android.Content.Res.Resources res, int id, Android.Content.Res.Resources.Theme theme) => res.GetColor(id);
+        public static Drawable GetDrawable(Android.Content.Res.Resources res, int id, Android.Content.Res.Resources.Theme theme) => res.DrawableOf(id);
     }
 }
 
@@ -33,8 +68,10 @@ namespace AndroidX.Core.OS
         internal string Tags;
         public static LocaleListCompat EmptyLocaleList { get; } = new LocaleListCompat("");
         public static LocaleListCompat ForLanguageTags(string list) => new LocaleListCompat(list);
+        public static LocaleListCompat Create(params Java.Util.Locale[] localeList) => new LocaleListCompat(string.Join(",", Array.ConvertAll(localeList, l => l.Language)));
         public bool IsEmpty => Tags.Length == 0;
         public int Size() => IsEmpty ? 0 : Tags.Split(',').Length;
+        public Java.Util.Locale Get(int index) => new Java.Util.Locale(Tags.Split(',')[index].Split('-')[0]);
         public string ToLanguageTags() => Tags;
     }
 }
@@ -45,6 +82,11 @@ namespace AndroidX.Core.App
     {
         protected ActivityCompat() { }
         protected ActivityCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public static void RequestPermissions(Android.App.Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions(permissions, requestCode);
+        public static bool ShouldShowRequestPermissionRationale(Android.App.Activity activity, string permission) => activity.ShouldShowRequestPermissionRationale(permission);
+        public static void FinishAffinity(Android.App.Activity activity) => activity.FinishAffinity();
+        public static void StartActivityForResult(Android.App.Activity activity, Intent intent, int requestCode, Android.OS.Bundle options) => activity.StartActivityForResult(intent, requestCode);
     }
 
     public partial class NotificationCompat : Java.Lang.Object
@@ -54,7 +96,7 @@ namespace AndroidX.Core.App
 
         public partial class Builder : Java.Lang.Object
         {
-            public Builder(Android.Content.Context context, string channelId) { }
+            public Builder(Context context, string channelId) { }
             protected Builder(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         }
     }
@@ -66,6 +108,9 @@ namespace AndroidX.Core.View
     {
         protected ViewCompat() { }
         protected ViewCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public static void SetElevation(Android.Views.View view, float elevation) => view.Elevation = elevation;
+        public static void SetLayoutDirection(Android.Views.View view, int layoutDirection) => view.LayoutDirection = (Android.Views.LayoutDirection)layoutDirection;
+        public static void SetBackgroundTintList(Android.Views.View view, ColorStateList tint) => view.BackgroundTintList = tint;
     }
 }
 
@@ -80,5 +125,6 @@ namespace AndroidX.Transitions
     {
         public TransitionManager() { }
         protected TransitionManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public static void BeginDelayedTransition(Android.Views.ViewGroup sceneRoot) { }
     }
 }

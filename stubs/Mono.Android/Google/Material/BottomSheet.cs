@@ -1,5 +1,7 @@
-// Stand-in for Google.Android.Material.BottomSheet (Xamarin.Google.Android.Material): a bottom sheet is a dialog fragment shown over the activity.
+// Stand-in for Google.Android.Material.BottomSheet (Xamarin.Google.Android.Material): a bottom sheet is a dialog shown
+// over the activity; the dialog fragment shows its view in one.
 using System;
+using Android.OS;
 using Android.Runtime;
 
 namespace Google.Android.Material.BottomSheet
@@ -8,6 +10,8 @@ namespace Google.Android.Material.BottomSheet
     {
         public BottomSheetDialogFragment() { }
         protected BottomSheetDialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public override global::Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => new BottomSheetDialog(RequireContext(), Theme);
     }
 
     public partial class BottomSheetDialog : AndroidX.AppCompat.App.AppCompatDialog

@@ -243,6 +243,12 @@ namespace Android.Content.Res
         public Orientation Orientation { get; set; } = Orientation.Portrait;
         public float FontScale { get; set; } = 1f;
 
+        /// <summary>The configuration's locale; setting it picks the language of the values resources.</summary>
+        [Obsolete] public Java.Util.Locale Locale { get => new Java.Util.Locale(Language); set => Language = value?.Language ?? ""; }
+        public void SetLocale(Java.Util.Locale loc) { Language = loc?.Language ?? ""; SetLayoutDirection(loc); }
+        public void SetLayoutDirection(Java.Util.Locale loc) =>
+            LayoutDirection = loc != null && new[] { "ar", "fa", "he", "iw", "ur" }.Contains(loc.Language) ? Android.Views.LayoutDirection.Rtl : Android.Views.LayoutDirection.Ltr;
+
         public void SetTo(Configuration o)
         {
             Language = o.Language; LayoutDirection = o.LayoutDirection; Orientation = o.Orientation; FontScale = o.FontScale;
