@@ -1,4 +1,5 @@
-// Stand-in for Android.OS (Mono.Android): Build, Bundle, Environment, Parcel and the parcel interfaces.
+// Stand-in for Android.OS (Mono.Android): Build (the stand-in device: API 33), Environment (storage under the host's
+// device folder), Parcel and the parcel interfaces.
 using System;
 using Android.Runtime;
 
@@ -9,10 +10,19 @@ namespace Android.OS
         public Build() { }
         protected Build(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        public static string Manufacturer => "Stand-in";
+        public static string Model => "Android stand-in device";
+        public static string Brand => "standin";
+        public static string Device => "standin";
+        public static string Product => "standin";
+
         public partial class VERSION : Java.Lang.Object
         {
             public VERSION() { }
             protected VERSION(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
+            public static string Release => "13";
+            public static string Sdk => "33";
         }
     }
 
@@ -21,22 +31,20 @@ namespace Android.OS
         Base = 1, Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33, UpsideDownCake = 34,
     }
 
-    public abstract partial class BaseBundle : Java.Lang.Object
-    {
-        internal BaseBundle() { }
-        protected BaseBundle(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
-    public sealed partial class Bundle : BaseBundle
-    {
-        public Bundle() { }
-        public Bundle(Bundle b) { }
-    }
-
     public partial class Environment : Java.Lang.Object
     {
         public Environment() { }
         protected Environment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public const string MediaMounted = "mounted";
+        public static string DirectoryPictures => "Pictures";
+        public static string DirectoryDownloads => "Download";
+        public static string DirectoryDocuments => "Documents";
+        public static string DirectoryDcim => "DCIM";
+        public static string ExternalStorageState => MediaMounted;
+        public static Java.IO.File ExternalStorageDirectory => Android.App.DeviceHost.Storage("sdcard");
+        public static Java.IO.File DataDirectory => Android.App.DeviceHost.Storage("data");
+        public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new Java.IO.File(ExternalStorageDirectory, type);
     }
 
     public sealed partial class Parcel : Java.Lang.Object
@@ -47,6 +55,7 @@ namespace Android.OS
     public partial interface IParcelable : IJavaObject { }
     public partial interface IParcelableCreator : IJavaObject { }
     public partial interface IInterface : IJavaObject { }
+    public partial interface IBinder : IJavaObject { }
 
     [Flags]
     public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
