@@ -23,9 +23,14 @@
 //                         fields read what was last set (static object fields of a class type hold one object of
 //                         that type, as a class initializer leaves them).
 //   JvmStandIn.NewObject(className [, value])  A Java object of that class with no managed peer yet (value: its
-//                         string/array/boxed content); GetObject<T> later makes the peer of the most derived bound type.
+//                         string/array/boxed content); GetObject<T> later makes the peer of the most derived bound type
+//                         (an interface's or abstract class's invoker when that is all that is bound). Name an
+//                         interface to get an object implementing it: IsInstanceOf compares class names, then the
+//                         managed types bound to them.
 //   JvmStandIn.CallBack(target, name, signature, args)  Java calling a managed object: finds the [Register]ed member,
 //                         runs the binding's registered n_* handler through its connector, returns the managed result.
+//   Also public, the marshalling itself: FromManaged(value) -> handle, ToManaged(handle[, type]), Convert(value, type),
+//   GetObject(handle, type).
 // Handles are numbers in one process-wide table; peers stay registered until disposed.
 using System;
 using System.Collections;
