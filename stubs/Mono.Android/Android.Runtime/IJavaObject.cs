@@ -3,7 +3,7 @@ using System;
 
 namespace Android.Runtime
 {
-    public interface IJavaObject : IDisposable
+    public partial interface IJavaObject : IDisposable
     {
         IntPtr Handle { get; }
     }

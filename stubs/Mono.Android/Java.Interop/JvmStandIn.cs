@@ -44,7 +44,7 @@ using Android.Runtime;
 
 namespace Java.Interop
 {
-    public sealed class JavaCall
+    public sealed partial class JavaCall
     {
         public string Kind { get; internal set; }
         public string ClassName { get; internal set; }
@@ -59,13 +59,13 @@ namespace Java.Interop
 
     public static partial class JvmStandIn
     {
-        sealed class Session
+        sealed partial class Session
         {
             public readonly List<JavaCall> Calls = new List<JavaCall>();
             public readonly Dictionary<string, Func<JavaCall, object>> Answers = new Dictionary<string, Func<JavaCall, object>>();
         }
 
-        internal sealed class JObject
+        internal sealed partial class JObject
         {
             public string Class;
             public object Value;
@@ -425,7 +425,7 @@ namespace Java.Interop
     }
 
     // JNI type descriptors: "(Ljava/lang/String;[BI)V".
-    static class JniSignature
+    static partial class JniSignature
     {
         public static List<string> Parameters(string sig)
         {
