@@ -46,7 +46,7 @@ namespace Com.Evvador.Android.Sdk
         }
 
         [Register(".ctor", "()V", "")]
-        public EvvaDorFileProvider()
+        public unsafe EvvaDorFileProvider()
             : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // Skip creating a Java object when one already exists, such as when Java created this

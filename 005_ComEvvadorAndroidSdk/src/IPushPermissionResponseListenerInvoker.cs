@@ -41,7 +41,7 @@ namespace Com.Evvador.Android.Sdk
 		static IntPtr Validate(IntPtr handle)
 		{
 			if (!global::Android.Runtime.JNIEnv.IsInstanceOf(handle, java_class_ref))
-				throw new InvalidCastException($"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance(handle)}' to type 'com.evvador.android.sdk.PushPermissionResponseListener'.");
+				throw new InvalidCastException($"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance(handle))}' to type 'com.evvador.android.sdk.PushPermissionResponseListener'.");
 			return handle;
 		}
 

@@ -82,7 +82,7 @@ namespace Com.Evvador.Android.Sdk
       // (TransferLocalRef hands it over), so FinishCreateInstance completes construction on the
       // object this peer holds.
       JniObjectReference val = _members.InstanceMethods.StartCreateInstance("()V", ((object) this).GetType(), (JniArgumentValue*) null);
-      ((global::Java.Lang.Object) this).SetHandle(val.Handle, JniHandleOwnership.TransferLocalRef);
+      SetHandle(val.Handle, JniHandleOwnership.TransferLocalRef);
       _members.InstanceMethods.FinishCreateInstance("()V", (IJavaPeerable) this, (JniArgumentValue*) null);
     }
 

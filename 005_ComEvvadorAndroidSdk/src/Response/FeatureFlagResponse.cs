@@ -82,7 +82,7 @@ namespace Com.Evvador.Android.Sdk.Response {
         /// Runs the Java two-argument constructor. Null arguments are passed as JNI null.
         /// </summary>
         [Register (".ctor", "(Lcom/clevertap/android/sdk/CleverTapInstanceConfig;Lcom/clevertap/android/sdk/ControllerManager;)V", "")]
-        public unsafe FeatureFlagResponse (global::Com.Evvador.Android.Sdk.CleverTapInstanceConfig? config, global::Com.Evvador.Android.Sdk.ControllerManager? controllerManager) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe FeatureFlagResponse (global::Com.Evvador.Android.Sdk.EvvaDorInstanceConfig? config, global::Com.Evvador.Android.Sdk.ControllerManager? controllerManager) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A handle already set at this point means the object is being wrapped around an
             // existing Java instance, so no new Java object is created.

@@ -80,7 +80,7 @@ namespace Com.Evvador.Android.Sdk.Response {
         /// Runs the Java three-argument constructor. Any null manager is passed as JNI null.
         /// </summary>
         [Register (".ctor", "(Lcom/clevertap/android/sdk/CleverTapInstanceConfig;Lcom/clevertap/android/sdk/ControllerManager;Lcom/clevertap/android/sdk/BaseCallbackManager;)V", "")]
-        public unsafe FetchVariablesResponse (global::Com.Evvador.Android.Sdk.CleverTapInstanceConfig? config, global::Com.Evvador.Android.Sdk.ControllerManager? controllerManager, global::Com.Evvador.Android.Sdk.BaseCallbackManager? mgr) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe FetchVariablesResponse (global::Com.Evvador.Android.Sdk.EvvaDorInstanceConfig? config, global::Com.Evvador.Android.Sdk.ControllerManager? controllerManager, global::Com.Evvador.Android.Sdk.BaseCallbackManager? mgr) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means an existing Java object is being wrapped, so no new Java
             // instance is created.

@@ -80,7 +80,7 @@ namespace Com.Evvador.Android.Sdk.Response {
         /// as JNI null.
         /// </summary>
         [Register (".ctor", "(Lcom/clevertap/android/sdk/CleverTapInstanceConfig;Lcom/clevertap/android/sdk/BaseCallbackManager;)V", "")]
-        public unsafe GeofenceResponse (global::Com.Evvador.Android.Sdk.CleverTapInstanceConfig? config, global::Com.Evvador.Android.Sdk.BaseCallbackManager? callbackManager) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe GeofenceResponse (global::Com.Evvador.Android.Sdk.EvvaDorInstanceConfig? config, global::Com.Evvador.Android.Sdk.BaseCallbackManager? callbackManager) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // If a handle is already present, the object is wrapping an existing Java peer and
             // construction stops here.

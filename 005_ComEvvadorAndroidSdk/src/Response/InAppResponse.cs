@@ -109,7 +109,7 @@ namespace Com.Evvador.Android.Sdk.Response {
 		/// them.
 		/// </summary>
 		[Register (".ctor", "(Lcom/clevertap/android/sdk/CleverTapInstanceConfig;Lcom/clevertap/android/sdk/ControllerManager;ZLjava/lang/Object;Lcom/clevertap/android/sdk/inapp/TriggerManager;Ljava/lang/Object;Lcom/clevertap/android/sdk/CoreMetaData;)V", "")]
-		public unsafe InAppResponse (global::Com.Evvador.Android.Sdk.CleverTapInstanceConfig? config, global::Com.Evvador.Android.Sdk.ControllerManager? controllerManager, bool isSendTest, global::Java.Lang.Object? storeRegistry, global::Com.Evvador.Android.Sdk.Inapp.TriggerManager? triggerManager, global::Java.Lang.Object? templatesManager, global::Com.Evvador.Android.Sdk.CoreMetaData? coreMetaData) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe InAppResponse (global::Com.Evvador.Android.Sdk.EvvaDorInstanceConfig? config, global::Com.Evvador.Android.Sdk.ControllerManager? controllerManager, bool isSendTest, global::Java.Lang.Object? storeRegistry, global::Com.Evvador.Android.Sdk.Inapp.TriggerManager? triggerManager, global::Java.Lang.Object? templatesManager, global::Com.Evvador.Android.Sdk.CoreMetaData? coreMetaData) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means an existing Java peer is being wrapped, so no new Java
 			// instance is created.

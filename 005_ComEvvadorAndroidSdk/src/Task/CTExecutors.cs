@@ -20,11 +20,11 @@ namespace Com.Evvador.Android.Sdk.Task
         static Delegate? cb_taskOnExecutor_Ljava_util_concurrent_Executor_Ljava_lang_String_;
         static Delegate? cb_taskOnExecutorWithName_Ljava_util_concurrent_Executor_Ljava_util_concurrent_Executor_Ljava_lang_String_;
         [global::Android.Runtime.Register ("config")]
-        protected global::Com.Evvador.Android.Sdk.CleverTapInstanceConfig Config {
+        protected global::Com.Evvador.Android.Sdk.EvvaDorInstanceConfig Config {
             get {
                 // Reads the Java field through its name and type signature on every access, so no
                 // managed copy is cached; each get returns the field's current value.
-                return global::Java.Lang.Object.GetObject<global::Com.Evvador.Android.Sdk.CleverTapInstanceConfig> (_members.InstanceFields.GetObjectValue ("config.Lcom/clevertap/android/sdk/CleverTapInstanceConfig;", this).Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Com.Evvador.Android.Sdk.EvvaDorInstanceConfig> (_members.InstanceFields.GetObjectValue ("config.Lcom/clevertap/android/sdk/CleverTapInstanceConfig;", this).Handle, JniHandleOwnership.TransferLocalRef);
             }
             set {
                 // The new value is turned into a temporary local ref that is only needed while the

@@ -1,4 +1,5 @@
 using Android.Runtime;
+using Java.Interop;
 using Com.Evvador.Android.Sdk.Utils;
 using System;
 

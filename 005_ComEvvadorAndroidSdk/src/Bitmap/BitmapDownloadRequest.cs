@@ -1,0 +1,41 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Evvador.Android.Sdk.Bitmap {
+
+	/// <summary>
+	/// A request to download an image (URL, size limit, timeout).
+	/// </summary>
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.evvador.android.sdk.bitmap']/class[@name='BitmapDownloadRequest']"
+	[global::Android.Runtime.Register ("com/evvador/android/sdk/bitmap/BitmapDownloadRequest", DoNotGenerateAcw=true)]
+	public partial class BitmapDownloadRequest : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/evvador/android/sdk/bitmap/BitmapDownloadRequest", typeof (BitmapDownloadRequest));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected BitmapDownloadRequest (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
