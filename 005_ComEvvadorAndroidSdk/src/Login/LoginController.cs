@@ -6,7 +6,6 @@ using Android.Runtime;
 using Android.Views;
 using AndroidX.Fragment.App;
 using AndroidX.ViewPager.Widget;
-using AndroidX.Work;
 using Com.Evvador.Android.Sdk;
 using Com.Evvador.Android.Sdk.Events;
 using Com.Evvador.Android.Sdk.Validation;
