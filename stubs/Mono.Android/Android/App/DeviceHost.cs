@@ -383,7 +383,7 @@ namespace Android.App
                 if (v.Clickable || v.HasOnClickListeners || v.Focusable && v is EditText)
                 {
                     if (!v.Enabled) return;
-                    if (v.Focusable || v.FocusableInTouchMode) v.RequestFocus();
+                    if (v.FocusableInTouchMode) v.RequestFocus();
                     v.PerformClick();
                     return;
                 }

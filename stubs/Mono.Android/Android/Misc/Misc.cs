@@ -158,5 +158,7 @@ namespace Android.Preferences
     public partial class PreferenceManager : Java.Lang.Object
     {
         protected PreferenceManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public static Android.Content.ISharedPreferences GetDefaultSharedPreferences(Android.Content.Context context) =>
+            context.GetSharedPreferences(context.PackageName + "_preferences", Android.Content.FileCreationMode.Private);
     }
 }

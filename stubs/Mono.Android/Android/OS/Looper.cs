@@ -138,6 +138,40 @@ namespace Android.OS
         public void RemoveCallbacks(Action action) => Looper.Remove(action);
     }
 
+    /// <summary>Counts down on the UI loop: OnTick at the start and every interval, OnFinish at the end.</summary>
+    public abstract partial class CountDownTimer : Java.Lang.Object
+    {
+        readonly long millisInFuture, interval;
+        long stopAt;
+        int generation;
+
+        protected CountDownTimer(long millisInFuture, long countDownInterval) { this.millisInFuture = millisInFuture; interval = countDownInterval; }
+        protected CountDownTimer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public abstract void OnTick(long millisUntilFinished);
+        public abstract void OnFinish();
+
+        public CountDownTimer Start()
+        {
+            int run = ++generation;
+            stopAt = SystemClock.UptimeMillis() + millisInFuture;
+            if (millisInFuture <= 0) { OnFinish(); return this; }
+            var handler = new Handler(Looper.MainLooper);
+            void Step()
+            {
+                if (run != generation) return;
+                long left = stopAt - SystemClock.UptimeMillis();
+                if (left <= 0) { OnFinish(); return; }
+                OnTick(left);
+                handler.PostDelayed(Step, Math.Min(left, interval));
+            }
+            handler.Post(Step);
+            return this;
+        }
+
+        public void Cancel() => generation++;
+    }
+
     public sealed partial class SystemClock : Java.Lang.Object
     {
         internal SystemClock() { }

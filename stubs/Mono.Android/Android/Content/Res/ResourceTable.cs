@@ -37,28 +37,13 @@ namespace Android.Content.Res
         static readonly Dictionary<string, Dictionary<(string type, string name), XElement>> values = new Dictionary<string, Dictionary<(string, string), XElement>>();
         static int nextId = 0x7f7f0000;
 
-        /// <summary>The designer assembly to read; null finds _Microsoft.Android.Resource.Designer by name.</summary>
-        internal static Assembly Designer
-        {
-            get { Load(); return designer; }
-            set { lock (gate) { Reset(); designer = value; loaded = false; } }
-        }
-
-        static void Reset()
-        {
-            names.Clear(); ids.Clear(); styleables.Clear(); files.Clear(); values.Clear(); nextId = 0x7f7f0000;
-        }
-
         static void Load()
         {
             lock (gate)
             {
                 if (loaded) return;
                 loaded = true;
-                if (designer == null)
-                {
-                    try { designer = Assembly.Load("_Microsoft.Android.Resource.Designer"); } catch (IOException) { }
-                }
+                try { designer = Assembly.Load("_Microsoft.Android.Resource.Designer"); } catch (IOException) { }
                 var constants = designer?.GetType("_Microsoft.Android.Resource.Designer.ResourceConstant");
                 if (constants == null) return;
                 foreach (var nested in constants.GetNestedTypes())
@@ -171,10 +156,18 @@ namespace Android.Content.Res
             return XDocument.Load(stream, LoadOptions.SetLineInfo);
         }
 
-        internal static Stream OpenManifest()
+        static string package;
+
+        /// <summary>The package name in the app's manifest.</summary>
+        internal static string Package
         {
-            Load();
-            return designer?.GetManifestResourceStream("AndroidManifest.xml");
+            get
+            {
+                Load();
+                if (package != null) return package;
+                using var s = designer?.GetManifestResourceStream("AndroidManifest.xml");
+                return package = s == null ? "app" : (string)XDocument.Load(s).Root.Attribute("package") ?? "app";
+            }
         }
 
         /// <summary>The element of a value resource (string, color, dimen, style, ...) for the language.</summary>

@@ -171,14 +171,7 @@ namespace Android.Content.Res
         public virtual string GetResourceEntryName(int id) => NameOf(id).name;
         public virtual string GetResourceTypeName(int id) => NameOf(id).type;
 
-        internal static string AppPackage
-        {
-            get
-            {
-                using var s = ResourceTable.OpenManifest();
-                return s == null ? "app" : (string)XDocument.Load(s).Root.Attribute("package") ?? "app";
-            }
-        }
+        internal static string AppPackage => ResourceTable.Package;
 
         public Theme NewTheme() => new Theme(this, 0);
 
