@@ -138,6 +138,27 @@ namespace Selfcare.Tests.Platform
             Assert.Equal("first", ((TextView)container.GetChildAt(0)).Text);
         }
 
+        [Theory]
+        [InlineData("Your OTP is: 4821", "otp 4821")]
+        [InlineData(null, "timeout")]
+        public void The_apps_SMS_receiver_takes_the_retrievers_broadcast(string message, string heard)
+        {
+            var listener = new OtpListener();
+            var receiver = new Selfcare.Droid.SMSBroadcastReceiver();
+            receiver.Init(listener);
+            DeviceHost.Run(() => DeviceHost.Application.RegisterReceiver(receiver, new IntentFilter(Android.Gms.Auth.Api.Phone.SmsRetriever.SmsRetrievedAction)));
+            DeviceHost.SmsRetrieved(message);
+
+            Assert.Equal(new[] { heard }, listener.Heard);
+        }
+
+        class OtpListener : Selfcare.Droid.OTPReceiveListener
+        {
+            public readonly List<string> Heard = new List<string>();
+            public void onOTPReceived(string otp) => Heard.Add("otp " + otp);
+            public void onOTPTimeOut() => Heard.Add("timeout");
+        }
+
         [Fact]
         public async Task Work_awaited_on_the_UI_thread_comes_back_to_it_before_the_loop_is_idle()
         {

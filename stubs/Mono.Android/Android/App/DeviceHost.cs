@@ -8,7 +8,8 @@
 //                            (dialog fragments and bottom sheets show as dialogs); FindView(id) looks in the top window
 //   Tap(view|id), LongTap, TypeText(view|id, text), EditorAction(view, action), Select(view|id, index),
 //   SelectMenuItem(id), Back()                input delivered to the top window, as a user would
-//   SendBroadcast(intent)    delivers a broadcast (e.g. an SMS the retriever reads) to the receivers that take it
+//   SendBroadcast(intent)    delivers a broadcast to the receivers that take it; SmsRetrieved(text) is Play services'
+//                            SMS retriever broadcasting an SMS (null: its timeout)
 //   Run(action), RunUntilIdle(), AdvanceTime(span)   the UI loop: work posted to it, delayed work, awaited continuations
 //   Describe()               the screen as text: the top activity's view tree, its dialogs, toasts since the last call
 //   Settings: DeniedPermissions (everything else is granted), EuiccEnabled, InstalledPackages, ExternalActivity
@@ -349,7 +350,9 @@ namespace Android.App
         internal static void Register(BroadcastReceiver receiver, IntentFilter filter) => receivers.Add((receiver, filter));
         internal static void Unregister(BroadcastReceiver receiver) => receivers.RemoveAll(r => r.receiver == receiver);
 
-        public static void SendBroadcast(Intent intent)
+        public static void SendBroadcast(Intent intent) => Run(() => Broadcast(intent));
+
+        internal static void Broadcast(Intent intent)
         {
             var copy = new Intent(intent);
             Post(() =>
@@ -362,7 +365,17 @@ namespace Android.App
                              && (copy.Component == t || copy.Component == null && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(copy.Action)))))
                     ((BroadcastReceiver)Activator.CreateInstance(t, true)).OnReceive(Application, copy);
             });
-            if (!Looper.MainLooper.IsCurrentThread) RunUntilIdle();
+        }
+
+        /// <summary>Play services' SMS retriever: the broadcast with the SMS it caught (null: it timed out waiting).</summary>
+        public static void SmsRetrieved(string message)
+        {
+            var intent = new Intent(Android.Gms.Auth.Api.Phone.SmsRetriever.SmsRetrievedAction);
+            var extras = new Bundle();
+            extras.Map[Android.Gms.Auth.Api.Phone.SmsRetriever.ExtraStatus] = new Android.Gms.Common.Apis.Statuses(
+                message == null ? Android.Gms.Common.Apis.CommonStatusCodes.Timeout : Android.Gms.Common.Apis.CommonStatusCodes.Success);
+            if (message != null) extras.PutString(Android.Gms.Auth.Api.Phone.SmsRetriever.ExtraSmsMessage, message);
+            SendBroadcast(intent.PutExtras(extras));
         }
 
         // ---- input

@@ -69,7 +69,7 @@ namespace Android.Content
         public virtual void StartActivity(Intent intent) => DeviceHost.StartActivity(intent, this as Activity, -1, null);
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
 
-        public virtual void SendBroadcast(Intent intent) => DeviceHost.SendBroadcast(intent);
+        public virtual void SendBroadcast(Intent intent) => DeviceHost.Broadcast(intent);
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) { DeviceHost.Register(receiver, filter); return null; }
         public virtual void UnregisterReceiver(BroadcastReceiver receiver) => DeviceHost.Unregister(receiver);
 
