@@ -7,13 +7,16 @@
 //   CurrentActivity, Activities, Dialogs     the activity on top, the back stack (bottom first), its showing dialogs
 //                            (dialog fragments and bottom sheets show as dialogs); FindView(id) looks in the top window
 //   Tap(view|id), LongTap, TypeText(view|id, text), EditorAction(view, action), Select(view|id, index),
-//   SelectMenuItem(id), Back()                input delivered to the top window, as a user would
+//   SelectMenuItem(id), PullToRefresh(view), Back()   input delivered to the top window, as a user would
+//   WebNavigate(webView, url), WebChooseFile(webView)  what a web page does: a link followed, a file input
 //   SendBroadcast(intent)    delivers a broadcast to the receivers that take it; SmsRetrieved(text) is Play services'
 //                            SMS retriever broadcasting an SMS (null: its timeout)
 //   Run(action), RunUntilIdle(), AdvanceTime(span)   the UI loop: work posted to it, delayed work, awaited continuations
 //   Describe()               the screen as text: the top activity's view tree, its dialogs, toasts since the last call
+//   SetLanguage(language)    the device/app locale: values-<language> resources win; the activities are recreated
 //   Settings: DeniedPermissions (everything else is granted), EuiccEnabled, InstalledPackages, ExternalActivity
-//   (answers intents for other apps, e.g. a file picker), LogEcho; ExternalIntents lists what went to other apps.
+//   (answers intents for other apps, e.g. a file picker), StorageRoot (the device's files), LogEcho (Android's log);
+//   ExternalIntents lists what went to other apps.
 //   Reset()                  finishes everything and forgets the run's state (tests)
 // Every input and start runs on the calling thread as the UI thread and then drains the loop until it is idle
 // (nothing due, no async void work outstanding, no post for a short quiet time; delayed work up to DelayHorizon ahead).

@@ -258,7 +258,8 @@ namespace Android.Widget
         public override bool PerformClick()
         {
             Toggle();
-            return base.PerformClick() || true;
+            base.PerformClick();
+            return true;
         }
 
         IOnCheckedChangeListener checkedListener;
