@@ -261,6 +261,7 @@ namespace Android.Widget
         }
 
         public bool IsGroupExpanded(int groupPosition) => expanded.Contains(groupPosition);
+        internal override void DescribeState(StringBuilder sb) => sb.Append(" [").Append(expandable?.GroupCount ?? 0).Append(" groups]");
         public void SetChildDivider(Android.Graphics.Drawables.Drawable childDivider) { }
         public void SetGroupIndicator(Android.Graphics.Drawables.Drawable groupIndicator) { }
 
