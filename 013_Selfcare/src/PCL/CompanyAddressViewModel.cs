@@ -288,7 +288,7 @@ namespace Selfcare.PCL
             NextCommand = GoToNextPage();
             // Registers this screen with the shared step tracker as the billing address step, once
             // per construction.
-            XamarinUtils.Patterns.Singleton<B2BNavigationSteps>.Instance.SetCurrentPage(this, StepNumbers.CompanyBillingAddress);
+            XamarinUtils.Patterns.Singleton<B2BNavigationSteps>.Instance.SetCurrentPage(this, (int)B2BNavigationSteps.CompanyRegistration.AddressForm);
         }
 
         #endregion

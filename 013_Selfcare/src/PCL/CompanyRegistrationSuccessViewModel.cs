@@ -39,7 +39,7 @@ namespace Selfcare.PCL
 
             // Records this page as the current B2B step so step navigation knows where the user
             // is.
-            B2BNavigationSteps.Instance.SetCurrentPage(this, (int)B2BPageType.CompanyRegistrationSuccessPage);
+            B2BNavigationSteps.Instance.SetCurrentPage(this, (int)B2BNavigationSteps.CompanyRegistration.Success);
         }
 
         #region methods

@@ -18,6 +18,7 @@ using Selfcare.PCL.ViewModels.B2B;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.XamarinUtils.Patterns;
 using Xamarin.Essentials;
+using Selfcare.PCL.ViewModels;
 
 namespace Selfcare.PCL
 {

@@ -15,6 +15,7 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Xamarin.Forms;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

@@ -17,6 +17,7 @@ using Selfcare.Utils;
 using System.Threading.Tasks;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Resources;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

@@ -9,7 +9,7 @@ using Selfcare.Utils;
 using System;
 using System.Threading.Tasks;
 using static Selfcare.Utils.Configuration.ConfigEntryConstants;
-using Matrixx20Response = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20Response;
+using Matrixx20Response = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20Response<Selfcare.PCL.GiftCardSubscriptionResponse>;
 using static Selfcare.Utils.CleverTapConstants;
 
 namespace Selfcare.PCL

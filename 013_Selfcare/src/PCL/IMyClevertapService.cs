@@ -2,6 +2,7 @@ using Selfcare.PCL.Common.BL;
 using Selfcare.PCL.Legacy.DAL.Models;
 using System;
 using System.Collections.Generic;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

@@ -26,6 +26,7 @@ using Selfcare.Utils;
 using static Selfcare.PCL.CymevikCore.Endpoints.NetworkServiceEndpoints;
 using static Selfcare.PCL.CymevikCore.Managers.PayBillManager;
 using static Selfcare.Utils.CleverTapConstants;
+using Selfcare.PCL.CymevikData;
 namespace Selfcare.PCL
 {
     public class NewLandingPagePostLoginViewModel : BaseSideAndStickyMenuViewModel

@@ -20,6 +20,14 @@ using static Selfcare.PCL.Utils.NumberUtilities.NumberUtilities;
 using MvvmValidation;
 using static CymevikData.Matrixx20.Models.ResponseModels.OnBoarding.OBCustomerCheckInResponseModel;
 using Selfcare.PCL.CymevikWidgetsElements;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
+using Selfcare.PCL.CymevikData.Matrixx20.Managers;
+using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
+using Selfcare.PCL.CymevikData.Enums;
+using Selfcare.DAL.Base;
+using Selfcare.PCL.CymevikData;
+using Selfcare.PCL.CymevikCore.Managers;
 
 namespace Selfcare.PCL
 {

@@ -7,6 +7,8 @@ using Selfcare.PCL.Helpers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Resources;
 using Selfcare.Utils;
+using Selfcare.DAL.Base;
+using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 
 namespace Selfcare.PCL
 {

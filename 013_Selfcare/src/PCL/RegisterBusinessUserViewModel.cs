@@ -693,7 +693,7 @@ namespace Selfcare.PCL
                     CreationDate = currentMilliseconds,
                     FirstName = FirstName,
                     LastName = LastName,
-                    CustomerType = ((int)USERTYPE.ENTERPRISE).ToString(),
+                    CustomerType = ((int)Selfcare.BL.Enum.UserType.ENTERPRISE).ToString(),
                     Email = Email,
                     Language = SettingsManager.Locale == Constants.ENGLISH ? "ENGLISH" : "ARABIC",
                     MobileNumber = MobileNumber,

@@ -80,7 +80,7 @@ namespace Selfcare.PCL
             
             // Registers this page as the current step, so the step tracker knows the flow has
             // reached the success screen.
-            Patterns.Singleton<B2BNavigationSteps>.Instance.SetCurrentPage(this, B2BSTEP.REGISTRATION_SUCCESS);
+            Patterns.Singleton<B2BNavigationSteps>.Instance.SetCurrentPage(this, (int)B2BNavigationSteps.B2BRegStep.Success);
 
             GoToHomeCommand = GoToHome();
         }

@@ -444,7 +444,7 @@ namespace Selfcare.PCL
 
                     // On Android the view model navigates itself. On other platforms the page
                     // receives a Messenger message and handles navigation.
-                    if ((int)Globals.OPERATIVE_SYSTEM == (int)OPERATIVE_SYSTEM_TYPE.ANDROID)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                     {
                         RunOnMainThread(() =>
                         {
@@ -472,7 +472,7 @@ namespace Selfcare.PCL
                 {
                     _clevertapService?.PushViewEventWithSimReplacementPretoPostProperties(CleverTapConstants.ActionEventName.SIMREPLACEMENT, "Card_payment", double.Parse(SimReplacementDataManager.Instance.price), CleverTapConstants.FailureName.FAILURE, responseOtpVerification.ErrorMessage, "", "");
 
-                    if ((int)Globals.OPERATIVE_SYSTEM == (int)OPERATIVE_SYSTEM_TYPE.ANDROID)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                     {
                         RunOnMainThread(() =>
                         {

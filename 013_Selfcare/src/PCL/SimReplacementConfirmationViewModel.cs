@@ -360,7 +360,7 @@ namespace Selfcare.PCL
                     var GenericSuccessModel = new GenericSuccessDataManager("ESIM_ACTIVATION_STATUS", "SUCCESS");
                     // On Android the navigation is dispatched to the main thread from here. On
                     // other platforms the view receives a message and navigates itself.
-                    if (Globals.OPERATIVE_SYSTEM == OperativeSystems.Android)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                         RunOnMainThread(() =>
                         {
                             NavigateTo("GenericSuccessView", GenericSuccessModel);
@@ -375,7 +375,7 @@ namespace Selfcare.PCL
                 else
                 {
                     var GenericSuccessModel = new GenericSuccessDataManager("ESIM_ACTIVATION_STATUS", "FAILED");
-                    if (Globals.OPERATIVE_SYSTEM == OperativeSystems.Android)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                         RunOnMainThread(() =>
                         {
                             IsLoading = false;
@@ -402,7 +402,7 @@ namespace Selfcare.PCL
         /// </summary>
         protected override void PaymentFailedHandler()
         {
-            if (Globals.OPERATIVE_SYSTEM == OperativeSystems.Android)
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                 RunOnMainThread(() =>
                 {
                     var GenericSuccessModel = new GenericSuccessDataManager("ESIM_PAYMENT", "FAILED");

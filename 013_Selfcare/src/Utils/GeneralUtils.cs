@@ -18,6 +18,7 @@ using Selfcare.BL.Models;
 using Newtonsoft.Json;
 using Xamarin.Essentials;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.Utils
 {

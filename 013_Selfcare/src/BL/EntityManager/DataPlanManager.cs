@@ -32,6 +32,7 @@ using Selfcare.PCL.Utils;
 using CreateCartRequest = Selfcare.PCL.Matrixx.DAL.Models.CreateCartRequest;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.PCL.CymevikCore.Managers;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.BL.EntityManager
 {
@@ -387,7 +388,7 @@ namespace Selfcare.BL.EntityManager
             // The offer type string picks the order family: the base plan uses the plan recurring
             // orders, and everything else uses the bundle ones. isActive then chooses between
             // switching auto-renewal on and cancelling it.
-            if (offerType == BundleTypeJSON.basePlan.ToString())
+            if (offerType == ExpoGroupCodeEnum.basePlan.ToString())
                 orderType = isActive ? OrderType.PlandAutoRereccuringActive : OrderType.PlanAutoRereccuringCancel;
             else
                 orderType = isActive ? OrderType.BundleAutoRereccuringActive : OrderType.BundleAutoRereccuringCancel;

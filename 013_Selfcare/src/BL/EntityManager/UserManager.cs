@@ -1313,7 +1313,7 @@ namespace Selfcare.BL.EntityManager
                 ToggleRegistedNumberResponse response;
                 // Any status other than UNREGISTERED links the number; only UNREGISTERED unlinks
                 // it.
-                if (registeredNumber.RegisterationStatus != RegisterationStatus.UNREGISTERED)
+                if (registeredNumber.RegisterationStatus != NumberRegistrationStatus.UNREGISTERED)
                 {
                     var requestModel = new LinkRegisteredNumberRequest(Instance.ActiveUser.Id, registeredNumber.Msisdn);
                     response = await new UserBroker().AddRegisteredNumber(requestModel);

@@ -20,6 +20,7 @@ using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.DigitalCRM;
 using Selfcare.Utils;
 using Xamarin.Essentials;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.DAL.Brokerage
 {

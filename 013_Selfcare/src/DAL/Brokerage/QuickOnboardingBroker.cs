@@ -4,6 +4,7 @@ using Selfcare.DAL.Brokerage.Base;
 using System.Threading.Tasks;
 using Selfcare.DAL.Models;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.DAL.Brokerage
 {

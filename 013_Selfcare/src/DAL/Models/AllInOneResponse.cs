@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.DAL.Models
 {

@@ -4,6 +4,7 @@ using Selfcare.PCL.Legacy.DAL.Models;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using System.Collections.Generic;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.DAL.Models
 {

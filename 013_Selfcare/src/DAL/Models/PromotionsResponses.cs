@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.DAL.Models
 {

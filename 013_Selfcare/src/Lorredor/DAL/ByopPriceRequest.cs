@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Selfcare.Lorredor.BL;
+using Selfcare.Matrixx.BL;
 
 namespace Selfcare.Lorredor.DAL
 {
@@ -22,15 +22,15 @@ namespace Selfcare.Lorredor.DAL
         /// Configs of any other type are ignored. If a type appears twice the later value
         /// overwrites the earlier one.
         /// </summary>
-        public ByopPriceRequest(List<LorredorByopConfig> byopConfigs)
+        public ByopPriceRequest(List<MatrixxByopConfig> byopConfigs)
         {
             foreach (var config in byopConfigs)
             {
                 switch (config.GrantTypeEnum)
                 {
-                    case LorredorByopTypeEnum.DATAGRANT: DataGrant = config.Value; break;
-                    case LorredorByopTypeEnum.SMSGRANT: TextGrant = config.Value; break;
-                    case LorredorByopTypeEnum.VOICEGRANT: VoiceGrant = config.Value; break;
+                    case MatrixxByopTypeEnum.DATAGRANT: DataGrant = config.Value; break;
+                    case MatrixxByopTypeEnum.SMSGRANT: TextGrant = config.Value; break;
+                    case MatrixxByopTypeEnum.VOICEGRANT: VoiceGrant = config.Value; break;
                 }
             }
         }

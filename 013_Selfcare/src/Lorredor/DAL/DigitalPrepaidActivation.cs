@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
-using Selfcare.Lorredor.BL;
+using Selfcare.Matrixx.DAL;
 
 namespace Selfcare.Lorredor.DAL
 {
@@ -68,7 +68,7 @@ namespace Selfcare.Lorredor.DAL
         [JsonProperty("deliveryAddress")]
         public Delivery DeliveryAddress { get; private set; }
         [JsonProperty("offers")]
-        public IList<LorredorOffer> Offers { get; private set; }
+        public IList<MatrixxOffer> Offers { get; private set; }
         [JsonProperty("documents")]
         public IList<OnboardingDocument> Documents { get; private set; }
         [JsonProperty("device")]
@@ -132,26 +132,26 @@ namespace Selfcare.Lorredor.DAL
             Device = deviceInfo;
 
             // YourPlan
-            Offers = new List<LorredorOffer>();
+            Offers = new List<MatrixxOffer>();
             // WelcomePack 
             if (onboardingPoco.YourPlan.HasWelcomePack)
             {
                 // Changes the caller's WelcomePack object: it stays marked one-time after this
                 // request is built.
                 onboardingPoco.YourPlan.WelcomePack.IsOneTime = true;
-                Offers.Add(new LorredorOffer(onboardingPoco.YourPlan.WelcomePack));
+                Offers.Add(new MatrixxOffer(onboardingPoco.YourPlan.WelcomePack));
             }
             // DefaultPlan 
             if (onboardingPoco.YourPlan.IsDefaultPlan)
             {
                 // Offers follow the flags, so a price set without its flag counts in
                 // RechargeAmount but sends no offer.
-                Offers.Add(new LorredorOffer(onboardingPoco.YourPlan.BasePlan));
+                Offers.Add(new MatrixxOffer(onboardingPoco.YourPlan.BasePlan));
             }
             // BYOP 
             if (onboardingPoco.YourPlan.IsByopPlan)
             {
-                Offers.Add(new LorredorOffer(onboardingPoco.YourPlan.ByopPlan));
+                Offers.Add(new MatrixxOffer(onboardingPoco.YourPlan.ByopPlan));
             }
             // Addons
             if (onboardingPoco.YourPlan.HasAddons)
@@ -160,7 +160,7 @@ namespace Selfcare.Lorredor.DAL
                 // the total.
                 foreach (var addon in onboardingPoco.YourPlan.Addons)
                 {
-                    Offers.Add(new LorredorOffer(addon));
+                    Offers.Add(new MatrixxOffer(addon));
                 }
             }
         }

@@ -7,7 +7,7 @@ namespace Selfcare.Matrixx.BL
         public CustomerTypeEnum CustomerType { get; private set; }
         public Selfcare.BL.Enum.SubscriptionType SubscriptionType { get; private set; }
 
-        public CustomerTypeByMsisdn(Selfcare.Matrixx.DAL.CustomerTypeByMsisdn customerTypeByMsisdn)
+        public CustomerTypeByMsisdn(Selfcare.Lorredor.DAL.CustomerTypeByMsisdn customerTypeByMsisdn)
         {
             // Unrecognised or null values fall back to each enum's default instead of throwing.
             // The argument itself is dereferenced, so it must not be null.

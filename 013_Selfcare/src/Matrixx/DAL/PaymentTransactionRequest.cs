@@ -38,14 +38,14 @@ namespace Selfcare.Matrixx.DAL
             PaymentList = new List<SelfCarePayment>() { payment };
             _RequestStatus = RequestStatus.STARTED.ToString();
             TopupAccount = " ";
-            _TransactionType = (onboardingPoco.Flow == OnboardingFlow.Digital ? TransactionType.ACTIVATE_SERVICE : TransactionType.ACTIVATE_MIGRATION).ToString();
+            _TransactionType = (onboardingPoco.Flow != OnBoardingFlow.MIGRATE_NUMBER ? TransactionType.ACTIVATE_SERVICE : TransactionType.ACTIVATE_MIGRATION).ToString();
             UserHostAddress = " ";
             UserHostName = " ";
             // Zero stands for an unknown user id in either flow.
-            UserId = onboardingPoco.Flow == OnboardingFlow.Digital ? onboardingPoco.YourAccount?.UserId ?? 0 : onboardingPoco.MigrateInfo?.UserId ?? 0;
+            UserId = onboardingPoco.Flow != OnBoardingFlow.MIGRATE_NUMBER ? onboardingPoco.YourAccount?.UserId ?? 0 : onboardingPoco.MigrateInfo?.UserId ?? 0;
             _PaymentType = PaymentType.CARD_PAYMENT_ONLY.ToString();
             CustomerPaymentToken = " ";
-            CivilID = (onboardingPoco.Flow == OnboardingFlow.Digital) ? onboardingPoco.YourAccount?.CivilId ?? "0" : "0";
+            CivilID = (onboardingPoco.Flow != OnBoardingFlow.MIGRATE_NUMBER) ? onboardingPoco.YourAccount?.CivilId ?? "0" : "0";
             BundleDetails = new List<MatrixxOffer>();
 
             if (onboardingPoco.YourPlan.HasWelcomePack)

@@ -3,6 +3,7 @@ using Selfcare.Matrixx.BL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Selfcare.Lorredor.DAL;
 
 namespace Selfcare.Matrixx.DAL
 {

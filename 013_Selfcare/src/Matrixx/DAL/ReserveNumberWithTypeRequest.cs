@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using Selfcare.BL.Models;
 using Selfcare.Matrixx.DAL;
+using Selfcare.Matrixx.BL;
 
 namespace Selfcare.Matrixx.DAL
 {
@@ -50,8 +51,8 @@ namespace Selfcare.Matrixx.DAL
             if (!isTemporary && onboardingPoco.YourNumber != null && onboardingPoco.YourNumber.IsVanity)
             {
                 ReservationType = onboardingPoco.Payment.PayLater 
-                    ? (int)NumberReservationType.VANITY_PREBOOKING 
-                    : (int)NumberReservationType.VANITY_RESERVATION;
+                    ? (int)ReservationTypeEnum.UNPAID_VANITY 
+                    : (int)ReservationTypeEnum.PAID_VANITY;
 
                 return;
             }
@@ -59,8 +60,8 @@ namespace Selfcare.Matrixx.DAL
             if (!isTemporary && onboardingPoco.YourNumber != null && !onboardingPoco.YourNumber.IsVanity)
             {
                 ReservationType = onboardingPoco.Payment.PayLater 
-                    ? (int) NumberReservationType.REGULAR_PREBOOKING
-                    : (int) NumberReservationType.REGULAR_RESERVATION;
+                    ? (int) ReservationTypeEnum.UNPAID_NOTVANITY
+                    : (int) ReservationTypeEnum.PAID_NONVANITY;
 
                 return;
             }
@@ -70,7 +71,7 @@ namespace Selfcare.Matrixx.DAL
             if (isTemporary)
             {
                 UserName = "SELFCAREMOBAPP";
-                ReservationType = (int)NumberReservationType.TEMPORARY_PREBOOKING;
+                ReservationType = (int)ReservationTypeEnum.TEMPORARY;
             }
 
         }

@@ -21,6 +21,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.CatalogResponseMo
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.SimToESimMigrationResponseModels;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.Helpers
 {
@@ -195,7 +196,7 @@ namespace Selfcare.PCL.Helpers
                             ActionReasonCodeEnum.addon,
                             UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser ? ExpoGroupCodeEnum.addon.ToString() : ExpoGroupCodeEnum.halaSIMPlans.ToString(),
                             ProductTypeEnum.Mobile,
-                            subType ==  SubscriptionType.PREPAID_DIGITAL ? PlanTypeEnum.Prepaid.ToString() : PlanTypeEnum.Postpaid.ToString(),
+                            subType ==  SubscriptionType.PREPAID_DIGITAL ? Selfcare.PCL.CymevikData.Enums.RequestTypeEnum.Prepaid.ToString() : Selfcare.PCL.CymevikData.Enums.RequestTypeEnum.Postpaid.ToString(),
                             BsnFlowSpec.ADD_ON,
                             true,
                             unlimitedVoiceAddOnTuple.Item2.ToString(), numberObj.Msisdn
@@ -241,7 +242,7 @@ namespace Selfcare.PCL.Helpers
                     ActionReasonCodeEnum.addon,
                     UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser ? ExpoGroupCodeEnum.addon.ToString() : ExpoGroupCodeEnum.halaSIMPlans.ToString(),
                     ProductTypeEnum.Mobile,
-                    subType ==  SubscriptionType.PREPAID_DIGITAL ? PlanTypeEnum.Prepaid.ToString() : PlanTypeEnum.Postpaid.ToString(),
+                    subType ==  SubscriptionType.PREPAID_DIGITAL ? Selfcare.PCL.CymevikData.Enums.RequestTypeEnum.Prepaid.ToString() : Selfcare.PCL.CymevikData.Enums.RequestTypeEnum.Postpaid.ToString(),
                     BsnFlowSpec.ADD_ON,
                     true,
                     superDataAddOnTuple.Item2.ToString(), numberObj.Msisdn

@@ -286,7 +286,7 @@ namespace Selfcare.PCL.ViewModels
 
         public ASNearbyStoresViewModel()
         {
-            CurrentOnboardingStep = Enums.Matrixx20OnboardingStepEnum.NONE;
+            CurrentOnboardingStep = CymevikWidgetsElements.Enums.Matrixx20OnboardingStepEnum.NONE;
 
             StoreItems = new FastObservableCollection<IStoreLocatorItem>();
             StoreTypes = new FastObservableCollection<Matrixx20StoreType>();
@@ -502,28 +502,28 @@ namespace Selfcare.PCL.ViewModels
             var elements = new List<InfoDialogElement>()
             {
                 new InfoDialogElement{
-                    Type = Enums.InfoDialogElementTypeEnum.Text,
+                    Type = CymevikWidgetsElements.Enums.InfoDialogElementTypeEnum.Text,
                     MarginTop = 20,
                     SideMargin = 20,
                     Info = name,
                     TextSize = 14,
-                    Font = Enums.FontStyleEnum.NotoSans,
+                    Font = CymevikWidgetsElements.Enums.FontStyleEnum.NotoSans,
                     HexColor = "#000000" },
                 new InfoDialogElement{
-                    Type = Enums.InfoDialogElementTypeEnum.Text,
+                    Type = CymevikWidgetsElements.Enums.InfoDialogElementTypeEnum.Text,
                     MarginTop = 15,
                     SideMargin = 20,
                     Info = descr,
                     TextSize = 14,
-                    Font = Enums.FontStyleEnum.NotoSans,
+                    Font = CymevikWidgetsElements.Enums.FontStyleEnum.NotoSans,
                     HexColor = "#000000" },
                 new InfoDialogElement{
-                    Type = Enums.InfoDialogElementTypeEnum.Text,
+                    Type = CymevikWidgetsElements.Enums.InfoDialogElementTypeEnum.Text,
                     MarginTop = 15,
                     SideMargin = 20,
                     Info = addr,
                     TextSize = 14,
-                    Font = Enums.FontStyleEnum.NotoSans,
+                    Font = CymevikWidgetsElements.Enums.FontStyleEnum.NotoSans,
                     HexColor = "#000000",
                     MarginBottom = 20 }
             };

@@ -15,7 +15,8 @@ using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using static Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20Response;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels
 {

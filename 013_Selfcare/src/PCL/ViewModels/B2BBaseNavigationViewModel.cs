@@ -373,7 +373,7 @@ namespace Selfcare.PCL.ViewModels
             return new RelayCommand(
                     () =>
                     {
-                        NavigateTo(PageEnum.FAQView, NavigationStackMode.NORMAL);
+                        NavigateTo(ViewModelLocator.FAQView, NavigationStackMode.NORMAL);
                     }
                 );
         }
@@ -389,7 +389,7 @@ namespace Selfcare.PCL.ViewModels
             Messenger.Default.Send(BaseViewModel.CleanViewModelMessengerKey);
             // If no target has been set, the close target falls back to the new landing page and
             // is stored, so later closes reuse it.
-            CloseNavigationPage = CloseNavigationPage ?? B2BPageEnum.NewLandingPage;
+            CloseNavigationPage = CloseNavigationPage ?? ViewModelLocator.NewLandingPage;
 
             try
             {
@@ -401,13 +401,13 @@ namespace Selfcare.PCL.ViewModels
 
             // Android, or any non-default target, navigates with a cleared stack. Otherwise the
             // return to the landing page is handed off through a messenger send.
-            if (Globals.OPERATIVE_SYSTEM == DEVICE.ANDROID || CloseNavigationPage != B2BPageEnum.NewLandingPage)
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android || CloseNavigationPage != ViewModelLocator.NewLandingPage)
             {
                 NavigateTo(CloseNavigationPage, NavigationStackMode.CLEAR_STACK);
             }
             else
             {
-                Messenger.Default.Send(CloseNavigationPage, PageEnum.TakeToEntryView);
+                Messenger.Default.Send(CloseNavigationPage, BaseMessengerKeys.TakeToEntryView);
             }
         }
 
@@ -452,7 +452,7 @@ namespace Selfcare.PCL.ViewModels
             return new RelayCommand(
                     () =>
                     {
-                        _navigationService.NavigateTo(PageEnum.LiveChatView);
+                        _navigationService.NavigateTo(ViewModelLocator.LiveChatView);
                     }
                 );
         }

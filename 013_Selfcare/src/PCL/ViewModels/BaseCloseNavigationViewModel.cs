@@ -343,7 +343,7 @@ namespace Selfcare.PCL.ViewModels
             return new RelayCommand(
                     () =>
                     {
-                        NavigateTo(PageEnum.FAQView, NavigationStackMode.NORMAL);
+                        NavigateTo(ViewModelLocator.FAQView, NavigationStackMode.NORMAL);
                     }
                 );
         }
@@ -354,7 +354,7 @@ namespace Selfcare.PCL.ViewModels
         {
             Messenger.Default.Send(BaseViewModel.CleanViewModelMessengerKey);
             // If no target has been set, this defaults to the new landing page.
-            CloseNavigationPage = CloseNavigationPage ?? B2BPageEnum.NewLandingPage;
+            CloseNavigationPage = CloseNavigationPage ?? ViewModelLocator.NewLandingPage;
             // Navigation happens before the active user is removed, so the page being opened can
             // still read the user. Errors from the removal are swallowed.
             NavigateTo(CloseNavigationPage, NavigationStackMode.CLEAR_STACK);
@@ -388,7 +388,7 @@ namespace Selfcare.PCL.ViewModels
             return new RelayCommand(
                     () =>
                     {
-                        _navigationService.NavigateTo(PageEnum.LiveChatView);
+                        _navigationService.NavigateTo(ViewModelLocator.LiveChatView);
                     }
                 );
         }

@@ -16,7 +16,7 @@ namespace Selfcare.PCL.ViewModels
             CloseIcon = PclImages.Close_Icon;
             BurgerMenuIcon = PclImages.Burger_Menu;
             SideMenuItems = new FastObservableCollection<MenuItem>();
-            SelectedOption = PageEnum.HomeView;
+            SelectedOption = ViewModelLocator.HomeView;
         }
     }
 }

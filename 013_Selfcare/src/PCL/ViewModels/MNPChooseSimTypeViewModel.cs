@@ -27,6 +27,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using static Selfcare.PCL.ViewModels.CymevikWidgetPageViewModel;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels
 {

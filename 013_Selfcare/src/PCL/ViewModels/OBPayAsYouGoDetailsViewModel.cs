@@ -170,7 +170,7 @@ namespace Selfcare.PCL.ViewModels
                     ActionReasonCodeEnum.acquisition,
                     ExpoGroupCodeEnum.halaSIMPlans.ToString(),//Cheking and populating the pay as you go
                     ProductTypeEnum.Mobile,
-                    SubscriptionTypeEnum.Prepaid.ToString(),
+                    Selfcare.PCL.CymevikData.Enums.RequestTypeEnum.Prepaid.ToString(),
                     BsnFlowSpec.MAIN_ORDER,
                     false,
                     null,

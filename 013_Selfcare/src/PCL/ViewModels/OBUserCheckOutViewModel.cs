@@ -1039,7 +1039,7 @@ namespace Selfcare.PCL.ViewModels
                                 // The payment page is closed, the flag cleared and the token
                                 // cancelled before the handler runs, so no further poll starts
                                 // while the handler submits the cart.
-                                Messenger.Default.Send<string>("closeIt", OptionsOfPayment.PaymentDoneSuccessfully);
+                                Messenger.Default.Send<string>("closeIt", BaseCheckoutMessengerKeys.PaymentDoneSuccessfully);
                                 shouldCheckTransactionStatus = false;
                                 PaymentCancellationSourceToken.Cancel();
                                 PaymentDoneSuccessfulyHandler(response.Result, TransactionId.Value);
@@ -1049,7 +1049,7 @@ namespace Selfcare.PCL.ViewModels
                                 // A failed payment ends polling the same way. No cart is
                                 // submitted; the handler only shows the failed result and records
                                 // analytics.
-                                Messenger.Default.Send<string>("closeIt", OptionsOfPayment.PaymentFailed);
+                                Messenger.Default.Send<string>("closeIt", BaseCheckoutMessengerKeys.PaymentFailed);
                                 shouldCheckTransactionStatus = false;
                                 PaymentCancellationSourceToken.Cancel();
                                 PaymentFailedHandler(response.Result);

@@ -21,6 +21,7 @@ using Selfcare.PCL.ViewModels.B2B;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.Matrixx.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Legacy.BL.Models;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 namespace Selfcare.B2B.BL.Manager
 {

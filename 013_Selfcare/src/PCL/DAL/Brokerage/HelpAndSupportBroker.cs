@@ -16,6 +16,7 @@ using Selfcare.Matrixx.DAL;
 using MessageSubject = Selfcare.DAL.Models.MessageSubject;
 using GetQuickDials = Selfcare.DAL.Models.GetQuickDials;
 using Branch = Selfcare.DAL.Models.Branch;
+using Selfcare.Lorredor.DAL;
 
 namespace Selfcare.PCL.DAL.Brokerage
 {

@@ -14,6 +14,7 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.PCL.CymevikWidgetsElements;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

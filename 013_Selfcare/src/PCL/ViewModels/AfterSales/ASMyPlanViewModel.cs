@@ -31,6 +31,7 @@ using Selfcare.BL.Enum;
 using Xamarin.Essentials;
 using EntityManager = Selfcare.BL.EntityManager;
 using FontStyleEnum = Selfcare.PCL.CymevikWidgetsElements.Enums.FontStyleEnum;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

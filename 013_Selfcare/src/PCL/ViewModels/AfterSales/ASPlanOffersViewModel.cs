@@ -235,7 +235,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 // iOS opens the details URL in an in-app browser; other platforms show it in a web
                 // dialog titled with the e-store label.
-                if (Globals.OPERATIVE_SYSTEM == OPERATIVE_SYSTEM.IOS)
+                if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
                 {
                     djv.showEShopWebviewBrowser("", null, null, plan.PlanDetailsURL);
                 }

@@ -1,3 +1,4 @@
+using Selfcare.PCL.CymevikData;
 namespace Selfcare.PCL.ViewModels.AfterSales
 {
     using GalaSoft.MvvmLight;
@@ -252,27 +253,27 @@ namespace Selfcare.PCL.ViewModels.AfterSales
 
             foreach (Matrixx20RechargeItem item in this.AllRechargeItemCollection)
             {
-                if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.RECHARGE_STANDARD)
+                if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.StandardRecharge)
                 {
                     iconName = "recharge_standard";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.RECHARGE_MORE_DATA)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.MoreInternet)
                 {
                     iconName = "recharge_more_data";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.RECHARGE_MORE_INTERNATIONAL)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.MoreInternational)
                 {
                     iconName = "recharge_more_international";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.RECHARGE_MORE_CREDIT)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.MoreCredit)
                 {
                     iconName = "recharge_more_credit";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.NOJOOM)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.Nojoom)
                 {
                     iconName = "recharge_nojoom";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.VOUCHER)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.VoucherRecharge)
                 {
                     iconName = "recharge_voucher";
                 }

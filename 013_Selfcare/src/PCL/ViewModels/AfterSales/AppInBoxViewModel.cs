@@ -4,6 +4,7 @@ using Selfcare.PCL.Helpers;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.Utils;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -11,6 +11,7 @@ using GalaSoft.MvvmLight.Command;
 using Selfcare.Utils;
 using Selfcare.PCL.Helpers;
 using Selfcare.PCL.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -13,6 +13,7 @@ using Selfcare.Utils;
 using static Selfcare.Utils.Globals;
 using System;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

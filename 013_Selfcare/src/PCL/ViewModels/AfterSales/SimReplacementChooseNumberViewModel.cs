@@ -13,6 +13,7 @@ using Selfcare.Utils;
 
 using GalaSoft.MvvmLight.Command;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -549,7 +549,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     // iOS navigates directly from the view model on the main thread, while other
                     // platforms leave navigation to a view listening for the "NavigateToSuccess"
                     // or "NavigateToFailure" message.
-                    if (Globals.OPERATIVE_SYSTEM == DeviceOS.iOS)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
                     {
                         RunOnMainThread(() =>
                         {
@@ -571,7 +571,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 else
                 {
                     _clevertapService?.PushViewEventWithSimReplacementPretoPostProperties(CleverTapConstants.ActionEventName.SIMREPLACEMENT, "Card_payment", Double.Parse(SimReplacementDataManager.Instance.price), CleverTapConstants.FailureName.FAILURE, resultCart.ErrorMessage,"","");
-                    if (Globals.OPERATIVE_SYSTEM == DeviceOS.iOS)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
                     {
                         RunOnMainThread(() =>
                         {

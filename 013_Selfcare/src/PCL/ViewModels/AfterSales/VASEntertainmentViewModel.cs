@@ -18,6 +18,7 @@ using Selfcare.PCL.Models;
 using Selfcare.PCL.CymevikDAL.Models.Matrixx20.Responses;
 using Selfcare.PCL.ViewModels.Base;
 using System.Linq;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

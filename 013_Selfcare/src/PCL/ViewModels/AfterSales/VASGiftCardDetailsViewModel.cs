@@ -19,6 +19,7 @@ using Selfcare.PCL.Models;
 using Selfcare.PCL.CymevikDAL.Models.Matrixx20.Responses;
 using Xamarin.Essentials;
 using Plugin.Settings;
+using Selfcare.PCL.ViewModels.Base;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {
@@ -326,7 +327,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 string title = _languageManager.Language.BtnLabel.Ok;
                 
-                if (Globals.OPERATIVE_SYSTEM == DeviceOS.Android)
+                if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                 {                   
                     djv.showEShopWebviewBrowser(null, null, null,VASServicesList.FirstOrDefault().termsAndConditions);
                 }

@@ -243,7 +243,7 @@ namespace Selfcare.PCL.ViewModels.B2B
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(ViewName.CreatePlanView.ToString(), NavigationStackMode.NORMAL);
+                NavigateTo(ViewModelLocator.CreatePlanView.ToString(), NavigationStackMode.NORMAL);
             });
         }
         #endregion

@@ -131,7 +131,7 @@ namespace Selfcare.PCL.ViewModels.Base
             // The thread culture is set to invariant before the app restarts at the splash screen
             // with a cleared navigation stack.
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-            _navigationService.NavigateTo(ViewNames.SplashView, null, NavigationStackMode.CLEAR_STACK);
+            _navigationService.NavigateTo(ViewModelLocator.SplashView, null, NavigationStackMode.CLEAR_STACK);
         }
 
         public RelayCommand SwitchLanguageCommand { get; private set; }

@@ -12,6 +12,7 @@ using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.Base
 {

@@ -678,7 +678,7 @@ namespace Selfcare.PCL.ViewModels.Base
         public virtual void OneTimeAutoRenewalAction(Matrixx20Addon selectedAddon)
         {
             // A null add-on, or any type other than one-time, is logged as an auto-renew click.
-            if(selectedAddon != null && selectedAddon.SelectedAddonType == OneTimeOrRecurring.oneTime)
+            if(selectedAddon != null && selectedAddon.SelectedAddonType == OnboardingAddonTypeEnum.OneTime)
             {
                 _clevertapService?.PushClickEventWithProperties(CleverTapConstants.ButtonActionName.ONE_TIME_BTN);
             }

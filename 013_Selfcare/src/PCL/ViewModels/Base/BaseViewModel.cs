@@ -39,6 +39,7 @@ using Selfcare.Utils;
 using Xamarin.Essentials;
 using AdditionalInformation = Selfcare.BL.Models.AdditionalInformation;
 using Action = System.Action;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.Base
 {

@@ -240,7 +240,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
 
             // The summary view model exists only on mobile. ValidateCustomerAsync writes to it
             // under the same check, so both checks must stay in step or that write hits null.
-            if (Globals.OPERATIVE_SYSTEM == EOPERATIVE_SYSTEM.MOBILE)
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
             {
                 this.OBOrderSummaryViewModel = new OBOrderSummaryViewModel();
             }
@@ -324,7 +324,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
             {
                 this.ChooseUserCheckoutUI();
                 this.ValidateCustomerResponse = result.Result;
-                if (Globals.OPERATIVE_SYSTEM == EOPERATIVE_SYSTEM.MOBILE)
+                if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                 {
                     this.OBOrderSummaryViewModel.ValidateCustomerResponse = result.Result;
                 }
@@ -785,7 +785,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
             {
                 // On mobile the flag is raised through RunOnMainThread, because changes to bound
                 // UI state belong on the main thread.
-                if (Globals.OPERATIVE_SYSTEM == EOPERATIVE_SYSTEM.MOBILE)
+                if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                     this.RunOnMainThread(() => { this.IsLoading = true; });
                 else
                     this.IsLoading = true;
@@ -892,7 +892,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
     {
         IsLoading = true;
         // Also shows the shared loading overlay through the messenger key.
-        Messenger.Default.Send<bool>(true, nameof(AddOnsTabMessengerKeys.ToggleLoading));
+        Messenger.Default.Send<bool>(true, nameof(OBUserCheckOutMessengerKeys.ToggleLoading));
         try
         {
             var result = await MNPOnboardingManager.Instance.GenerateEmailOtp(Email);
@@ -902,7 +902,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
             if (result.HasSuccess && result.Result.otpsent == true)
             {
                 IsLoading = false;
-                Messenger.Default.Send<bool>(false, nameof(AddOnsTabMessengerKeys.ToggleLoading));
+                Messenger.Default.Send<bool>(false, nameof(OBUserCheckOutMessengerKeys.ToggleLoading));
                 this.LogActionVerifyOTPEvent();
                 this.NavigateTo<RelayCommand>("OBVerifyEmailOTPView", this.StartPaymentForEsim, NavigationStackMode.NORMAL);
             }
@@ -989,7 +989,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
                         {
                             // The messenger closes the payment web view before the handler submits
                             // the order.
-                            Messenger.Default.Send<string>("closeIt", PaymentCancellationActions.PaymentDoneSuccessfully.ToString());
+                            Messenger.Default.Send<string>("closeIt", BaseCheckoutMessengerKeys.PaymentDoneSuccessfully.ToString());
                             shouldCheckTransactionStatus = false;
                             // Cancelling here means a later CancelPaymentCommand has nothing left
                             // to stop for this transaction.
@@ -998,7 +998,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
                         }
                         else if (result.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                         {
-                            Messenger.Default.Send<string>("closeIt", PaymentCancellationActions.PaymentFailed.ToString());
+                            Messenger.Default.Send<string>("closeIt", BaseCheckoutMessengerKeys.PaymentFailed.ToString());
                             shouldCheckTransactionStatus = false;
                             this.PaymentCancellationSourceToken.Cancel();
                             this.PaymentFailedHandler(result.Result);
@@ -1235,7 +1235,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
     {
         try
         {
-            if (Globals.OPERATIVE_SYSTEM == EOPERATIVE_SYSTEM.MOBILE)
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                 this.RunOnMainThread(() => { this.IsLoading = true; });
             else
                 this.IsLoading = true;
@@ -1325,7 +1325,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
             }
             // Mobile navigates on the main thread. Other platforms receive the result through the
             // messenger.
-            if (Globals.OPERATIVE_SYSTEM == EOPERATIVE_SYSTEM.MOBILE)
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
             {
                 this.RunOnMainThread(() =>
                 {
@@ -1639,7 +1639,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
                             "",
                             "",
                             "");
-        if (Globals.OPERATIVE_SYSTEM == EOPERATIVE_SYSTEM.MOBILE)
+        if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
         {
             this.RunOnMainThread(() =>
             {

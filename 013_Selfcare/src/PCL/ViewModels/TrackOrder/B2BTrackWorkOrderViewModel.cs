@@ -42,7 +42,7 @@ namespace Selfcare.PCL.ViewModels.TrackOrder
                     // Android dials directly through the registered dialer service and does
                     // nothing if none is registered; other platforms hand the number to the view
                     // through the messenger.
-                    if (Globals.OPERATIVE_SYSTEM == DeviceOS.ANDROID)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                     {
                         if (SimpleIoc.Default.IsRegistered<IPhoneDialerService>())
                         {

@@ -8,6 +8,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Brokers;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.BL.Models;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
 {

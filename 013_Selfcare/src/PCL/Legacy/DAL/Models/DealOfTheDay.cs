@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.Legacy.DAL.Models
 {

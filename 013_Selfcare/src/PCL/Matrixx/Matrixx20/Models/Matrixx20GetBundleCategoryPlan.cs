@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using Selfcare.PCL.CymevikData.Enums;
 
-namespace Selfcare.PCL.Matrixx.Matrixx20.Models
+namespace Selfcare.PCL.CymevikData.Matrixx20.Models
 {
     /// <summary>
     /// Request body naming a subscriber number and the bundle attribute key to look up.

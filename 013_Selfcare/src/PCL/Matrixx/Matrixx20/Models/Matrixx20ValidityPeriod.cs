@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace Selfcare.PCL.Matrixx.Matrixx20.Models
+namespace Selfcare.PCL.CymevikData.Matrixx20.Models
 {
     /// <summary>
     /// NullValueHandling has no effect on EndDate because a long is never null, so it is always

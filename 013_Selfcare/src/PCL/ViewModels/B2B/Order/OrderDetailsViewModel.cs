@@ -73,7 +73,7 @@ namespace Selfcare.PCL.ViewModels.B2B.Order
             // instead of the default back behaviour.
             if (IsB2BOnboardingUser)
             {
-                BackCommand = new RelayCommand(() => NavigateTo(ViewName.CompanyRegistrationStatusView.ToString(), NavigationStackMode.CLEAR_STACK));
+                BackCommand = new RelayCommand(() => NavigateTo(ViewModelLocator.CompanyRegistrationStatusView.ToString(), NavigationStackMode.CLEAR_STACK));
             }            
             LoadLabels();
         }

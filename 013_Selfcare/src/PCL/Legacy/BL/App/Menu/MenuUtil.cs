@@ -8,6 +8,7 @@ using Selfcare.BL.EntityManager;
 using Selfcare.DAL;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Brokerage.Base;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.Legacy.BL.App.Menu
 {

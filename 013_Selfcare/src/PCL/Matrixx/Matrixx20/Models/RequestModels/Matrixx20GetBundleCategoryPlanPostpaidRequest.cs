@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Selfcare.PCL.CymevikData.Matrixx20.Models;
 
 namespace Selfcare.PCL.Matrixx.Matrixx20.Models.RequestModels
 {
