@@ -47,7 +47,7 @@ namespace Selfcare.PCL
             set => Set(() => GiftDescriptionImage, ref _giftDescriptionImage, value);
         }
 
-        private RewardedGiftModel _giftDetails;
+        private RandomRechargeGiftResponse _giftDetails;
         private bool _isCardVisible;
         private bool _isGiftAvailable;
         private bool _isOTTFlow;
@@ -252,7 +252,7 @@ namespace Selfcare.PCL
 
         }
 
-        public RewardedGiftModel GiftDetails
+        public RandomRechargeGiftResponse GiftDetails
         {
             get => _giftDetails;
             set => Set(() => GiftDetails, ref _giftDetails, value);

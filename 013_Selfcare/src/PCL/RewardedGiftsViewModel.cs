@@ -44,11 +44,11 @@ namespace Selfcare.PCL
         }
 
         private string _moreDescriptionRechargesWinDataAndMin;
-        private OffersAndRewards _offersAndRewards;
-        private MegaPromo _megaPromo;
+        private RewardsAndOffersResponse _offersAndRewards;
+        private MegaPromoResponse _megaPromo;
 
-        private FastObservableCollection<RewardedGiftModel> _rewardedGifts;
-        private RewardedGiftModel _selectedGift;
+        private FastObservableCollection<RandomRechargeGiftResponse> _rewardedGifts;
+        private RandomRechargeGiftResponse _selectedGift;
         private bool _isCardVisible;
 
         #endregion
@@ -62,7 +62,7 @@ namespace Selfcare.PCL
             RechargeButtonCommand = CreateRechargeButtonCommand();
             // Same as the colour used on other screens for the navigation bar.
             NavigationBarColor = "#E6E6E6";
-            RewardedGifts = new FastObservableCollection<RewardedGiftModel>();
+            RewardedGifts = new FastObservableCollection<RandomRechargeGiftResponse>();
         }
 
         private void LoadLabels()
@@ -92,26 +92,26 @@ namespace Selfcare.PCL
             set => Set(() => MoreDescriptionRechargesWinDataAndMin, ref _moreDescriptionRechargesWinDataAndMin, value);
         }
 
-        public OffersAndRewards OffersAndRewards
+        public RewardsAndOffersResponse OffersAndRewards
         {
             get => _offersAndRewards;
             set => Set(() => OffersAndRewards, ref _offersAndRewards, value);
         }
 
-        public MegaPromo MegaPromo
+        public MegaPromoResponse MegaPromo
         {
             get => _megaPromo;
             set => Set(() => MegaPromo, ref _megaPromo, value);
         }
 
 
-        public FastObservableCollection<RewardedGiftModel> RewardedGifts
+        public FastObservableCollection<RandomRechargeGiftResponse> RewardedGifts
         {
             get => _rewardedGifts;
             set => Set(() => RewardedGifts, ref _rewardedGifts, value);
         }
 
-        public RewardedGiftModel SelectedGift
+        public RandomRechargeGiftResponse SelectedGift
         {
             get => _selectedGift;
             set => Set(() => SelectedGift, ref _selectedGift, value);
@@ -122,11 +122,11 @@ namespace Selfcare.PCL
             get => _isCardVisible;
             set => Set(() => IsCardVisible, ref _isCardVisible, value);
         }
-        public RelayCommand<RewardedGiftModel> OpenScratchCardView { get; private set; }
-        private RelayCommand<RewardedGiftModel> CreateOpenScratchCardView()
+        public RelayCommand<RandomRechargeGiftResponse> OpenScratchCardView { get; private set; }
+        private RelayCommand<RandomRechargeGiftResponse> CreateOpenScratchCardView()
         {
             return
-                new RelayCommand<RewardedGiftModel>(async (RewardedGiftModel obj) =>
+                new RelayCommand<RandomRechargeGiftResponse>(async (RandomRechargeGiftResponse obj) =>
                 {
                     _clevertapService?.PushClickEventWithProperties(Selfcare.Utils.CleverTapConstants.ButtonActionName.REWARDED_GIFTS_SCRATCHCARD_BTN);
                     // Claimed gifts and null taps are ignored. The tap event is still tracked
@@ -208,7 +208,7 @@ namespace Selfcare.PCL
                 IsLoading = true;
                 // The list is replaced, not cleared, so a failed call leaves an empty list rather
                 // than stale entries.
-                RewardedGifts = new FastObservableCollection<RewardedGiftModel>();
+                RewardedGifts = new FastObservableCollection<RandomRechargeGiftResponse>();
                 var result = await AppRechargeGiftsManager.GetRechargeGiftHistory();
 
                 if (result != null)
@@ -288,9 +288,9 @@ namespace Selfcare.PCL
         /// <summary>
         /// Returns null on any error after showing it, and callers treat null as a failed fetch.
         /// </summary>
-        private async Task<RewardedGiftModel> GetGiftDetails(string giftTransactionId)
+        private async Task<RandomRechargeGiftResponse> GetGiftDetails(string giftTransactionId)
         {
-            RewardedGiftModel giftModel = null;
+            RandomRechargeGiftResponse giftModel = null;
             try
             {
                 IsLoading = true;

@@ -96,7 +96,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         protected string _tabLayoutBackgroundButtonColor;
         protected bool _showBenefits;
 
-        private MegaPromo _megaPromo;
+        private MegaPromoResponse _megaPromo;
 
         protected string _megaPromoMoreText;
 
@@ -235,7 +235,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
 
 
         protected int _selectedTabLayoutElementIndex;
-        public MegaPromo MegaPromo
+        public MegaPromoResponse MegaPromo
         {
             get => _megaPromo;
             set => Set((() => MegaPromo), ref _megaPromo, value);

@@ -4,6 +4,7 @@ using Selfcare.DAL.Brokerage.Base;
 using Selfcare.DAL.Models;
 using System;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Brokers
 {

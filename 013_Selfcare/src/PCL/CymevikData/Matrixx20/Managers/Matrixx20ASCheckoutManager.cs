@@ -17,6 +17,7 @@ using Selfcare.PCL.Digital.Models;
 using Selfcare.PCL.Extensions;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Legacy.DAL.Models.SecurityLayer;
+using Matrixx20UsageDetailsItem = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20UsageDetailsItem;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
 {

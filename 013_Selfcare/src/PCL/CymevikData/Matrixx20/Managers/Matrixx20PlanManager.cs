@@ -30,6 +30,7 @@ using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Matrixx20UsageDetailsItem = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20UsageDetailsItem;
 using SubscriptionType = Selfcare.BL.Enum.SubscriptionType;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Managers

@@ -13,7 +13,7 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Base.Plan
         public bool IsPayAsYouGo { get; set; }
         public List<Matrixx20SubscribedPlanItem> PlanItems { get; set; }
         public string ExpiresText { get; set; }
-        public PAYGPlan PayAsYouGoPlan { get; set; }
+        public PayGInfo PayAsYouGoPlan { get; set; }
         public bool AutoRenewalConfigurationAvailable { get; set; }
         public bool CanBeRenew { get; set; }
         public bool CanBeCanceled { get; set; }

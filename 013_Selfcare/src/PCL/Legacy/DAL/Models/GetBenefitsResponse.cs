@@ -21,7 +21,7 @@ namespace Selfcare.PCL.Legacy.DAL.Models
         /// null.
         /// </summary>
         [Newtonsoft.Json.JsonProperty("megaPromo", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
-        public MegaPromo MegaPromo { get; set; }
+        public MegaPromoResponse MegaPromo { get; set; }
     }
 
     /// <summary>

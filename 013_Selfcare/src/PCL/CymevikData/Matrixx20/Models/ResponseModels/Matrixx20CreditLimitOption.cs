@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+
+namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
+{
+    /// <summary>
+    /// A credit limit the customer may choose, with the deposit it needs.
+    /// </summary>
+    public class Matrixx20CreditLimitOption
+    {
+        [JsonProperty("creditLimitValue")]
+        public double CreditLimitValue { get; set; }
+        [JsonProperty("securityDeposit")]
+        public double SecurityDeposit { get; set; }
+        [JsonProperty("collateralType")]
+        public string CollateralType { get; set; }
+    }
+}

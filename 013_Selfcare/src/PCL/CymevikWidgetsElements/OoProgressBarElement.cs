@@ -1,0 +1,9 @@
+namespace Selfcare.PCL.CymevikWidgetsElements
+{
+    /// <summary>
+    /// One usage bar of the plan screen.
+    /// </summary>
+    public class OoProgressBarElement
+    {
+    }
+}
