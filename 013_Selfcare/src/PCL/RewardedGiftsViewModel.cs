@@ -8,7 +8,6 @@ using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Models.AfterSales.AppRechargeGifts;
-using Selfcare.PCL.CymevikCore.Models.PrepaidV2;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 

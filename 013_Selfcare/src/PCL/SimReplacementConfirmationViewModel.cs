@@ -10,7 +10,6 @@ using Selfcare.PCL.Matrixx.DAL.Models;
 using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Models.GenericEntites.MauiShop;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
@@ -29,7 +28,6 @@ using static Selfcare.PCL.Matrixx.DAL.Models.MWAPayPalModel;
 using rs = Selfcare.Utils.Resources.LocalizationResourceManager;
 using rd = Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikData.Matrixx20;
-using static Selfcare.PCL.CymevikWidgetsElements.ExtraOptionPopup;
 using System.Runtime.CompilerServices;
 using Selfcare.PCL.CymevikData.Enums;
 

@@ -17,8 +17,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Common;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.DigitalCRM;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.CatalogResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.SimToESimMigrationResponseModels;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.Utils;
 using Selfcare.PCL.CymevikData;

@@ -38,7 +38,6 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Base;
 
 //Matrixx Specific
 using Selfcare.Matrixx.BL;

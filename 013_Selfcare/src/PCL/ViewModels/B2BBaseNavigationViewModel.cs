@@ -11,7 +11,6 @@ using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Helpers;
 using Selfcare.PCL.Legacy.BL.App.Menu;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.PCL.CymevikCore.Managers.Address;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;

@@ -8,7 +8,6 @@ using Selfcare.BL.EntityManager;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Helpers;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.PCL.CymevikCore.Managers.Address;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;

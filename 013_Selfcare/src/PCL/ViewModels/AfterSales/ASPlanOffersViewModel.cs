@@ -18,7 +18,6 @@ using Selfcare.Utils;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.BL.Models;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.DataModels;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -26,8 +26,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Selfcare.BL.Models;
 using Selfcare.PCL.Matrixx.DAL.Models;
 using Selfcare.PCL.Matrixx.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.AgeCheckOOB;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.AgeCheckOOB.Request;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.ViewModels.Base;
 using MvvmValidation;

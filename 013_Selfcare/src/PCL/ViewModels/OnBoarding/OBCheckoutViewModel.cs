@@ -18,7 +18,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.XamarinUtils;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels.Byop;
 using Selfcare.Matrixx.BL;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.CymevikCore.Managers;
