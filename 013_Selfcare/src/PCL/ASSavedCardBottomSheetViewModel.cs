@@ -10,6 +10,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL {
     /// <summary>

@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using static Selfcare.Utils.Configuration.ConfigEntryConstants;
 using Matrixx20Response = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20Response<Selfcare.PCL.GiftCardSubscriptionResponse>;
 using static Selfcare.Utils.CleverTapConstants;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

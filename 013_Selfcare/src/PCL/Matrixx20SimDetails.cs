@@ -8,7 +8,7 @@ namespace Selfcare.PCL
     public class Matrixx20SimDetails
     {
         [JsonProperty("id")]
-        public int Id { get; set; }
+        public long Id { get; set; }
         [JsonProperty("type")]
         public string Type { get; set; }
         [JsonProperty("price")]

@@ -8,6 +8,8 @@ using Selfcare.Utils;
 using System;
 using System.Threading.Tasks;
 using Matrixx20OnBoardingManager = Selfcare.PCL.CymevikData.Matrixx20.Managers.Matrixx20OnBoardingManager;
+using Selfcare.PCL.CymevikData;
+using Selfcare.DAL.Models;
 
 namespace Selfcare.PCL
 {

@@ -13,6 +13,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikCore.Managers;
 using GalaSoft.MvvmLight.Messaging;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

@@ -15,6 +15,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

@@ -22,6 +22,7 @@ using Selfcare.PCL.XamarinUtils.Interfaces;
 using Selfcare.PCL.XamarinUtils.Patterns;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

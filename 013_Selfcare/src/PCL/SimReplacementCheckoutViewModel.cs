@@ -23,6 +23,7 @@ using Selfcare.Utils;
 using Selfcare.PCL.XamarinViews.OnBoarding.Revamp.FamilyFriends;
 using ModalView = Selfcare.PCL.XamarinViews.OnBoarding.ModalView;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

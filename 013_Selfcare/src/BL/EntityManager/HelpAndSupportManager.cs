@@ -19,6 +19,7 @@ using Selfcare.PCL.Legacy.BL.Models;
 using Selfcare.PCL.Legacy.DAL.Models;
 using Selfcare.PCL.Legacy.DAL.Models.BMCTickets;
 using Selfcare.PCL.B2B.DAL.Models;
+using Selfcare.Lorredor.DAL;
 
 namespace Selfcare.BL.EntityManager
 {

@@ -409,7 +409,7 @@ namespace Selfcare.BL.EntityManager
                 // the success delegate is called.
                 UpdateSQLData(response);
 
-                Selfcare.PCL.CleverTapUserProperties updateCache = new Selfcare.PCL.CleverTapUserProperties();
+                Selfcare.PCL.CymevikData.CleverTapUserProperties updateCache = new Selfcare.PCL.CymevikData.CleverTapUserProperties();
                 updateCache.customerID = newUserModel.CustomerId;
                 updateCache.dob = response.profileDetails.Dob;
                 updateCache.emailId = newUserModel.Email;
@@ -653,7 +653,7 @@ namespace Selfcare.BL.EntityManager
                     // The user-properties cache is filled before the registered numbers and points
                     // are attached. CustomerId is never assigned in this method, so the cache gets
                     // the default value.
-                    Selfcare.PCL.CleverTapUserProperties updateCache = new Selfcare.PCL.CleverTapUserProperties();
+                    Selfcare.PCL.CymevikData.CleverTapUserProperties updateCache = new Selfcare.PCL.CymevikData.CleverTapUserProperties();
                     updateCache.customerID = newUserModel.CustomerId;
                     updateCache.dob = loginResponse.profileDetails.Dob;
                     updateCache.emailId = newUserModel.Email;

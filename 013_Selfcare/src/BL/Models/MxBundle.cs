@@ -7,6 +7,7 @@ using Selfcare.BL.Enum;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.Utils;
+using Selfcare.BL.EntityManager;
 
 namespace Selfcare.BL.Models
 {

@@ -43,8 +43,8 @@ namespace Selfcare.DAL.Brokerage
         {
             string relativeUrl = "hs/beginPaymentTransaction";
 
-            if((!EntityManager.UserManager.Instance.HasActiveUser && PCL.CymevikCore.Managers.OnBoarding.OnBoardingDataManager.Instance.SelectedPlanType == Selfcare.PCL.CymevikData.Enums.Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL)
-                || (EntityManager.UserManager.Instance.HasActiveUser && EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser && EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL))
+            if((!BL.EntityManager.UserManager.Instance.HasActiveUser && PCL.CymevikCore.Managers.OnBoarding.OnBoardingDataManager.Instance.SelectedPlanType == Selfcare.PCL.CymevikData.Enums.Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL)
+                || (BL.EntityManager.UserManager.Instance.HasActiveUser && BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser && BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL))
             {
                 relativeUrl = "digital/support/beginPaymentTransaction";
             }

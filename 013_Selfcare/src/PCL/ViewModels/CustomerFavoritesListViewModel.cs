@@ -12,6 +12,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.Utils;
 using Selfcare.PCL.CymevikData;
+using Selfcare.BL.EntityManager;
 
 namespace Selfcare.PCL.ViewModels
 {

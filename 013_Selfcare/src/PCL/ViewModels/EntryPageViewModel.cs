@@ -28,6 +28,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using static CymevikWidgetsElements.Dialogs.EnumsDialog;
+using Selfcare.BL.EntityManager;
 
 namespace Selfcare.PCL.ViewModels
 {

@@ -26,6 +26,8 @@ using Selfcare.PCL.ViewModels.AfterSales.MyPlans.MyBill;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Selfcare.Utils.Improvements;
+using Environment = System.Environment;
 
 
 namespace Selfcare.PCL.ViewModels.AfterSales

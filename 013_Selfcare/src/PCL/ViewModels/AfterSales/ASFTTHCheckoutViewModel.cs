@@ -24,6 +24,7 @@ using Selfcare.PCL.Utils.Digital;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -32,6 +32,7 @@ using Xamarin.Essentials;
 using EntityManager = Selfcare.BL.EntityManager;
 using FontStyleEnum = Selfcare.PCL.CymevikWidgetsElements.Enums.FontStyleEnum;
 using Selfcare.PCL.CymevikData;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

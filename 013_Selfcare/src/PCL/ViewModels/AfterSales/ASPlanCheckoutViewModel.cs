@@ -30,6 +30,7 @@ using Selfcare.BL.Models;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
 using Selfcare.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

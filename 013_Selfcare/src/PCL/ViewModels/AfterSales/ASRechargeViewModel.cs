@@ -1061,7 +1061,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 }
 
                 response = await BillingManager.DigitalRechargeCreditThroughVoucher(new
-                    DigitalCRM.DigitalRechargeCreditThroughVoucher(this.VoucherEnterCardNumberEditText, msisdn,
+                    Selfcare.BL.Models.DigitalCRM.DigitalRechargeCreditThroughVoucher(this.VoucherEnterCardNumberEditText, msisdn,
                     baseproductId, countryCode));
             }
             else

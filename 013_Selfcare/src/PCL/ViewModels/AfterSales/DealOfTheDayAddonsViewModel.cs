@@ -10,6 +10,7 @@ using Selfcare.Utils;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -12,6 +12,7 @@ using Selfcare.DAL.Models;
 using Newtonsoft.Json;
 using Selfcare.DAL.Base;
 using Selfcare.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

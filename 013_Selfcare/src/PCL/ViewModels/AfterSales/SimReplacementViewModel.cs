@@ -10,6 +10,7 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.PCL.Resources;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -26,6 +26,7 @@ using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.Base
 {

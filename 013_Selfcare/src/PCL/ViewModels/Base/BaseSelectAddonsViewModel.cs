@@ -13,6 +13,7 @@ using GalaSoft.MvvmLight.Messaging;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.Utils;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.Base
 {

@@ -12,6 +12,7 @@ using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.Base
 {

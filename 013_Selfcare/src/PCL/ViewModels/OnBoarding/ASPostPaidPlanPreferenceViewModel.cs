@@ -8,6 +8,7 @@ using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.OnBoarding
 {

@@ -21,6 +21,7 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Matrixx.BL;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.CymevikCore.Managers;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.OnBoarding
 {

@@ -12,6 +12,7 @@ using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.OnBoarding
 {

@@ -16,6 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 namespace Selfcare.PCL.ViewModels.TrackOrder
 {

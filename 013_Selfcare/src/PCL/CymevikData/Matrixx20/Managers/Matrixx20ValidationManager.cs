@@ -48,7 +48,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                 // and either updated credit info or a pending verification. Otherwise this returns
                 // "no deposit required" and leaves CreditLimitData untouched, so an earlier
                 // deposit result stays in place.
-                if (OnBoardingDataManager.Instance.SelectedPlanType != Enums.Matrixx20SubscriptionTypeEnum.POSTPAID_DIGITAL ||
+                if (OnBoardingDataManager.Instance.SelectedPlanType != CymevikData.Enums.Matrixx20SubscriptionTypeEnum.POSTPAID_DIGITAL ||
                     !(OnBoardingDataManager.Instance.HasValidateCreditLimitData &&
                       (OnBoardingDataManager.Instance.WasCreditInfoUpdated || OnBoardingDataManager.Instance.IsCreditLimitVerificationPeding)))
                 {

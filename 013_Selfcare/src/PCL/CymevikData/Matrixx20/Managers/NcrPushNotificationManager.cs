@@ -3,6 +3,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Brokers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.PushNotifications.Models;
 using System.Threading.Tasks;
+using Selfcare.PCL.PushNotifications.Brokers;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
 {

@@ -67,6 +67,8 @@ namespace Selfcare.PCL.Matrixx.DAL.Models
     /// </summary>
     public class OrderItems
     {
+        [JsonProperty("id", NullValueHandling = NullValueHandling.Ignore)]
+        public string Id { get; set; }
         [JsonProperty("productOffering", NullValueHandling = NullValueHandling.Ignore)]
         public List<ProductOffering> ProductOffering { get; set; }
     }

@@ -16,6 +16,7 @@ using Selfcare.PCL.Utils;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Base = Selfcare.DAL.Base;
+using Selfcare.PCL.B2B.BL.Enums;
 
 namespace Selfcare.PCL.ViewModels.B2B.EShop
 {
@@ -501,7 +502,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                 CartCount = _eshopManager.CartLinesCount;
                 RaisePropertyChanged(() => CartCount);
             }
-            catch (Base.RequestError ex)
+            catch (Selfcare.DAL.Base.RequestError ex)
             {
                 ErrorShowWarningMessage(ex.Message);
             }
@@ -536,7 +537,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                     CartCount = _eshopManager.CartLinesCount;
                 }
             }
-            catch (Base.RequestError ex)
+            catch (Selfcare.DAL.Base.RequestError ex)
             {
                 ErrorShowWarningMessage(ex.Message);
             }
@@ -591,7 +592,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                 var itemsName = ChooseAdminNumber.Select(x => x.ItemName);
                 IsTelcoAdminSelectionAvailable = !itemsName.Contains(chosenAdmin);
             }
-            catch (Base.RequestError ex)
+            catch (Selfcare.DAL.Base.RequestError ex)
             {
                 ErrorShowWarningMessage(ex.Message);
             }
@@ -856,7 +857,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                     djv.ShowAlert(unreserveNumbersRes.Number, _languageManager.Language.BtnLabel.Ok, null, unreserveNumbersRes.Message);
                 }
             }
-            catch (Base.RequestError ex)
+            catch (Selfcare.DAL.Base.RequestError ex)
             {
                 ErrorShowWarningMessage(ex.Message);
             }

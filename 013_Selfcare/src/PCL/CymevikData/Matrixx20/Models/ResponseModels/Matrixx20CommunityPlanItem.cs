@@ -11,7 +11,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
     public class Matrixx20CommunityPlanItem
     {
         [JsonProperty("id")]
-        public int Id { get; set; }
+        public long Id { get; set; }
         [JsonProperty("bundleCategory")]
         public string BundleCategory { get; set; }
         [JsonProperty("bundleSubCategory")]

@@ -1,3 +1,4 @@
+using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
@@ -12,7 +13,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
         public bool HasSecurityDeposit { get; set; }
         public double SecurityDepositValue { get; set; }
         public string SecurityDepositValueDisplay { get; set; }
-        public string CollateralType { get; set; }
+        public CollateralType CollateralType { get; set; }
         public CreditLimitAndBillingStatus Status { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using Selfcare.PCL.CymevikData.Enums;
 using Newtonsoft.Json;
 
 namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
@@ -12,6 +13,6 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
         [JsonProperty("securityDeposit")]
         public double SecurityDeposit { get; set; }
         [JsonProperty("collateralType")]
-        public string CollateralType { get; set; }
+        public CollateralType CollateralType { get; set; }
     }
 }

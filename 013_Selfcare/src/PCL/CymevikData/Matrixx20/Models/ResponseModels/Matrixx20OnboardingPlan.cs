@@ -11,7 +11,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
     public class Matrixx20OnboardingPlan
     {
         [JsonProperty("id")]
-        public int Id { get; set; }
+        public long Id { get; set; }
         [JsonProperty("bundleDisplayNameEn")]
         public string BundleDisplayNameEn { get; set; }
         [JsonProperty("bundleDisplayNameAr")]

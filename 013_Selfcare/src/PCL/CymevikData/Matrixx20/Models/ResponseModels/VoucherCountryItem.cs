@@ -14,6 +14,11 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
         [JsonProperty("countryNameArabic")]
         public string countryNameArabic { get; set; }
         [JsonIgnore]
-        public string ItemName => Selfcare.PCL.CymevikCore.Managers.SettingsManager.IsLTR ? countryNameEnglish : countryNameArabic;
+        public string ItemName
+        {
+            get => _itemName ?? (Selfcare.PCL.CymevikCore.Managers.SettingsManager.IsLTR ? countryNameEnglish : countryNameArabic);
+            set => _itemName = value;
+        }
+        private string _itemName;
     }
 }
