@@ -21,7 +21,6 @@ using Selfcare.PCL.ViewModels;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.XamarinUtils.Patterns;
 using Selfcare.Utils;
-using Settings = Selfcare.PCL.Utils.Settings;
 
 namespace Selfcare.PCL
 {

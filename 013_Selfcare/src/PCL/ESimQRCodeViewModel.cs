@@ -11,7 +11,6 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
-using Matrixx20SimValidEmailResponse = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20SimValidEmailResponse;
 
 namespace Selfcare.PCL
 {

@@ -354,7 +354,7 @@ namespace Selfcare.PCL
                     var response = await Matrixx20UserManager.Instance.GenerateOTP(PhoneNumber, isResendOtp: false);
                     if (response.HasSuccess)
                     {
-                        if (Globals.OPERATIVE_SYSTEM == Globals.OperativeSystem.Android)
+                        if (Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.Android)
                         {
                             djv.ShowOTPVerificationDialog(PclImages.OTPImage,
                                 _languageManager.Language.Label.OTPVERIFICATION,
@@ -417,7 +417,7 @@ namespace Selfcare.PCL
             return new RelayCommand(async () =>
             {
                 IsVeltezoScanFromManualUpload = true;
-                if (Globals.OPERATIVE_SYSTEM == Globals.OperativeSystem.Android)
+                if (Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.Android)
                 {
                     Messenger.Default.Send("doit", OBCreateNewAccountViewModelFieldKey.CameraPermissions);
                 }
@@ -681,7 +681,7 @@ namespace Selfcare.PCL
             {
                 IsFooterTwoButtons = OnBoardingDataManager.Instance.IsManualScanEnabled;
                 IsFooterEnabled = false;
-                if (Selfcare.Utils.Globals.OPERATIVE_SYSTEM == Selfcare.Utils.Globals.OperativeSystem.Android)
+                if (Selfcare.Utils.Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.Android)
                 {
                     base.FooterType = OnboardingFooterTypeEnum.NONE;
                 }

@@ -8,7 +8,6 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using System;
 using System.Threading.Tasks;
-using static Selfcare.Utils.Configuration.ConfigEntryConstants;
 using Matrixx20Response = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20Response;
 using static Selfcare.Utils.CleverTapConstants;
 

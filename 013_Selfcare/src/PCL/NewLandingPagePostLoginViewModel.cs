@@ -23,8 +23,6 @@ using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using static Selfcare.PCL.CymevikCore.Endpoints.NetworkServiceEndpoints;
-using static Selfcare.PCL.CymevikCore.Managers.PayBillManager;
 using static Selfcare.Utils.CleverTapConstants;
 namespace Selfcare.PCL
 {

@@ -20,11 +20,7 @@ using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikCore.Models;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.Utils;
-using BalanceDetail = Selfcare.PCL.CymevikData.Models.BalanceDetail;
-using Matrixx20SubscriberInformation = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20SubscriberInformation;
-using Matrixx20SubscriptionStatusDetailResponse = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20SubscriptionStatusDetailResponse;
 using MvvmValidation;
-using Matrixx20GetKDSProductInfoResponse = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20GetKDSProductInfoResponse;
 using Selfcare.PCL.Utils;
 
 namespace Selfcare.PCL

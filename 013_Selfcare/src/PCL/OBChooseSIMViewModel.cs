@@ -23,7 +23,6 @@ using Xamarin.Forms;
 using Newtonsoft.Json;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.BL.Enum;
-using static Selfcare.PCL.Utils.Constants;
 
 namespace Selfcare.PCL
 {

@@ -4,20 +4,13 @@ using Selfcare.DAL.Models;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.ViewModels.Base;
 using Plugin.Media;
-using static CymevikData.Matrixx20.Models.ResponseModels.QuickOnBoarding.OBPersonalDetails;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Models;
 using Xamarin.Essentials;
 using Selfcare.PCL.Utils;
 using Selfcare.Utils;
-using static Selfcare.PCL.Utils.PopUpInformationContent;
-using static CymevikData.Matrixx20.Models.ResponseModels.Matrixx20UpdateAccountResponseModel;
-using static Selfcare.PCL.Utils.SimSpecificationUtils;
-using static Selfcare.PCL.Utils.NumberUtilities.NumberUtilities;
 using MvvmValidation;
 using Selfcare.PCL.CymevikWidgetsElements;
-using static CymevikData.Matrixx20.Models.ResponseModels.OnBoarding.OBCustomerCheckInResponseModel;
-using static Selfcare.PCL.Utils.ProdcutDetailsUtils;
 
 namespace Selfcare.PCL
 {

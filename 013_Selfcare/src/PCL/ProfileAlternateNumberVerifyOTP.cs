@@ -6,7 +6,6 @@ using Selfcare.BL.EntityManager;
 using Selfcare.BL.Models;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.XamarinUtils;
-using Model = Selfcare.BL.Models.Responses.CheckOTPWithMsisdnResponse;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;

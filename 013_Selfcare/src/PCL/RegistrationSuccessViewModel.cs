@@ -236,7 +236,7 @@ namespace Selfcare.PCL
         {
             IsLoading = false;
             IsBusy = false;
-            CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+            Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, okButtonClicked: null, MessageContent: error.Message);
         }
         

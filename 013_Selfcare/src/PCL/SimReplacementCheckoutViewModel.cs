@@ -22,7 +22,6 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.PCL.XamarinViews.OnBoarding.Revamp.FamilyFriends;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding.FamilyAndFriendsOnboarding;
-using ModalView = Selfcare.PCL.XamarinViews.OnBoarding.ModalView;
 using System.Threading.Tasks;
 
 namespace Selfcare.PCL

@@ -25,11 +25,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
-using static Selfcare.PCL.Matrixx.DAL.Models.MWAPayPalModel;
-using rs = Selfcare.Utils.Resources.LocalizationResourceManager;
 using rd = Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikData.Matrixx20;
-using static Selfcare.PCL.CymevikWidgetsElements.ExtraOptionPopup;
 using System.Runtime.CompilerServices;
 using Selfcare.PCL.CymevikData.Enums;
 

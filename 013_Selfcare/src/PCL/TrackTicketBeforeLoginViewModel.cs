@@ -6,7 +6,6 @@ namespace Selfcare.PCL
     using Selfcare.PCL.Resources;
     using Selfcare.PCL.ViewModels.Base;
     using Selfcare.Utils;
-    using static Selfcare.PCL.Utils.PopUpInformationContent;
     using Selfcare.PCL.Extensions;
 
     /// <summary>

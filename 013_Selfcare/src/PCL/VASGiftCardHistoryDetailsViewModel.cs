@@ -1,13 +1,11 @@
 using System;
 using System.Threading.Tasks;
-using static Selfcare.Utils.ApiDefinitions;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.Utils;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.BL.EntityManager;
-using Matrixx20VASGiftCardListResponse = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20VASGiftCardListResponse;
 namespace Selfcare.PCL
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using static Selfcare.Utils.ApiDefinitions;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.Utils;
@@ -9,8 +8,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.BL.EntityManager;
 using Selfcare.DAL.Base;
 using Selfcare.PCL.Extensions;
-using Matrixx20VASGiftCardListResponse = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20VASGiftCardListResponse;
-using Matrixx20VASGiftHistoryResponse = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20VASGiftHistoryResponse;
 
 namespace Selfcare.PCL
 {

@@ -529,13 +529,13 @@ namespace Selfcare.PCL
 
             if (loginResponse)
             {
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Title.Success,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Title.Success,
                     _languageManager.Language.BtnLabel.Ok, null,
                     _languageManager.Language.Msg.PinCodeSuccess);
 
                 return true;
             }
-            CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+            Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                 _languageManager.Language.BtnLabel.Ok, null,
                 _languageManager.Language.Error.PinCodeVerificationFailed);
 
@@ -573,7 +573,7 @@ namespace Selfcare.PCL
                 RaisePropertyChanged(() => IsEmailVerified);
                 if (!IsEmailVerified)
                 {
-                    CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                    Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                         _languageManager.Language.BtnLabel.Ok, null,
                         _languageManager.Language.Error.EmailNotVerified);
                 }
@@ -582,13 +582,13 @@ namespace Selfcare.PCL
             catch (RequestError e)
             {
                 IsLoading = false;
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, null,e.Message);
             }
             catch (Exception)
             {
                 IsLoading = false;
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, null,
                     _languageManager.Language.Error.SomethingWentWrong);
             }
@@ -613,13 +613,13 @@ namespace Selfcare.PCL
             catch (RequestError e)
             {
                 IsLoading = false;
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, null,e.Message);
             }
             catch (Exception)
             {
                 IsLoading = false;
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, null,
                     _languageManager.Language.Error.SomethingWentWrong);
             }
@@ -642,13 +642,13 @@ namespace Selfcare.PCL
             catch (RequestError e)
             {
                 IsLoading = false;
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, null, e.Message);
             }
             catch (Exception)
             {
                 IsLoading = false;
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, null,
                     _languageManager.Language.Error.SomethingWentWrong);
             }
@@ -676,7 +676,7 @@ namespace Selfcare.PCL
                     IsOTPVerified = response;
                     if (!IsOTPVerified)
                     {
-                        CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                        Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                             _languageManager.Language.BtnLabel.Ok, null,
                             _languageManager.Language.Error.InvalidOTP);
                     }
@@ -684,12 +684,12 @@ namespace Selfcare.PCL
             }
             catch (RequestError e)
             {
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, null, e.Message);
             }
             catch (Exception)
             {
-                CalnonoUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
+                Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
                     _languageManager.Language.BtnLabel.Ok, null,
                     _languageManager.Language.Error.InvalidOTP);
             }

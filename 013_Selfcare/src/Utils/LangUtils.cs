@@ -191,7 +191,7 @@ namespace Selfcare.Utils
         public static String InvalidLoginForMigration()
         {
             string loginMessage;
-            if (BL.Enum.Language.ARABIC == Selfcare.Globals.ActiveLanguage)
+            if (BL.Enum.Language.ARABIC == Selfcare.Utils.Globals.ActiveLanguage)
             {
                 loginMessage = "تسجيل دخول غير صالح لـ MSISDN قيد الترحيل.";
             }

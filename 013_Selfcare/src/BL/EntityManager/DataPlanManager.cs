@@ -29,7 +29,6 @@ using OrderItem = Selfcare.PCL.Legacy.BL.Models.OrderItem;
 using Selfcare.PCL.BL;
 using Selfcare.PCL.Digital.Models;
 using Selfcare.PCL.Utils;
-using CreateCartRequest = Selfcare.PCL.Matrixx.DAL.Models.CreateCartRequest;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.PCL.CymevikCore.Managers;
 

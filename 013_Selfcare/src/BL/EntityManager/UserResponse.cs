@@ -6,7 +6,6 @@ using Selfcare.DAL.Brokerage;
 using Selfcare.DAL.Models;
 using Selfcare.DAL.Base;
 using Selfcare.DAL;
-using Xamarin.Essentials;
 
 namespace Selfcare.BL.EntityManager
 {

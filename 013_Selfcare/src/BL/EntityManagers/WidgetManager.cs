@@ -144,7 +144,7 @@ namespace Selfcare.BL.EntityManagers
             {
                 // Add cannot hit a duplicate here because the source keys are distinct enum
                 // values.
-                queryParams.Add(Enum.GetName(typeof(WIDGET_PARAMS), entry.Key), entry.Value);
+                queryParams.Add(System.Enum.GetName(typeof(WIDGET_PARAMS), entry.Key), entry.Value);
             }
 
             return queryParams;

@@ -49,7 +49,7 @@ namespace Selfcare.DAL.Base
         {
         }
 
-        public RequestError(BrokerEntity entity, CustomRequestError errorCode, string description) : this(entity, "", errorCode, description)
+        public RequestError(BrokerEntity brokerEntity, CustomRequestError errorType, string message) : this(brokerEntity, "", errorType, message)
         {
         }
 

@@ -19,7 +19,6 @@ using Selfcare.PCL.Models;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.DigitalCRM;
 using Selfcare.Utils;
-using Xamarin.Essentials;
 
 namespace Selfcare.DAL.Brokerage
 {

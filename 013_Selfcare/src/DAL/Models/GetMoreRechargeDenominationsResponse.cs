@@ -3,7 +3,6 @@ using Selfcare.BL.App;
 using Selfcare.BL.Enum;
 using Selfcare.Utils;
 using System;
-using Xamarin.Essentials;
 
 namespace Selfcare.DAL.Models
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Selfcare.BL.Enum;
-using Xamarin.Essentials;
 
 namespace Selfcare.DAL.Models
 {

@@ -17,7 +17,6 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using MvvmValidation;
 
-using ValidateFields = Selfcare.Utils.ValidateFields;
 
 namespace Selfcare.PCL.DigitalCRM
 {

@@ -27,7 +27,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using static CymevikWidgetsElements.Dialogs.EnumsDialog;
+using Xamarin.Essentials;
 
 namespace Selfcare.PCL.ViewModels
 {

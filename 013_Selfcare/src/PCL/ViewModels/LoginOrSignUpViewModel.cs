@@ -17,6 +17,7 @@ using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
+using Xamarin.Essentials;
 
 namespace Selfcare.PCL.ViewModels
 {

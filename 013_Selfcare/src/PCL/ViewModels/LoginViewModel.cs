@@ -35,9 +35,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Timers;
 using Xamarin.Essentials;
-using static Selfcare.PCL.CymevikCore.Models.Matrixx20.Response.GetLOBConfigGenericResponse;
-using static Selfcare.PCL.ViewModels.O_Spend_StatementViewModel;
-using static Selfcare.PCL.ViewModels.SendMoneyViewModel;
 
 namespace Selfcare.PCL.ViewModels
 {

@@ -26,7 +26,6 @@ using Selfcare.Utils;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using static Selfcare.PCL.ViewModels.CymevikWidgetPageViewModel;
 
 namespace Selfcare.PCL.ViewModels
 {

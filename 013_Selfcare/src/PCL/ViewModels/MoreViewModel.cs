@@ -25,7 +25,6 @@ using Selfcare.Utils;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using static Selfcare.PCL.ViewModels.ConnectMailViewModel;
 
 namespace Selfcare.PCL.ViewModels
 {

@@ -18,9 +18,6 @@ using Selfcare.PCL.XamarinUtils;
 using System.Runtime.CompilerServices;
 using System.Timers;
 using Xamarin.Essentials;
-using static Selfcare.PCL.CymevikCore.Models.Matrixx20.Response.GetLOBConfigGenericResponse;
-using static Selfcare.PCL.ViewModels.ProductOffer.POAttachmentViewModel;
-using static Selfcare.PCL.XamarinUtils.StackSelectionView;
 
 namespace Selfcare.PCL.ViewModels
 {

@@ -13,7 +13,6 @@ using Selfcare.PCL.Utils.Interfaces;
 using MvvmValidation;
 using Selfcare.PCL.Utils;
 using Xamarin.Essentials;
-using HeaderViewBLModelEnums = Selfcare.BL.Models.HeaderViewBLModelEnums;
 using Selfcare.DAL.Models;
 using System;
 using System.Linq.Expressions;

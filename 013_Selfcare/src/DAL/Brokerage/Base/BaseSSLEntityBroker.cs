@@ -1,5 +1,4 @@
 using System.Net.Http;
-using Xamarin.Essentials;
 
 namespace Selfcare.DAL.Brokerage.Base
 {

@@ -1,7 +1,7 @@
 namespace Selfcare.PCL.PushNotifications.Brokers
 {
     using Selfcare.DAL.Brokerage.Base;
-    using Selfcare.PCL.PushNotifications.Models;
+using Selfcare.PCL.PushNotifications.Models;
     using System.Threading.Tasks;
 
     /// <summary>

@@ -601,7 +601,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 // On Android the loading flag is set through the main thread, because this can run
                 // after a payment callback off the UI thread.
-                if (Globals.OPERATIVE_SYSTEM == Globals.OperativeSystem.ANDROID)
+                if (Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.Android)
                 {
                     RunOnMainThread(() =>
                     {
@@ -746,7 +746,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         public bool IsSelectedCreditBalance()
         {
             bool flag = false;
-            if (Globals.OPERATIVE_SYSTEM == Globals.OperativeSystem.ANDROID)
+            if (Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.Android)
             {
                 flag = IsSelectedCreditBalanceSection;
             }

@@ -14,7 +14,6 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.Utils.Improvements;
-using static Selfcare.PCL.CymevikCore.Common.Helpers.CommonHelper;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

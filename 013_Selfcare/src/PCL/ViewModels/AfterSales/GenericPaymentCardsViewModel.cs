@@ -15,7 +15,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 
 using Selfcare.DAL.Base;
 using Selfcare.PCL.CymevikData.Matrixx20.Models;
-using Environment = Selfcare.PCL.CymevikData.Matrixx20.Models.Environment;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -169,7 +169,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
 
                 // This global flag is reset on every back navigation from this screen.
-                Utils.Globals.NSBannerNavigation = false;
+                Selfcare.Utils.Globals.NSBannerNavigation = false;
 
                 _navigationService.GoBack();
 

@@ -5,11 +5,9 @@ using Newtonsoft.Json;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.Utils;
-using static Selfcare.PCL.CymevikData.OOUtils.Utils;
 using Selfcare.PCL.Models;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.BL.EntityManager;
-using static Selfcare.PCL.CymevikData.OOUtils.Constants;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

@@ -24,8 +24,6 @@ using Selfcare.Utils;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static Selfcare.PCL.CymevikCore.Models.AfterSales.DMT.PaymentPayload;
-using static Selfcare.PCL.CymevikCore.Models.AfterSales.ShahryPay.ShahryGiftResponse;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {

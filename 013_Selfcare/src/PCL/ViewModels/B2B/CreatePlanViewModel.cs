@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using static Selfcare.PCL.B2B.BL.Utility.B2BConstant;
 using Xamarin.Essentials;
 
 namespace Selfcare.PCL.ViewModels.B2B

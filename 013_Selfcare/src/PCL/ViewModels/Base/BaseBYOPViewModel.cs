@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using static Selfcare.PCL.Miscellaneous.Helpers.ValidationHelpers;
 
 namespace Selfcare.PCL.ViewModels.Base
 {

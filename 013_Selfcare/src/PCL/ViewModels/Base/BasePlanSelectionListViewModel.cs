@@ -29,7 +29,6 @@ using Selfcare.PCL.Utils.Digital;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Xamarin.Forms;
-using ResourceService = Selfcare.PCL.Services.ResourceService;
 
 namespace Selfcare.PCL.ViewModels.Base
 {

@@ -29,7 +29,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Xamarin.Essentials;
-using static Selfcare.PCL.CymevikCore.Managers.ManageAddOnDataManager;
 using System.Threading.Tasks;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikData.Matrixx20;

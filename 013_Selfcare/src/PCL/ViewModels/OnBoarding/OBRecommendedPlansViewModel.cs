@@ -270,9 +270,9 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                 Details = _languageManager.Language.Msg.PayAsYouGoDetails,
                 PlanItems = new List<Matrixx20UnsubscribedPlanItem>()
                 {
-                    new Matrixx20UnsubscribedPlanItem{ IconId = Resources.PclImages.Addons.Data, Value = Utils.Globals.HAMMER_PAYG_DATA_VALUE, Unit = _languageManager.Language.Unit.Bz_mb},
-                    new Matrixx20UnsubscribedPlanItem{ IconId = Resources.PclImages.Addons.Voice, Value = Utils.Globals.HAMMER_PAYG_VOICE_VALUE, Unit = _languageManager.Language.Unit.Bz_min},
-                    new Matrixx20UnsubscribedPlanItem{ IconId = Resources.PclImages.Addons.SMS, Value = Utils.Globals.HAMMER_PAYG_SMS_VALUE, Unit = _languageManager.Language.Unit.Bz_sms},
+                    new Matrixx20UnsubscribedPlanItem{ IconId = Resources.PclImages.Addons.Data, Value = Selfcare.Utils.Globals.HAMMER_PAYG_DATA_VALUE, Unit = _languageManager.Language.Unit.Bz_mb},
+                    new Matrixx20UnsubscribedPlanItem{ IconId = Resources.PclImages.Addons.Voice, Value = Selfcare.Utils.Globals.HAMMER_PAYG_VOICE_VALUE, Unit = _languageManager.Language.Unit.Bz_min},
+                    new Matrixx20UnsubscribedPlanItem{ IconId = Resources.PclImages.Addons.SMS, Value = Selfcare.Utils.Globals.HAMMER_PAYG_SMS_VALUE, Unit = _languageManager.Language.Unit.Bz_sms},
                 }
             };
         }

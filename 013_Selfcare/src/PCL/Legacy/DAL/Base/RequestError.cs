@@ -10,11 +10,9 @@ namespace Selfcare.PCL.Legacy.DAL.Base
         public T ErrorData { get; set; }
 
 
-        /// <summary>
-        /// This overload hands off to the constructor without url, so url is not kept.
-        /// </summary>
-        public RequestError(BrokerEntity entity, string url, string errorCode, string description, T data): this(entity, errorCode, description, data)
+        public RequestError(BrokerEntity entity, string url, string errorCode, string description, T data): base(entity, url, errorCode, description)
         {
+            this.ErrorData = data;
         }
 
 
