@@ -24,6 +24,7 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using static Selfcare.Utils.CleverTapConstants;
+using Selfcare.PCL.CymevikData;
 namespace Selfcare.PCL
 {
     public class NewLandingPagePostLoginViewModel : BaseSideAndStickyMenuViewModel

@@ -26,6 +26,7 @@ using Selfcare.Utils;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels
 {
