@@ -27,8 +27,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using static CymevikWidgetsElements.Dialogs.EnumsDialog;
 using Selfcare.BL.EntityManager;
+using Xamarin.Essentials;
 
 namespace Selfcare.PCL.ViewModels
 {
