@@ -4,24 +4,24 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
-using Selfcare.BL.Models;
 using Selfcare.DAL.Brokerage.Base;
-using Selfcare.PCL.CymevikData.Matrixx20.Brokers;
+using Selfcare.PCL;
+using Selfcare.PCL.Legacy.BL.Enum;
 using Xunit;
 
 namespace Selfcare.Tests.Models013
 {
-    // The SIM replacement screen is filled from the broker's answer: the SIM kinds (a PKI SIM with
-    // its variants) and the numbers linked to the account.
-    public class SimReplacementDataTests
+    // The rewarded gifts screen lists the gifts of the recharge history the broker reads: each
+    // gift's transaction id, kind, texts and whether it was claimed, and the mega promo texts.
+    public class RechargeGiftHistoryTests
     {
         const string Answer = @"{""status"":""OK"",""data"":{
-            ""simDetails"":[{""id"":7,""type"":""PKI"",""price"":""5.000"",""isFree"":false,
-                ""pkiSimDetails"":{""title"":""Choose"",""details"":[{""type"":""ESIM_PKI"",""price"":""2.000""}]}}],
-            ""linkedNumbersDetails"":[{""msisdn"":""96891234567"",""iccid"":""8996801234"",""isEDLine"":true}]}}";
+            ""megaPromo"":{""Text1"":""Recharge and win"",""Text2"":""every week""},
+            ""rewards"":[{""giftTransactionId"":""G-17"",""giftType"":""Data"",""displayDescription"":""1 GB"",
+                ""englishNameDescription"":""1 GB data"",""isSubscribed"":true}]}}";
 
         [Fact]
-        public async Task Broker_reads_the_sim_options_and_linked_numbers()
+        public async Task Broker_reads_the_rewarded_gifts()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -44,20 +44,18 @@ namespace Selfcare.Tests.Models013
             Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, $"http://127.0.0.1:{port}/");
             try
             {
-                var result = await Matrixx20SimReplacementBroker.Instance.Matrixx20GetSimReplacementData(new AddAccount("42", "96891234567"));
+                var result = await AppRechargeGiftsServcieBroker.Instance.GetRechargeGiftHistory(new { msisdn = "96891234567" });
                 await serve;
 
-                Assert.Equal("/simreplacement/data", path);
+                Assert.Equal("/hs/retrieveRechargeGiftHistory", path);
                 Assert.Contains("\"msisdn\":\"96891234567\"", body);
-                var sim = Assert.Single(result.SimDetails);
-                Assert.Equal(7, sim.Id);
-                Assert.Equal("PKI", sim.Type);
-                Assert.Equal("5.000", sim.Price);
-                Assert.Equal("ESIM_PKI", Assert.Single(sim.PKISimDetails.details).type);
-                var number = Assert.Single(result.LinkedNumbersDetails);
-                Assert.Equal("8996801234", number.ICCID);
-                Assert.True(number.IsEDLine);
-                Assert.Equal("96891234567", number.ItemName);
+                var gift = Assert.Single(result.Rewards);
+                Assert.Equal("G-17", gift.GiftTransactionId);
+                Assert.Equal(GiftType.Data, gift.GiftType);
+                Assert.Equal("1 GB", gift.DisplayDescription);
+                Assert.Equal("1 GB data", gift.EnglishNameDescription);
+                Assert.True(gift.IsSubscribed);
+                Assert.Equal("Recharge and win", result.MegaPromo.Text1);
             }
             finally
             {
