@@ -59,6 +59,8 @@ namespace MvvmValidation
             rules.Add(((body as MemberExpression)?.Member.Name ?? body.ToString(), validateDelegate));
         }
 
+        public void AddRule(string targetName, Func<RuleResult> validateDelegate) => rules.Add((targetName, validateDelegate));
+
         public void RemoveAllRules() => rules.Clear();
 
         public ValidationResult ValidateAll()

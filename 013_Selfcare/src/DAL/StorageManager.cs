@@ -10,6 +10,7 @@ using GetQuickDials = Selfcare.DAL.Models.GetQuickDials;
 using RedeemPoints = Selfcare.DAL.Models.RedeemPoints;
 using StoreType = Selfcare.DAL.Models.StoreType;
 using Store = Selfcare.DAL.Models.Store;
+using MenuShortCutStore = Selfcare.PCL.CymevikData.MenuShortCutStore;
 
 namespace Selfcare.DAL
 {

@@ -282,7 +282,7 @@ namespace Selfcare.Utils
             return new DateTime(year, month, day);
         }
 
-        public static String DatetimeFormatter(long time, DateFormats format, string divisor = "/")
+        public static String DatetimeFormatter(this long time, DateFormats format, string divisor = "/")
         {
             switch (format)
             {
@@ -550,7 +550,7 @@ namespace Selfcare.Utils
             return datetime.ToString("dd MMM yyyy", CultureVariant);
         }
 
-        public static bool HasDatetimePassed(long time)
+        public static bool HasDatetimePassed(this long time)
         {
             return GetDateTime(time).CompareTo(DateTime.Now) < 0;
         }

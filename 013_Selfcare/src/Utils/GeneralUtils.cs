@@ -75,7 +75,7 @@ namespace Selfcare.Utils
 		/// </summary>
 		public static bool IsZero(double number) => Math.Abs(number) < 0.001;
 
-		internal static string ToQueryString(Dictionary<string, string> queryParams)
+		internal static string ToQueryString(this Dictionary<string, string> queryParams)
 		{
 			// Keys and values are URL-encoded separately, so "=" and "&" inside them cannot split
 			// a pair.
@@ -85,7 +85,7 @@ namespace Selfcare.Utils
 			return queryString;
 		}
 
-		public static double ToReadableGrantValue(string grantValue, int decimalPoints = 0)
+		public static double ToReadableGrantValue(this string grantValue, int decimalPoints = 0)
 		{
 			double value = 0;
             // Invariant culture lets "1.5" parse the same on every device locale. Unparsable or
@@ -99,7 +99,7 @@ namespace Selfcare.Utils
 		/// lost. For example, "2560" gives 2.5 (GB) and "1572864" gives 1.5 (TB). Values below 1024
 		/// come back as a rounded whole number.
 		/// </summary>
-		public static double ToReadableDataGrantValue(string grantValue, int decimalPoints = 2)
+		public static double ToReadableDataGrantValue(this string grantValue, int decimalPoints = 2)
 		{
 			var value = ToReadableGrantValue(grantValue);
 
@@ -116,7 +116,7 @@ namespace Selfcare.Utils
 			return Math.Round(value);
 		}
 
-		public static string ToReadableDataGrantUnit(string grantValue)
+		public static string ToReadableDataGrantUnit(this string grantValue)
 		{
 			var value = ToReadableGrantValue(grantValue);
 

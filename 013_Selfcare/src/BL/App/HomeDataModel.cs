@@ -25,16 +25,12 @@ namespace Selfcare.BL.App
         public List<Promotion> Promotions { get; set; }
         public List<UserHUDInfo> UserHudInfo { get; set; }
         public List<CymevikSurprise> CustomerEngagementOfers { get; set; }
-        /// <summary>
-        /// Properties with private setters can be filled only through the long constructor; the
-        /// parameterless one leaves them null.
-        /// </summary>
-        public List<GetLatePlanAccountsResponse> LatePlanAccounts { get; private set; }
-        public List<BonusRechargeDetailsListResponse> BonusRecharges { get; private set; }
+        public List<GetLatePlanAccountsResponse> LatePlanAccounts { get; set; }
+        public List<BonusRechargeDetailsListResponse> BonusRecharges { get; set; }
         public List<AddOnBalance> SpeedBoosterAddOn { get; set; }
-        public List<PromotionMessageDetailsListResponse> PromotionMessages { get; private set; }
-        public CurrentRechargeOffer CurrentRechargeOffer { get; private set; }
-        public List<AdditionalDataListResponse> AdditionalData { get; private set; }
+        public List<PromotionMessageDetailsListResponse> PromotionMessages { get; set; }
+        public CurrentRechargeOffer CurrentRechargeOffer { get; set; }
+        public List<AdditionalDataListResponse> AdditionalData { get; set; }
 
         public bool Is5GBannerEnabled { get; set; }
         public bool Is5GBonusAvailable { get; set; }

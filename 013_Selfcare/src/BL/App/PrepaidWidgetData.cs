@@ -86,10 +86,10 @@ namespace Selfcare.BL.App
             // so every bar stays unset instead of failing.
             if (usageDetailsList == null) usageDetailsList = new List<UsagePrepaidDetailsItem>();
 
-            // Each item is paired with its parent bundle so the MainOffer filter can read
+            // Each item is paired with its parent bundle so the MAIN filter can read
             // BundleType. VOICE_AND_SMS items feed both the voice bar here and the SMS bar below.
             var usageItemVoice = usageDetailsList?.SelectMany(bundle => bundle.BundleItems, (bundle, bundleItem) => new { bundle, bundleItem })
-                                     ?.Where(a => a.bundle.BundleType == BundleType.MainOffer && (a.bundleItem.Type == ServiceType.VOICE || a.bundleItem.Type == ServiceType.VOICE_AND_SMS))
+                                     ?.Where(a => a.bundle.BundleType == BundleType.MAIN && (a.bundleItem.Type == ServiceType.VOICE || a.bundleItem.Type == ServiceType.VOICE_AND_SMS))
                                      ?.Select(a => a.bundleItem);
 
                 if (usageItemVoice != null && usageItemVoice.Count() > 0)
@@ -107,7 +107,7 @@ namespace Selfcare.BL.App
                 }
 
             var usageItemSms = usageDetailsList?.SelectMany(bundle => bundle.BundleItems, (bundle, bundleItem) => new { bundle, bundleItem })
-                                    ?.Where(a => a.bundle.BundleType == BundleType.MainOffer && (a.bundleItem.Type == ServiceType.SMS || a.bundleItem.Type == ServiceType.VOICE_AND_SMS))
+                                    ?.Where(a => a.bundle.BundleType == BundleType.MAIN && (a.bundleItem.Type == ServiceType.SMS || a.bundleItem.Type == ServiceType.VOICE_AND_SMS))
                                     ?.Select(a => a.bundleItem);
 
                 if (usageItemSms != null && usageItemSms.Count() > 0)
@@ -122,7 +122,7 @@ namespace Selfcare.BL.App
                 // Both DATA and ADDITIONAL_DATA items qualify for the single data bar. Only the
                 // first one that matches the plan is used.
                 var usageItemData = usageDetailsList?.SelectMany(bundle => bundle.BundleItems, (bundle, bundleItem) => new { bundle, bundleItem })
-                                      ?.Where(a => a.bundle.BundleType == BundleType.MainOffer && (a.bundleItem.Type == ServiceType.DATA || a.bundleItem.Type == ServiceType.ADDITIONAL_DATA))
+                                      ?.Where(a => a.bundle.BundleType == BundleType.MAIN && (a.bundleItem.Type == ServiceType.DATA || a.bundleItem.Type == ServiceType.ADDITIONAL_DATA))
                                       ?.Select(a => a.bundleItem);
 
                 if (usageItemData != null && usageItemData.Count() > 0)
@@ -164,7 +164,7 @@ namespace Selfcare.BL.App
             if (usageDetailsList == null) usageDetailsList = new List<UsagePrepaidDetailsItem>();
 
             var usageItemVoice = usageDetailsList?.SelectMany(bundle => bundle.BundleItems, (bundle, bundleItem) => new { bundle, bundleItem })
-                         ?.Where(a => a.bundle.BundleType == BundleType.MainOffer && (a.bundleItem.Type == ServiceType.VOICE || a.bundleItem.Type == ServiceType.VOICE_AND_SMS))
+                         ?.Where(a => a.bundle.BundleType == BundleType.MAIN && (a.bundleItem.Type == ServiceType.VOICE || a.bundleItem.Type == ServiceType.VOICE_AND_SMS))
                          ?.Select(a => a.bundleItem);
 
             // The selection rules below match the other constructor: voice and VOICE_AND_SMS
@@ -179,7 +179,7 @@ namespace Selfcare.BL.App
             }
 
             var usageItemSms = usageDetailsList?.SelectMany(bundle => bundle.BundleItems, (bundle, bundleItem) => new { bundle, bundleItem })
-                                    ?.Where(a => a.bundle.BundleType == BundleType.MainOffer && (a.bundleItem.Type == ServiceType.SMS || a.bundleItem.Type == ServiceType.VOICE_AND_SMS))
+                                    ?.Where(a => a.bundle.BundleType == BundleType.MAIN && (a.bundleItem.Type == ServiceType.SMS || a.bundleItem.Type == ServiceType.VOICE_AND_SMS))
                                     ?.Select(a => a.bundleItem);
 
             if (usageItemSms != null && usageItemSms.Count() > 0)
@@ -192,7 +192,7 @@ namespace Selfcare.BL.App
             }
 
             var usageItemData = usageDetailsList?.SelectMany(bundle => bundle.BundleItems, (bundle, bundleItem) => new { bundle, bundleItem })
-                                  ?.Where(a => a.bundle.BundleType == BundleType.MainOffer && (a.bundleItem.Type == ServiceType.DATA || a.bundleItem.Type == ServiceType.ADDITIONAL_DATA))
+                                  ?.Where(a => a.bundle.BundleType == BundleType.MAIN && (a.bundleItem.Type == ServiceType.DATA || a.bundleItem.Type == ServiceType.ADDITIONAL_DATA))
                                   ?.Select(a => a.bundleItem);
 
             if (usageItemData != null && usageItemData.Count() > 0)

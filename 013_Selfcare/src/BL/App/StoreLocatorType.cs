@@ -8,6 +8,8 @@ namespace Selfcare.BL.App
         BSA_BRANCH,
         NEAREST_BSA_BRANCH,
         COMPANY_BRANCH,
-        STORE
+        STORE,
+        CYMEVIK,
+        AGENT
     }
 }

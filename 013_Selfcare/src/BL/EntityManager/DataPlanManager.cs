@@ -388,9 +388,9 @@ namespace Selfcare.BL.EntityManager
             // orders, and everything else uses the bundle ones. isActive then chooses between
             // switching auto-renewal on and cancelling it.
             if (offerType == ExpoGroupCodeEnum.basePlan.ToString())
-                orderType = isActive ? OrderType.PlandAutoRereccuringActive : OrderType.PlanAutoRereccuringCancel;
+                orderType = isActive ? OrderType.CHANGE_BASE_PLAN_TO_RECURRING : OrderType.CHANGE_BASE_PLAN_TO_ONETIME;
             else
-                orderType = isActive ? OrderType.BundleAutoRereccuringActive : OrderType.BundleAutoRereccuringCancel;
+                orderType = isActive ? OrderType.CHANGE_ADDON_TO_RECURRING : OrderType.CHANGE_ADDON_TO_ONETIME;
 
             // The cart is built outside the try block. A RequestError thrown while building it
             // does not reach requestHandler.
@@ -710,7 +710,7 @@ namespace Selfcare.BL.EntityManager
                 var loggedInUser = UserManager.Instance.ActiveUser;
                 var selectedNumber = loggedInUser.GetSelectedNumber();
 
-                var model = new DataPlanRequest(selectedNumber.SubscriptionType.ToString(), selectedNumber.Msisdn, loggedInUser.Id.ToString(), productType: selectedNumber.ProductFamily.ToString());
+                var model = new DataPlanRequest(selectedNumber.SubscriptionType.ToString(), selectedNumber.Msisdn, loggedInUser.Id.ToString(), productfamily: selectedNumber.ProductFamily.ToString());
 
                 var result = await new DataPlanBroker().GetPostpaidPlanDetailsData<List<GetPostpaidBillingDetailsResult>, UsagePostpaidDetailsItem, BasePricePlan, List<AddOnBalanceDetails>>(model);
                 PostpaidData data = new PostpaidData(result.BasePricePlan, result.UsageDetails, result.PlanDetails, result.AddOnBalanceDetails, result.CreditLimit, result.IsBarred,result.BarringReason);

@@ -19,6 +19,7 @@ using Selfcare.PCL.Legacy.BL.Models;
 using Selfcare.PCL.Legacy.DAL.Models;
 using Selfcare.PCL.Legacy.DAL.Models.BMCTickets;
 using Selfcare.PCL.B2B.DAL.Models;
+using NationalityIDTypes = Selfcare.Lorredor.DAL.NationalityIDTypes;
 
 namespace Selfcare.BL.EntityManager
 {
@@ -160,7 +161,7 @@ namespace Selfcare.BL.EntityManager
             }
         }
         /// <summary>
-        /// Builds the tree depth-first. The depth follows the item type, not the nesting: FOLDER is
+        /// Builds the tree depth-first. The depth follows the item type, not the nesting: CATEGORY is
         /// 2, QUESTION is 3 and ANSWER is 4, wherever the item sits. Children keep the order of the
         /// flat list. A child whose parentId equals its own id, or a cycle of ids, would make this
         /// recurse until the stack overflows.
@@ -169,9 +170,9 @@ namespace Selfcare.BL.EntityManager
         {
             foreach (var child in itemList.Where(arg => arg.parentId == parent.Id))
             {
-                if (child.faqType == FAQItem.FAQItemType.FOLDER)
+                if (child.faqType == FAQItem.FAQItemType.CATEGORY)
                 {
-                    // Inside this branch the type is FOLDER, so isChecked is always true. The same
+                    // Inside this branch the type is CATEGORY, so isChecked is always true. The same
                     // holds in the QUESTION branch, and in the ANSWER branch it is always false.
                     var isChecked = child.faqType != FAQItem.FAQItemType.ANSWER;
                     var subFolder = new FAQItemManager.FAQItem(child.id, child.name, child.nameAr, 2, child.faqType, isChecked);

@@ -54,9 +54,9 @@ namespace Selfcare.BL.EntityManager
             {
                 if(!string.IsNullOrEmpty(err.ErrorCode))
                 {
-                    return new DAL.Models.UserLoginResponse(Int32.Parse(err.ErrorCode), err.Message, "");
+                    return new DAL.Models.UserLoginResponse(Int32.Parse(err.ErrorCode), err.Message, "", null, null);
                 }
-                return new DAL.Models.UserLoginResponse(0, err.Message, "");
+                return new DAL.Models.UserLoginResponse(0, err.Message, "", null, null);
             }
         }
 
@@ -280,7 +280,7 @@ namespace Selfcare.BL.EntityManager
                 {
                     newUserModel.IsFirstAccess = true;
                     newUserModel.UsesThemeWithDynamicContent = true;
-                    newUserModel.ThemeStyle = (newUserModel.IsPrimarySubscriptionPrepaidShababiah ? Selfcare.BL.App.ThemeStyle.Shababiah : Selfcare.BL.App.ThemeStyle.Normal);
+                    newUserModel.ThemeStyle = (newUserModel.IsPrimarySubscriptionPrepaidShababiah ? Selfcare.BL.App.ThemeStyle.ShababiahNeutral : Selfcare.BL.App.ThemeStyle.NoTheme);
                 }
                 // This clears the flag StoreUserData sets after registration, so the next login
                 // counts as a normal returning login.
@@ -315,7 +315,7 @@ namespace Selfcare.BL.EntityManager
                 {
                     // The subscription table is cleared before saving, so only the current primary
                     // subscription is stored.
-                    BL.Models.Subscription.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).DeleteRecords();
+                    Selfcare.DAL.Base.DatabaseEntity<BL.Models.Subscription>.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).DeleteRecords();
                     primarySubscription.UserId = newUserModel.Id;
                     // The EC-user flag and fibre access type of the primary subscription come from
                     // the matching registered number. With no match, they keep whatever the server
@@ -326,7 +326,7 @@ namespace Selfcare.BL.EntityManager
                         primarySubscription.isECUser = primaryNumber.isECUser;
                         primarySubscription.FiberAccessType = primaryNumber.Accesstype;
                     }
-                    BL.Models.Subscription.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).Save(primarySubscription);
+                    Selfcare.DAL.Base.DatabaseEntity<BL.Models.Subscription>.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).Save(primarySubscription);
                     newUserModel.SetSubscription(primarySubscription);
                     // The digital header flag is true for both prepaid and postpaid digital
                     // subscriptions in this flow.
@@ -409,7 +409,7 @@ namespace Selfcare.BL.EntityManager
                 // the success delegate is called.
                 UpdateSQLData(response);
 
-                Selfcare.PCL.CleverTapUserProperties updateCache = new Selfcare.PCL.CleverTapUserProperties();
+                Selfcare.PCL.CymevikData.CleverTapUserProperties updateCache = new Selfcare.PCL.CymevikData.CleverTapUserProperties();
                 updateCache.customerID = newUserModel.CustomerId;
                 updateCache.dob = response.profileDetails.Dob;
                 updateCache.emailId = newUserModel.Email;
@@ -600,7 +600,7 @@ namespace Selfcare.BL.EntityManager
                     Selfcare.BL.Models.Subscription primarySubscription = loginResponse.userLoginDetails.PrimarySubscription;
                     if (primarySubscription != null)
                     {
-                        BL.Models.Subscription.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).DeleteRecords();
+                        Selfcare.DAL.Base.DatabaseEntity<BL.Models.Subscription>.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).DeleteRecords();
                         primarySubscription.UserId = newUserModel.Id;
                         var primaryNumber = registeredNumbers.Where(x => x.Msisdn.Equals(primarySubscription.Msisdn)).FirstOrDefault();
                         if (primaryNumber != null)
@@ -608,7 +608,7 @@ namespace Selfcare.BL.EntityManager
                             primarySubscription.isECUser = primaryNumber.isECUser;
                             primarySubscription.FiberAccessType = primaryNumber.Accesstype;
                         }
-                        BL.Models.Subscription.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).Save(primarySubscription);
+                        Selfcare.DAL.Base.DatabaseEntity<BL.Models.Subscription>.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).Save(primarySubscription);
                         newUserModel.SetSubscription(primarySubscription);
                         // In this flow, the digital header flag is true only for prepaid digital
                         // subscriptions.
@@ -638,7 +638,7 @@ namespace Selfcare.BL.EntityManager
                     {
                         newUserModel.IsFirstAccess = true;
                         newUserModel.UsesThemeWithDynamicContent = true;
-                        newUserModel.ThemeStyle = (newUserModel.IsPrimarySubscriptionPrepaidShababiah ? Selfcare.BL.App.ThemeStyle.Shababiah : Selfcare.BL.App.ThemeStyle.Normal);
+                        newUserModel.ThemeStyle = (newUserModel.IsPrimarySubscriptionPrepaidShababiah ? Selfcare.BL.App.ThemeStyle.ShababiahNeutral : Selfcare.BL.App.ThemeStyle.NoTheme);
                     }
                     newUserModel.IsRegistrationWithLoginToFollow = false;
                     if (UserManager.Instance.HasActiveUser)
@@ -653,7 +653,7 @@ namespace Selfcare.BL.EntityManager
                     // The user-properties cache is filled before the registered numbers and points
                     // are attached. CustomerId is never assigned in this method, so the cache gets
                     // the default value.
-                    Selfcare.PCL.CleverTapUserProperties updateCache = new Selfcare.PCL.CleverTapUserProperties();
+                    Selfcare.PCL.CymevikData.CleverTapUserProperties updateCache = new Selfcare.PCL.CymevikData.CleverTapUserProperties();
                     updateCache.customerID = newUserModel.CustomerId;
                     updateCache.dob = loginResponse.profileDetails.Dob;
                     updateCache.emailId = newUserModel.Email;
@@ -854,13 +854,13 @@ namespace Selfcare.BL.EntityManager
             Subscription primarySubscription = loggedUser.UserLoginDetails.PrimarySubscription;
             if (primarySubscription != null)
             {
-                BL.Models.Subscription.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).DeleteRecords();
+                Selfcare.DAL.Base.DatabaseEntity<BL.Models.Subscription>.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).DeleteRecords();
                 primarySubscription.UserId = newUserModel.Id;
-                BL.Models.Subscription.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).Save(primarySubscription);
+                Selfcare.DAL.Base.DatabaseEntity<BL.Models.Subscription>.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).Save(primarySubscription);
                 newUserModel.SetSubscription(primarySubscription);
             }
             newUserModel.IsRegistrationWithLoginToFollow = true;
-            var dbEntity = BL.Models.User.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection);
+            var dbEntity = Selfcare.DAL.Base.DatabaseEntity<BL.Models.User>.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection);
             dbEntity.DeleteRecords();
             dbEntity.Save(newUserModel);
             UserManager.Instance.ReloadActiveUser();

@@ -7,6 +7,7 @@ namespace Selfcare.BL.Enum
     public enum BundleType : int
     {
         LOCAL,
-        ROAMING
+        ROAMING,
+        MAIN
     }
 }

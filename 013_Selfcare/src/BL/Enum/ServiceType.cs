@@ -53,6 +53,7 @@ namespace Selfcare.BL.Enum
         localSMS = 40,
         internationalSMS =41,
         roamingSMS = 42,
-        Mousbak = 43
+        Mousbak = 43,
+        FNF = 44
     }
 }

@@ -8,6 +8,7 @@ namespace Selfcare.BL.Enum
     {
         BLOCKED,
         NEED_UPDATE,
-        UPDATED
+        UPDATED,
+        MANDATORY
     }
 }

@@ -787,7 +787,7 @@ namespace Selfcare.BL.Models
         /// The text is picked each time the value is read, so a picker shows the current language
         /// without rebuilding the item.
         /// </summary>
-        public override string ItemName => Utils.Globals.ActiveLanguage == BL.Enum.Language.ARABIC ? TextAr : Text;
+        public override string ItemName => Selfcare.Utils.Globals.ActiveLanguage == BL.Enum.Language.ARABIC ? TextAr : Text;
 
         public VanityNumberType(int id, string other, string text, string textAr)
         {

@@ -45,11 +45,11 @@ namespace Selfcare.BL.Models
         public string PlanNameAr { get { return string.IsNullOrEmpty(bundleDisplayNameAr) ? BundleConfigurationName : bundleDisplayNameAr; } }
         public string RemainingText { get { return quota; } }
         /// <summary>
-        /// Internet and FNF usage keeps two decimals; other types are truncated to whole units.
-        /// Example: total "10", remaining "3.75" gives "6.25" for INTERNET and "6" for voice. Gives
+        /// Data and FNF usage keeps two decimals; other types are truncated to whole units.
+        /// Example: total "10", remaining "3.75" gives "6.25" for DATA and "6" for voice. Gives
         /// "0" when the main quota does not parse.
         /// </summary>
-        public string ConsumedText { get { return ValidTotalAmount ? (Type == ServiceType.INTERNET || Type == ServiceType.FNF ? Math.Round((TotalAmount - RemainingAmount), 2) : (int)(TotalAmount - RemainingAmount) ).ToString() : "0"; } }
+        public string ConsumedText { get { return ValidTotalAmount ? (Type == ServiceType.DATA || Type == ServiceType.FNF ? Math.Round((TotalAmount - RemainingAmount), 2) : (int)(TotalAmount - RemainingAmount) ).ToString() : "0"; } }
 
         /// <summary>
         /// Null, empty or whitespace quotas show as "0" rather than blank.

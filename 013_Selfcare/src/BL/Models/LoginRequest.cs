@@ -62,7 +62,7 @@ namespace Selfcare.BL.Models
         {
             get
             {
-                if (this.localLoginType == LoginTypeDetail.STANDARD)
+                if (this.localLoginType == LoginTypeDetail.Standard)
                     return this.password;
                 else
                     return this.socialComminitySecurityCode;

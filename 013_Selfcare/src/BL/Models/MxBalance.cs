@@ -220,6 +220,8 @@ namespace Selfcare.BL.Models
 
         public string Name => name;
 
+        public Selfcare.PCL.Common.BL.Enum.DataBillInformationTypeEnum GetDataBillInformationType() => Selfcare.PCL.CymevikCore.Managers.HHelper.Instance.GetBalanceType(Name);
+
         /// <summary>
         /// Zero end time means no date was supplied.
         /// </summary>

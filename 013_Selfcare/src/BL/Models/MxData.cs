@@ -4,6 +4,7 @@ using System.Linq;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
 using Selfcare.PCL.Common.BL.Enum;
+using Selfcare.PCL;
 using Selfcare.PCL.Utils;
 using Selfcare.Utils;
 using Newtonsoft.Json;

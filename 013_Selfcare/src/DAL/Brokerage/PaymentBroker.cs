@@ -43,8 +43,8 @@ namespace Selfcare.DAL.Brokerage
         {
             string relativeUrl = "hs/beginPaymentTransaction";
 
-            if((!EntityManager.UserManager.Instance.HasActiveUser && PCL.CymevikCore.Managers.OnBoarding.OnBoardingDataManager.Instance.SelectedPlanType == Selfcare.PCL.CymevikData.Enums.Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL)
-                || (EntityManager.UserManager.Instance.HasActiveUser && EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser && EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL))
+            if((!Selfcare.BL.EntityManager.UserManager.Instance.HasActiveUser && PCL.CymevikCore.Managers.OnBoarding.OnBoardingDataManager.Instance.SelectedPlanType == Selfcare.PCL.CymevikData.Enums.Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL)
+                || (Selfcare.BL.EntityManager.UserManager.Instance.HasActiveUser && Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser && Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.PREPAID_DIGITAL))
             {
                 relativeUrl = "digital/support/beginPaymentTransaction";
             }

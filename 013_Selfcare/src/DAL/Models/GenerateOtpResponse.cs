@@ -9,13 +9,25 @@ namespace Selfcare.DAL.Models
     {
         public string result { get; private set; }
         public long otpExpirationDate { get; private set; }
+        public string message { get; private set; }
+        public int errorCode { get; private set; }
 
+        [JsonConstructor]
         public GenerateOtpResponse(
             string result,
             long otpExpirationDate)
         {
             this.result = result;
             this.otpExpirationDate = otpExpirationDate;
+        }
+
+        /// <summary>
+        /// A failed request folded into a response.
+        /// </summary>
+        public GenerateOtpResponse(string message, int errorCode)
+        {
+            this.message = message;
+            this.errorCode = errorCode;
         }
     }
 }

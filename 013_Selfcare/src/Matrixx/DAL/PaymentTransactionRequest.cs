@@ -38,7 +38,7 @@ namespace Selfcare.Matrixx.DAL
             PaymentList = new List<SelfCarePayment>() { payment };
             _RequestStatus = RequestStatus.STARTED.ToString();
             TopupAccount = " ";
-            _TransactionType = (onboardingPoco.Flow != OnBoardingFlow.MIGRATE_NUMBER ? TransactionType.ACTIVATE_SERVICE : TransactionType.ACTIVATE_MIGRATION).ToString();
+            _TransactionType = (onboardingPoco.Flow != OnBoardingFlow.MIGRATE_NUMBER ? TransactionType.PREPAID_DIGITAL_ACTIVATION : TransactionType.MIGRATION).ToString();
             UserHostAddress = " ";
             UserHostName = " ";
             // Zero stands for an unknown user id in either flow.

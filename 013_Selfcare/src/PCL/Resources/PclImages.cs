@@ -70,12 +70,14 @@ namespace Selfcare.PCL.Resources
             public const string Roaming = "addons_roaming";
             public const string SMS = "addons_sms";
             public const string SawalifAddon = "addons_sawalif_addon";
+            public const string Social = "addons_social";
             public const string UnlimitedAddon = "addons_unlimited_addon";
             public const string UnlimitedData = "addons_unlimited_data";
             public const string UnlimitedGaming = "addons_unlimited_gaming";
             public const string UnlimitedMusic = "addons_unlimited_music";
             public const string UnlimitedNightData = "addons_unlimited_night_data";
             public const string UnlimitedSMS = "addons_unlimited_sms";
+            public const string UnlimitedSnapChatSmall = "addons_unlimited_snap_chat_small";
             public const string UnlimitedSocial = "addons_unlimited_social";
             public const string UnlimitedVideo = "addons_unlimited_video";
             public const string UnlimitedVoice = "addons_unlimited_voice";

@@ -48,7 +48,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 _dialogService = SimpleIoc.Default.GetInstance<IMyDialogService>();
             }
 
-            CurrentUser = EntityManager.UserManager.Instance.ActiveUser;
+            CurrentUser = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser;
             SelectedNumber = CurrentUser.GetSelectedNumber();
 
             ObservableDescriptionList = new FastObservableCollection<OoTitleValueInfoElement>();
@@ -938,7 +938,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 }
                 else
                 {
-                    User activeUser = EntityManager.UserManager.Instance.ActiveUser;
+                    User activeUser = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser;
                     if (activeUser.GetSelectedNumber().SubscriptionType == SubscriptionType.POSTPAID || activeUser.GetSelectedNumber().SubscriptionType == SubscriptionType.POSTPAID_DIGITAL)
                     {
                         await subscribeToOfferAsync();
@@ -1050,14 +1050,14 @@ namespace Selfcare.PCL.ViewModels.AfterSales
 
 
             ShowMinibillLayout = false;
-            CurrentUser = EntityManager.UserManager.Instance.ActiveUser;
+            CurrentUser = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser;
             SelectedNumber = CurrentUser.GetSelectedNumber();
             // Legacy prepaid numbers that are not digital B2B show the prepaid card on the Plans
             // tab (index 0). Other numbers show it on the third tab (index 2), and only when
             // digital prepaid details were loaded. _hasDigitalPrepaidDetails still holds the value
             // from the previous DataAccessAsync run here, because it is reset only when that
             // method starts. TabChanged repeats the same rule.
-            ShowPrePaidPlan = ((SelectedNumber.IsLegacyPrepaid && !EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid) ? SelectedTabLayoutElementIndex == 0 : _hasDigitalPrepaidDetails && SelectedTabLayoutElementIndex == 2);
+            ShowPrePaidPlan = ((SelectedNumber.IsLegacyPrepaid && !Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid) ? SelectedTabLayoutElementIndex == 0 : _hasDigitalPrepaidDetails && SelectedTabLayoutElementIndex == 2);
             ShowCreditSection = SelectedNumber.IsLegacyOrDigitalPrepaid;
             ShowDigitalVoiceToggleSection = false;
 
@@ -1089,7 +1089,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             // or the prepaid card from an earlier load in place.
             _hasDigitalPrepaidDetails = false;
 
-            User user = EntityManager.UserManager.Instance.ActiveUser;
+            User user = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser;
             Matrixx20Response<MyPlansDataModel> response = await Matrixx20PlanManager.Instance.GetMatrixx20Plan(CurrentUser.Id, SelectedNumber);
             // The screen content is filled when the plan request succeeded for a prepaid or
             // postpaid number. It is also filled for LTE digital prepaid, digital or EC users even
@@ -1119,7 +1119,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     // The legacy prepaid card is filled first. If digital prepaid details exist,
                     // the block below overwrites the same properties, so the digital details take
                     // precedence whenever both are present.
-                    if (SelectedNumber.IsLegacyPrepaid && !EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid)
+                    if (SelectedNumber.IsLegacyPrepaid && !Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid)
                     {
                         PrepaidInfoElements = _myPlansDataModel.PrePaidPlan.Details;
                         PrepaidPlanTitle = _myPlansDataModel.PrePaidPlan.Name;
@@ -1163,7 +1163,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 // The voice section appears only for numbers that are both LTE and EC. For these,
                 // CheckVoiceAddtionStatus loads the current state asynchronously, and this method
                 // does not wait for it to finish.
-                if (EntityManager.UserManager.Instance.HasActiveUser && (EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsLTE && EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser))
+                if (Selfcare.BL.EntityManager.UserManager.Instance.HasActiveUser && (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsLTE && Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser))
                 {
                     IsLTEVoiceLayoutVisible = true;
                     CheckVoiceAddtionStatus();
@@ -1295,7 +1295,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 // Uses ShowBillAndInvoices as TabChanged last set it, so the banner follows the
                 // selected tab.
-                ShowBarredInfo = ShowBillAndInvoices && this._myPlansDataModel.Minibill.Barred.Status && (!EntityManager.UserManager.Instance.ActiveUser.IsBusinessUser);
+                ShowBarredInfo = ShowBillAndInvoices && this._myPlansDataModel.Minibill.Barred.Status && (!Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsBusinessUser);
             }
             else
             {
@@ -1343,7 +1343,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         private void CreateTabs()
         {
             TabElements.Clear();
-            User user = EntityManager.UserManager.Instance.ActiveUser;
+            User user = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser;
 
             OoTabLayoutElement tabLayoutElementPlan = new OoTabLayoutElement { Index = 0, Title = _languageManager.Language.Label.Plans };
             TabElements.Add(tabLayoutElementPlan);
@@ -1393,11 +1393,11 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 this.ShowBillAndInvoices = this.SelectedNumber.IsLegacyOrDigitalPostpaid && this.SelectedTabLayoutElementIndex == 2;
                 this.ShowCommitmentsTab = this.SelectedNumber.SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID_DIGITAL && this.SelectedTabLayoutElementIndex == 3;
                 this.IsToShowOldBarredInfo = false;
-                this.ShowPrePaidPlan = (SelectedNumber.IsLegacyPrepaid && !EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid) ? ShowPlans : _hasDigitalPrepaidDetails && SelectedTabLayoutElementIndex == 2;
+                this.ShowPrePaidPlan = (SelectedNumber.IsLegacyPrepaid && !Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid) ? ShowPlans : _hasDigitalPrepaidDetails && SelectedTabLayoutElementIndex == 2;
 
-                this.ShowNewPlansFloatButton = (!EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser 
+                this.ShowNewPlansFloatButton = (!Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser 
                     || this.SelectedNumber.SubscriptionType != SubscriptionType.POSTPAID_DIGITAL 
-                    || !(EntityManager.UserManager.Instance.IsInternal)) && this.ShowPlans;
+                    || !(Selfcare.BL.EntityManager.UserManager.Instance.IsInternal)) && this.ShowPlans;
 
                 // Throws ArgumentOutOfRangeException when the index has no tab, for example index
                 // 2 or 3 on a number that lacks those tabs. The catch below swallows it, and every
@@ -1447,7 +1447,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 {
                     // The barred banner shows only on the Bills tab, only for a barred number, and
                     // never for business users.
-                    ShowBarredInfo = ShowBillAndInvoices && this._myPlansDataModel.Minibill.Barred.Status && !EntityManager.UserManager.Instance.ActiveUser.IsBusinessUser;
+                    ShowBarredInfo = ShowBillAndInvoices && this._myPlansDataModel.Minibill.Barred.Status && !Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsBusinessUser;
                 }
                 else {
                     ShowBarredInfo = false; 
@@ -1616,9 +1616,9 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 this.IsLoading = true;
                 Matrixx20SubscribedPlan subscribedPlan = this._subscribedActionPlan;
-                Selfcare.BL.Models.User user = EntityManager.UserManager.Instance.ActiveUser;
+                Selfcare.BL.Models.User user = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser;
 
-                string activemsisdn = EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn;
+                string activemsisdn = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn;
 
                 if (user.IsDigitalB2BPrePaid)
                 {
@@ -1639,7 +1639,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 else
                 {
                     // Digital = Recurrin Update
-                    if (EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser || EntityManager.UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid || EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser)
+                    if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser)
                     {
 
                         // UpdateAddonRenwal shows its own success or error message. The message
@@ -1695,9 +1695,9 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 this.IsLoading = true;
                 Matrixx20SubscribedPlan subscribedPlan = this._subscribedActionPlan;
-                Selfcare.BL.Models.User user = EntityManager.UserManager.Instance.ActiveUser;
+                Selfcare.BL.Models.User user = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser;
 
-                string activemsisdn = EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn;
+                string activemsisdn = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn;
 
                 if (user.IsDigitalB2BPrePaid)
                 {
@@ -1718,7 +1718,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 else
                 {
                     // Digital = Recurrin Update
-                    if (EntityManager.UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid || EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser)
+                    if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser)
                     {
 
                         await UpdateAddonRenwal(_subscribedActionPlan.ResourceId, "basePlan", true);
@@ -1747,7 +1747,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             return new RelayCommand(async () =>
             {
                 this.IsLoading = true;
-                if (EntityManager.UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid || EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser)
+                if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser)
                 {
 
                     // UpdateAddonRenwal clears IsLoading itself and shows the result. The line
@@ -1781,7 +1781,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             return new RelayCommand(async () =>
             {
                 this.IsLoading = true;
-                if (EntityManager.UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid || EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser)
+                if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalUser)
                 {
 
                     // isActive takes its default of false, so this submits an add-on deactivation.
@@ -1842,26 +1842,26 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 Globals.NSBannerNavigation = false;
                 this._clevertapService?.PushClickEventWithProperties(CleverTapConstants.ButtonActionName.MYPLAN_NEWPLAN_BTN);
                 
-                if (EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid)
+                if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.IsDigitalB2BPrePaid)
                 {
                     this.NavigateTo("B2BPlanOffersView");
                 }
-                else if (EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == SubscriptionType.POSTPAID_DIGITAL || EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == SubscriptionType.PREPAID_DIGITAL)
+                else if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == SubscriptionType.POSTPAID_DIGITAL || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == SubscriptionType.PREPAID_DIGITAL)
                 {
-                    if(EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Is5GCustomer
-                        || EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsLTE 
-                        || EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsFTTH)
+                    if(Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Is5GCustomer
+                        || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsLTE 
+                        || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsFTTH)
                     {
                         FiberOnboardingManager.Instance.FixedRequestData.availableTechnologies = new List<Matrixx20FixedTabItem>();
                         NavigateTo("PlanSelectionView");
                     }
                     else
                     {
-                        if ((EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == SubscriptionType.PREPAID_DIGITAL))
+                        if ((Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == SubscriptionType.PREPAID_DIGITAL))
                         {
-                            if (EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Is5GCustomer
-                            || EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsLTE
-                            || EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsFTTH)
+                            if (Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Is5GCustomer
+                            || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsLTE
+                            || Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().IsFTTH)
                             {
                                 NavigateTo("ASPlanOffersView");
                             }
@@ -1942,7 +1942,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     ImageFileName = this._myPlansDataModel.Minibill.DocumentFileName,
                     BillStartDate = this._myPlansDataModel.Minibill.StartBillDate,
                     BillEndDate = this._myPlansDataModel.Minibill.EndBillDate,
-                    AccountNum = EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().AccountNo,
+                    AccountNum = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().AccountNo,
                 };
                 this.NavigateTo<Matrixx20BillsHistoryResponse>("ASInvoicesDetailsView", billHistoryResponse);
                 this._clevertapService?.PushClickEventWithProperties(CleverTapConstants.ButtonActionName.MYPLAN_INVOICES_BTN);
@@ -1990,7 +1990,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             infoDialogElements.Add(new InfoDialogElement()
                 
                     {
-                        Type = InfoDialogElementTypeEnum.Text, MarginTop = 20, SideMargin = 70, Info = EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn, TextSize = 24, Font = FontStyleEnum.NotoSansBold, HexColor = "#000000"
+                        Type = InfoDialogElementTypeEnum.Text, MarginTop = 20, SideMargin = 70, Info = Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn, TextSize = 24, Font = FontStyleEnum.NotoSansBold, HexColor = "#000000"
                     }
                     );
             infoDialogElements.Add(new InfoDialogElement()
@@ -2069,7 +2069,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 // confirmation reached through ShowVoiceAdditionDialog therefore sends whatever
                 // DigitalSwitchStatus last held.
                 EntityManager.DataPlanManager.DigitalToggleVoiceAddition(DigitalSwitchStatus ? "FIXED_PREPAID_VOICE_ACTIVATION" : "FIXED_PREPAID_VOICE_DEACTIVATION"
-                    , EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn, new RequestHandler<String>(
+                    , Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn, new RequestHandler<String>(
                         response =>
                         {
                             Messenger.Default.Send<bool>(true, ASMyPlanViewMessengerKeys.DigitalLTESwitchStatus);
@@ -2118,7 +2118,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 this.DigitalSwitchStatus = switchStatus;
                 string title = switchStatus ? this._languageManager.Language.Title.activate_voice_service_confirmation : this._languageManager.Language.Title.deactivate_voice_service_confirmation;
                 new OoFormattedText(title,
-                                    EntityManager.UserManager.Instance.ActiveUser.Email,
+                                    Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.Email,
                                     "#221E20", false, true, false, null,
                                     FontStyleEnum.RubikSemiBold);
                 this._dialogService.ShowOGConfirmationMessageWithHeaderImage(PclImages.Digital_LTE_Voice_Confirmation, "", this._languageManager.Language.BtnLabel.No, this.CancelCommand, this._languageManager.Language.BtnLabel.Yes, this.DigitalLTEToggleCommand, title, true, true, true, true,false);
@@ -2131,7 +2131,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         #region Checkout
         void DigitalLoadFixedNumberInfo()
         {
-            EntityManager.DataPlanManager.CheckVoiceAddition(EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn, new RequestHandler<bool>(response =>
+            EntityManager.DataPlanManager.CheckVoiceAddition(Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn, new RequestHandler<bool>(response =>
             {
                 UpdateDigitalVoiceToggle(response);
             }, error =>
@@ -2145,14 +2145,14 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         {
             // The result is stored on the active user and also broadcast, so other screens see the
             // same voice status.
-            EntityManager.UserManager.Instance.ActiveUser.VoiceServicesEnabled = response;
+            Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.VoiceServicesEnabled = response;
             DigitalVoiceSwitchStatus = response;
             Messenger.Default.Send(response, ASMyPlanViewMessengerKeys.DigitalLTESwitchStatus);
         }
 
         private async void CheckVoiceAddtionStatus()
         {
-            Matrixx20Response<bool> response = await Matrixx20PlanManager.Instance.CheckLTEVoiceStatus(EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn);
+            Matrixx20Response<bool> response = await Matrixx20PlanManager.Instance.CheckLTEVoiceStatus(Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn);
             if (response.HasSuccess)
             {
                 IsLTEVoiceSwitchEnabled = response.Result;

@@ -25,6 +25,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
     using Selfcare.PCL.CymevikWidgetsElements.Base;
     using Selfcare.PCL.ViewModels.Base;
     using Selfcare.Utils;
+    using Selfcare.PCL.Resources;
     using StringExtensions = Selfcare.PCL.Extensions.StringExtensions;
 
     public class ASRechargeViewModel : Matrixx20BaseNavigationViewModel
