@@ -10,7 +10,7 @@ using GetQuickDials = Selfcare.DAL.Models.GetQuickDials;
 using RedeemPoints = Selfcare.DAL.Models.RedeemPoints;
 using StoreType = Selfcare.DAL.Models.StoreType;
 using Store = Selfcare.DAL.Models.Store;
-using Selfcare.PCL.CymevikData;
+using MenuShortCutStore = Selfcare.PCL.CymevikData.MenuShortCutStore;
 
 namespace Selfcare.DAL
 {
