@@ -6,6 +6,7 @@ using Selfcare.Utils;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.BL.EntityManager;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 namespace Selfcare.PCL
 {
     /// <summary>

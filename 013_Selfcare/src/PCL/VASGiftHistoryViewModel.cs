@@ -8,6 +8,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.BL.EntityManager;
 using Selfcare.DAL.Base;
 using Selfcare.PCL.Extensions;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 namespace Selfcare.PCL
 {
