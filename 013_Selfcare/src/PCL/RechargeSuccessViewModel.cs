@@ -15,6 +15,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {
@@ -47,7 +48,7 @@ namespace Selfcare.PCL
             set => Set(() => GiftDescriptionImage, ref _giftDescriptionImage, value);
         }
 
-        private RewardedGiftModel _giftDetails;
+        private RandomRechargeGiftResponse _giftDetails;
         private bool _isCardVisible;
         private bool _isGiftAvailable;
         private bool _isOTTFlow;
@@ -252,7 +253,7 @@ namespace Selfcare.PCL
 
         }
 
-        public RewardedGiftModel GiftDetails
+        public RandomRechargeGiftResponse GiftDetails
         {
             get => _giftDetails;
             set => Set(() => GiftDetails, ref _giftDetails, value);

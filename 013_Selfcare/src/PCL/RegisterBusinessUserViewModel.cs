@@ -22,6 +22,7 @@ using Selfcare.PCL.XamarinUtils.Interfaces;
 using Selfcare.PCL.XamarinUtils.Patterns;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {
@@ -693,7 +694,7 @@ namespace Selfcare.PCL
                     CreationDate = currentMilliseconds,
                     FirstName = FirstName,
                     LastName = LastName,
-                    CustomerType = ((int)USERTYPE.ENTERPRISE).ToString(),
+                    CustomerType = ((int)Selfcare.BL.Enum.UserType.ENTERPRISE).ToString(),
                     Email = Email,
                     Language = SettingsManager.Locale == Constants.ENGLISH ? "ENGLISH" : "ARABIC",
                     MobileNumber = MobileNumber,

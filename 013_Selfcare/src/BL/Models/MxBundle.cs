@@ -4,9 +4,11 @@ using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Selfcare.BL.Enum;
+using Selfcare.BL.EntityManager;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.Utils;
+using Selfcare.BL.EntityManager;
 
 namespace Selfcare.BL.Models
 {

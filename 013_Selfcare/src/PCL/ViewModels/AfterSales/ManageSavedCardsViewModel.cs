@@ -12,6 +12,7 @@ using Selfcare.DAL.Models;
 using Newtonsoft.Json;
 using Selfcare.DAL.Base;
 using Selfcare.Utils;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {
@@ -169,7 +170,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
 
                 // This global flag is reset on every back navigation from this screen.
-                Utils.Globals.NSBannerNavigation = false;
+                Selfcare.Utils.Globals.NSBannerNavigation = false;
 
                 _navigationService.GoBack();
 

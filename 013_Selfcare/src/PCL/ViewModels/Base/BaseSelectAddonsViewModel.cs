@@ -13,6 +13,7 @@ using GalaSoft.MvvmLight.Messaging;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.Utils;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.Base
 {
@@ -678,7 +679,7 @@ namespace Selfcare.PCL.ViewModels.Base
         public virtual void OneTimeAutoRenewalAction(Matrixx20Addon selectedAddon)
         {
             // A null add-on, or any type other than one-time, is logged as an auto-renew click.
-            if(selectedAddon != null && selectedAddon.SelectedAddonType == OneTimeOrRecurring.oneTime)
+            if(selectedAddon != null && selectedAddon.SelectedAddonType == OnboardingAddonTypeEnum.OneTime)
             {
                 _clevertapService?.PushClickEventWithProperties(CleverTapConstants.ButtonActionName.ONE_TIME_BTN);
             }

@@ -16,6 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 namespace Selfcare.PCL.ViewModels.TrackOrder
 {
@@ -42,7 +43,7 @@ namespace Selfcare.PCL.ViewModels.TrackOrder
                     // Android dials directly through the registered dialer service and does
                     // nothing if none is registered; other platforms hand the number to the view
                     // through the messenger.
-                    if (Globals.OPERATIVE_SYSTEM == DeviceOS.ANDROID)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                     {
                         if (SimpleIoc.Default.IsRegistered<IPhoneDialerService>())
                         {
