@@ -23,9 +23,8 @@ using Selfcare.PCL.Resources;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using static Selfcare.PCL.CymevikCore.Endpoints.NetworkServiceEndpoints;
-using static Selfcare.PCL.CymevikCore.Managers.PayBillManager;
 using static Selfcare.Utils.CleverTapConstants;
+using Selfcare.PCL.CymevikData;
 namespace Selfcare.PCL
 {
     public class NewLandingPagePostLoginViewModel : BaseSideAndStickyMenuViewModel

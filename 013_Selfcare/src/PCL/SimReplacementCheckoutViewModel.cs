@@ -22,7 +22,6 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.PCL.XamarinViews.OnBoarding.Revamp.FamilyFriends;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding.FamilyAndFriendsOnboarding;
-using ModalView = Selfcare.PCL.XamarinViews.OnBoarding.ModalView;
 using System.Threading.Tasks;
 
 namespace Selfcare.PCL
@@ -444,7 +443,7 @@ namespace Selfcare.PCL
 
                     // On Android the view model navigates itself. On other platforms the page
                     // receives a Messenger message and handles navigation.
-                    if ((int)Globals.OPERATIVE_SYSTEM == (int)OPERATIVE_SYSTEM_TYPE.ANDROID)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                     {
                         RunOnMainThread(() =>
                         {
@@ -472,7 +471,7 @@ namespace Selfcare.PCL
                 {
                     _clevertapService?.PushViewEventWithSimReplacementPretoPostProperties(CleverTapConstants.ActionEventName.SIMREPLACEMENT, "Card_payment", double.Parse(SimReplacementDataManager.Instance.price), CleverTapConstants.FailureName.FAILURE, responseOtpVerification.ErrorMessage, "", "");
 
-                    if ((int)Globals.OPERATIVE_SYSTEM == (int)OPERATIVE_SYSTEM_TYPE.ANDROID)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                     {
                         RunOnMainThread(() =>
                         {
