@@ -467,7 +467,7 @@ namespace Selfcare.PCL
                     {
                         // Navigation happens only after a save that returned a user id; on failure
                         // the user stays here with the alert.
-                        NavigateTo(nameof(DocumentUploadView), NavigationStackMode.NORMAL);
+                        NavigateTo(ViewModelLocator.DocumentUploadView, NavigationStackMode.NORMAL);
                     }
                 }
                 IsBusy = false;

@@ -334,7 +334,7 @@ namespace Selfcare.PCL
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(nameof(ExitConfirmationView), NavigationStackMode.NORMAL);
+                NavigateTo(ViewModelLocator.ExitConfirmationView, NavigationStackMode.NORMAL);
             });
         }
 
@@ -378,7 +378,7 @@ namespace Selfcare.PCL
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(nameof(EShopHomeView), NavigationStackMode.NORMAL);
+                NavigateTo(ViewModelLocator.EShopHomeView, NavigationStackMode.NORMAL);
             });
         }
         #endregion
@@ -394,7 +394,7 @@ namespace Selfcare.PCL
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(nameof(TrackOrder), NavigationStackMode.NORMAL);
+                NavigateTo(ViewModelLocator.TrackOrder, NavigationStackMode.NORMAL);
             });
         }
         #endregion
@@ -416,7 +416,7 @@ namespace Selfcare.PCL
                 switch (_loginManager.CompanyRegistartionStatus)
                 {
                     case CompanyRegistartionStatus.MissingDocument:
-                        NavigateTo(nameof(DocumentUploadView), NavigationStackMode.NORMAL);
+                        NavigateTo(ViewModelLocator.DocumentUploadView, NavigationStackMode.NORMAL);
                         break;
 
                     case CompanyRegistartionStatus.Rejected:
@@ -440,7 +440,7 @@ namespace Selfcare.PCL
                               });
                         break;
                     case CompanyRegistartionStatus.Cancel:
-                        NavigateTo(nameof(CreateCompanyProfileView), NavigationStackMode.NORMAL);
+                        NavigateTo(ViewModelLocator.CreateCompanyProfileView, NavigationStackMode.NORMAL);
                         break;
                     default:
                         break;
@@ -461,7 +461,7 @@ namespace Selfcare.PCL
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(nameof(CreateCompanyProfileView), NavigationStackMode.NORMAL);
+                NavigateTo(ViewModelLocator.CreateCompanyProfileView, NavigationStackMode.NORMAL);
 
             });
         }

@@ -54,7 +54,7 @@ namespace Selfcare.PCL
         /// <summary>
         /// Records a charge with its mode, amount and card type. The flag separates quick payment.
         /// </summary>
-        void PushChargedEvent(string transactionMode, double amount, string cardType, bool isQuickPayment);
+        void PushChargedEvent(string transactionMode, double amount, string cardType, bool isQuickPayment = false);
         /// <summary>
         /// Same signature as the matching method on IGoogleAnalyticsService.
         /// </summary>

@@ -237,7 +237,7 @@ namespace Selfcare.PCL
             IsLoading = false;
             IsBusy = false;
             Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
-                    _languageManager.Language.BtnLabel.Ok, okButtonClicked: null, MessageContent: error.Message);
+                    _languageManager.Language.BtnLabel.Ok, null, error.Message);
         }
         
         #endregion

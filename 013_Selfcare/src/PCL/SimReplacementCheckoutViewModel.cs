@@ -655,7 +655,7 @@ namespace Selfcare.PCL
             // the Arabic terms otherwise.
             var TermAndCondition = SettingsManager.IsLTR ? Globals.ONB_TERMS_CONDITIONS_EN : Globals.ONB_TERMS_CONDITIONS_AR;
 
-            _popUpService.ShowWebDialog(title, null, null, TermAndCondition, null, WebViewSource: "");
+            _popUpService.ShowWebDialog(title, null, null, TermAndCondition, null, "");
         }
         #endregion
 

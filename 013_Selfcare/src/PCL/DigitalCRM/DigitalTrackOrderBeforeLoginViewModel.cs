@@ -299,14 +299,14 @@ namespace Selfcare.PCL.DigitalCRM
                             else
                             {
                                 DialogService.ShowGenericConfirmationDialog(
-                                        headerMessage: "header_image",
-                                        message: verificationResult.ErrorMessage,
-                                        icon: "",
-                                        okLabel: _languageManager.Language.BtnLabel.Ok,
-                                        okCommand: SearchGoCancelCommand,
-                                        showCancel: false,
-                                        cancelLabel: null,
-                                        cancelCommand: null
+                                        "header_image",
+                                        verificationResult.ErrorMessage,
+                                        "",
+                                        _languageManager.Language.BtnLabel.Ok,
+                                        SearchGoCancelCommand,
+                                        false,
+                                        null,
+                                        null
                                     );
                             }
                             // Reached after both the success and the failure outcome of

@@ -193,7 +193,7 @@ namespace Selfcare.PCL.DigitalCRM
                 {
                     djv.ShowGenericConfirmationDialog("ic_digital_no_orders_list",
                         _languageManager.Language.Title.digital_no_orders_list, ""
-                        , _languageManager.Language.BtnLabel.Ok, EmptyOrdersOkCommand,isToShowProgressBar:false);
+                        , _languageManager.Language.BtnLabel.Ok, EmptyOrdersOkCommand);
                 }
             }
             else
@@ -202,7 +202,7 @@ namespace Selfcare.PCL.DigitalCRM
                 // the server's error text in place of the no-orders title.
                 djv.ShowGenericConfirmationDialog("ic_digital_no_orders_list",
                         responeList.ErrorMessage, ""
-                        , _languageManager.Language.BtnLabel.Ok, EmptyOrdersOkCommand,isToShowProgressBar:false);
+                        , _languageManager.Language.BtnLabel.Ok, EmptyOrdersOkCommand);
             }
         }
 

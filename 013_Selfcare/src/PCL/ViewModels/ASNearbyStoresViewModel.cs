@@ -593,13 +593,13 @@ namespace Selfcare.PCL.ViewModels
             // The detail view receives the item through the "StoreItemDetail" token and must be
             // registered before this send.
             Messenger.Default.Send(item, "StoreItemDetail");
-            NavigateTo(nameof(ASNearbyStoreDetailView), NavigationStackMode.NORMAL);
+            NavigateTo(ViewModelLocator.ASNearbyStoreDetailView, NavigationStackMode.NORMAL);
         }
 
         public void BookAppointmentClick(IStoreLocatorItem item)
         {
             Messenger.Default.Send(item.Id, "SelectStore");
-            NavigateTo(nameof(ASBookStoreAppointmentView), NavigationStackMode.NORMAL);
+            NavigateTo(ViewModelLocator.ASBookStoreAppointmentView, NavigationStackMode.NORMAL);
         }
 
         public void ShowUnavailableGpsDialog()

@@ -303,7 +303,7 @@ namespace Selfcare.PCL.ViewModels
                 ASAddonsDataManager.Instance.TabToBeSelected = Matrixx20AddonTypeEnum.Passport;
 
                 GeneralUtils.isFromRoamingInformation = true;
-                NavigateTo(nameof(ASSelectAddonsView));
+                NavigateTo(ViewModelLocator.ASSelectAddonsView);
             });
         }
 

@@ -330,7 +330,7 @@ namespace Selfcare.PCL.ViewModels
             // The store id is sent before navigating so the booking screen can preselect that
             // store.
             Messenger.Default.Send<int>(item.Id, StoreLocatorDataManager.StoreLocatorMessengerKeys.SelectStore);
-            NavigateTo(nameof(ASBookStoreAppointmentView));
+            NavigateTo(ViewModelLocator.ASBookStoreAppointmentView);
         }
 
 
@@ -359,7 +359,7 @@ namespace Selfcare.PCL.ViewModels
                 // nearby-stores screen can focus on it.
                 Messenger.Default.Send<IStoreLocatorItem>(itemDetails, "TargetStore");
 
-                NativeOrMvvmNavigationWithHistory(nameof(ASNearbyStoresView));
+                NativeOrMvvmNavigationWithHistory(ViewModelLocator.ASNearbyStoresView);
             });
         }
 

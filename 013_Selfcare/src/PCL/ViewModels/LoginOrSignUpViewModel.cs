@@ -129,7 +129,7 @@ namespace Selfcare.PCL.ViewModels
                 IsLoading = true;
                 // The fixed string is the navigation parameter that tells the ID screen which flow
                 // to run.
-                NavigateTo<string>(nameof(IdentityCivilIdView), "LOGIN_WITH_THEQA", NavigationStackMode.NORMAL);
+                NavigateTo<string>(ViewModelLocator.IdentityCivilIdView, "LOGIN_WITH_THEQA", NavigationStackMode.NORMAL);
                 IsLoading = false;
             });
         }
@@ -339,7 +339,7 @@ namespace Selfcare.PCL.ViewModels
 
         public void NavigateToForceUpdate(string message)
         {
-            NavigateTo<string>(nameof(ForceUpdateView), message, NavigationStackMode.PRESENT);
+            NavigateTo<string>(ViewModelLocator.ForceUpdateView, message, NavigationStackMode.PRESENT);
         }
 
         /// <summary>

@@ -321,7 +321,7 @@ namespace Selfcare.PCL.ViewModels
             // Loading is cleared before the analytics event and the message, so subscribers find
             // the screen no longer busy.
             IsLoading = false;
-            _clevertapService?.PushViewEventWithLoginProperties(CleverTapConstants.ActionEventName.LOGIN, CleverTapConstants.ActionEventName.STANDARD, CleverTapConstants.SuccessName.SUCCESS);
+            _clevertapService?.PushViewEventWithLoginProperties(CleverTapConstants.ActionEventName.LOGIN, CleverTapConstants.ActionEventName.STANDARD, CleverTapConstants.SuccessName.SUCCESS, "");
             Messenger.Default.Send(response, MessengerKeys.OnLoginSuccessful);
         }
 

@@ -255,7 +255,7 @@ namespace Selfcare.PCL.ViewModels
                 // back skips it.
                 if (isInTempFlow)
                 {
-                    _navigationService.RemoveViewFromStack(nameof(OBPayAsYouGoDetailsView) + "CreditLimitFlow");
+                    _navigationService.RemoveViewFromStack(ViewModelLocator.OBPayAsYouGoDetailsView + "CreditLimitFlow");
                 }
 
             });

@@ -434,7 +434,7 @@ namespace Selfcare.PCL.ViewModels
                 IsLoading = false;
                 // Clears the navigation stack so that back cannot return to the payment screen
                 // after the change.
-                NavigateTo(nameof(ASMyAccountView), NavigationStackMode.CLEAR_STACK);
+                NavigateTo(ViewModelLocator.ASMyAccountView, NavigationStackMode.CLEAR_STACK);
             });
         }
 

@@ -141,7 +141,7 @@ namespace Selfcare.PCL.ViewModels
             // have no entries are ignored.
             if (item?.SubMenuItems != null && item?.SubMenuItems.Count > 0)
             {
-                NavigateTo<QuickLinkResponse>(nameof(QuickLinkSubMenuView), item, NavigationStackMode.NORMAL);
+                NavigateTo<QuickLinkResponse>(ViewModelLocator.QuickLinkSubMenuView, item, NavigationStackMode.NORMAL);
             }
         }
 

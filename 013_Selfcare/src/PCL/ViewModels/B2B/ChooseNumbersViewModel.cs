@@ -407,7 +407,7 @@ namespace Selfcare.PCL.ViewModels.B2B
                             RemoveNumberFromSumamry(phoneNumber);
                         }
                         string message = string.Format(_languageManager.Language.Error.NumberReservationFailed, String.Join(",", failedNumbers));
-                        djv.ShowAlert(_languageManager.Language.Error.Oops, _languageManager.Language.BtnLabel.Ok, message: message);
+                        djv.ShowAlert(_languageManager.Language.Error.Oops, _languageManager.Language.BtnLabel.Ok, null, message);
                     }
                 }
             }

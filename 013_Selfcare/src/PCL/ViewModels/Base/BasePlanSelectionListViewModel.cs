@@ -441,7 +441,7 @@ namespace Selfcare.PCL.ViewModels.Base
                     // screen opens whatever the product type is.
                     if (Globals.IsInMNPOnboarding)
                     {
-                        NavigateTo(nameof(MNPChooseOperatorView));
+                        NavigateTo(ViewModelLocator.MNPChooseOperatorView);
                     }
                     else if (OnBoardingDataManager.Instance.OBSelectedProductType?.redirectionKey == "FIXED_LINE")
                     {
@@ -453,7 +453,7 @@ namespace Selfcare.PCL.ViewModels.Base
                     }
                     else
                     {
-                        NavigateTo(nameof(OBChooseMobileNumber));
+                        NavigateTo(ViewModelLocator.OBChooseMobileNumber);
                     }
 
                     IsLoading = false;
@@ -488,11 +488,11 @@ namespace Selfcare.PCL.ViewModels.Base
                 // fixed checkout, goes straight to confirmation.
                 if (FiberOnboardingManager.Instance.FixedRequestData.isMobileNumberVerified && FiberOnboardingManager.Instance.FixedRequestData.IsfromFixedCheckout)
                 {
-                    NavigateTo(nameof(FTTHConfirmationView));
+                    NavigateTo(ViewModelLocator.FTTHConfirmationView);
                 }
                 else
                 {
-                    NavigateTo(nameof(FTTHFormView), plan);
+                    NavigateTo(ViewModelLocator.FTTHFormView, plan);
                 }
             }
             catch (Exception)
@@ -836,11 +836,11 @@ namespace Selfcare.PCL.ViewModels.Base
             // "NEWPLAN_CHECKOUT".
             if (Globals.IsIndiscountedFlow)
             {
-                NavigateTo(nameof(ASPlanCheckoutView), "DISCOUNT_ADDON");
+                NavigateTo(ViewModelLocator.ASPlanCheckoutView, "DISCOUNT_ADDON");
             }
             else
             {
-                NavigateTo(nameof(ASPlanCheckoutView), "NEWPLAN_CHECKOUT");
+                NavigateTo(ViewModelLocator.ASPlanCheckoutView, "NEWPLAN_CHECKOUT");
             }
         }
 
@@ -1002,7 +1002,7 @@ GoCancelCommand);
             var response = await Matrixx20UserManager.Instance.GenerateOTP(msisdn, false);
             if (response.HasSuccess)
             {
-                NavigateTo(nameof(PreToPostVerifyOTP), msisdn);
+                NavigateTo(ViewModelLocator.PreToPostVerifyOTP, msisdn);
                 IsLoading = false;
             }
             else
@@ -1150,7 +1150,7 @@ GoCancelCommand);
 
         public void NavigateToCheckout()
         {
-            NavigateTo(nameof(OBUserCheckOut));
+            NavigateTo(ViewModelLocator.OBUserCheckOut);
         }
 
         async Task UpdateuserInformation()

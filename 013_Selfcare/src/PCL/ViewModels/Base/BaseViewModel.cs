@@ -57,6 +57,31 @@ namespace Selfcare.PCL.ViewModels.Base
 
         protected IMyDialogService DialogService;
 
+        // The same dialog service under the names the view models use for it.
+        protected IMyDialogService djv => DialogService;
+        protected IMyDialogService elvivia => DialogService;
+        protected IMyDialogService _dialogService => DialogService;
+        protected IMyDialogService _userDialogs => DialogService;
+        protected IMyDialogService _popUpService => DialogService;
+        protected IMyDialogService _generalGenericDialogService => DialogService;
+        protected IMyDialogService _layoutService => DialogService;
+        protected IMyDialogService _matrixx20DialogService => DialogService;
+        protected IMyDialogService _dialogManager => DialogService;
+        protected IMyDialogService _dialogPresenterService => DialogService;
+        protected IMyDialogService DxUI => DialogService;
+        protected IMyDialogService NativeMethods => DialogService;
+        protected IMyDialogService PaymentDialogs => DialogService;
+        protected IMyDialogService Dialogs => DialogService;
+        protected IMyDialogService OGGenericDialogElement => DialogService;
+        protected IMyDialogService CymevikBasePageRenderer => DialogService;
+
+        protected void ShowGenericConfirmationDialog(string headerImageName, string title, string description, string primaryButtonTitle, RelayCommand primaryButtonCommand, bool hasSecondaryButton = false, string secondoryButtonTitle = null, RelayCommand secondaryButtonCommand = null)
+            => DialogService.ShowGenericConfirmationDialog(headerImageName, title, description, primaryButtonTitle, primaryButtonCommand, hasSecondaryButton, secondoryButtonTitle, secondaryButtonCommand);
+
+        protected void DismissOGGenericDialog() => DialogService.DismissOGGenericDialog();
+
+        protected bool SetProperty<T>(ref T field, T value, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => Set(ref field, value, propertyName);
+
         protected IMyPhotoPickerService _photoPickerService;
 
         protected IMyClevertapService _clevertapService;
@@ -546,7 +571,7 @@ namespace Selfcare.PCL.ViewModels.Base
             RelayCommand closeCommand = null)
         {
             DialogService.ShowAlert(title: _languageManager.Language.Error.Oops,
-                buttonTitle: _languageManager.Language.BtnLabel.Ok,
+                buttonTitle: _languageManager.Language.BtnLabel.Ok, buttonCommand: null,
                 closeCommand: closeCommand,
                 message: message.GetLocalizedString());
         }
@@ -565,7 +590,7 @@ namespace Selfcare.PCL.ViewModels.Base
             }
 
             DialogService.ShowAlert(title: _languageManager.Language.Title.WarningMessage,
-                buttonTitle: _languageManager.Language.BtnLabel.Ok,
+                buttonTitle: _languageManager.Language.BtnLabel.Ok, buttonCommand: null,
                 closeCommand: closeCommand,
                 message: message.GetLocalizedString());
            
@@ -649,7 +674,7 @@ namespace Selfcare.PCL.ViewModels.Base
         public void ShowConfirmationMessage(string title, string leftButtonLabel, RelayCommand leftButtonCommand, string rightButtonLabel, RelayCommand rightButtonCommand, string message, RelayCommand closeCommand = null)
         {
             DialogService.ShowConfirmationMessage(title: title,
-                leftButtonLabel: leftButtonLabel, leftButtonCommand: leftButtonCommand, rightButtonLabel: rightButtonLabel, rightButtonCommand: rightButtonCommand,
+                leftButtonTitle: leftButtonLabel, leftButtonCommand: leftButtonCommand, rightButtonTitle: rightButtonLabel, rightButtonCommand: rightButtonCommand,
                  message: message);
         }
         public void ShowRetryMessage(string message)
@@ -968,9 +993,7 @@ namespace Selfcare.PCL.ViewModels.Base
                 // TransactionId is kept in a field because both the polling loop and the success
                 // handler read it after this method returns.
                 TransactionId = objResponse.Result.TransactionId;
-                DialogService.ShowWebDialog(title: title, buttonTitle: null,
-                    buttonCommand: null, url: objResponse.Result.BeginPaymentTransactionUrl,
-                    closeCommand: null, logoImage: "", cancelCommand: CancelPaymentCommand);
+                DialogService.ShowWebDialog(title, null, null, objResponse.Result.BeginPaymentTransactionUrl, null, "", CancelPaymentCommand);
                 // Not awaited. Polling starts in the background and this method returns while the
                 // web dialog is still open.
                 VerifyPaymentStatus(userId, FlowType, GenericProductID, valueToBePayed);

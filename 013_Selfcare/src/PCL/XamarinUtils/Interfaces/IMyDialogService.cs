@@ -13,13 +13,13 @@ namespace Selfcare.PCL.XamarinUtils.Interfaces
     {
         void ShowOGConfirmationMessageWithHeaderImage(string headerImageName, string title, string leftButtonTitle, RelayCommand leftButtonCommand, string rightButtonTitle, RelayCommand rightButtonCommand, string message, bool hasSecondaryButton = true, bool hasBottomView = true, bool primaryButtonClickClosesPopup = true, bool secondaryButtonClickClosesPopup = true, bool _isMVVMDialog = false);
 
-        void ShowGenericConfirmationDialog(string HeaderImageName, string title, string description, string primaryButtonTitle, RelayCommand primaryButtonCommand, bool hasSecondaryButton, string secondoryButtonTitle = null, RelayCommand secondaryButtonCommand = null);
+        void ShowGenericConfirmationDialog(string HeaderImageName, string title, string description, string primaryButtonTitle, RelayCommand primaryButtonCommand, bool hasSecondaryButton = false, string secondoryButtonTitle = null, RelayCommand secondaryButtonCommand = null);
 
         void ShowDailyLoginGamificationDialog(string HeaderImageName, int numberOfDays, string title, string primaryButtonTitle, RelayCommand primaryButtonCommand, string language = "en");
 
         void ShowBottomSheetConfirmationDialog(string HeaderImageName, string title, string description, string termsAndConditionText, string primaryButtonTitle, RelayCommand primaryButtonCommand, bool hasSecondaryButton, string secondoryButtonTitle = null, RelayCommand secondaryButtonCommand = null, RelayCommand termsAndConditionCommand = null);
 
-        void ShowGenericBottomSheetConfirmationDialog(string HeaderImageName, string title, string description, string primaryButtonTitle, RelayCommand primaryButtonCommand, bool hasSecondaryButton, string secondoryButtonTitle = null, RelayCommand secondaryButtonCommand = null);
+        void ShowGenericBottomSheetConfirmationDialog(string HeaderImageName, string title, string description, string primaryButtonTitle, RelayCommand primaryButtonCommand, bool hasSecondaryButton = false, string secondoryButtonTitle = null, RelayCommand secondaryButtonCommand = null);
 
         void ShowESimSelectionDialog(string title, PKISimDetails elements, RelayCommand<OBSIMDetails> SelectedOptionCallBackCommand, RelayCommand CancelCommand);
 
@@ -33,7 +33,7 @@ namespace Selfcare.PCL.XamarinUtils.Interfaces
 
         void ShowAlert(string title, string buttonTitle, RelayCommand buttonCommand, string message);
 
-        void ShowAlert(string title, string buttonTitle, RelayCommand buttonCommand, string message, RelayCommand closeButtonCommand);
+        void ShowAlert(string title, string buttonTitle, RelayCommand buttonCommand, string message, RelayCommand closeCommand);
 
         /// <summary>
         /// sendOtp returns whether the entered code was accepted; resendOtp requests a new one.
@@ -74,7 +74,7 @@ namespace Selfcare.PCL.XamarinUtils.Interfaces
 
         void ShowErrorScreen(string title, string description, string buttonTitle, string imageName = null, RelayCommand primaryCommand = null, RelayCommand closeCommand = null);
 
-        void ShowSuccessScreenWithExploreBox(string title, string description, string buttonTitl, string imageName = null, RelayCommand primaryCommand = null, RelayCommand closeCommand = null, string exploreDescription = null, string exploreButtonTitle = null, bool exploreBoxVisibility = false, RelayCommand exploreCommand = null, string ExploreActionPage = null, string footerLabel = null);
+        void ShowSuccessScreenWithExploreBox(string title, string description, string buttonTitle, string imageName = null, RelayCommand primaryCommand = null, RelayCommand closeCommand = null, string exploreDescription = null, string exploreButtonTitle = null, bool exploreBoxVisibility = false, RelayCommand exploreCommand = null, string ExploreActionPage = null, string footerLabel = null);
 
         void ShowRechargePage(RelayCommand buttonCommand);
 
@@ -95,7 +95,7 @@ namespace Selfcare.PCL.XamarinUtils.Interfaces
 
         void ShowRaiseATicketDialog(string orderNumber, List<string> failedMSISDNs);
 
-        void ErrorShowWarningDialog(string icon, string desc, string button1, RelayCommand buttonCommand, string message);
+        void ErrorShowWarningDialog(string title, string description, string buttonTitle, RelayCommand closeCommand, string tittle);
 
         void ShowEmailVerificationDialog(string HeaderImageName, OoFormattedText title, string primaryButtonTitle = null, RelayCommand primaryButtonCommand = null, string secondoryButtonTitle = null, RelayCommand secondaryButtonCommand = null, string additionalDescriptionButtonText = "", string additionalDescriptionText = null);
 

@@ -607,7 +607,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
 
                     // The web dialog's cancel action is wired to CancelPaymentCommand, which ends
                     // the polling loop below.
-                    DialogService.ShowWebDialog(title, url: responce.beginPaymentTransactionResult, cancelCommand: CancelPaymentCommand);
+                    DialogService.ShowWebDialog(title, null, null, responce.beginPaymentTransactionResult, null, "", CancelPaymentCommand);
                     VerifyPaymentStatus();
                 }
                 else

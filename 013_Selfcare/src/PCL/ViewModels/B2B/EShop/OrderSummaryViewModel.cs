@@ -695,7 +695,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(nameof(OrderSummaryDetailsView));
+                NavigateTo(ViewModelLocator.OrderSummaryDetailsView);
             });
         }
 
@@ -704,7 +704,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(nameof(EShopHomeView));
+                NavigateTo(ViewModelLocator.EShopHomeView);
             });
         }
 
@@ -754,7 +754,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                     }
                     // The admin number goes along as the navigation parameter. It may be null when
                     // none could be found.
-                    NavigateTo(nameof(SimCardDeliveryView), _eshopManager.SelectedTANumber);
+                    NavigateTo(ViewModelLocator.SimCardDeliveryView, _eshopManager.SelectedTANumber);
                 }
             });
         }
