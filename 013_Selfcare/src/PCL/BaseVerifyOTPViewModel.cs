@@ -283,7 +283,7 @@ namespace Selfcare.PCL
             this.IsToCleanPin = true;
 
        
-            Matrixx20Response<string> result = await Matrixx20UserManager.Instance.GenerateOTP(msisdn, false);
+            var result = await Matrixx20UserManager.Instance.GenerateOTP(msisdn, false);
             if (result.HasSuccess)
 
             {
@@ -317,7 +317,7 @@ namespace Selfcare.PCL
                 && !Globals.IsFromESIMFlow)
                 )
             {
-                Matrixx20Response<string> result = await Matrixx20UserManager.Instance.GenerateOTP(Globals.DigitalTrackOrderSearchedNumber, false);
+                var result = await Matrixx20UserManager.Instance.GenerateOTP(Globals.DigitalTrackOrderSearchedNumber, false);
                 if (result.HasSuccess)
 
                 {

@@ -351,7 +351,7 @@ namespace Selfcare.PCL
                 IsLoading = true;
                 try
                 {
-                    var response = await Matrixx20UserManager.Instance.GenerateOTP(PhoneNumber, isResendOtp: false);
+                    var response = await Matrixx20UserManager.Instance.GenerateOTP(PhoneNumber, false);
                     if (response.HasSuccess)
                     {
                         if (Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.Android)

@@ -211,7 +211,7 @@ namespace Selfcare.PCL
                 {
                     _loginManager.Password = UserManager.Instance.ActiveUser.GetPassword();
                 }                    
-                LoginManager.Login(new LoginRequest(LoginType.STANDARD, Selfcare.BL.Enum.LoginTypeDetail.Standard, isPasswordLogin: true, userName: loginDetails._UserInfo.UserName, password:_loginManager.Password), new RequestHandler<LoginResponse>(onSuccessfullDelegate: OnLoginSuccessful, errorDelegate: OnLoginFailure));
+                LoginManager.Login(new LoginRequest(LoginType.STANDARD, Selfcare.BL.Enum.LoginTypeDetail.Standard, true, loginDetails._UserInfo.UserName, _loginManager.Password), new RequestHandler<LoginResponse>(OnLoginSuccessful, OnLoginFailure));
             }, canExecute: false);
         }
         void OnLoginSuccessful(LoginResponse response)

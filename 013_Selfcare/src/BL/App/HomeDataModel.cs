@@ -17,7 +17,7 @@ namespace Selfcare.BL.App
     {
         public bool AreCymevikSurprisesEnabled { get; set; }
         public bool IsYouthPromoEnabled { get; set; }
-        public bool IsCymevikBannerEnabled { get; set; }
+        public bool CymevikBannerEnabled { get; set; }
         public CymevikSurprise _CymevikSurprise { get; set; }
         public bool IsUserSubscribedToCymevikSurprises { get; set; }
         public T MiniBillData { get; set; }
@@ -25,33 +25,29 @@ namespace Selfcare.BL.App
         public List<Promotion> Promotions { get; set; }
         public List<UserHUDInfo> UserHudInfo { get; set; }
         public List<CymevikSurprise> CustomerEngagementOfers { get; set; }
-        /// <summary>
-        /// Properties with private setters can be filled only through the long constructor; the
-        /// parameterless one leaves them null.
-        /// </summary>
-        public List<GetLatePlanAccountsResponse> LatePlanAccounts { get; private set; }
-        public List<BonusRechargeDetailsListResponse> BonusRecharges { get; private set; }
-        public List<AddOnBalance> SpeedBoosterAddOn { get; set; }
-        public List<PromotionMessageDetailsListResponse> PromotionMessages { get; private set; }
-        public CurrentRechargeOffer CurrentRechargeOffer { get; private set; }
-        public List<AdditionalDataListResponse> AdditionalData { get; private set; }
+        public List<GetLatePlanAccountsResponse> LatePlanAccounts { get; set; }
+        public List<BonusRechargeDetailsListResponse> RechargeDiscounts { get; set; }
+        public List<AddOnBalance> AddOnBalances { get; set; }
+        public List<PromotionMessageDetailsListResponse> PromotionMessages { get; set; }
+        public CurrentRechargeOffer CurrentRechargeOffer { get; set; }
+        public List<AdditionalDataListResponse> AdditionalData { get; set; }
 
         public bool Is5GBannerEnabled { get; set; }
         public bool Is5GBonusAvailable { get; set; }
 
         public DealOfTheDay DealOfTheDay { get; set; }
 
-        public bool invokeTermination { get; set; }
+        public bool InvokeTermination { get; set; }
 
         public List<string> OptInInfo { get; set; }
 
         public bool IsInternalEmployee { get; set; }
 
-        public double arpu { get; set; }
+        public double Arpu { get; set; }
 
         public NationalDay NationalDayOffer { get; set; }
 
-        public bool isBarred { get; set; }
+        public bool IsBarred { get; set; }
 
         public bool IsWhatsAppIconStatus { get; set; }
         public string WhatsAppIconURL { get; set; }
@@ -84,13 +80,13 @@ namespace Selfcare.BL.App
             this.CustomerEngagementOfers = customerEngagementPromotions;
             this.IsUserSubscribedToCymevikSurprises = isUserSubscribedToCymevikSurprises;
             this.LatePlanAccounts = latePlanAccounts;
-            this.BonusRecharges = bonusRechargeDetails;
+            this.RechargeDiscounts = bonusRechargeDetails;
             this.PromotionMessages = promotionMessagesDetails;
-            this.SpeedBoosterAddOn = speedBoosterAddOn;
+            this.AddOnBalances = speedBoosterAddOn;
             // PromotionMessages is assigned a second time with the same argument, so the result
             // matches the earlier assignment.
             this.PromotionMessages = promotionMessagesDetails;
-            this.IsCymevikBannerEnabled = cymevikBannerEnabled;
+            this.CymevikBannerEnabled = cymevikBannerEnabled;
             this.IsYouthPromoEnabled = isYouthPromoEnabled;
             this.CurrentRechargeOffer = currentRechargeOffer;
             this.AdditionalData = additionalData;
@@ -102,12 +98,11 @@ namespace Selfcare.BL.App
             this.NationalDayOffer = nationalDayOffer;
             this.IsWhatsAppIconStatus = isWhatsAppIconStatus;
             this.WhatsAppIconURL = whatsAppIconURL;
-            // Arpu, invokeTermination and barredStatus fill the lowercase members; the parameter
-            // named invokeTermination shadows the property, which is why this. is required on that
-            // line.
-            arpu = Arpu;
-            this.invokeTermination = invokeTermination;
-            isBarred = barredStatus;
+            // The parameter named Arpu shadows the property, which is why this. is required on
+            // that line.
+            this.Arpu = Arpu;
+            InvokeTermination = invokeTermination;
+            IsBarred = barredStatus;
         }
     }
 }

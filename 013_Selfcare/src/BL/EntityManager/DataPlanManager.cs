@@ -710,7 +710,7 @@ namespace Selfcare.BL.EntityManager
                 var loggedInUser = UserManager.Instance.ActiveUser;
                 var selectedNumber = loggedInUser.GetSelectedNumber();
 
-                var model = new DataPlanRequest(selectedNumber.SubscriptionType.ToString(), selectedNumber.Msisdn, loggedInUser.Id.ToString(), productType: selectedNumber.ProductFamily.ToString());
+                var model = new DataPlanRequest(selectedNumber.SubscriptionType.ToString(), selectedNumber.Msisdn, loggedInUser.Id.ToString(), productfamily: selectedNumber.ProductFamily.ToString());
 
                 var result = await new DataPlanBroker().GetPostpaidPlanDetailsData<List<GetPostpaidBillingDetailsResult>, UsagePostpaidDetailsItem, BasePricePlan, List<AddOnBalanceDetails>>(model);
                 PostpaidData data = new PostpaidData(result.BasePricePlan, result.UsageDetails, result.PlanDetails, result.AddOnBalanceDetails, result.CreditLimit, result.IsBarred,result.BarringReason);

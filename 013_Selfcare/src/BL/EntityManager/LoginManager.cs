@@ -130,7 +130,7 @@ namespace Selfcare.BL.EntityManager
         /// This overload passes an empty msisdn, so the header value and secure storage are left
         /// unchanged.
         /// </summary>
-        public static async void Login(LoginRequest loginModel, RequestHandler<DAL.Models.LoginResponse> requestHandler, IProfilePhotoNativeHelper nativeHelper)
+        public static async void Login(LoginRequest loginModel, RequestHandler<DAL.Models.LoginResponse> requestHandler, IProfilePhotoNativeHelper nativeHelper = null)
         {
             Login(loginModel, "", requestHandler, nativeHelper);
         }
@@ -140,7 +140,7 @@ namespace Selfcare.BL.EntityManager
         /// subscription, points and redeem data, and then re-keys the database. The success
         /// delegate runs only after the user is saved and reloaded.
         /// </summary>
-        public static async void Login(LoginRequest loginModel, string msisdn, RequestHandler<DAL.Models.LoginResponse> requestHandler, IProfilePhotoNativeHelper nativeHelper)
+        public static async void Login(LoginRequest loginModel, string msisdn, RequestHandler<DAL.Models.LoginResponse> requestHandler, IProfilePhotoNativeHelper nativeHelper = null)
         {
             try
             {

@@ -307,8 +307,8 @@ namespace Selfcare.BL.EntityManager
                 CreditLimit = response.creditLimit;
 
                 var postPaidData = new PostpaidData(basePricePlan: response.basePricePlan, usageDetails: response.usageDetails
-                    , addOnBalances: null
-                    , creditLimit: response.creditLimit ?? 0, shouldShowMinutesUsageBreakDown: false, roamingShownNumber: string.Empty
+                    , addOnBalanceDetails: null
+                    , creditLimit: response.creditLimit ?? 0
                     , planDetails: response.planDetails);
 
                 var ceoNotificationList = CymevikSurprisesManager.ParseCEONotificationList(response.customerEngagementOffers);
@@ -382,8 +382,8 @@ namespace Selfcare.BL.EntityManager
             {
                 var ceoNotificationList = CymevikSurprisesManager.ParseCEONotificationList(response.customerEngagementOffers);
                 var postPaidData = new PostpaidData(basePricePlan: response.basePricePlan, usageDetails: response.usageDetails
-                    , planDetails: response.planDetails, addOnBalances: new List<AddOnBalanceDetails>()
-                    , creditLimit: response.creditLimit ?? 0, shouldShowMinutesUsageBreakDown: false, roamingShownNumber: string.Empty);
+                    , planDetails: response.planDetails, addOnBalanceDetails: new List<AddOnBalanceDetails>()
+                    , creditLimit: response.creditLimit ?? 0);
 
                 CreditLimit = response.creditLimit;
 
@@ -695,9 +695,9 @@ namespace Selfcare.BL.EntityManager
                         User = user.Type.ToString(),
                         Id = user.Id.ToString(),
                         Msisdn = registeredNumber.Msisdn,
-                        AccountNumber = user.GetSelectedNumber().AccountNo,
+                        AccountNo = user.GetSelectedNumber().AccountNo,
                         CivilId = user.CivilId,
-                        IDTypeID = user.IdTypeID.ToString(),
+                        IdTypeId = user.IdTypeID.ToString(),
                     };
                 }
                 else
@@ -1012,7 +1012,7 @@ namespace Selfcare.BL.EntityManager
             try
             {
                 var requestModel = new GenerateOtpRequest(Instance.ActiveUser.GetSelectedNumber().Msisdn);
-                var response = await new UserBroker().PerformGenerateOtp(requestModel, isForQuickLogin: false);
+                var response = await new UserBroker().PerformGenerateOtp(requestModel, isQuickLogin: false);
                 requestHandler.ExecuteSuccessDelegate(response);
             }
             catch (RequestError error)
@@ -1030,7 +1030,7 @@ namespace Selfcare.BL.EntityManager
             try
             {
                 var requestModel = new GenerateOtpRequest(msisdn);
-                return await new UserBroker().PerformGenerateOtp(requestModel, isForQuickLogin: false);
+                return await new UserBroker().PerformGenerateOtp(requestModel, isQuickLogin: false);
             }
             catch (RequestError error)
             {
@@ -1045,7 +1045,7 @@ namespace Selfcare.BL.EntityManager
                 var requestModel = new GenerateOtpRequest(msisdn);
                 // This sends isForQuickLogin as false even on the quick-login path. On failure, an
                 // empty result with expiry 0 carries the error.
-                var apiResponse = await new UserBroker().PerformGenerateOtp(requestModel, isForQuickLogin: false);
+                var apiResponse = await new UserBroker().PerformGenerateOtp(requestModel, isQuickLogin: false);
                 return new GenerateOTPQuickLoginResponse(apiResponse.result, apiResponse.otpExpirationDate);
             }
             catch (RequestError error)
@@ -1444,7 +1444,7 @@ namespace Selfcare.BL.EntityManager
             Matrixx20Response<string> ooResponse = new Matrixx20Response<string>();
             try
             {
-                var result = await new UserBroker().PerformUpdateIDCard(updateRequestModel: model);
+                var result = await new UserBroker().PerformUpdateIDCard(model);
                 return ooResponse.SetSuccess(result);
             }
             catch (RequestError error)

@@ -841,7 +841,7 @@ namespace Selfcare.BL.Models
                 var getElitePointsBalanceResponse =
                     await new LoyaltyProgramBroker().GetElitePointsBalance(new GetElitePointsBalance(Id));
                 DatabaseEntity<PointsBalance>.GetInstance(StorageManager.Instance.DBConnection).DeleteRecords();
-                DatabaseEntity<RedeemPoints>.GetInstance(StorageManager.Instance.DBConnection).DeleteRecords();
+                DatabaseEntity<Selfcare.DAL.Models.RedeemPoints>.GetInstance(StorageManager.Instance.DBConnection).DeleteRecords();
                 var registeredNumbers = GetRegisteredPhoneNumbers();
                 foreach (var pointsBalanceObject in getElitePointsBalanceResponse.PointsBalance)
                 {

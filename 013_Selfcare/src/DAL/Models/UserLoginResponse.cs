@@ -13,7 +13,7 @@ namespace Selfcare.DAL.Models
         /// ProfileDetails. A missing key leaves that value null or zero.
         /// </summary>
         [JsonConstructor]
-        public UserLoginResponse(int responseCode, string responseMessage, string securityToken, UserLoginDetails userLoginDetails, UserProfileResponse profileDetails)
+        public UserLoginResponse(int responseCode, string responseMessage, string securityToken, UserLoginDetails userLoginDetails = null, UserProfileResponse profileDetails = null)
         {
             ResponseCode = responseCode;
             ResponseMessage = responseMessage;

@@ -5,10 +5,10 @@ namespace Selfcare.Matrixx.DAL
 {
     public class OnBoardingYourPlan
     {
-        public MatrixxBundle WelcomePack { get; set; }
+        public BL.MatrixxBundle WelcomePack { get; set; }
         public bool HasWelcomePack => WelcomePack != null;
 
-        public MatrixxBundle BasePlan { get; set; }
+        public BL.MatrixxBundle BasePlan { get; set; }
 
         /// <summary>
         /// Depends only on BasePlan. If both BasePlan and ByopPlan are set, IsDefaultPlan and
@@ -20,7 +20,7 @@ namespace Selfcare.Matrixx.DAL
 
         public bool IsByopPlan => ByopPlan != null;
 
-        public List<MatrixxBundle> Addons { get; set; }
+        public List<BL.MatrixxBundle> Addons { get; set; }
 
         /// <summary>
         /// A null list and an empty list both count as having no add-ons.
@@ -35,12 +35,12 @@ namespace Selfcare.Matrixx.DAL
         /// <summary>
         /// Same as the full constructor with no welcome pack.
         /// </summary>
-        public OnBoardingYourPlan(MatrixxBundle basePlan, MatrixxByopPlan byopPlan, List<MatrixxBundle> addons) : this(null, basePlan, byopPlan, addons)
+        public OnBoardingYourPlan(BL.MatrixxBundle basePlan, MatrixxByopPlan byopPlan, List<BL.MatrixxBundle> addons) : this(null, basePlan, byopPlan, addons)
         {
             
         }
 
-        public OnBoardingYourPlan(MatrixxBundle welcomePack, MatrixxBundle basePlan, MatrixxByopPlan byopPlan, List<MatrixxBundle> addons)
+        public OnBoardingYourPlan(BL.MatrixxBundle welcomePack, BL.MatrixxBundle basePlan, MatrixxByopPlan byopPlan, List<BL.MatrixxBundle> addons)
         {
             WelcomePack = welcomePack;
             BasePlan = basePlan;

@@ -254,7 +254,7 @@ namespace Selfcare.PCL.DigitalCRM
             var selectedItemIndex = FixedTabItems.IndexOf(SelectedTabLayoutElement);
             // Same token as OnTabChanged, but MVVM Light Messenger delivers by message type as
             // well, so int receivers and DigitalFixedTabItem receivers stay separate.
-            Messenger.Default.Send<int>(item: selectedItemIndex, token: "DigitalSelectedTab");
+            Messenger.Default.Send<int>(message: selectedItemIndex, token: "DigitalSelectedTab");
         }
         public void OnTabChanged()
         {
@@ -332,7 +332,7 @@ namespace Selfcare.PCL.DigitalCRM
                         {
                             // Handing the ID on through the messenger is the whole search for this
                             // tab.
-                            Messenger.Default.Send(item: EnteredTrackId, token: MessengerKeys.TrackSIM);
+                            Messenger.Default.Send(message: EnteredTrackId, token: MessengerKeys.TrackSIM);
                         }
                     }
                 }

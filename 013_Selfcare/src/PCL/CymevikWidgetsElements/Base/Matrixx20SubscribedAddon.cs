@@ -442,5 +442,13 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Base
             ResourceId = id;
             IsToggleable = _isToggleable;
         }
+
+        /// <summary>
+        /// The form the data converter calls, by name; the threshold is the bundle's price.
+        /// </summary>
+        public Matrixx20SubscribedAddon(string id, double remainingAmount, string expiryDate, string name, double totalAmount, bool isRecurring, ServiceType serviceType, BundleStatus status, bool isExpired, ShowRenewOrCancelEnum showRenewOrCancelButton, string productId, bool isUnlimited, double threshold)
+            : this(id, remainingAmount, expiryDate, name, totalAmount, isRecurring, serviceType, status, isExpired, showRenewOrCancelButton, productId, isUnlimited, price: threshold)
+        {
+        }
     }
 }

@@ -307,7 +307,7 @@ namespace Selfcare.PCL.ViewModels.Base
             return new RelayCommand(() =>
             {
                 // The payload is a fixed string. Receivers react to the token, not to the value.
-                Messenger.Default.Send<string>(value: "called", token: BaseSideMenuMessengerKeys.OpenCloseSideMenu);
+                Messenger.Default.Send<string>(message: "called", token: BaseSideMenuMessengerKeys.OpenCloseSideMenu);
             });
         }
 

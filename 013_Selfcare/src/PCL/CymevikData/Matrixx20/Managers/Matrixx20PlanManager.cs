@@ -556,7 +556,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
             var ooResponse = new Matrixx20Response<GenericPaymentCardDetails>();
             var user = UserManager.Instance.ActiveUser;
             var request = new GenericPaymentCardDetailsRequest(
-                cardId, flowType, UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser, isSupportDevicePay, UserManager.GetBaseData());
+                cardId, flowType, UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser, isSupportDevicePay, UserManager.GetBaseData(false));
             try
             {
                 var response = await new PaymentBroker().GetGenericSavedCardDetails(request);
