@@ -17,7 +17,7 @@ namespace Selfcare.BL.App
     {
         public bool AreCymevikSurprisesEnabled { get; set; }
         public bool IsYouthPromoEnabled { get; set; }
-        public bool CymevikBannerEnabled { get; set; }
+        public bool IsCymevikBannerEnabled { get; set; }
         public CymevikSurprise _CymevikSurprise { get; set; }
         public bool IsUserSubscribedToCymevikSurprises { get; set; }
         public T MiniBillData { get; set; }
@@ -26,8 +26,8 @@ namespace Selfcare.BL.App
         public List<UserHUDInfo> UserHudInfo { get; set; }
         public List<CymevikSurprise> CustomerEngagementOfers { get; set; }
         public List<GetLatePlanAccountsResponse> LatePlanAccounts { get; set; }
-        public List<BonusRechargeDetailsListResponse> RechargeDiscounts { get; set; }
-        public List<AddOnBalance> AddOnBalances { get; set; }
+        public List<BonusRechargeDetailsListResponse> BonusRecharges { get; set; }
+        public List<AddOnBalance> SpeedBoosterAddOn { get; set; }
         public List<PromotionMessageDetailsListResponse> PromotionMessages { get; set; }
         public CurrentRechargeOffer CurrentRechargeOffer { get; set; }
         public List<AdditionalDataListResponse> AdditionalData { get; set; }
@@ -37,17 +37,17 @@ namespace Selfcare.BL.App
 
         public DealOfTheDay DealOfTheDay { get; set; }
 
-        public bool InvokeTermination { get; set; }
+        public bool invokeTermination { get; set; }
 
         public List<string> OptInInfo { get; set; }
 
         public bool IsInternalEmployee { get; set; }
 
-        public double Arpu { get; set; }
+        public double arpu { get; set; }
 
         public NationalDay NationalDayOffer { get; set; }
 
-        public bool IsBarred { get; set; }
+        public bool isBarred { get; set; }
 
         public bool IsWhatsAppIconStatus { get; set; }
         public string WhatsAppIconURL { get; set; }
@@ -80,13 +80,13 @@ namespace Selfcare.BL.App
             this.CustomerEngagementOfers = customerEngagementPromotions;
             this.IsUserSubscribedToCymevikSurprises = isUserSubscribedToCymevikSurprises;
             this.LatePlanAccounts = latePlanAccounts;
-            this.RechargeDiscounts = bonusRechargeDetails;
+            this.BonusRecharges = bonusRechargeDetails;
             this.PromotionMessages = promotionMessagesDetails;
-            this.AddOnBalances = speedBoosterAddOn;
+            this.SpeedBoosterAddOn = speedBoosterAddOn;
             // PromotionMessages is assigned a second time with the same argument, so the result
             // matches the earlier assignment.
             this.PromotionMessages = promotionMessagesDetails;
-            this.CymevikBannerEnabled = cymevikBannerEnabled;
+            this.IsCymevikBannerEnabled = cymevikBannerEnabled;
             this.IsYouthPromoEnabled = isYouthPromoEnabled;
             this.CurrentRechargeOffer = currentRechargeOffer;
             this.AdditionalData = additionalData;
@@ -98,11 +98,12 @@ namespace Selfcare.BL.App
             this.NationalDayOffer = nationalDayOffer;
             this.IsWhatsAppIconStatus = isWhatsAppIconStatus;
             this.WhatsAppIconURL = whatsAppIconURL;
-            // The parameter named Arpu shadows the property, which is why this. is required on
-            // that line.
-            this.Arpu = Arpu;
-            InvokeTermination = invokeTermination;
-            IsBarred = barredStatus;
+            // Arpu, invokeTermination and barredStatus fill the lowercase members; the parameter
+            // named invokeTermination shadows the property, which is why this. is required on that
+            // line.
+            arpu = Arpu;
+            this.invokeTermination = invokeTermination;
+            isBarred = barredStatus;
         }
     }
 }

@@ -388,9 +388,9 @@ namespace Selfcare.BL.EntityManager
             // orders, and everything else uses the bundle ones. isActive then chooses between
             // switching auto-renewal on and cancelling it.
             if (offerType == ExpoGroupCodeEnum.basePlan.ToString())
-                orderType = isActive ? OrderType.PlandAutoRereccuringActive : OrderType.PlanAutoRereccuringCancel;
+                orderType = isActive ? OrderType.CHANGE_BASE_PLAN_TO_RECURRING : OrderType.CHANGE_BASE_PLAN_TO_ONETIME;
             else
-                orderType = isActive ? OrderType.BundleAutoRereccuringActive : OrderType.BundleAutoRereccuringCancel;
+                orderType = isActive ? OrderType.CHANGE_ADDON_TO_RECURRING : OrderType.CHANGE_ADDON_TO_ONETIME;
 
             // The cart is built outside the try block. A RequestError thrown while building it
             // does not reach requestHandler.

@@ -324,10 +324,10 @@ namespace Selfcare.BL.EntityManager
                     _CymevikSurprise = null,
                     CustomerEngagementOfers = ceoNotificationList,
                     LatePlanAccounts = response.latePlanAccounts,
-                    AddOnBalances = response.addOnBalance,
-                    RechargeDiscounts = null,
+                    SpeedBoosterAddOn = response.addOnBalance,
+                    BonusRecharges = null,
                     PromotionMessages = null,
-                    CymevikBannerEnabled = false,
+                    IsCymevikBannerEnabled = false,
                     IsYouthPromoEnabled = response.isYouthPromoEnabled,
                     IsInternalEmployee = response.isInternalEmployee,
                     CurrentRechargeOffer = response.CurrentRechargeOffer,
@@ -335,13 +335,13 @@ namespace Selfcare.BL.EntityManager
                     Is5GBannerEnabled = response.Is5GBannerEnabled,
                     Is5GBonusAvailable = response.Is5GBonusAvailable,
                     DealOfTheDay = response.DealOfTheDay,
-                    InvokeTermination = response.invokeTermination,
+                    invokeTermination = response.invokeTermination,
                     OptInInfo = null,
                     NationalDayOffer = response.NationalDayOffer,
                     IsWhatsAppIconStatus = response.IsWhatsAppIconStatus,
                     WhatsAppIconURL = response.WhatsAppIconURL,
-                    Arpu = response.arpu,
-                    IsBarred = response.IsBarred
+                    arpu = response.arpu,
+                    isBarred = response.IsBarred
                 };
 
 
@@ -760,10 +760,10 @@ namespace Selfcare.BL.EntityManager
                     _CymevikSurprise = cymevikSurprise,
                     CustomerEngagementOfers = ceOffers,
                     LatePlanAccounts = response.latePlanAccounts,
-                    AddOnBalances = response.addOnBalance,
-                    RechargeDiscounts = response.rechargeDiscounts,
+                    SpeedBoosterAddOn = response.addOnBalance,
+                    BonusRecharges = response.rechargeDiscounts,
                     PromotionMessages = response.promotionOfferMsg,
-                    CymevikBannerEnabled = response.cymevikBannerEnabled,
+                    IsCymevikBannerEnabled = response.cymevikBannerEnabled,
                     IsYouthPromoEnabled = response.isYouthPromoEnabled,
                     IsInternalEmployee = response.isInternalEmployee,
                     CurrentRechargeOffer = response.CurrentRechargeOffer,
@@ -771,13 +771,13 @@ namespace Selfcare.BL.EntityManager
                     Is5GBannerEnabled = response.Is5GBannerEnabled,
                     Is5GBonusAvailable = false,
                     DealOfTheDay = response.DealOfTheDay,
-                    InvokeTermination = response.invokeTermination,
+                    invokeTermination = response.invokeTermination,
                     OptInInfo = null,
                     NationalDayOffer = response.NationalDayOffer,
                     IsWhatsAppIconStatus = response.IsWhatsAppIconStatus,
                     WhatsAppIconURL = response.WhatsAppIconURL,
-                    Arpu = response.arpu,
-                    IsBarred = response.IsBarred
+                    arpu = response.arpu,
+                    isBarred = response.IsBarred
                 };
 
                 double currentBalanceValue = 0;
@@ -848,10 +848,10 @@ namespace Selfcare.BL.EntityManager
                     _CymevikSurprise = cymevikSurprise,
                     CustomerEngagementOfers = ceOffers,
                     LatePlanAccounts = response.latePlanAccounts,
-                    AddOnBalances = response.addOnBalance,
-                    RechargeDiscounts = response.rechargeDiscounts,
+                    SpeedBoosterAddOn = response.addOnBalance,
+                    BonusRecharges = response.rechargeDiscounts,
                     PromotionMessages = response.promotionOfferMsg,
-                    CymevikBannerEnabled = response.cymevikBannerEnabled,
+                    IsCymevikBannerEnabled = response.cymevikBannerEnabled,
                     IsYouthPromoEnabled = response.isYouthPromoEnabled,
                     IsInternalEmployee = response.isInternalEmployee,
                     CurrentRechargeOffer = response.CurrentRechargeOffer,
@@ -859,13 +859,13 @@ namespace Selfcare.BL.EntityManager
                     Is5GBannerEnabled = response.Is5GBannerEnabled,
                     Is5GBonusAvailable = false,
                     DealOfTheDay = response.DealOfTheDay,
-                    InvokeTermination = response.invokeTermination,
+                    invokeTermination = response.invokeTermination,
                     OptInInfo = response.OptInInfo,
                     NationalDayOffer = response.NationalDayOffer,
                     IsWhatsAppIconStatus = response.IsWhatsAppIconStatus,
                     WhatsAppIconURL = response.WhatsAppIconURL,
-                    Arpu = response.arpu,
-                    IsBarred = response.IsBarred
+                    arpu = response.arpu,
+                    isBarred = response.IsBarred
                 };
 
                 // MiniBillData is the same object as response.planDetails, so setting
@@ -936,10 +936,10 @@ namespace Selfcare.BL.EntityManager
                     _CymevikSurprise = cymevikSurprise,
                     CustomerEngagementOfers = ceOffers,
                     LatePlanAccounts = response.latePlanAccounts,
-                    AddOnBalances = response.addOnBalance,
-                    RechargeDiscounts = null,
+                    SpeedBoosterAddOn = response.addOnBalance,
+                    BonusRecharges = null,
                     PromotionMessages = null,
-                    CymevikBannerEnabled = false,
+                    IsCymevikBannerEnabled = false,
                     IsYouthPromoEnabled = response.isYouthPromoEnabled,
                     IsInternalEmployee = response.isInternalEmployee,
                     CurrentRechargeOffer = response.CurrentRechargeOffer,
@@ -947,13 +947,13 @@ namespace Selfcare.BL.EntityManager
                     Is5GBannerEnabled = response.Is5GBannerEnabled,
                     Is5GBonusAvailable = response.Is5GBonusAvailable,
                     DealOfTheDay = response.DealOfTheDay,
-                    InvokeTermination = response.invokeTermination,
+                    invokeTermination = response.invokeTermination,
                     OptInInfo = null,
                     NationalDayOffer = response.NationalDayOffer,
                     IsWhatsAppIconStatus = response.IsWhatsAppIconStatus,
                     WhatsAppIconURL = response.WhatsAppIconURL,
-                    Arpu = response.arpu,
-                    IsBarred = response.IsBarred
+                    arpu = response.arpu,
+                    isBarred = response.IsBarred
                 };
 
                 HelperMethods.CheckIfDataOnlyBasePlan(response.planDetails);
@@ -1043,7 +1043,7 @@ namespace Selfcare.BL.EntityManager
             try
             {
                 var requestModel = new GenerateOtpRequest(msisdn);
-                // This sends isForQuickLogin as false even on the quick-login path. On failure, an
+                // This sends isQuickLogin as false even on the quick-login path. On failure, an
                 // empty result with expiry 0 carries the error.
                 var apiResponse = await new UserBroker().PerformGenerateOtp(requestModel, isQuickLogin: false);
                 return new GenerateOTPQuickLoginResponse(apiResponse.result, apiResponse.otpExpirationDate);

@@ -9,10 +9,6 @@ namespace Selfcare.DAL.Models
     {
         public string result { get; private set; }
         public long otpExpirationDate { get; private set; }
-
-        /// <summary>
-        /// Set instead of result when the request failed (errorCode -1).
-        /// </summary>
         public string message { get; private set; }
         public int errorCode { get; private set; }
 
@@ -25,6 +21,9 @@ namespace Selfcare.DAL.Models
             this.otpExpirationDate = otpExpirationDate;
         }
 
+        /// <summary>
+        /// A failed request folded into a response.
+        /// </summary>
         public GenerateOtpResponse(string message, int errorCode)
         {
             this.message = message;
