@@ -22,6 +22,7 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.PCL.XamarinViews.OnBoarding.Revamp.FamilyFriends;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {
