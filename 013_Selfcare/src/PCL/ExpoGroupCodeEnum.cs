@@ -15,5 +15,10 @@ namespace Selfcare.PCL
     shahryMix,
     dataOnly,
     visitorPackPlans,
+    MSISDN,
+    ALTERNATE_MOBILE_NO,
+    EMAIL,
+    LANGUAGE_ID,
+    PREF_LANGUAGE_ID,
     }
 }

@@ -4,6 +4,8 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Enums
     {
         NO_CONTRACT,
         TWELVE_MONTHS,
-        TWENTY_FOUR_MONTHS
+        TWENTY_FOUR_MONTHS,
+        PREPAID,
+        POSTPAID
     }
 }

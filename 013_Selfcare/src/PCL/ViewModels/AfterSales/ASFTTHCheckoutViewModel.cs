@@ -795,7 +795,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 var submitQuoteValue = "1";
                 var status = Globals.digitalUnPaidStatus;
 
-                var request = DigitalRequestBuilder.Instance.GetCreateCartRequest(isFromPreToPost ? OrderGroupType.PRE_TO_PORT : OrderGroupType.DIGITAL_CHECKOUT, OrderType.NEW_PLAN_SALE, submitQuoteValue);
+                var request = DigitalRequestBuilder.Instance.GetCreateCartRequest(isFromPreToPost ? OrderGroupType.preToPost : OrderGroupType.newPlanSale, OrderType.NEW_PLAN_SALE, submitQuoteValue);
                 request.OrderNumber = ASPlanDataManager.Instance.SelectedSubscription.OrderId; //First Time 
                 request.OrderItems = DigitalRequestBuilder.Instance.GetPlanProductItmes(ASPlanDataManager.Instance.SelectedSubscription);
                 var taxPriceValue = ASPlanDataManager.Instance.SelectedSubscription.SelectedPlan.AmountInclusiveVat.ToString();

@@ -2199,7 +2199,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         private async Task UpdateAddonRenwal(string bundleId, string offerType , bool isActive = false)
         {
             
-            OrderType type = offerType == "basePlan".ToString() ? (isActive ? OrderType.UpdateLTERenew : OrderType.UpdateLTEDeactivate) : (isActive ? OrderType.UpdateLTEAddonRenew : OrderType.UpdateLTEAddonDeactivate);
+            OrderType type = offerType == "basePlan".ToString() ? (isActive ? OrderType.CHANGE_BASE_PLAN_TO_RECURRING : OrderType.CHANGE_BASE_PLAN_TO_ONETIME) : (isActive ? OrderType.CHANGE_ADDON_TO_RECURRING : OrderType.CHANGE_ADDON_TO_ONETIME);
             string messengerType = isActive? ASMyPlanViewMessengerKeys.EnableAutoRenewal : ASMyPlanViewMessengerKeys.StopAutoRenewal;
             string renewalOrCancelText = isActive ? _languageManager.Language.Msg.RenewAddonSuccess : _languageManager.Language.Msg.CancelBundleSuccessMessage;
             var createCartRequest = Selfcare.PCL.Utils.DigitalRequestBuilder.Instance.GetCreateCartRequest(Selfcare.PCL.Utils.Digital.OrderGroupType.changeRecurring, type, "1");

@@ -756,7 +756,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
 
                 var submitQuoteValue = "1";
                 var paymentStatus = Globals.digitalUnPaidStatus;
-                CreateCartRequest createCartRequest = DigitalRequestBuilder.Instance.GetCreateCartRequest(isFromPreToPost == true ? OrderGroupType.POSTPAID_PRETOPOSTMIGRATION_SIM_REPLACEMENT : OrderGroupType.DIGITAL_PLAN_PURCHASE, OrderType.NEW_PLAN_SALE, submitQuoteValue);
+                CreateCartRequest createCartRequest = DigitalRequestBuilder.Instance.GetCreateCartRequest(isFromPreToPost == true ? OrderGroupType.preToPost : OrderGroupType.newPlanSale, OrderType.NEW_PLAN_SALE, submitQuoteValue);
                 createCartRequest.OrderNumber = ASPlanDataManager.Instance.SelectedSubscription.OrderId;
                 createCartRequest.OrderItems = DigitalRequestBuilder.Instance.GetPlanProductItmes(ASPlanDataManager.Instance.SelectedSubscription);
                 var taxPriceValue = ASPlanDataManager.Instance.SelectedSubscription.SelectedPlanSpecification.submitCart.AmountInclusiveVat.ToString();

@@ -644,7 +644,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
             UserInformation = OnBoardingDataManager.Instance.UserInformation,
             Msisdn = OnBoardingDataManager.Instance.MNPValidateOTPResponse.tempNumber,
             MsisdnReservationId = OnBoardingDataManager.Instance.MNPOnBoardingUuid,
-            PlanSubscriptionPeriod = OnBoardingDataManager.Instance.PlanIsPAYG ? PlanSubscriptionPeriodEnum.SERVICE : PlanSubscriptionPeriodEnum.CONTRACT,
+            PlanSubscriptionPeriod = OnBoardingDataManager.Instance.PlanIsPAYG ? PlanSubscriptionPeriodEnum.PREPAID : PlanSubscriptionPeriodEnum.POSTPAID,
             VanityType = VanityTypeEnum.NonVanity,
             RequestType = GetRequestType(),
             TransactionId = isFromDigitalUser ? null : this.TransactionId,

@@ -14,6 +14,10 @@ namespace Selfcare.PCL.Matrixx.DAL.Models
     {
         [JsonProperty("orderNumber", NullValueHandling = NullValueHandling.Ignore)]
         public string OrderNumber { get; set; }
+        [JsonProperty("orderGroupType", NullValueHandling = NullValueHandling.Ignore)]
+        public string OrderGroupType { get; set; }
+        [JsonProperty("orderType", NullValueHandling = NullValueHandling.Ignore)]
+        public string OrderType { get; set; }
         [JsonProperty("customerId", NullValueHandling = NullValueHandling.Ignore)]
         public string CustomerId { get; set; }
         [JsonProperty("accountNo", NullValueHandling = NullValueHandling.Ignore)]
