@@ -11,6 +11,7 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
+using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 
 namespace Selfcare.PCL
 {

@@ -314,7 +314,7 @@ namespace Selfcare.PCL.ViewModels
             string imageURL = null;
             if (images != null)
             {
-                var imgList = ImageUtils.GetImageGUIDList(images, ImageSizeType.SMALL, SettingsManager.IsLTR ? Selfcare.BL.Enum.Language.EN : Selfcare.BL.Enum.Language.AR);
+                var imgList = ImageUtils.GetImageGUIDList(images, ImageSizeType.SMALL, SettingsManager.IsLTR ? Selfcare.BL.Enum.Language.ENGLISH : Selfcare.BL.Enum.Language.ARABIC);
 
                 if (imgList != null && imgList.Count > 0 && !string.IsNullOrEmpty(imgList[0]))
                 {
@@ -329,7 +329,7 @@ namespace Selfcare.PCL.ViewModels
         {
             // The store id is sent before navigating so the booking screen can preselect that
             // store.
-            Messenger.Default.Send<int>(item.Id, StoreLocatorDataManager.StoreLocatorMessengerKeys.SelectStore);
+            Messenger.Default.Send<int>(item.Id, ASBookStoreAppointmentViewModel.BookStoreAppointmentMessengerKeys.SelectStoreKey);
             NavigateTo(ViewModelLocator.ASBookStoreAppointmentView);
         }
 

@@ -74,6 +74,7 @@ namespace Selfcare.PCL.ViewModels.Base
         protected IMyDialogService Dialogs => DialogService;
         protected IMyDialogService OGGenericDialogElement => DialogService;
         protected IMyDialogService CymevikBasePageRenderer => DialogService;
+        protected IMyDialogService DisplayManager => DialogService;
 
         protected void ShowGenericConfirmationDialog(string headerImageName, string title, string description, string primaryButtonTitle, RelayCommand primaryButtonCommand, bool hasSecondaryButton = false, string secondoryButtonTitle = null, RelayCommand secondaryButtonCommand = null)
             => DialogService.ShowGenericConfirmationDialog(headerImageName, title, description, primaryButtonTitle, primaryButtonCommand, hasSecondaryButton, secondoryButtonTitle, secondaryButtonCommand);
