@@ -204,8 +204,8 @@ namespace Selfcare.PCL.Helpers
                     unlimitedVoiceAddOnTuple.Item2,
                     numberObj.SubscriptionType,
                     unlimitedVoiceAddOnTuple.Item1,
-                    headerTransactionId: "",
-                    additionalBundleRequestJson: bundleCategoryPlan);
+                    
+                    digitalRequest: bundleCategoryPlan);
 
                 // Only the prepaid or postpaid unlimited voice catalog item is kept. A null or
                 // empty result gives null.
@@ -250,8 +250,8 @@ namespace Selfcare.PCL.Helpers
                     superDataAddOnTuple.Item2,
                     numberObj.SubscriptionType,
                     superDataAddOnTuple.Item1,
-                    headerTransactionId: "",
-                    additionalBundleRequestJson: bundleCategoryPlan);
+                    
+                    digitalRequest: bundleCategoryPlan);
 
                 // A null or empty result gives null.
                 superDataAddOn = response.Result
@@ -675,7 +675,7 @@ namespace Selfcare.PCL.Helpers
                     _fTTHFormViewModel = SimpleIoc.Default.GetInstance<FTTHFormViewModel>();
                 }
 
-                _fTTHFormViewModel?.Clean();
+                _fTTHFormViewModel?.Clean(null);
             }
             catch (Exception e)
             {

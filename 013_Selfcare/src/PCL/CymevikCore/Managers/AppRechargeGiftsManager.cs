@@ -1,15 +1,17 @@
+using System.Globalization;
 using System.Threading.Tasks;
 using Selfcare.BL.EntityManager;
 using Selfcare.DAL.Base;
-using Selfcare.DAL.Brokerage.Base;
 using Selfcare.PCL.CymevikCore.Models.AfterSales.AppRechargeGifts;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
+using Selfcare.PCL.Models;
 
 namespace Selfcare.PCL.CymevikCore.Managers
 {
     /// <summary>
-    /// Recharge-and-win: after a paid recharge the backend may draw a gift for it, which the user
-    /// can open and subscribe to; the history lists the gifts won and the current mega promotion.
+    /// Recharge-and-win over AppRechargeGiftsServcieBroker: after a paid recharge the backend may
+    /// draw a gift for it, which the user can open and subscribe to; the history lists the gifts
+    /// won and the current mega promotion.
     /// </summary>
     public static class AppRechargeGiftsManager
     {
@@ -18,8 +20,8 @@ namespace Selfcare.PCL.CymevikCore.Managers
         /// </summary>
         public static async Task<RandomRechargeGiftResponse> GetRandomGiftBundle(string transactionId, double amount, string msisdn)
         {
-            var gift = await new AppRechargeGiftsBroker().Post<RandomRechargeGiftResponse>("rechargegifts/random",
-                new { transactionId, amount, msisdn, userId = UserId });
+            var gift = await AppRechargeGiftsServcieBroker.Instance.GetRandomGiftBundle(
+                new RandomGiftBundleRequest(transactionId, amount.ToString(CultureInfo.InvariantCulture), msisdn));
             return string.IsNullOrEmpty(gift?.GiftTransactionId) ? null : gift;
         }
 
@@ -27,17 +29,17 @@ namespace Selfcare.PCL.CymevikCore.Managers
         /// Throws the RequestError of a failed call; the caller shows it.
         /// </summary>
         public static Task<RandomRechargeGiftResponse> GetGiftBundleDetails(string giftTransactionId)
-            => new AppRechargeGiftsBroker().Post<RandomRechargeGiftResponse>("rechargegifts/details", new { giftTransactionId, userId = UserId });
+            => AppRechargeGiftsServcieBroker.Instance.GetGiftBundleDetails(new RechargeDenominationRequest(giftTransactionId));
 
         /// <summary>
-        /// The gifts won and the mega promotion; null when the call fails.
+        /// The gifts won and the mega promotion for the selected number; null when the call fails.
         /// </summary>
         public static async Task<RewardsAndOffersResponse> GetRechargeGiftHistory()
         {
             try
             {
                 var msisdn = UserManager.Instance.HasActiveUser ? UserManager.Instance.ActiveUser.GetSelectedNumber()?.Msisdn : null;
-                return await new AppRechargeGiftsBroker().Post<RewardsAndOffersResponse>("rechargegifts/history", new { msisdn, userId = UserId });
+                return await AppRechargeGiftsServcieBroker.Instance.GetRechargeGiftHistory(new { msisdn });
             }
             catch (RequestError)
             {
@@ -45,28 +47,18 @@ namespace Selfcare.PCL.CymevikCore.Managers
             }
         }
 
-        public static async Task<Matrixx20Response<bool>> SubscribeRechargeGift(string giftTransactionId)
+        public static async Task<Matrixx20Response<SubscribeRechargeGiftResponse>> SubscribeRechargeGift(string giftTransactionId)
         {
-            var response = new Matrixx20Response<bool>();
+            var response = new Matrixx20Response<SubscribeRechargeGiftResponse>();
             try
             {
-                return response.SetSuccess(await new AppRechargeGiftsBroker().Post<bool>("rechargegifts/subscribe", new { giftTransactionId, userId = UserId }));
+                bool isEcCustomer = UserManager.Instance.HasActiveUser && (UserManager.Instance.ActiveUser.GetSelectedNumber()?.isECUser ?? false);
+                return response.SetSuccess(await AppRechargeGiftsServcieBroker.Instance.SubscribeRechargeGift(new SubscribeRechargeGiftRequest(giftTransactionId, isEcCustomer)));
             }
             catch (RequestError error)
             {
                 return response.SetError(error);
             }
-        }
-
-        private static string UserId => UserManager.Instance.HasActiveUser ? UserManager.Instance.ActiveUser.Id.ToString() : null;
-
-        private class AppRechargeGiftsBroker : BaseEntityBroker
-        {
-            protected override string BaseURL => GetHttpsBaseURL();
-            protected override BrokerEntity BrokerEntity => BrokerEntity.AppRechargeGifts;
-            protected override string EntityRelativeUrl => "";
-
-            public Task<T> Post<T>(string url, object body) => PostWithJSON<object, T>(EntityRelativeUrl + url, body);
         }
     }
 }
