@@ -67,7 +67,6 @@ namespace Android.App
 
         public virtual void Finish() => DeviceHost.Finish(this);
         public virtual void FinishAffinity() => DeviceHost.FinishAffinity(this);
-        public virtual void FinishAndRemoveTask() => DeviceHost.FinishAffinity(this);
         public virtual void Recreate() => DeviceHost.Recreate(this);
         public virtual void OverridePendingTransition(int enterAnim, int exitAnim) { }
 
@@ -77,7 +76,6 @@ namespace Android.App
         public virtual bool ShouldShowRequestPermissionRationale(string permission) => false;
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
 
-        public void InvalidateOptionsMenu() => DeviceHost.CreateOptionsMenu(this);
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
         public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
@@ -95,10 +93,6 @@ namespace Android.App
         protected virtual void OnSaveInstanceState(Bundle outState) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
-        public virtual void OnWindowFocusChanged(bool hasFocus) { }
-        public virtual void OnUserInteraction() { }
-        public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
-        public virtual bool DispatchTouchEvent(MotionEvent ev) => true;
 
         // The lifecycle steps DeviceHost takes; subclasses in this stand-in (FragmentActivity) add their dispatch.
         internal virtual void PerformCreate(Bundle state) { LifecycleState = State.Created; OnCreate(state); OnPostCreate(state); }
@@ -122,23 +116,8 @@ namespace Android.App
         protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public static Context Context => DeviceHost.Application;
-        internal readonly List<IActivityLifecycleCallbacks> LifecycleCallbacks = new List<IActivityLifecycleCallbacks>();
 
         public virtual void OnCreate() { }
-        public virtual void OnTerminate() { }
-        public virtual void OnLowMemory() { }
-        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => LifecycleCallbacks.Add(callback);
-        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => LifecycleCallbacks.Remove(callback);
 
-        public partial interface IActivityLifecycleCallbacks : IJavaObject
-        {
-            void OnActivityCreated(Activity activity, Bundle savedInstanceState);
-            void OnActivityStarted(Activity activity);
-            void OnActivityResumed(Activity activity);
-            void OnActivityPaused(Activity activity);
-            void OnActivityStopped(Activity activity);
-            void OnActivitySaveInstanceState(Activity activity, Bundle outState);
-            void OnActivityDestroyed(Activity activity);
-        }
     }
 }

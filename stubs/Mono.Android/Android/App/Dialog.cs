@@ -23,17 +23,14 @@ namespace Android.App
         public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
         public bool IsShowing { get; private set; }
         internal bool Cancelable = true;
-        internal bool CanceledOnTouchOutside = true;
         bool created;
         /// <summary>The dialog fragment that shows this dialog, if any.</summary>
         internal Java.Lang.Object Owner;
         IDialogInterfaceOnDismissListener dismissListener;
         IDialogInterfaceOnCancelListener cancelListener;
-        IDialogInterfaceOnShowListener showListener;
 
         public event EventHandler DismissEvent;
         public event EventHandler CancelEvent;
-        public event EventHandler ShowEvent;
 
         public virtual void SetContentView(int layoutResID) { Window.Content.RemoveAllViews(); LayoutInflater.Inflate(layoutResID, Window.Content, true); }
         public virtual void SetContentView(View view) => Window.SetContentView(view, null);
@@ -44,10 +41,8 @@ namespace Android.App
         public virtual void SetTitle(string title) => Title = title;
         internal string Title;
         public virtual void SetCancelable(bool flag) => Cancelable = flag;
-        public virtual void SetCanceledOnTouchOutside(bool cancel) => CanceledOnTouchOutside = cancel;
         public void SetOnDismissListener(IDialogInterfaceOnDismissListener listener) => dismissListener = listener;
         public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => cancelListener = listener;
-        public void SetOnShowListener(IDialogInterfaceOnShowListener listener) => showListener = listener;
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
@@ -66,7 +61,6 @@ namespace Android.App
             DeviceHost.Shown(this);
             Window.DecorView.DispatchAttached(Window);
             OnAttachedToWindow();
-            if (showListener != null) showListener.OnShow(this); else ShowEvent?.Invoke(this, EventArgs.Empty);
         }
 
         public virtual void Hide() { }
@@ -102,8 +96,6 @@ namespace Android.App
 
         public void SetMessage(string message) => Message = message;
         public void SetView(View view) => CustomView = view;
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => Buttons[(DialogButtonType)whichButton] = (text, handler);
-        public Button GetButton(int whichButton) => FindViewById<Button>(ButtonId((DialogButtonType)whichButton));
 
         static int ButtonId(DialogButtonType which) => which switch
         {
@@ -151,7 +143,6 @@ namespace Android.App
             public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(Context.GetString(textId), handler);
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((DialogButtonType.Negative, text, handler)); return this; }
             public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(Context.GetString(textId), handler);
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add((DialogButtonType.Neutral, text, handler)); return this; }
 
             public AlertDialog Create()
             {
@@ -185,6 +176,4 @@ namespace Android.Content
 
     public partial interface IDialogInterfaceOnDismissListener : IJavaObject { void OnDismiss(IDialogInterface dialog); }
     public partial interface IDialogInterfaceOnCancelListener : IJavaObject { void OnCancel(IDialogInterface dialog); }
-    public partial interface IDialogInterfaceOnShowListener : IJavaObject { void OnShow(IDialogInterface dialog); }
-    public partial interface IDialogInterfaceOnClickListener : IJavaObject { void OnClick(IDialogInterface dialog, int which); }
 }

@@ -23,7 +23,6 @@ namespace Android.Content
 
         /// <summary>Opens the content of a file: URI (what the host's pickers answer with).</summary>
         public Stream OpenInputStream(Android.Net.Uri uri) => File.OpenRead(PathOf(uri));
-        public Stream OpenOutputStream(Android.Net.Uri uri) => File.Create(PathOf(uri));
 
         public string GetType(Android.Net.Uri uri)
         {
@@ -35,8 +34,6 @@ namespace Android.Content
         {
             if (uri == null) throw new ArgumentNullException(nameof(uri));
             if (uri.Scheme == "file" || uri.Scheme == null) return uri.Path;
-            lock (AndroidX.Core.Content.FileProvider.Shared)
-                if (AndroidX.Core.Content.FileProvider.Shared.TryGetValue(uri.ToString(), out var shared)) return shared;
             throw new FileNotFoundException("No content provider: " + uri);
         }
     }

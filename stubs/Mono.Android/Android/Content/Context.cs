@@ -20,17 +20,12 @@ namespace Android.Content
         protected Context() { }
         protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public const string ActivityService = "activity", AlarmService = "alarm", AudioService = "audio", ClipboardService = "clipboard",
-            ConnectivityService = "connectivity", EuiccService = "euicc", InputMethodService = "input_method", LayoutInflaterService = "layout_inflater",
-            LocationService = "location", NotificationService = "notification", TelephonyService = "phone", VibratorService = "vibrator",
-            WifiService = "wifi", WindowService = "window";
+        public const string EuiccService = "euicc", InputMethodService = "input_method", LayoutInflaterService = "layout_inflater";
 
         public virtual Resources Resources => DeviceHost.Resources;
         Resources.Theme theme;
         public virtual Resources.Theme Theme => theme ??= new Resources.Theme(Resources, ThemeResId);
         internal virtual int ThemeResId => DeviceHost.ApplicationTheme;
-        public virtual void SetTheme(int resid) { theme = new Resources.Theme(Resources, resid); }
-        public virtual Context ApplicationContext => DeviceHost.Application;
         public virtual string PackageName => DeviceHost.PackageName;
         public virtual ApplicationInfo ApplicationInfo => new ApplicationInfo { PackageName = PackageName };
         public virtual PackageManager PackageManager => DeviceHost.PackageManager;
@@ -55,16 +50,10 @@ namespace Android.Content
             _ => null,
         };
 
-        public virtual Java.IO.File FilesDir => DeviceHost.Storage("data/" + PackageName + "/files");
-        public virtual Java.IO.File CacheDir => DeviceHost.Storage("data/" + PackageName + "/cache");
-        public virtual Java.IO.File ExternalCacheDir => DeviceHost.Storage("sdcard/Android/data/" + PackageName + "/cache");
-        public virtual Java.IO.File GetExternalFilesDir(string type) => DeviceHost.Storage("sdcard/Android/data/" + PackageName + "/files" + (type == null ? "" : "/" + type));
-        public virtual Java.IO.File GetDir(string name, FileCreationMode mode) => DeviceHost.Storage("data/" + PackageName + "/app_" + name);
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Get(name);
 
         public virtual Permission CheckSelfPermission(string permission) => DeviceHost.IsGranted(permission) ? Permission.Granted : Permission.Denied;
-        public virtual Permission CheckCallingOrSelfPermission(string permission) => CheckSelfPermission(permission);
 
         public virtual void StartActivity(Intent intent) => DeviceHost.StartActivity(intent, this as Activity, -1, null);
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
@@ -105,7 +94,6 @@ namespace Android.Content
         public IntentFilter() { }
         public IntentFilter(string action) { Actions.Add(action); }
         protected IntentFilter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public void AddAction(string action) => Actions.Add(action);
         public bool HasAction(string action) => Actions.Contains(action);
         public int Priority { get; set; }
     }

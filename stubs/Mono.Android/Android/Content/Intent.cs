@@ -22,16 +22,10 @@ namespace Android.Content
         public Intent(Context packageContext, Type type) { Component = type; }
         protected Intent(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public const string ActionMain = "android.intent.action.MAIN", ActionView = "android.intent.action.VIEW", ActionSend = "android.intent.action.SEND",
-            ActionDial = "android.intent.action.DIAL", ActionCall = "android.intent.action.CALL", ActionSendto = "android.intent.action.SENDTO",
-            ActionGetContent = "android.intent.action.GET_CONTENT", ActionPick = "android.intent.action.PICK", ActionChooser = "android.intent.action.CHOOSER",
-            ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED", ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE",
-            ActionOpenDocument = "android.intent.action.OPEN_DOCUMENT",
-            CategoryLauncher = "android.intent.category.LAUNCHER", CategoryDefault = "android.intent.category.DEFAULT",
-            CategoryOpenable = "android.intent.category.OPENABLE", CategoryBrowsable = "android.intent.category.BROWSABLE",
-            ExtraText = "android.intent.extra.TEXT", ExtraSubject = "android.intent.extra.SUBJECT", ExtraStream = "android.intent.extra.STREAM",
-            ExtraEmail = "android.intent.extra.EMAIL", ExtraIntent = "android.intent.extra.INTENT", ExtraTitle = "android.intent.extra.TITLE",
-            ExtraAllowMultiple = "android.intent.extra.ALLOW_MULTIPLE", ExtraMimeTypes = "android.intent.extra.MIME_TYPES";
+        public const string ActionMain = "android.intent.action.MAIN", ActionView = "android.intent.action.VIEW", ActionChooser = "android.intent.action.CHOOSER",
+            ActionGetContent = "android.intent.action.GET_CONTENT", ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED",
+            ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE", CategoryLauncher = "android.intent.category.LAUNCHER",
+            CategoryOpenable = "android.intent.category.OPENABLE", ExtraIntent = "android.intent.extra.INTENT", ExtraTitle = "android.intent.extra.TITLE";
 
         /// <summary>The activity class the intent names (an explicit intent), or null.</summary>
         internal Type Component;
@@ -49,11 +43,8 @@ namespace Android.Content
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; Type = null; return this; }
         public Intent SetType(string type) { Type = type; Data = null; return this; }
-        public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
         public Intent SetPackage(string packageName) { Package = packageName; return this; }
-        public Intent SetClass(Context packageContext, Type type) { Component = type; return this; }
         public Intent AddCategory(string category) { if (!categories.Contains(category)) categories.Add(category); return this; }
-        public bool HasCategory(string category) => categories.Contains(category);
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
 
@@ -70,21 +61,9 @@ namespace Android.Content
         public Intent PutExtra(string name, Java.IO.ISerializable value) { E.PutSerializable(name, value); return this; }
         public Intent PutExtras(Bundle extras) { if (extras != null) E.PutAll(extras); return this; }
         public Intent PutExtras(Intent src) { if (src?.extras != null) E.PutAll(src.extras); return this; }
-        public Intent PutStringArrayListExtra(string name, IList<string> value) { E.PutStringArrayList(name, value); return this; }
-        public void RemoveExtra(string name) => extras?.Remove(name);
-        public bool HasExtra(string name) => extras != null && extras.ContainsKey(name);
 
         public string GetStringExtra(string name) => extras?.GetString(name);
         public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
-        public int GetIntExtra(string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt(name, defaultValue);
-        public long GetLongExtra(string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong(name, defaultValue);
-        public float GetFloatExtra(string name, float defaultValue) => extras == null ? defaultValue : extras.GetFloat(name, defaultValue);
-        public double GetDoubleExtra(string name, double defaultValue) => extras == null ? defaultValue : extras.GetDouble(name, defaultValue);
-        public string[] GetStringArrayExtra(string name) => extras?.GetStringArray(name);
-        public IList<string> GetStringArrayListExtra(string name) => extras?.GetStringArrayList(name);
-        public Bundle GetBundleExtra(string name) => extras?.GetBundle(name);
-        public Java.Lang.Object GetParcelableExtra(string name) => extras?.GetParcelable(name);
-        public Java.IO.ISerializable GetSerializableExtra(string name) => extras?.GetSerializable(name);
 
         public static Intent CreateChooser(Intent target, string title) { var i = new Intent(ActionChooser).PutExtra(ExtraTitle, title); i.E.Map[ExtraIntent] = target; return i; }
 
@@ -124,7 +103,6 @@ namespace Android.OS
         T At<T>(string key, T defaultValue) => key != null && Map.TryGetValue(key, out var v) && v is T t ? t : defaultValue;
 
         public bool ContainsKey(string key) => key != null && Map.ContainsKey(key);
-        public ICollection<string> KeySet() => Map.Keys.ToList();
         public bool IsEmpty => Map.Count == 0;
         public int Size() => Map.Count;
         public void Remove(string key) { if (key != null) Map.Remove(key); }
@@ -176,16 +154,7 @@ namespace Android.OS
         public void PutAll(Bundle bundle) { foreach (var kv in bundle.Map) Map[kv.Key] = kv.Value; }
         public void PutBundle(string key, Bundle value) => Map[key] = value;
         public void PutParcelable(string key, IParcelable value) => Map[key] = value;
-        public void PutStringArrayList(string key, IList<string> value) => Map[key] = value?.ToList();
-        public void PutIntegerArrayList(string key, IList<int> value) => Map[key] = value?.ToList();
-        public void PutCharSequence(string key, string value) => Map[key] = value;
         public void PutSerializable(string key, Java.IO.ISerializable value) => Map[key] = value;
-        public Java.IO.ISerializable GetSerializable(string key) => key != null && Map.TryGetValue(key, out var v) ? v as Java.IO.ISerializable : null;
-        public Bundle GetBundle(string key) => key != null && Map.TryGetValue(key, out var v) ? v as Bundle : null;
-        public Java.Lang.Object GetParcelable(string key) => key != null && Map.TryGetValue(key, out var v) ? v as Java.Lang.Object : null;
-        public IList<string> GetStringArrayList(string key) => key != null && Map.TryGetValue(key, out var v) ? v as IList<string> : null;
-        public IList<int> GetIntegerArrayList(string key) => key != null && Map.TryGetValue(key, out var v) ? v as IList<int> : null;
-        public string GetCharSequence(string key) => GetString(key);
 
         public override string ToString() => "Bundle[{" + string.Join(", ", Map.Select(kv => kv.Key + "=" + kv.Value)) + "}]";
     }

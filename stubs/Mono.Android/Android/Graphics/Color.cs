@@ -30,12 +30,6 @@ namespace Android.Graphics
         public static Color Yellow => new Color(unchecked((int)0xFFFFFF00));
         public static Color Transparent => new Color(0);
 
-        public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
-        public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
-        public static int GetAlphaComponent(int color) => (color >> 24) & 0xff;
-        public static int GetRedComponent(int color) => (color >> 16) & 0xff;
-        public static int GetGreenComponent(int color) => (color >> 8) & 0xff;
-        public static int GetBlueComponent(int color) => color & 0xff;
 
         /// <summary>#RRGGBB, #AARRGGBB or a colour name, as Android's Color.parseColor takes them.</summary>
         public static Color ParseColor(string colorString)

@@ -17,15 +17,9 @@ namespace Android.Graphics.Drawables
         public void SetColorFilter(ColorFilter colorFilter) => ColorFilter = colorFilter;
         public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color, mode);
         public void ClearColorFilter() => ColorFilter = null;
-        public ColorStateList TintList { get; private set; }
-        public void SetTint(int tintColor) => TintList = ColorStateList.ValueOf(new Color(tintColor));
-        public void SetTintList(ColorStateList tint) => TintList = tint;
         public virtual int Alpha { get; set; } = 255;
-        public Rect Bounds { get; private set; } = new Rect();
-        public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
         public virtual int IntrinsicWidth => -1;
         public virtual int IntrinsicHeight => -1;
-        public virtual Drawable Mutate() => this;
         public virtual void Draw(Canvas canvas) { }
     }
 
@@ -73,16 +67,11 @@ namespace Android.Graphics.Drawables
         public int[] Colors { get; set; }
         public float CornerRadius { get; private set; }
         internal float[] Radii;
-        internal int StrokeWidth, StrokeColor;
         public void SetColor(int argb) { Colors = new[] { argb }; Source = new Color(argb).ToString(); }
         public void SetColor(ColorStateList colors) => SetColor(colors?.DefaultColor ?? 0);
         public void SetCornerRadius(float radius) => CornerRadius = radius;
         public void SetCornerRadii(float[] radii) => Radii = radii;
-        public void SetStroke(int width, int color) { StrokeWidth = width; StrokeColor = color; }
-        public void SetShape(ShapeType shape) => Shape = shape;
-        public ShapeType Shape { get; private set; }
         public enum Orientation { TopBottom, TrBl, RightLeft, BrTl, BottomTop, BlTr, LeftRight, TlBr }
     }
 
-    public enum ShapeType { Rectangle = 0, Oval = 1, Line = 2, Ring = 3 }
 }

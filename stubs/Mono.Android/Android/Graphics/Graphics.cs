@@ -22,8 +22,6 @@ namespace Android.Graphics
         public int Width { get; private set; }
         public int Height { get; private set; }
         public bool IsRecycled { get; private set; }
-        public int ByteCount => Width * Height * 4;
-        public Config GetConfig() => config0;
         public void Recycle() => IsRecycled = true;
 
         public static Bitmap CreateBitmap(int width, int height, Config config)
@@ -34,7 +32,6 @@ namespace Android.Graphics
 
         public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Width, source.Height, source.config0, source.encoded, source.Source);
         public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => new Bitmap(width, height, source.config0, null, source.Source);
-        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap(dstWidth, dstHeight, src.config0, null, src.Source);
 
         /// <summary>Writes the bitmap encoded: the bytes it was decoded from, or a blank PNG of its size.</summary>
         public bool Compress(CompressFormat format, int quality, Stream stream)
@@ -87,7 +84,6 @@ namespace Android.Graphics
             internal string Name;
             public static CompressFormat Jpeg { get; } = new CompressFormat("JPEG");
             public static CompressFormat Png { get; } = new CompressFormat("PNG");
-            public static CompressFormat Webp { get; } = new CompressFormat("WEBP");
             public override string ToString() => Name;
         }
 
@@ -96,8 +92,6 @@ namespace Android.Graphics
             internal Config(string name) : base(Java.Interop.JvmStandIn.Alloc("android/graphics/Bitmap$Config", name), JniHandleOwnership.TransferLocalRef) { Name = name; }
             internal string Name;
             public static Config Argb8888 { get; } = new Config("ARGB_8888");
-            public static Config Rgb565 { get; } = new Config("RGB_565");
-            public static Config Alpha8 { get; } = new Config("ALPHA_8");
             public override string ToString() => Name;
         }
     }
@@ -132,12 +126,6 @@ namespace Android.Graphics
             return DecodeByteArray(ms.ToArray(), 0, (int)ms.Length);
         }
 
-        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id)
-        {
-            var (type, name) = res.NameOf(id);
-            return new Bitmap(1, 1, Bitmap.Config.Argb8888, null, "@" + type + "/" + name);
-        }
-
         static (int w, int h)? SizeOf(byte[] b)
         {
             int Be16(int i) => b[i] << 8 | b[i + 1];
@@ -166,21 +154,13 @@ namespace Android.Graphics
         public int Width => Bitmap?.Width ?? 0;
         public int Height => Bitmap?.Height ?? 0;
         public void DrawARGB(int a, int r, int g, int b) { }
-        public void DrawColor(Color color) { }
         public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }
         public void DrawRoundRect(RectF rect, float rx, float ry, Paint paint) { }
         public void DrawRect(RectF rect, Paint paint) { }
         public void DrawRect(float left, float top, float right, float bottom, Paint paint) { }
-        public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
-        public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
-        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint) { }
-        public void DrawText(string text, float x, float y, Paint paint) { }
         public int Save() => 1;
-        public void Restore() { }
-        public void Translate(float dx, float dy) { }
-        public void Rotate(float degrees) { }
     }
 
     public partial class Paint : Java.Lang.Object
@@ -195,7 +175,6 @@ namespace Android.Graphics
         public int Alpha { get => Color.A; set => Color = new Color(Color.R, Color.G, Color.B, value); }
         public float TextSize { get; set; } = 12f;
         public float StrokeWidth { get; set; }
-        public Style GetStyle() => style;
         Style style = Style.Fill;
         public void SetStyle(Style s) => style = s;
         public Typeface Typeface { get; private set; }
@@ -204,15 +183,12 @@ namespace Android.Graphics
         public Xfermode SetXfermode(Xfermode xfermode) { Xfermode = xfermode; return xfermode; }
         public ColorFilter ColorFilter { get; private set; }
         public ColorFilter SetColorFilter(ColorFilter filter) { ColorFilter = filter; return filter; }
-        public float MeasureText(string text) => (text ?? "").Length * TextSize * 0.5f;
 
         public sealed partial class Style : Java.Lang.Enum
         {
             readonly string name;
             Style(string name) : base(Java.Interop.JvmStandIn.Alloc("android/graphics/Paint$Style", name), JniHandleOwnership.TransferLocalRef) { this.name = name; }
             public static Style Fill { get; } = new Style("FILL");
-            public static Style Stroke { get; } = new Style("STROKE");
-            public static Style FillAndStroke { get; } = new Style("FILL_AND_STROKE");
             public override string ToString() => name;
         }
     }
@@ -240,12 +216,9 @@ namespace Android.Graphics
             internal Mode(string name) : base(Java.Interop.JvmStandIn.Alloc("android/graphics/PorterDuff$Mode", name), JniHandleOwnership.TransferLocalRef) { Name = name; }
             internal string Name;
             public static Mode Clear { get; } = new Mode("CLEAR");
-            public static Mode Src { get; } = new Mode("SRC");
             public static Mode Dst { get; } = new Mode("DST");
-            public static Mode SrcOver { get; } = new Mode("SRC_OVER");
             public static Mode SrcIn { get; } = new Mode("SRC_IN");
             public static Mode SrcAtop { get; } = new Mode("SRC_ATOP");
-            public static Mode DstIn { get; } = new Mode("DST_IN");
             public static Mode Multiply { get; } = new Mode("MULTIPLY");
             public static Mode Screen { get; } = new Mode("SCREEN");
             public override string ToString() => Name;
@@ -316,18 +289,11 @@ namespace Android.Graphics
         internal string Source;
         public TypefaceStyle Style { get; private set; }
         public bool IsBold => (Style & TypefaceStyle.Bold) != 0;
-        public bool IsItalic => (Style & TypefaceStyle.Italic) != 0;
 
         public static Typeface Default { get; } = new Typeface("sans-serif", TypefaceStyle.Normal);
-        public static Typeface DefaultBold { get; } = new Typeface("sans-serif", TypefaceStyle.Bold);
-        public static Typeface SansSerif { get; } = new Typeface("sans-serif", TypefaceStyle.Normal);
-        public static Typeface Serif { get; } = new Typeface("serif", TypefaceStyle.Normal);
-        public static Typeface Monospace { get; } = new Typeface("monospace", TypefaceStyle.Normal);
         public static Typeface Create(string familyName, TypefaceStyle style) => new Typeface(familyName, style);
         public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface(family?.Source ?? "sans-serif", style);
         public static Typeface DefaultFromStyle(TypefaceStyle style) => new Typeface("sans-serif", style);
-        public static Typeface CreateFromAsset(Android.Content.Res.AssetManager mgr, string path) => new Typeface("asset:" + path, TypefaceStyle.Normal);
-        public static Typeface CreateFromFile(string path) => new Typeface("file:" + path, TypefaceStyle.Normal);
         public override string ToString() => Source + (Style != TypefaceStyle.Normal ? " " + Style : "");
     }
 

@@ -11,12 +11,7 @@ namespace Android
         public sealed partial class Permission : Java.Lang.Object
         {
             public Permission() { }
-            public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION", AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION",
-                CallPhone = "android.permission.CALL_PHONE", Camera = "android.permission.CAMERA", Internet = "android.permission.INTERNET",
-                PostNotifications = "android.permission.POST_NOTIFICATIONS", ReadContacts = "android.permission.READ_CONTACTS",
-                ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE", ReadMediaImages = "android.permission.READ_MEDIA_IMAGES",
-                ReadPhoneState = "android.permission.READ_PHONE_STATE", ReadSms = "android.permission.READ_SMS", ReceiveSms = "android.permission.RECEIVE_SMS",
-                WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
+            public const string Camera = "android.permission.CAMERA";
         }
     }
 }
@@ -48,7 +43,6 @@ namespace Android.Provider
             public sealed partial class Media : Java.Lang.Object
             {
                 public Media() { }
-                public static Android.Net.Uri ExternalContentUri => Android.Net.Uri.Parse("content://media/external/images/media");
 
                 /// <summary>Decodes the image a URI names, read through the content resolver.</summary>
                 public static Android.Graphics.Bitmap GetBitmap(Android.Content.ContentResolver cr, Android.Net.Uri url)
@@ -64,23 +58,8 @@ namespace Android.Provider
     {
         internal Telephony() { }
 
-        public sealed partial class Sms : Java.Lang.Object
-        {
-            internal Sms() { }
-
-            public sealed partial class Intents : Java.Lang.Object
-            {
-                internal Intents() { }
-                public const string SmsReceivedAction = "android.provider.Telephony.SMS_RECEIVED";
-            }
-        }
     }
 
-    public sealed partial class Settings : Java.Lang.Object
-    {
-        internal Settings() { }
-        public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS", ActionSettings = "android.settings.SETTINGS";
-    }
 }
 
 namespace Android.Telephony
@@ -111,7 +90,6 @@ namespace Android.Locations
 
     public partial class Location : Java.Lang.Object
     {
-        public const string GpsProvider = "gps", NetworkProvider = "network";
         public Location(string provider) { Provider = provider; }
         protected Location(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public string Provider { get; private set; }
@@ -158,7 +136,5 @@ namespace Android.Preferences
     public partial class PreferenceManager : Java.Lang.Object
     {
         protected PreferenceManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public static Android.Content.ISharedPreferences GetDefaultSharedPreferences(Android.Content.Context context) =>
-            context.GetSharedPreferences(context.PackageName + "_preferences", Android.Content.FileCreationMode.Private);
     }
 }

@@ -15,8 +15,6 @@ namespace Android.Net
 
         public static readonly Uri Empty = new StringUri("");
         public static Uri Parse(string uriString) => new StringUri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
-        public static Uri FromParts(string scheme, string ssp, string fragment) => Parse(scheme + ":" + System.Uri.EscapeDataString(ssp) + (fragment == null ? "" : "#" + fragment));
-        public static Uri FromFile(Java.IO.File file) => Parse("file://" + file.AbsolutePath);
         public static string Encode(string s) => s == null ? null : System.Uri.EscapeDataString(s);
         public static string Decode(string s) => s == null ? null : System.Uri.UnescapeDataString(s);
 
@@ -26,17 +24,6 @@ namespace Android.Net
         public abstract string Path { get; }
         public abstract string Query { get; }
         public abstract string Fragment { get; }
-        public IList<string> PathSegments => (Path ?? "").Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-        public string LastPathSegment => PathSegments.LastOrDefault();
-        public string GetQueryParameter(string key)
-        {
-            foreach (var pair in (Query ?? "").Split('&'))
-            {
-                int eq = pair.IndexOf('=');
-                if (Decode(eq < 0 ? pair : pair.Substring(0, eq)) == key) return eq < 0 ? "" : Decode(pair.Substring(eq + 1).Replace('+', ' '));
-            }
-            return null;
-        }
 
         sealed class StringUri : Uri
         {
@@ -65,7 +52,6 @@ namespace Android.Net.Http
 {
     public partial class SslError : Java.Lang.Object
     {
-        public const int SslNotyetvalid = 0, SslExpired = 1, SslIdmismatch = 2, SslUntrusted = 3, SslDateInvalid = 4, SslInvalid = 5;
         public SslError(int error, string url) { PrimaryError = error; Url = url; }
         protected SslError(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public int PrimaryError { get; private set; }

@@ -15,8 +15,6 @@ namespace Android.OS
     {
         static readonly Looper main = new Looper();
         public static Looper MainLooper => main;
-        public static Looper MyLooper() => main.IsCurrentThread ? main : null;
-        public static void Prepare() { }
         public bool IsCurrentThread => System.Environment.CurrentManagedThreadId == threadId;
 
         readonly object gate = new object();
@@ -176,6 +174,5 @@ namespace Android.OS
     {
         internal SystemClock() { }
         public static long UptimeMillis() => Looper.MainLooper.Now;
-        public static long ElapsedRealtime() => Looper.MainLooper.Now;
     }
 }

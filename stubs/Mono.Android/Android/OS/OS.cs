@@ -10,9 +10,7 @@ namespace Android.OS
         public Build() { }
         protected Build(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public static string Manufacturer => "Stand-in";
         public static string Model => "Android stand-in device";
-        public static string Brand => "standin";
         public static string Device => "standin";
         public static string Product => "standin";
 
@@ -36,15 +34,7 @@ namespace Android.OS
         public Environment() { }
         protected Environment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public const string MediaMounted = "mounted";
         public static string DirectoryPictures => "Pictures";
-        public static string DirectoryDownloads => "Download";
-        public static string DirectoryDocuments => "Documents";
-        public static string DirectoryDcim => "DCIM";
-        public static string ExternalStorageState => MediaMounted;
-        public static Java.IO.File ExternalStorageDirectory => Android.App.DeviceHost.Storage("sdcard");
-        public static Java.IO.File DataDirectory => Android.App.DeviceHost.Storage("data");
-        public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new Java.IO.File(ExternalStorageDirectory, type);
     }
 
     public sealed partial class Parcel : Java.Lang.Object

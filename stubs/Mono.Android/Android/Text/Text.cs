@@ -42,7 +42,6 @@ namespace Android.Text
         protected SpannableText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int Length() => Chars.Length;
-        public char CharAt(int index) => Chars[index];
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
         {
             if (start < 0 || end > Chars.Length || start > end) throw new IndexOutOfRangeException($"setSpan ({start} ... {end}) ends beyond length {Chars.Length}");
@@ -101,7 +100,6 @@ namespace Android.Text
         internal Html() { }
         protected Html(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public const int FromHtmlModeLegacy = 0, FromHtmlModeCompact = 63;
 
         [Obsolete] public static ISpanned FromHtml(string source) => FromHtml(source, FromHtmlOptions.ModeLegacy);
 
@@ -115,7 +113,6 @@ namespace Android.Text
             return new SpannableString(WebUtility.HtmlDecode(s).Trim('\n', ' '));
         }
 
-        public static string ToHtml(ISpanned text) => WebUtility.HtmlEncode(text?.ToString() ?? "");
     }
 
     public partial class TextPaint : Android.Graphics.Paint
@@ -123,8 +120,6 @@ namespace Android.Text
         public TextPaint() { }
         protected TextPaint(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public float Density { get; set; } = 2.75f;
-        public int LinkColor { get; set; }
-        public int BgColor { get; set; }
         public bool UnderlineText { get => (Flags & Android.Graphics.PaintFlags.UnderlineText) != 0; set => Flags = value ? Flags | Android.Graphics.PaintFlags.UnderlineText : Flags & ~Android.Graphics.PaintFlags.UnderlineText; }
     }
 
@@ -209,7 +204,6 @@ namespace Android.Text.Style
     {
         protected MetricAffectingSpan() { }
         protected MetricAffectingSpan(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public virtual void UpdateMeasureState(TextPaint textPaint) { }
     }
 
     public partial class TypefaceSpan : MetricAffectingSpan

@@ -139,7 +139,6 @@ namespace Android.Util
         public static int Verbose(string tag, string msg) => Write('V', tag, msg);
         public static int Debug(string tag, string msg) => Write('D', tag, msg);
         public static int Info(string tag, string msg) => Write('I', tag, msg);
-        public static int Warn(string tag, string msg) => Write('W', tag, msg);
         public static int Error(string tag, string msg) => Write('E', tag, msg);
         public static int Error(string tag, string msg, Exception tr) => Write('E', tag, msg + "\n" + tr);
     }

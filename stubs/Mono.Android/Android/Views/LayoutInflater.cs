@@ -23,7 +23,6 @@ namespace Android.Views
         public virtual Context Context { get; private set; }
 
         public static LayoutInflater From(Context context) => new PhoneLayoutInflater(context);
-        public virtual LayoutInflater CloneInContext(Context newContext) => new PhoneLayoutInflater(newContext);
 
         public virtual View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
 

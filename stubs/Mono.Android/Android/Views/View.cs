@@ -69,13 +69,8 @@ namespace Android.Views
         // ---- identity and tree
         public virtual int Id { get; set; } = NoId;
         public const int NoId = -1;
-        static int nextGeneratedId = 1;
-        public static int GenerateViewId() => System.Threading.Interlocked.Increment(ref nextGeneratedId);
 
         public Java.Lang.Object Tag { get; set; }
-        readonly Dictionary<int, Java.Lang.Object> keyedTags = new Dictionary<int, Java.Lang.Object>();
-        public void SetTag(int key, Java.Lang.Object tag) => keyedTags[key] = tag;
-        public Java.Lang.Object GetTag(int key) => keyedTags.TryGetValue(key, out var t) ? t : null;
 
         public IViewParent Parent { get; internal set; }
         public View RootView { get { View v = this; while (v.Parent is View p) v = p; return v; } }
@@ -93,7 +88,6 @@ namespace Android.Views
 
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
-        public View FindViewWithTag(Java.Lang.Object tag) => Walk().FirstOrDefault(v => Equals(v.Tag, tag));
 
         /// <summary>This view and all its descendants, depth first.</summary>
         internal IEnumerable<View> Walk()
@@ -125,9 +119,6 @@ namespace Android.Views
         protected virtual void OnFinishInflate() { }
         internal void FinishInflate() => OnFinishInflate();
         protected virtual void OnDraw(Canvas canvas) { }
-        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { }
-        protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
-        protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
         public virtual void Draw(Canvas canvas) => OnDraw(canvas);
 
         // ---- state
@@ -146,10 +137,7 @@ namespace Android.Views
         public virtual float Alpha { get; set; } = 1f;
         public virtual float Elevation { get; set; }
         public virtual float ScaleX { get; set; } = 1f;
-        public virtual float ScaleY { get; set; } = 1f;
         public virtual float TranslationX { get; set; }
-        public virtual float TranslationY { get; set; }
-        public virtual float Rotation { get; set; }
         public virtual int ScrollX { get; set; }
         public virtual int ScrollY { get; set; }
         public string ContentDescription { get; set; }
@@ -175,22 +163,15 @@ namespace Android.Views
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
-        public int PaddingStart => PaddingLeft;
-        public int PaddingEnd => PaddingRight;
         public virtual void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
-        public virtual void SetPaddingRelative(int start, int top, int end, int bottom) => SetPadding(start, top, end, bottom);
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
         public virtual void Invalidate() { }
-        public void PostInvalidate() { }
         public virtual void RequestLayout() { }
-        public void ForceLayout() { }
 
         // ---- background
         public virtual Drawable Background { get; set; }
         public virtual void SetBackgroundColor(Color color) => Background = new ColorDrawable(color);
         public virtual void SetBackgroundResource(int resid) => Background = resid == 0 ? null : Resources.DrawableOf(resid);
         [Obsolete] public void SetBackgroundDrawable(Drawable background) => Background = background;
-        public ColorStateList BackgroundTintList { get; set; }
 
         // ---- the UI loop
         public bool Post(Action action) => new Handler(Looper.MainLooper).Post(action);
@@ -198,7 +179,6 @@ namespace Android.Views
         public bool RemoveCallbacks(Action action) { Looper.MainLooper.Remove(action); return true; }
         ViewTreeObserver observer;
         public ViewTreeObserver ViewTreeObserver => observer ??= new ViewTreeObserver();
-        public IBinder WindowToken => IsAttachedToWindow ? Window : null;
 
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
 
@@ -206,26 +186,17 @@ namespace Android.Views
         IOnClickListener clickListener;
         IOnLongClickListener longClickListener;
         IOnFocusChangeListener focusListener;
-        IOnTouchListener touchListener;
-        IOnKeyListener keyListener;
         EventHandler click;
         EventHandler<LongClickEventArgs> longClick;
         EventHandler<FocusChangeEventArgs> focusChange;
-        EventHandler<TouchEventArgs> touch;
-        EventHandler<KeyEventArgs> keyPress;
 
         public void SetOnClickListener(IOnClickListener l) { clickListener = l; click = null; if (l != null) Clickable = true; }
-        public void SetOnLongClickListener(IOnLongClickListener l) { longClickListener = l; longClick = null; if (l != null) LongClickable = true; }
         public IOnFocusChangeListener OnFocusChangeListener { get => focusListener; set { focusListener = value; focusChange = null; } }
-        public void SetOnTouchListener(IOnTouchListener l) { touchListener = l; touch = null; }
-        public void SetOnKeyListener(IOnKeyListener l) { keyListener = l; keyPress = null; }
         public bool HasOnClickListeners => clickListener != null || click != null;
 
         public event EventHandler Click { add { clickListener = null; click += value; Clickable = true; } remove { click -= value; } }
         public event EventHandler<LongClickEventArgs> LongClick { add { longClickListener = null; longClick += value; LongClickable = true; } remove { longClick -= value; } }
         public event EventHandler<FocusChangeEventArgs> FocusChange { add { focusListener = null; focusChange += value; } remove { focusChange -= value; } }
-        public event EventHandler<TouchEventArgs> Touch { add { touchListener = null; touch += value; } remove { touch -= value; } }
-        public event EventHandler<KeyEventArgs> KeyPress { add { keyListener = null; keyPress += value; } remove { keyPress -= value; } }
 
         /// <summary>A tap: the click listener or Click handlers run. Returns whether one ran.</summary>
         public virtual bool PerformClick()
@@ -235,7 +206,6 @@ namespace Android.Views
             return false;
         }
 
-        public bool CallOnClick() => PerformClick();
 
         public virtual bool PerformLongClick()
         {
@@ -244,21 +214,6 @@ namespace Android.Views
             return false;
         }
 
-        internal bool DispatchTouch(MotionEvent e)
-        {
-            if (touchListener != null) return touchListener.OnTouch(this, e);
-            if (touch != null) { var a = new TouchEventArgs(true, e); touch(this, a); return a.Handled; }
-            return OnTouchEvent(e);
-        }
-
-        public virtual bool OnTouchEvent(MotionEvent e) => false;
-
-        internal bool DispatchKey(Keycode code, KeyEvent e)
-        {
-            if (keyListener != null) return keyListener.OnKey(this, code, e);
-            if (keyPress != null) { var a = new KeyEventArgs(true, code, e); keyPress(this, a); return a.Handled; }
-            return false;
-        }
 
         // ---- focus: one focused view per window root
         View focusedInRoot;
@@ -295,8 +250,6 @@ namespace Android.Views
         public partial interface IOnClickListener : IJavaObject { void OnClick(View v); }
         public partial interface IOnLongClickListener : IJavaObject { bool OnLongClick(View v); }
         public partial interface IOnFocusChangeListener : IJavaObject { void OnFocusChange(View v, bool hasFocus); }
-        public partial interface IOnTouchListener : IJavaObject { bool OnTouch(View v, MotionEvent e); }
-        public partial interface IOnKeyListener : IJavaObject { bool OnKey(View v, Keycode keyCode, KeyEvent e); }
 
         public partial class LongClickEventArgs : EventArgs
         {
@@ -308,21 +261,6 @@ namespace Android.Views
         {
             public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
             public bool HasFocus { get; private set; }
-        }
-
-        public partial class TouchEventArgs : EventArgs
-        {
-            public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
-            public bool Handled { get; set; }
-            public MotionEvent Event { get; private set; }
-        }
-
-        public partial class KeyEventArgs : EventArgs
-        {
-            public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; }
-            public bool Handled { get; set; }
-            public Keycode KeyCode { get; private set; }
-            public KeyEvent Event { get; private set; }
         }
 
         /// <summary>The text of an android:tag attribute, kept as the view's tag.</summary>
@@ -348,7 +286,6 @@ namespace Android.Views
 
         public int ChildCount => children.Count;
         public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
-        public int IndexOfChild(View child) => children.IndexOf(child);
 
         public virtual void AddView(View child) => AddView(child, -1, child.LayoutParameters ?? GenerateDefaultLayoutParams());
         public virtual void AddView(View child, int index) => AddView(child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams());
@@ -372,7 +309,6 @@ namespace Android.Views
             Detach(view);
         }
 
-        public virtual void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
 
         public virtual void RemoveAllViews()
         {
@@ -403,13 +339,10 @@ namespace Android.Views
         protected virtual LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
 
         public DescendantFocusability DescendantFocusability { get; set; }
-        public bool ClipChildren { get; set; } = true;
-        public bool ClipToPadding { get; set; } = true;
 
         public partial class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
             public LayoutParams(int width, int height) { Width = width; Height = height; }
             public LayoutParams(LayoutParams source) : this(source.Width, source.Height) { }
@@ -457,8 +390,6 @@ namespace Android.Views
             public int TopMargin { get; set; }
             public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
-            public int MarginStart { get => LeftMargin; set => LeftMargin = value; }
-            public int MarginEnd { get => RightMargin; set => RightMargin = value; }
             public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
         }
     }

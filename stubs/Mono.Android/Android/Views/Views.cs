@@ -22,8 +22,6 @@ namespace Android.Views
         public Android.Graphics.Drawables.Drawable Background { get; private set; }
         public GravityFlags Gravity { get; private set; }
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
-        public int StatusBarColor { get; private set; }
-        public int NavigationBarColor { get; private set; }
 
         public void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
         public void SetLayout(int width, int height) { Attributes.Width = width; Attributes.Height = height; }
@@ -32,11 +30,7 @@ namespace Android.Views
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable drawable) => Background = drawable;
         public void SetBackgroundDrawableResource(int resId) => Background = Context.Resources.DrawableOf(resId);
         public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
-        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = Flags & ~mask | flags & mask;
-        public void SetStatusBarColor(Android.Graphics.Color color) => StatusBarColor = color;
-        public void SetNavigationBarColor(Android.Graphics.Color color) => NavigationBarColor = color;
-        public bool RequestFeature(WindowFeatures featureId) => true;
         public T FindViewById<T>(int id) where T : View => DecorView.FindViewById<T>(id);
 
         internal void SetContentView(View view, ViewGroup.LayoutParams lp)
@@ -66,7 +60,6 @@ namespace Android.Views
     {
         public WindowManagerLayoutParams() : base(MatchParent, MatchParent) { }
         public GravityFlags Gravity { get; set; }
-        public float DimAmount { get; set; }
         public int X { get; set; }
         public int Y { get; set; }
         public int WindowAnimations { get; set; }
@@ -75,7 +68,6 @@ namespace Android.Views
     [Flags]
     public enum WindowManagerFlags { KeepScreenOn = 128, Fullscreen = 1024, Secure = 8192, DimBehind = 2, TranslucentStatus = 67108864, DrawsSystemBarBackgrounds = int.MinValue, LayoutNoLimits = 512 }
 
-    public enum WindowFeatures { NoTitle = 1, ActionBar = 8, ContentTransitions = 12 }
 
     public partial interface IMenu : IJavaObject
     {
@@ -144,12 +136,8 @@ namespace Android.Views
         internal ViewTreeObserver() { }
         readonly System.Collections.Generic.List<IOnGlobalLayoutListener> globalLayout = new System.Collections.Generic.List<IOnGlobalLayoutListener>();
         readonly System.Collections.Generic.List<IOnPreDrawListener> preDraw = new System.Collections.Generic.List<IOnPreDrawListener>();
-        public bool IsAlive => true;
         public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener l) { globalLayout.Add(l); Schedule(); }
-        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener l) => globalLayout.Remove(l);
-        [Obsolete] public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener l) => globalLayout.Remove(l);
         public void AddOnPreDrawListener(IOnPreDrawListener l) { preDraw.Add(l); Schedule(); }
-        public void RemoveOnPreDrawListener(IOnPreDrawListener l) => preDraw.Remove(l);
 
         void Schedule() => new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
         {
@@ -215,21 +203,10 @@ namespace Android.Views.InputMethods
 {
     public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
 
-    [Flags]
-    public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
-
-    [Flags]
-    public enum ShowFlags { Implicit = 1, Forced = 2 }
-
-    /// <summary>The soft keyboard: shown for a view or hidden; the state is kept for the host.</summary>
+    /// <summary>The soft keyboard's manager (what the app asks the input_method service for).</summary>
     public sealed partial class InputMethodManager : Java.Lang.Object
     {
         internal InputMethodManager() { }
-        internal bool Shown;
-        public bool IsActive => Shown;
-        public bool ShowSoftInput(Android.Views.View view, ShowFlags flags) { Shown = true; return true; }
-        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { bool was = Shown; Shown = false; return was; }
-        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) => Shown = !Shown;
     }
 }
 

@@ -22,18 +22,15 @@ namespace Android.Webkit
         protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         readonly List<string> history = new List<string>();
-        readonly Dictionary<string, Java.Lang.Object> jsInterfaces = new Dictionary<string, Java.Lang.Object>();
         public WebSettings Settings { get; } = new DeviceWebSettings();
         public WebViewClient WebViewClient { get; private set; } = new WebViewClient();
         public WebChromeClient WebChromeClient { get; private set; }
         public string Url { get; private set; }
-        public string OriginalUrl => history.Count > 0 ? history[0] : null;
         public string Title { get; private set; }
         public int Progress { get; private set; }
 
         public void SetWebViewClient(WebViewClient client) => WebViewClient = client ?? new WebViewClient();
         public void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
-        public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) => jsInterfaces[interfaceName] = obj;
 
         public void LoadUrl(string url) => LoadUrl(url, null);
 
@@ -56,9 +53,7 @@ namespace Android.Webkit
         }
 
         public void LoadData(string data, string mimeType, string encoding) => LoadUrl("data:" + mimeType + "," + data);
-        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) => LoadUrl(baseUrl ?? "about:blank");
         public void Reload() { if (Url != null) { history.RemoveAt(history.Count - 1); LoadUrl(Url); } }
-        public void StopLoading() { }
         public bool CanGoBack() => history.Count > 1;
         public void GoBack()
         {
@@ -68,10 +63,6 @@ namespace Android.Webkit
             history.RemoveAt(history.Count - 1);
             LoadUrl(previous);
         }
-        public void ClearCache(bool includeDiskFiles) { }
-        public void ClearHistory() { if (history.Count > 1) history.RemoveRange(0, history.Count - 1); }
-        public void EvaluateJavascript(string script, IValueCallback resultCallback) =>
-            new Handler(Looper.MainLooper).Post(() => resultCallback?.OnReceiveValue(new Java.Lang.String("null")));
 
         /// <summary>A link followed in the page: the client may take it over, else the page loads.</summary>
         internal void Navigate(string url)
@@ -101,26 +92,13 @@ namespace Android.Webkit
         public bool JavaScriptEnabled { get; set; }
         public bool JavaScriptCanOpenWindowsAutomatically { get; set; }
         public bool DomStorageEnabled { get; set; }
-        public bool DatabaseEnabled { get; set; }
         public bool AllowFileAccess { get; set; }
-        public bool AllowContentAccess { get; set; } = true;
         public bool LoadWithOverviewMode { get; set; }
-        public bool UseWideViewPort { get; set; }
-        public bool BuiltInZoomControls { get; set; }
-        public bool DisplayZoomControls { get; set; } = true;
-        public bool LoadsImagesAutomatically { get; set; } = true;
-        public bool MediaPlaybackRequiresUserGesture { get; set; } = true;
         public CacheModes CacheMode { get; set; } = CacheModes.Default;
-        public MixedContentHandling MixedContentMode { get; set; }
-        public string UserAgentString { get; set; } = "Mozilla/5.0 (Linux; Android 13) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Mobile Safari/537.36";
-        public int TextZoom { get; set; } = 100;
-        public void SetSupportZoom(bool support) { }
-        public void SetSupportMultipleWindows(bool support) { }
     }
 
     internal sealed class DeviceWebSettings : WebSettings { }
 
-    public enum MixedContentHandling { AlwaysAllow = 0, NeverAllow = 1, CompatibilityMode = 2 }
 
     public partial class WebViewClient : Java.Lang.Object
     {
@@ -130,13 +108,11 @@ namespace Android.Webkit
         public virtual void OnPageStarted(WebView view, string url, Bitmap favicon) { }
         public virtual void OnPageCommitVisible(WebView view, string url) { }
         public virtual void OnPageFinished(WebView view, string url) { }
-        public virtual void OnLoadResource(WebView view, string url) { }
         [Obsolete] public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
 #pragma warning disable CS0612
         public virtual bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request) => ShouldOverrideUrlLoading(view, request.Url.ToString());
 #pragma warning restore CS0612
         public virtual void OnReceivedSslError(WebView view, SslErrorHandler handler, Android.Net.Http.SslError error) => handler.Cancel();
-        public virtual void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error) { }
     }
 
     public abstract partial class WebResourceError : Java.Lang.Object
@@ -153,7 +129,6 @@ namespace Android.Webkit
 
         public virtual bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams) => false;
         public virtual void OnProgressChanged(WebView view, int newProgress) { }
-        public virtual void OnReceivedTitle(WebView view, string title) { }
 
         public abstract partial class FileChooserParams : Java.Lang.Object
         {
@@ -212,16 +187,4 @@ namespace Android.Webkit
 
     public enum CacheModes { Default = -1, Normal = 0, CacheElseNetwork = 1, NoCache = 2, CacheOnly = 3 }
 
-    /// <summary>The cookies the app sets for pages, kept for the run.</summary>
-    public partial class CookieManager : Java.Lang.Object
-    {
-        CookieManager() { }
-        public static CookieManager Instance { get; } = new CookieManager();
-        readonly Dictionary<string, List<string>> cookies = new Dictionary<string, List<string>>();
-        public void SetAcceptCookie(bool accept) { }
-        public void SetCookie(string url, string value) { if (!cookies.TryGetValue(url, out var l)) cookies[url] = l = new List<string>(); l.Add(value); }
-        public string GetCookie(string url) => cookies.TryGetValue(url, out var l) ? string.Join("; ", l) : null;
-        public void RemoveAllCookies(IValueCallback callback) { cookies.Clear(); callback?.OnReceiveValue(new Java.Lang.Boolean(true)); }
-        public void Flush() { }
-    }
 }

@@ -68,11 +68,8 @@ namespace Android.Widget
         public int Count => RawAdapter?.Count ?? 0;
         public Java.Lang.Object GetItemAtPosition(int position) => RawAdapter?.GetItem(position);
         public long GetItemIdAtPosition(int position) => RawAdapter?.GetItemId(position) ?? long.MinValue;
-        public virtual int FirstVisiblePosition => Count > 0 ? 0 : InvalidPosition;
-        public virtual int LastVisiblePosition => Count - 1;
         public int GetPositionForView(View view) { for (var v = view; v != null; v = v.Parent as View) { var i = items.FindIndex(x => x.view == v); if (i >= 0) return items[i].position; } return InvalidPosition; }
         internal View ItemViewAt(int position) => items.FirstOrDefault(i => i.position == position).view ?? throw new ArgumentOutOfRangeException(nameof(position));
-        public View EmptyView { get; set; }
 
         internal int selected = InvalidPosition;
         public virtual int SelectedItemPosition => selected;
@@ -81,24 +78,15 @@ namespace Android.Widget
         public virtual View SelectedView => items.FirstOrDefault(i => i.position == selected).view;
         public virtual void SetSelection(int position) { selected = position; }
 
-        IOnItemClickListener itemClickListener;
-        IOnItemLongClickListener itemLongClickListener;
         IOnItemSelectedListener itemSelectedListener;
         EventHandler<ItemClickEventArgs> itemClick;
-        EventHandler<ItemLongClickEventArgs> itemLongClick;
         EventHandler<ItemSelectedEventArgs> itemSelected;
-        EventHandler<NothingSelectedEventArgs> nothingSelected;
-        public IOnItemClickListener OnItemClickListener { get => itemClickListener; set { itemClickListener = value; itemClick = null; } }
-        public IOnItemLongClickListener OnItemLongClickListener { get => itemLongClickListener; set { itemLongClickListener = value; itemLongClick = null; } }
-        public IOnItemSelectedListener OnItemSelectedListener { get => itemSelectedListener; set { itemSelectedListener = value; itemSelected = null; nothingSelected = null; } }
-        public event EventHandler<ItemClickEventArgs> ItemClick { add { itemClickListener = null; itemClick += value; } remove { itemClick -= value; } }
-        public event EventHandler<ItemLongClickEventArgs> ItemLongClick { add { itemLongClickListener = null; itemLongClick += value; } remove { itemLongClick -= value; } }
+        public IOnItemSelectedListener OnItemSelectedListener { get => itemSelectedListener; set { itemSelectedListener = value; itemSelected = null; } }
+        public event EventHandler<ItemClickEventArgs> ItemClick { add => itemClick += value; remove => itemClick -= value; }
         public event EventHandler<ItemSelectedEventArgs> ItemSelected { add { itemSelectedListener = null; itemSelected += value; } remove { itemSelected -= value; } }
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected { add { itemSelectedListener = null; nothingSelected += value; } remove { nothingSelected -= value; } }
 
         public virtual bool PerformItemClick(View view, int position, long id)
         {
-            if (itemClickListener != null) { itemClickListener.OnItemClick(this, view, position, id); return true; }
             if (itemClick != null) { itemClick(this, new ItemClickEventArgs(this, view, position, id)); return true; }
             return false;
         }
@@ -117,14 +105,11 @@ namespace Android.Widget
                 if (itemSelectedListener != null) itemSelectedListener.OnItemSelected(this, SelectedView, selected, SelectedItemId);
                 else itemSelected?.Invoke(this, new ItemSelectedEventArgs(this, SelectedView, selected, SelectedItemId));
             }
-            else if (itemSelectedListener != null) itemSelectedListener.OnNothingSelected(this);
-            else nothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
+            else itemSelectedListener?.OnNothingSelected(this);
         }
 
         internal override void DescribeState(StringBuilder sb) => sb.Append(" [").Append(Count).Append(Count == 1 ? " item]" : " items]");
 
-        public partial interface IOnItemClickListener : IJavaObject { void OnItemClick(AdapterView parent, View view, int position, long id); }
-        public partial interface IOnItemLongClickListener : IJavaObject { bool OnItemLongClick(AdapterView parent, View view, int position, long id); }
         public partial interface IOnItemSelectedListener : IJavaObject
         {
             void OnItemSelected(AdapterView parent, View view, int position, long id);
@@ -140,16 +125,6 @@ namespace Android.Widget
             public long Id { get; }
         }
 
-        public partial class ItemLongClickEventArgs : EventArgs
-        {
-            public ItemLongClickEventArgs(bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
-            public bool Handled { get; set; }
-            public AdapterView Parent { get; }
-            public View View { get; }
-            public int Position { get; }
-            public long Id { get; }
-        }
-
         public partial class ItemSelectedEventArgs : EventArgs
         {
             public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
@@ -159,11 +134,6 @@ namespace Android.Widget
             public long Id { get; }
         }
 
-        public partial class NothingSelectedEventArgs : EventArgs
-        {
-            public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
-            public AdapterView Parent { get; }
-        }
     }
 
     public abstract partial class AdapterView<T>
@@ -184,7 +154,6 @@ namespace Android.Widget
             if (ChoiceMode == ChoiceMode.Single) checkedPositions.Clear();
             if (value) checkedPositions.Add(position); else checkedPositions.Remove(position);
         }
-        public int CheckedItemPosition => ChoiceMode == ChoiceMode.Single && checkedPositions.Count == 1 ? checkedPositions.First() : InvalidPosition;
         readonly HashSet<int> checkedPositions = new HashSet<int>();
 
         internal override void PerformItemClick(View itemView)
@@ -199,15 +168,7 @@ namespace Android.Widget
 
     public partial class ListView
     {
-        public Android.Graphics.Drawables.Drawable Divider { get; set; }
-        public int DividerHeight { get; set; }
         readonly List<View> headers = new List<View>(), footers = new List<View>();
-        public int HeaderViewsCount => headers.Count;
-        public int FooterViewsCount => footers.Count;
-        public void AddHeaderView(View v) { headers.Add(v); RequestLayout(); }
-        public void AddFooterView(View v) { footers.Add(v); RequestLayout(); }
-        public bool RemoveHeaderView(View v) { var r = headers.Remove(v); RequestLayout(); return r; }
-        public bool RemoveFooterView(View v) { var r = footers.Remove(v); RequestLayout(); return r; }
 
         internal override void Layout()
         {
@@ -234,7 +195,6 @@ namespace Android.Widget
             RequestLayout();
         }
 
-        public IExpandableListAdapter ExpandableListAdapter => expandable;
         DataSetObserver groupObserver;
 
         sealed class GroupObserver : DataSetObserver
@@ -263,7 +223,6 @@ namespace Android.Widget
         public bool IsGroupExpanded(int groupPosition) => expanded.Contains(groupPosition);
         internal override void DescribeState(StringBuilder sb) => sb.Append(" [").Append(expandable?.GroupCount ?? 0).Append(" groups]");
         public void SetChildDivider(Android.Graphics.Drawables.Drawable childDivider) { }
-        public void SetGroupIndicator(Android.Graphics.Drawables.Drawable groupIndicator) { }
 
         internal override void Layout()
         {
@@ -313,8 +272,6 @@ namespace Android.Widget
         EventHandler<GroupClickEventArgs> groupClick;
         public void SetOnChildClickListener(IOnChildClickListener l) { childListener = l; childClick = null; }
         public void SetOnGroupClickListener(IOnGroupClickListener l) { groupListener = l; groupClick = null; }
-        public event EventHandler<ChildClickEventArgs> ChildClick { add { childListener = null; childClick += value; } remove { childClick -= value; } }
-        public event EventHandler<GroupClickEventArgs> GroupClick { add { groupListener = null; groupClick += value; } remove { groupClick -= value; } }
 
         public partial interface IOnChildClickListener : IJavaObject { bool OnChildClick(ExpandableListView parent, View v, int groupPosition, int childPosition, long id); }
         public partial interface IOnGroupClickListener : IJavaObject { bool OnGroupClick(ExpandableListView parent, View v, int groupPosition, long id); }
@@ -379,16 +336,10 @@ namespace Android.Widget
         internal override void PerformItemClick(View itemView) => PerformClick();
 
         /// <summary>The entries of the drop-down list, as the adapter's drop-down views.</summary>
-        internal IEnumerable<View> DropDownViews() => Enumerable.Range(0, adapter?.Count ?? 0).Select(i => adapter.GetDropDownView(i, null, this));
     }
 
     public partial class Spinner
     {
-        public string Prompt { get; set; }
-        public int DropDownVerticalOffset { get; set; }
-        public int DropDownHorizontalOffset { get; set; }
-        public int DropDownWidth { get; set; }
-        public void SetPopupBackgroundResource(int resId) { }
     }
 
     public partial interface IAdapter : IJavaObject
@@ -487,7 +438,6 @@ namespace Android.Widget
         public void Insert(T item, int index) { objects.Insert(index, item); NotifyDataSetChanged(); }
         public void Remove(T item) { objects.Remove(item); NotifyDataSetChanged(); }
         public void Clear() { objects.Clear(); NotifyDataSetChanged(); }
-        public void SetDropDownViewResource(int resource) => dropDownResource = resource;
 
         public override View GetView(int position, View convertView, ViewGroup parent) => Bind(position, convertView, parent, resource);
         public override View GetDropDownView(int position, View convertView, ViewGroup parent) => Bind(position, convertView, parent, dropDownResource);

@@ -29,21 +29,13 @@ namespace Android.Widget
         public Drawable Drawable => image;
         public virtual void SetImageResource(int resId) => image = resId == 0 ? null : Resources.DrawableOf(resId);
         public virtual void SetImageDrawable(Drawable drawable) => image = drawable;
-        public virtual void SetImageBitmap(Bitmap bm) => image = bm == null ? null : new BitmapDrawable(Resources, bm);
-        public virtual void SetImageURI(Android.Net.Uri uri) => image = uri == null ? null : new BitmapDrawable() { Source = uri.ToString() };
 
         ScaleType scaleType = ScaleType.FitCenter;
-        public void SetScaleType(ScaleType type) => scaleType = type;
-        public ScaleType GetScaleType() => scaleType;
         public ColorFilter ColorFilter { get; private set; }
         public void SetColorFilter(ColorFilter cf) => ColorFilter = cf;
         public void SetColorFilter(Color color) => ColorFilter = new PorterDuffColorFilter(color, PorterDuff.Mode.SrcAtop);
         public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color, mode);
         public void ClearColorFilter() => ColorFilter = null;
-        public ColorStateList ImageTintList { get; set; }
-        public int ImageAlpha { get; set; } = 255;
-        public bool AdjustViewBounds { get; set; }
-        public void SetAdjustViewBounds(bool adjust) => AdjustViewBounds = adjust;
 
         internal override void DescribeState(StringBuilder sb)
         {
@@ -92,12 +84,7 @@ namespace Android.Widget
         public int Max { get; set; } = 100;
         public int Min { get; set; }
         public virtual int Progress { get => progress; set => progress = Math.Clamp(value, Min, Max); }
-        public void SetProgress(int progress, bool animate) => Progress = progress;
-        public int SecondaryProgress { get; set; }
-        public void IncrementProgressBy(int diff) => Progress += diff;
         public bool Indeterminate { get; set; }
-        public ColorStateList ProgressTintList { get; set; }
-        public Drawable ProgressDrawable { get; set; }
 
         internal override void DescribeState(StringBuilder sb) { if (!Indeterminate) sb.Append(" [").Append(progress).Append('/').Append(Max).Append(']'); }
     }
@@ -113,7 +100,6 @@ namespace Android.Widget
         }
 
         public Orientation Orientation { get; set; }
-        public float WeightSum { get; set; } = -1;
         public GravityFlags Gravity { get; private set; }
         public void SetGravity(GravityFlags gravity) => Gravity = gravity;
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
@@ -152,8 +138,6 @@ namespace Android.Widget
             public LayoutParams(Context c, IAttributeSet attrs) : base(c, attrs) { }
             public void AddRule(LayoutRules verb) => rules[(int)verb] = -1;
             public void AddRule(LayoutRules verb, int subject) => rules[(int)verb] = subject;
-            public void RemoveRule(LayoutRules verb) => rules[(int)verb] = 0;
-            public int[] GetRules() => rules.ToArray();
         }
     }
 

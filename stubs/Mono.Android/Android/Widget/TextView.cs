@@ -75,8 +75,6 @@ namespace Android.Widget
         public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 
         readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
-        public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
-        public void RemoveTextChangedListener(ITextWatcher watcher) => watchers.Remove(watcher);
 
         /// <summary>A tap on a text view whose links take taps: the first clickable span's OnClick.</summary>
         internal bool ClickLink()
@@ -117,7 +115,6 @@ namespace Android.Widget
         public int SelectionEnd { get; internal set; }
 
         public string Hint { get => hint; set => hint = value; }
-        public void SetHint(int resid) => Hint = Context.GetString(resid);
         public string Error { get; set; }
         public void SetError(string error, Drawable icon) => Error = error;
 
@@ -126,7 +123,6 @@ namespace Android.Widget
         public float TextSize { get => textSizePx; set => textSizePx = TypedValue.ApplyDimension(ComplexUnitType.Sp, value, Resources.DisplayMetrics); }
         public void SetTextSize(ComplexUnitType unit, float size) => textSizePx = TypedValue.ApplyDimension(unit, size, Resources.DisplayMetrics);
         public ColorStateList TextColors { get; private set; } = ColorStateList.ValueOf(Color.Black);
-        public int CurrentTextColor => TextColors.DefaultColor;
         public void SetTextColor(Color color) => TextColors = ColorStateList.ValueOf(color);
         public void SetTextColor(ColorStateList colors) => TextColors = colors ?? throw new ArgumentNullException(nameof(colors));
         public ColorStateList HintTextColors { get; private set; }
@@ -140,17 +136,7 @@ namespace Android.Widget
         TextPaint paint;
         public TextPaint Paint => paint ??= new TextPaint { TextSize = textSizePx };
         public int MaxLines { get; set; } = int.MaxValue;
-        public void SetMaxLines(int maxLines) => MaxLines = maxLines;
-        public void SetLines(int lines) => MaxLines = lines;
-        public void SetSingleLine(bool singleLine) => MaxLines = singleLine ? 1 : int.MaxValue;
-        public void SetAllCaps(bool allCaps) => AllCaps = allCaps;
-        internal bool AllCaps;
-        public int LineCount => text.Split('\n').Length;
-        public float LetterSpacing { get; set; }
-        public void SetLineSpacing(float add, float mult) { }
-        public int CompoundDrawablePadding { get; set; }
         readonly Drawable[] compound = new Drawable[4];
-        public Drawable[] GetCompoundDrawables() => compound.ToArray();
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { compound[0] = left; compound[1] = top; compound[2] = right; compound[3] = bottom; }
         public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) => SetCompoundDrawables(left, top, right, bottom);
         public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
@@ -158,17 +144,13 @@ namespace Android.Widget
             Drawable D(int id) => id == 0 ? null : Resources.DrawableOf(id);
             SetCompoundDrawables(D(left), D(top), D(right), D(bottom));
         }
-        public void SetCompoundDrawablesRelativeWithIntrinsicBounds(int start, int top, int end, int bottom) => SetCompoundDrawablesWithIntrinsicBounds(start, top, end, bottom);
 
         // ---- input
         public InputTypes InputType { get; set; }
         public ImeAction ImeOptions { get; set; }
-        public void SetImeActionLabel(string label, ImeAction actionId) { }
-        public bool LinksClickable { get; set; } = true;
 
         IOnEditorActionListener editorListener;
         EventHandler<EditorActionEventArgs> editorAction;
-        public void SetOnEditorActionListener(IOnEditorActionListener l) { editorListener = l; editorAction = null; }
         public event EventHandler<EditorActionEventArgs> EditorAction { add { editorListener = null; editorAction += value; } remove { editorAction -= value; } }
 
         /// <summary>The keyboard's action key (done, next, search...): the editor action listener or handlers run.</summary>
@@ -218,7 +200,6 @@ namespace Android.Widget
 
         public void SetSelection(int index) { SelectionStart = SelectionEnd = Math.Clamp(index, 0, Text.Length); }
         public void SetSelection(int start, int stop) { SelectionStart = Math.Clamp(start, 0, Text.Length); SelectionEnd = Math.Clamp(stop, 0, Text.Length); }
-        public void SelectAll() => SetSelection(0, Text.Length);
     }
 
     public partial class Button
@@ -266,7 +247,6 @@ namespace Android.Widget
         EventHandler<CheckedChangeEventArgs> checkedChange;
         public void SetOnCheckedChangeListener(IOnCheckedChangeListener l) { checkedListener = l; checkedChange = null; }
         public event EventHandler<CheckedChangeEventArgs> CheckedChange { add { checkedListener = null; checkedChange += value; } remove { checkedChange -= value; } }
-        public ColorStateList ButtonTintList { get; set; }
         public Drawable ButtonDrawable { get; private set; }
         public void SetButtonDrawable(int resId) => ButtonDrawable = resId == 0 ? null : Resources.DrawableOf(resId);
         public void SetButtonDrawable(Drawable drawable) => ButtonDrawable = drawable;

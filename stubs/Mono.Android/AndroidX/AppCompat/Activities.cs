@@ -29,9 +29,6 @@ namespace AndroidX.AppCompat.App
 
         public ActionBar SupportActionBar { get; private set; }
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar) => SupportActionBar = toolbar == null ? null : new ToolbarActionBar(toolbar);
-        public virtual bool OnSupportNavigateUp() { OnBackPressed(); return true; }
-        public void SupportInvalidateOptionsMenu() => InvalidateOptionsMenu();
-        public bool SupportRequestWindowFeature(int featureId) => true;
     }
 
     /// <summary>The app bar: the title and display options it was given; with a toolbar, the title is the toolbar's.</summary>
@@ -43,16 +40,10 @@ namespace AndroidX.AppCompat.App
         public virtual string Title { get; set; }
         public virtual string Subtitle { get; set; }
         public bool IsShowing { get; private set; } = true;
-        public Android.Views.View CustomView { get; private set; }
         public float Elevation { get; set; }
-        internal bool ShowHome, ShowTitle = true, HomeAsUp, ShowCustom;
+        internal bool ShowHome, ShowTitle = true;
         public void SetDisplayShowHomeEnabled(bool showHome) => ShowHome = showHome;
         public void SetDisplayShowTitleEnabled(bool showTitle) => ShowTitle = showTitle;
-        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
-        public void SetDisplayShowCustomEnabled(bool showCustom) => ShowCustom = showCustom;
-        public void SetHomeButtonEnabled(bool enabled) { }
-        public void SetHomeAsUpIndicator(int resId) { }
-        public void SetCustomView(Android.Views.View view) => CustomView = view;
         public void Hide() => IsShowing = false;
         public void Show() => IsShowing = true;
     }
@@ -71,8 +62,6 @@ namespace AndroidX.AppCompat.App
         internal AppCompatDelegate() { }
         protected AppCompatDelegate(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public const int ModeNightNo = 1, ModeNightYes = 2, ModeNightFollowSystem = -1;
-        public static int DefaultNightMode { get; set; } = ModeNightFollowSystem;
 
         static AndroidX.Core.OS.LocaleListCompat locales = AndroidX.Core.OS.LocaleListCompat.EmptyLocaleList;
         public static AndroidX.Core.OS.LocaleListCompat ApplicationLocales
@@ -119,17 +108,6 @@ namespace AndroidX.AppCompat.Widget
 
         public string Title { get; set; }
         public string Subtitle { get; set; }
-        public event EventHandler<NavigationClickEventArgs> NavigationClick;
-        public void SetNavigationOnClickListener(Android.Views.View.IOnClickListener listener) => navigation = listener;
-        Android.Views.View.IOnClickListener navigation;
-        public void SetNavigationIcon(int resId) { }
-        internal void PerformNavigationClick()
-        {
-            if (navigation != null) navigation.OnClick(this); else NavigationClick?.Invoke(this, new NavigationClickEventArgs());
-        }
-
-        public partial class NavigationClickEventArgs : EventArgs { }
-
         internal override void DescribeState(System.Text.StringBuilder sb) { if (!string.IsNullOrEmpty(Title)) sb.Append(" \"").Append(Title).Append('"'); }
     }
 }

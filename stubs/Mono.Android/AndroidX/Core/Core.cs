@@ -22,23 +22,12 @@ namespace AndroidX.Core.Content
         public static Drawable GetDrawable(Context context, int id) => context.Resources.DrawableOf(id);
         public static int CheckSelfPermission(Context context, string permission) => (int)context.CheckSelfPermission(permission);
         public static void StartActivity(Context context, Intent intent, Android.OS.Bundle options) => context.StartActivity(intent);
-        public static Java.IO.File[] GetExternalFilesDirs(Context context, string type) => new[] { context.GetExternalFilesDir(type) };
     }
 
-    /// <summary>Shares app files as content: URIs, which the device's content resolver opens again.</summary>
     public partial class FileProvider : Android.Content.ContentProvider
     {
         public FileProvider() { }
         protected FileProvider(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file)
-        {
-            var uri = Android.Net.Uri.Parse("content://" + authority + "/root" + file.AbsolutePath);
-            lock (Shared) Shared[uri.ToString()] = file.AbsolutePath;
-            return uri;
-        }
-
-        internal static readonly Dictionary<string, string> Shared = new Dictionary<string, string>();
     }
 }
 
@@ -72,7 +61,6 @@ namespace AndroidX.Core.OS
         public bool IsEmpty => Tags.Length == 0;
         public int Size() => IsEmpty ? 0 : Tags.Split(',').Length;
         public Java.Util.Locale Get(int index) => new Java.Util.Locale(Tags.Split(',')[index].Split('-')[0]);
-        public string ToLanguageTags() => Tags;
     }
 }
 
@@ -108,9 +96,7 @@ namespace AndroidX.Core.View
     {
         protected ViewCompat() { }
         protected ViewCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public static void SetElevation(Android.Views.View view, float elevation) => view.Elevation = elevation;
         public static void SetLayoutDirection(Android.Views.View view, int layoutDirection) => view.LayoutDirection = (Android.Views.LayoutDirection)layoutDirection;
-        public static void SetBackgroundTintList(Android.Views.View view, ColorStateList tint) => view.BackgroundTintList = tint;
     }
 }
 
@@ -125,6 +111,5 @@ namespace AndroidX.Transitions
     {
         public TransitionManager() { }
         protected TransitionManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-        public static void BeginDelayedTransition(Android.Views.ViewGroup sceneRoot) { }
     }
 }

@@ -33,7 +33,6 @@ namespace AndroidX.Fragment.App
         public Context Context => Host;
         public Bundle Arguments { get; set; }
         public FragmentManager FragmentManager => Manager;
-        public FragmentManager ParentFragmentManager => Manager ?? throw new InvalidOperationException($"Fragment {this} not associated with a fragment manager.");
         public FragmentManager ChildFragmentManager => child ??= new FragmentManagerImpl(Host, this);
         public Fragment ParentFragment => Manager?.ParentFragment;
         public View View { get; internal set; }
@@ -49,17 +48,9 @@ namespace AndroidX.Fragment.App
         public Resources Resources => RequireContext().Resources;
         public LayoutInflater LayoutInflater => LayoutInflater.From(RequireContext());
         public bool HasOptionsMenu { get; set; }
-        public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
-        public bool RetainInstance { get; set; }
-        public bool UserVisibleHint { get; set; } = true;
-        public Fragment TargetFragment { get; private set; }
-        public int TargetRequestCode { get; private set; }
-        public void SetTargetFragment(Fragment fragment, int requestCode) { TargetFragment = fragment; TargetRequestCode = requestCode; }
 
         public FragmentActivity RequireActivity() => Host ?? throw new InvalidOperationException($"Fragment {this} not attached to an activity.");
         public Context RequireContext() => Host ?? throw new InvalidOperationException($"Fragment {this} not attached to a context.");
-        public View RequireView() => View ?? throw new InvalidOperationException($"Fragment {this} did not return a View from onCreateView().");
-        public Bundle RequireArguments() => Arguments ?? throw new InvalidOperationException($"Fragment {this} does not have any arguments.");
 
         public string GetString(int resId) => Resources.GetString(resId);
         public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
@@ -150,14 +141,7 @@ namespace AndroidX.Fragment.App
             return transaction.Add(this, tag).Commit();
         }
 
-        public void ShowNow(FragmentManager manager, string tag)
-        {
-            dismissed = false;
-            manager.BeginTransaction().Add(this, tag).CommitNow();
-        }
-
         public virtual void Dismiss() => DismissInternal();
-        public virtual void DismissAllowingStateLoss() => DismissInternal();
 
         void DismissInternal()
         {
@@ -432,14 +416,10 @@ namespace AndroidX.Fragment.App
         public abstract FragmentTransaction AddToBackStack(string name);
         public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
         public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-        public FragmentTransaction SetTransition(int transit) => this;
-        public FragmentTransaction SetReorderingAllowed(bool reorderingAllowed) => this;
-        public FragmentTransaction DisallowAddToBackStack() => this;
         public abstract int Commit();
         public abstract int CommitAllowingStateLoss();
         public abstract void CommitNow();
         public abstract void CommitNowAllowingStateLoss();
-        public const int TransitFragmentOpen = 4097, TransitFragmentClose = 8194, TransitFragmentFade = 4099;
     }
 
     /// <summary>A transaction: its operations run in order; popped from the back stack they run backwards.</summary>
@@ -525,7 +505,6 @@ namespace AndroidX.Fragment.App
 
     public abstract partial class FragmentStatePagerAdapter : AndroidX.ViewPager.Widget.PagerAdapter
     {
-        public const int BehaviorSetUserVisibleHint = 0, BehaviorResumeOnlyCurrentFragment = 1;
         protected FragmentStatePagerAdapter(FragmentManager fm) : this(fm, 0) { }
         protected FragmentStatePagerAdapter(FragmentManager fm, int behavior) { FragmentManager = fm; }
         protected FragmentStatePagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }

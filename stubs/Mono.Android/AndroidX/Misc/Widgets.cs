@@ -21,15 +21,12 @@ namespace AndroidX.DrawerLayout.Widget
 
         readonly List<IDrawerListener> listeners = new List<IDrawerListener>();
         readonly HashSet<View> open = new HashSet<View>();
-        public const int LockModeUnlocked = 0, LockModeLockedClosed = 1, LockModeLockedOpen = 2;
 
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
 
         public void AddDrawerListener(IDrawerListener listener) => listeners.Add(listener);
-        public void RemoveDrawerListener(IDrawerListener listener) => listeners.Remove(listener);
         public void SetDrawerShadow(int shadowDrawableResId, int gravity) { }
         public void SetScrimColor(Android.Graphics.Color color) { }
-        public void SetDrawerLockMode(int lockMode) { }
 
         /// <summary>The drawer on a side: the child whose layout_gravity is that side (start = left here).</summary>
         View Drawer(int gravity)
@@ -88,8 +85,6 @@ namespace AndroidX.SwipeRefreshLayout.Widget
         EventHandler refresh;
         public void SetOnRefreshListener(IOnRefreshListener l) { listener = l; refresh = null; }
         public event EventHandler Refresh { add { listener = null; refresh += value; } remove { refresh -= value; } }
-        public void SetColorSchemeResources(params int[] colorResIds) { }
-        public void SetColorSchemeColors(params int[] colors) { }
 
         /// <summary>The user pulls to refresh: the layout shows refreshing and tells its listener.</summary>
         internal void Pull()

@@ -32,14 +32,8 @@ namespace AndroidX.RecyclerView.Widget
         bool layoutPosted, dirty;
 
         public bool HasFixedSize { get; set; }
-        public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
-        public bool NestedScrollingEnabled { get; set; } = true;
-        public ItemAnimator GetItemAnimator() => animator;
-        public void SetItemAnimator(ItemAnimator animator) => this.animator = animator;
         ItemAnimator animator;
-        public int ScrollState { get; private set; }
 
-        public Adapter GetAdapter() => adapter;
         public virtual void SetAdapter(Adapter adapter)
         {
             if (this.adapter != null) { this.adapter.Attached.Remove(this); RecycleAll(); this.adapter.OnDetachedFromRecyclerView(this); }
@@ -49,9 +43,7 @@ namespace AndroidX.RecyclerView.Widget
             RequestLayout();
         }
 
-        public void SwapAdapter(Adapter adapter, bool removeAndRecycleExistingViews) => SetAdapter(adapter);
 
-        public LayoutManager GetLayoutManager() => layout;
         public virtual void SetLayoutManager(LayoutManager layout)
         {
             this.layout = layout;
@@ -61,11 +53,7 @@ namespace AndroidX.RecyclerView.Widget
 
         public void AddItemDecoration(ItemDecoration decor) { decorations.Add(decor); RequestLayout(); }
         public void AddItemDecoration(ItemDecoration decor, int index) { decorations.Insert(index < 0 ? decorations.Count : index, decor); RequestLayout(); }
-        public void RemoveItemDecoration(ItemDecoration decor) => decorations.Remove(decor);
-        public int ItemDecorationCount => decorations.Count;
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
-        public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
-        public void ClearOnScrollListeners() => scrollListeners.Clear();
 
         public override void RequestLayout()
         {
@@ -174,16 +162,11 @@ namespace AndroidX.RecyclerView.Widget
         internal void DataSetChanged() { dirty = true; RequestLayout(); }
 
         public int GetChildLayoutPosition(View child) => GetChildViewHolder(child)?.LayoutPosition ?? NoPosition;
-        public int GetChildAdapterPosition(View child) => GetChildViewHolder(child)?.AdapterPosition ?? NoPosition;
         public ViewHolder GetChildViewHolder(View child) => holders.FirstOrDefault(h => h.ItemView == child);
-        public ViewHolder FindViewHolderForAdapterPosition(int position) => position >= 0 && position < holders.Count ? holders[position] : null;
-        public ViewHolder FindViewHolderForLayoutPosition(int position) => FindViewHolderForAdapterPosition(position);
-        public ViewHolder FindContainingViewHolder(View view) { for (var v = view; v != null; v = v.Parent as View) { var h = GetChildViewHolder(v); if (h != null) return h; } return null; }
 
         public virtual void ScrollToPosition(int position) { layout?.ScrollToPosition(position); Scrolled(); }
         public virtual void SmoothScrollToPosition(int position) { ScrollToPosition(position); }
         public void SmoothScrollBy(int dx, int dy) => Scrolled(dx, dy);
-        public void ScrollBy(int x, int y) => Scrolled(x, y);
 
         void Scrolled(int dx = 0, int dy = 0)
         {
@@ -207,12 +190,9 @@ namespace AndroidX.RecyclerView.Widget
             public virtual int GetItemViewType(int position) => 0;
             public virtual long GetItemId(int position) => NoId;
             public bool HasStableIds { get; set; }
-            public void SetHasStableIds(bool hasStableIds) => HasStableIds = hasStableIds;
             public virtual void OnViewRecycled(Java.Lang.Object holder) { }
             public virtual void OnAttachedToRecyclerView(RecyclerView recyclerView) { }
             public virtual void OnDetachedFromRecyclerView(RecyclerView recyclerView) { }
-            public void RegisterAdapterDataObserver(AdapterDataObserver observer) => observers.Add(observer);
-            public void UnregisterAdapterDataObserver(AdapterDataObserver observer) => observers.Remove(observer);
 
             void Each(Action<RecyclerView> onList, Action<AdapterDataObserver> onObserver)
             {
@@ -228,7 +208,6 @@ namespace AndroidX.RecyclerView.Widget
                 Each(r => r.ItemsChanged(positionStart, itemCount, payload), o => o.OnItemRangeChanged(positionStart, itemCount));
             public void NotifyItemInserted(int position) => NotifyItemRangeInserted(position, 1);
             public void NotifyItemRangeInserted(int positionStart, int itemCount) => Each(r => r.ItemsInserted(positionStart, itemCount), o => o.OnItemRangeInserted(positionStart, itemCount));
-            public void NotifyItemRemoved(int position) => NotifyItemRangeRemoved(position, 1);
             public void NotifyItemRangeRemoved(int positionStart, int itemCount) => Each(r => r.ItemsRemoved(positionStart, itemCount), o => o.OnItemRangeRemoved(positionStart, itemCount));
             public void NotifyItemMoved(int fromPosition, int toPosition) => Each(r => r.ItemMoved(fromPosition, toPosition), o => o.OnItemRangeMoved(fromPosition, toPosition, 1));
         }
@@ -244,10 +223,6 @@ namespace AndroidX.RecyclerView.Widget
             public int Position { get; internal set; } = NoPosition;
             public int AdapterPosition => Position;
             public int LayoutPosition => Position;
-            public int BindingAdapterPosition => Position;
-            public int AbsoluteAdapterPosition => Position;
-            public bool IsRecyclable { get; private set; } = true;
-            public void SetIsRecyclable(bool recyclable) => IsRecyclable = recyclable;
         }
 
         public abstract partial class LayoutManager : Java.Lang.Object
@@ -258,11 +233,8 @@ namespace AndroidX.RecyclerView.Widget
             public int ItemCount => RecyclerView?.adapter?.ItemCount ?? 0;
             public int ChildCount => RecyclerView?.holders.Count ?? 0;
             public View GetChildAt(int index) => RecyclerView?.GetChildAt(index);
-            public View FindViewByPosition(int position) => RecyclerView?.FindViewHolderForAdapterPosition(position)?.ItemView;
             public int GetPosition(View view) => RecyclerView?.GetChildLayoutPosition(view) ?? NoPosition;
             public virtual void ScrollToPosition(int position) { }
-            public virtual bool CanScrollVertically() => false;
-            public virtual bool CanScrollHorizontally() => false;
         }
 
         public abstract partial class ItemDecoration : Java.Lang.Object
@@ -271,7 +243,6 @@ namespace AndroidX.RecyclerView.Widget
             protected ItemDecoration(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
             public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state) => outRect.Set(0, 0, 0, 0);
             public virtual void OnDraw(Canvas c, RecyclerView parent, State state) { }
-            public virtual void OnDrawOver(Canvas c, RecyclerView parent, State state) { }
         }
 
         public abstract partial class OnScrollListener : Java.Lang.Object
@@ -313,22 +284,12 @@ namespace AndroidX.RecyclerView.Widget
         public const int Vertical = 1;
         public LinearLayoutManager(Context context) : this(context, Vertical, false) { }
         public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { Context = context; Orientation = orientation; ReverseLayout = reverseLayout; }
-        public LinearLayoutManager(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context) { }
         protected LinearLayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         internal Context Context;
         public virtual int Orientation { get; set; }
         public virtual bool ReverseLayout { get; set; }
-        public bool StackFromEnd { get; set; }
-        int first;
 
-        public override bool CanScrollVertically() => Orientation == Vertical;
-        public override bool CanScrollHorizontally() => Orientation == Horizontal;
-        public override void ScrollToPosition(int position) => first = Math.Max(0, position);
-        public void ScrollToPositionWithOffset(int position, int offset) => ScrollToPosition(position);
-
-        // Nothing is measured: every item counts as on screen, from the position last scrolled to.
-        public int FindFirstVisibleItemPosition() => ItemCount == 0 ? RecyclerView.NoPosition : Math.Min(first, ItemCount - 1);
-        public int FindFirstCompletelyVisibleItemPosition() => FindFirstVisibleItemPosition();
+        // Nothing is measured: every item counts as on screen.
         public int FindLastVisibleItemPosition() => ItemCount - 1;
         public int FindLastCompletelyVisibleItemPosition() => ItemCount - 1;
     }
@@ -339,15 +300,6 @@ namespace AndroidX.RecyclerView.Widget
         public GridLayoutManager(Context context, int spanCount, int orientation, bool reverseLayout) : base(context, orientation, reverseLayout) { SpanCount = spanCount; }
         protected GridLayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public virtual int SpanCount { get; set; }
-        public SpanSizeLookup GetSpanSizeLookup() => lookup;
-        public void SetSpanSizeLookup(SpanSizeLookup spanSizeLookup) => lookup = spanSizeLookup;
-        SpanSizeLookup lookup;
-
-        public abstract partial class SpanSizeLookup : Java.Lang.Object
-        {
-            protected SpanSizeLookup() { }
-            public abstract int GetSpanSize(int position);
-        }
     }
 
     public abstract partial class SimpleItemAnimator : RecyclerView.ItemAnimator

@@ -19,16 +19,12 @@ namespace AndroidX.ViewPager.Widget
         protected PagerAdapter() { }
         protected PagerAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public const int PositionUnchanged = -1, PositionNone = -2;
         readonly DataSetObservable observers = new DataSetObservable();
 
         public abstract int Count { get; }
         public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => throw new NotSupportedException("Required method instantiateItem was not overridden");
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => throw new NotSupportedException("Required method destroyItem was not overridden");
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
-        public virtual string GetPageTitle(int position) => null;
-        public virtual float GetPageWidth(int position) => 1f;
         public virtual void StartUpdate(ViewGroup container) { }
         public virtual void FinishUpdate(ViewGroup container) { }
         public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object) { }
@@ -71,8 +67,6 @@ namespace AndroidX.ViewPager.Widget
             public override void OnChanged() => pager.RequestLayout();
         }
 
-        public int OffscreenPageLimit { get; set; } = 1;
-        public int PageMargin { get; set; }
 
         public int CurrentItem { get => current; set => SetCurrentItem(value, true); }
 
@@ -87,10 +81,7 @@ namespace AndroidX.ViewPager.Widget
         }
 
         public void AddOnPageChangeListener(IOnPageChangeListener listener) => listeners.Add(listener);
-        public void RemoveOnPageChangeListener(IOnPageChangeListener listener) => listeners.Remove(listener);
-        public void ClearOnPageChangeListeners() => listeners.Clear();
         EventHandler<PageSelectedEventArgs> pageSelected;
-        public event EventHandler<PageSelectedEventArgs> PageSelected { add => pageSelected += value; remove => pageSelected -= value; }
 
         public override void RequestLayout()
         {
@@ -121,7 +112,6 @@ namespace AndroidX.ViewPager.Widget
         }
 
         /// <summary>The view of the current page.</summary>
-        internal View CurrentPageView => current < pages.Count ? children.FirstOrDefault(v => adapter.IsViewFromObject(v, pages[current])) : null;
 
         internal override void DescribeState(StringBuilder sb) => sb.Append(" [page ").Append(current + 1).Append(" of ").Append(pages.Count).Append(']');
 

@@ -16,7 +16,6 @@ namespace Android.Content.Res
     internal static class ResourceTable
     {
         internal static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
-        internal static readonly XNamespace AppNs = "http://schemas.android.com/apk/res-auto";
 
         static readonly Dictionary<string, string> typeOfClass = new Dictionary<string, string>
         {

@@ -80,7 +80,6 @@ namespace Android.Content.Res
 
         public virtual string[] GetStringArray(int id) => Value(id, "array").Elements("item").Select(i => Resolve(ResourceTable.StringText(i))).ToArray();
 
-        public virtual int[] GetIntArray(int id) => Value(id, "array").Elements("item").Select(i => int.Parse(Resolve(i.Value.Trim()), CultureInfo.InvariantCulture)).ToArray();
 
         public virtual Color GetColor(int id) => new Color(ColorValue(id));
         public virtual Color GetColor(int id, Theme theme) => GetColor(id);
@@ -167,13 +166,9 @@ namespace Android.Content.Res
             return ResourceTable.GetId(m.Groups[1].Success ? m.Groups[1].Value : defType, m.Groups[2].Value);
         }
 
-        public virtual string GetResourceName(int id) { var (t, n) = NameOf(id); return AppPackage + ":" + t + "/" + n; }
-        public virtual string GetResourceEntryName(int id) => NameOf(id).name;
-        public virtual string GetResourceTypeName(int id) => NameOf(id).type;
 
         internal static string AppPackage => ResourceTable.Package;
 
-        public Theme NewTheme() => new Theme(this, 0);
 
         public partial class NotFoundException : Android.Util.AndroidRuntimeException
         {
@@ -189,7 +184,6 @@ namespace Android.Content.Res
             internal Theme(Resources resources, int styleId) { Resources = resources; StyleId = styleId; }
             protected Theme(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-            public void ApplyStyle(int resId, bool force) { if (force || StyleId == 0) StyleId = resId; }
 
             /// <summary>The value of a theme attribute: the theme's style chain in the app's styles, then the
             /// framework theme's defaults.</summary>
@@ -274,12 +268,6 @@ namespace Android.Content.Res
         public int GetDimensionPixelSize(int index, int defValue) { var v = At(index); return v == null ? defValue : (int)(Resources.Dimension(v, resources.DisplayMetrics) + 0.5f); }
         public int GetDimensionPixelOffset(int index, int defValue) { var v = At(index); return v == null ? defValue : (int)Resources.Dimension(v, resources.DisplayMetrics); }
         public Color GetColor(int index, int defValue) { var v = At(index); return new Color(v == null ? defValue : Resources.ParseColor(v)); }
-        public int GetResourceId(int index, int defValue)
-        {
-            var v = index >= 0 && index < values.Length ? values[index] : null;
-            var m = Regex.Match(v ?? "", @"^@\+?(\w+)/(\w+)$");
-            return m.Success ? ResourceTable.GetId(m.Groups[1].Value, m.Groups[2].Value) : defValue;
-        }
         public void Recycle() { }
     }
 
@@ -302,11 +290,5 @@ namespace Android.Content.Res
             }
         }
 
-        public int GetColorForState(int[] stateSet, int defaultColor)
-        {
-            for (int i = 0; i < states.Length; i++)
-                if (states[i].All(s => s > 0 ? stateSet.Contains(s) : !stateSet.Contains(-s))) return colors[i];
-            return defaultColor;
-        }
     }
 }
