@@ -382,7 +382,7 @@ namespace Android.App
                 if (v.Clickable || v.HasOnClickListeners || v.Focusable && v is EditText)
                 {
                     if (!v.Enabled) return;
-                    if (v.FocusableInTouchMode) v.RequestFocus();
+                    if (v.FocusableInTouchMode && v.RequestFocus() && v is EditText) InputMethodManager.Shown = true;
                     v.PerformClick();
                     return;
                 }
@@ -403,7 +403,7 @@ namespace Android.App
         {
             var field = view as TextView ?? throw new ArgumentException(view + " is not a text view");
             if (!field.Enabled) return;
-            field.RequestFocus();
+            if (field.RequestFocus() && field is EditText) InputMethodManager.Shown = true;
             if (field.Text.Length > 0) field.Text = "";
             foreach (var c in text ?? "") field.Text += c;
         });

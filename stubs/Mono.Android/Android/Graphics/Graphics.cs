@@ -158,6 +158,8 @@ namespace Android.Graphics
         public void DrawBitmap(Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
         public void DrawBitmap(Bitmap bitmap, Rect src, RectF dst, Paint paint) { }
         public void DrawRoundRect(RectF rect, float rx, float ry, Paint paint) { }
+        public void DrawCircle(float cx, float cy, float radius, Paint paint) { }
+        public void DrawArc(RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
         public void DrawRect(RectF rect, Paint paint) { }
         public void DrawRect(float left, float top, float right, float bottom, Paint paint) { }
         public int Save() => 1;

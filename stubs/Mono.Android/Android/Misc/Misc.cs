@@ -11,7 +11,10 @@ namespace Android
         public sealed partial class Permission : Java.Lang.Object
         {
             public Permission() { }
-            public const string Camera = "android.permission.CAMERA";
+            public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION", AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION",
+                CallPhone = "android.permission.CALL_PHONE", Camera = "android.permission.CAMERA", ReadContacts = "android.permission.READ_CONTACTS",
+                ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE", ReadSms = "android.permission.READ_SMS",
+                WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
         }
     }
 }

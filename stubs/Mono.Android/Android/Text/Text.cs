@@ -204,6 +204,7 @@ namespace Android.Text.Style
     {
         protected MetricAffectingSpan() { }
         protected MetricAffectingSpan(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public virtual void UpdateMeasureState(TextPaint textPaint) { }
     }
 
     public partial class TypefaceSpan : MetricAffectingSpan

@@ -179,6 +179,7 @@ namespace Android.Views
         public bool RemoveCallbacks(Action action) { Looper.MainLooper.Remove(action); return true; }
         ViewTreeObserver observer;
         public ViewTreeObserver ViewTreeObserver => observer ??= new ViewTreeObserver();
+        public IBinder WindowToken => IsAttachedToWindow ? Window : null;
 
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
 

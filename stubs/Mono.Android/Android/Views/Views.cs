@@ -203,10 +203,15 @@ namespace Android.Views.InputMethods
 {
     public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
 
-    /// <summary>The soft keyboard's manager (what the app asks the input_method service for).</summary>
+    [Flags]
+    public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+
+    /// <summary>The soft keyboard: hiding it is all the app asks; whether it was up is kept.</summary>
     public sealed partial class InputMethodManager : Java.Lang.Object
     {
         internal InputMethodManager() { }
+        internal bool Shown;
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) { bool was = Shown; Shown = false; return was; }
     }
 }
 

@@ -29,6 +29,7 @@ namespace Android.Widget
         public Drawable Drawable => image;
         public virtual void SetImageResource(int resId) => image = resId == 0 ? null : Resources.DrawableOf(resId);
         public virtual void SetImageDrawable(Drawable drawable) => image = drawable;
+        public virtual void SetImageBitmap(Bitmap bm) => image = bm == null ? null : new BitmapDrawable(Resources, bm);
 
         ScaleType scaleType = ScaleType.FitCenter;
         public ColorFilter ColorFilter { get; private set; }
