@@ -21,8 +21,8 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.PCL.XamarinViews.OnBoarding.Revamp.FamilyFriends;
-using Selfcare.PCL.CymevikCore.Managers.OnBoarding.FamilyAndFriendsOnboarding;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {
@@ -656,7 +656,7 @@ namespace Selfcare.PCL
             // the Arabic terms otherwise.
             var TermAndCondition = SettingsManager.IsLTR ? Globals.ONB_TERMS_CONDITIONS_EN : Globals.ONB_TERMS_CONDITIONS_AR;
 
-            _popUpService.ShowWebDialog(title, null, null, TermAndCondition, null, WebViewSource: "");
+            _popUpService.ShowWebDialog(title, null, null, TermAndCondition, null, "");
         }
         #endregion
 

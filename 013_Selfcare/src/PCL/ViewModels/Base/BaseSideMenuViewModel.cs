@@ -12,6 +12,7 @@ using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
+using Selfcare.Utils.Improvements;
 
 namespace Selfcare.PCL.ViewModels.Base
 {
@@ -307,7 +308,7 @@ namespace Selfcare.PCL.ViewModels.Base
             return new RelayCommand(() =>
             {
                 // The payload is a fixed string. Receivers react to the token, not to the value.
-                Messenger.Default.Send<string>(value: "called", token: BaseSideMenuMessengerKeys.OpenCloseSideMenu);
+                Messenger.Default.Send<string>(message: "called", token: BaseSideMenuMessengerKeys.OpenCloseSideMenu);
             });
         }
 

@@ -26,8 +26,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Selfcare.BL.Models;
 using Selfcare.PCL.Matrixx.DAL.Models;
 using Selfcare.PCL.Matrixx.Matrixx20.Models.ResponseModels;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.AgeCheckOOB;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.AgeCheckOOB.Request;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.ViewModels.Base;
 using MvvmValidation;
@@ -646,7 +644,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
             UserInformation = OnBoardingDataManager.Instance.UserInformation,
             Msisdn = OnBoardingDataManager.Instance.MNPValidateOTPResponse.tempNumber,
             MsisdnReservationId = OnBoardingDataManager.Instance.MNPOnBoardingUuid,
-            PlanSubscriptionPeriod = OnBoardingDataManager.Instance.PlanIsPAYG ? PlanSubscriptionPeriodEnum.SERVICE : PlanSubscriptionPeriodEnum.CONTRACT,
+            PlanSubscriptionPeriod = OnBoardingDataManager.Instance.PlanIsPAYG ? PlanSubscriptionPeriodEnum.PREPAID : PlanSubscriptionPeriodEnum.POSTPAID,
             VanityType = VanityTypeEnum.NonVanity,
             RequestType = GetRequestType(),
             TransactionId = isFromDigitalUser ? null : this.TransactionId,
