@@ -25,9 +25,9 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
         [JsonProperty("price")]
         public double Price { get; set; }
         [JsonProperty("vatPrice")]
-        public double vatPrice { get; set; }
+        public float vatPrice { get; set; }
         [JsonProperty("totalCheckoutPrice")]
-        public double totalCheckoutPrice { get; set; }
+        public float totalCheckoutPrice { get; set; }
         [JsonProperty("validityPeriod")]
         public Matrixx20ValidityPeriod ValidityPeriod { get; set; }
     }

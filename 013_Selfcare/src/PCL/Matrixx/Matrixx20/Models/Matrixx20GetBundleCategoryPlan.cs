@@ -12,6 +12,8 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models
         public string Msisdn { get; set; }
         [JsonProperty("bundleAttributeKey")]
         public string BundleAttributeKey { get; set; }
+        [JsonProperty("userBaseBundleKey")]
+        public string UserBaseBundleKey { get; set; }
 
     }
 }

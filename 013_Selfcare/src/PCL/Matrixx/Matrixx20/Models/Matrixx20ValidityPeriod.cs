@@ -16,5 +16,9 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models
 
         [JsonProperty(PropertyName = "description", NullValueHandling = NullValueHandling.Ignore)]
         public string Description { get; set; }
+
+        /// <summary>The validity as shown, English and Arabic joined by "|".</summary>
+        [JsonProperty(PropertyName = "displayValidity", NullValueHandling = NullValueHandling.Ignore)]
+        public string DisplayValidity { get; set; }
     }
 }

@@ -9,6 +9,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
         ACTIVE,
         IN_CANCELATION,
         SUSPENDEND,
-        INACTIVE
+        INACTIVE,
+        PENDING_ACTIVE
     }
 }
