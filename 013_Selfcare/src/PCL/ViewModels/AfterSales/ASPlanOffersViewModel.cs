@@ -18,7 +18,6 @@ using Selfcare.Utils;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels;
 using Selfcare.BL.Models;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.DataModels;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {
@@ -235,7 +234,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
                 // iOS opens the details URL in an in-app browser; other platforms show it in a web
                 // dialog titled with the e-store label.
-                if (Globals.OPERATIVE_SYSTEM == OPERATIVE_SYSTEM.IOS)
+                if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
                 {
                     djv.showEShopWebviewBrowser("", null, null, plan.PlanDetailsURL);
                 }

@@ -24,8 +24,6 @@ using Selfcare.Utils;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static Selfcare.PCL.CymevikCore.Models.AfterSales.DMT.PaymentPayload;
-using static Selfcare.PCL.CymevikCore.Models.AfterSales.ShahryPay.ShahryGiftResponse;
 
 namespace Selfcare.PCL.ViewModels.AfterSales
 {
@@ -96,7 +94,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         protected string _tabLayoutBackgroundButtonColor;
         protected bool _showBenefits;
 
-        private MegaPromo _megaPromo;
+        private MegaPromoResponse _megaPromo;
 
         protected string _megaPromoMoreText;
 
@@ -235,7 +233,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
 
 
         protected int _selectedTabLayoutElementIndex;
-        public MegaPromo MegaPromo
+        public MegaPromoResponse MegaPromo
         {
             get => _megaPromo;
             set => Set((() => MegaPromo), ref _megaPromo, value);
