@@ -8,8 +8,7 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using System;
 using System.Threading.Tasks;
-using static Selfcare.Utils.Configuration.ConfigEntryConstants;
-using Matrixx20Response = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20Response;
+using Matrixx20Response = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20Response<Selfcare.PCL.GiftCardSubscriptionResponse>;
 using static Selfcare.Utils.CleverTapConstants;
 
 namespace Selfcare.PCL

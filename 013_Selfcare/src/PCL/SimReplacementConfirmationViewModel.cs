@@ -25,11 +25,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
-using static Selfcare.PCL.Matrixx.DAL.Models.MWAPayPalModel;
-using rs = Selfcare.Utils.Resources.LocalizationResourceManager;
 using rd = Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikData.Matrixx20;
-using static Selfcare.PCL.CymevikWidgetsElements.ExtraOptionPopup;
 using System.Runtime.CompilerServices;
 using Selfcare.PCL.CymevikData.Enums;
 
@@ -360,7 +357,7 @@ namespace Selfcare.PCL
                     var GenericSuccessModel = new GenericSuccessDataManager("ESIM_ACTIVATION_STATUS", "SUCCESS");
                     // On Android the navigation is dispatched to the main thread from here. On
                     // other platforms the view receives a message and navigates itself.
-                    if (Globals.OPERATIVE_SYSTEM == OperativeSystems.Android)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                         RunOnMainThread(() =>
                         {
                             NavigateTo("GenericSuccessView", GenericSuccessModel);
@@ -375,7 +372,7 @@ namespace Selfcare.PCL
                 else
                 {
                     var GenericSuccessModel = new GenericSuccessDataManager("ESIM_ACTIVATION_STATUS", "FAILED");
-                    if (Globals.OPERATIVE_SYSTEM == OperativeSystems.Android)
+                    if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                         RunOnMainThread(() =>
                         {
                             IsLoading = false;
@@ -402,7 +399,7 @@ namespace Selfcare.PCL
         /// </summary>
         protected override void PaymentFailedHandler()
         {
-            if (Globals.OPERATIVE_SYSTEM == OperativeSystems.Android)
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                 RunOnMainThread(() =>
                 {
                     var GenericSuccessModel = new GenericSuccessDataManager("ESIM_PAYMENT", "FAILED");
