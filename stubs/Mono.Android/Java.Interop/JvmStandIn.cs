@@ -23,9 +23,14 @@
 //                         fields read what was last set (static object fields of a class type hold one object of
 //                         that type, as a class initializer leaves them).
 //   JvmStandIn.NewObject(className [, value])  A Java object of that class with no managed peer yet (value: its
-//                         string/array/boxed content); GetObject<T> later makes the peer of the most derived bound type.
+//                         string/array/boxed content); GetObject<T> later makes the peer of the most derived bound type
+//                         (an interface's or abstract class's invoker when that is all that is bound). Name an
+//                         interface to get an object implementing it: IsInstanceOf compares class names, then the
+//                         managed types bound to them.
 //   JvmStandIn.CallBack(target, name, signature, args)  Java calling a managed object: finds the [Register]ed member,
 //                         runs the binding's registered n_* handler through its connector, returns the managed result.
+//   Also public, the marshalling itself: FromManaged(value) -> handle, ToManaged(handle[, type]), Convert(value, type),
+//   GetObject(handle, type).
 // Handles are numbers in one process-wide table; peers stay registered until disposed.
 using System;
 using System.Collections;
@@ -39,7 +44,7 @@ using Android.Runtime;
 
 namespace Java.Interop
 {
-    public sealed class JavaCall
+    public sealed partial class JavaCall
     {
         public string Kind { get; internal set; }
         public string ClassName { get; internal set; }
@@ -54,13 +59,13 @@ namespace Java.Interop
 
     public static partial class JvmStandIn
     {
-        sealed class Session
+        sealed partial class Session
         {
             public readonly List<JavaCall> Calls = new List<JavaCall>();
             public readonly Dictionary<string, Func<JavaCall, object>> Answers = new Dictionary<string, Func<JavaCall, object>>();
         }
 
-        internal sealed class JObject
+        internal sealed partial class JObject
         {
             public string Class;
             public object Value;
@@ -420,7 +425,7 @@ namespace Java.Interop
     }
 
     // JNI type descriptors: "(Ljava/lang/String;[BI)V".
-    static class JniSignature
+    static partial class JniSignature
     {
         public static List<string> Parameters(string sig)
         {
