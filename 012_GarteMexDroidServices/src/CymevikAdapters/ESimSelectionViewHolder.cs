@@ -4,6 +4,7 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 using GarteMex.Droid.Services.CymevikWidgets;
 
 namespace GarteMex.Droid.Services.CymevikAdapters

@@ -11,7 +11,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.ViewModels;
 using Selfcare.Utils;
-using GarteMex.Droid.Resources.Resx;
 using GarteMex.Droid.Services.Converters;
 using GarteMex.Droid.Services.CymevikAdapters;
 using GarteMex.Droid.Services.CymevikWidgets;
