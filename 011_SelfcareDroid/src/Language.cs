@@ -12,8 +12,6 @@ using Java.Util;
 using AndroidX.AppCompat.App;
 using AndroidX.Core.OS;
 using Android.Util;
-using Selfcare.PCL.BL.Enum;
-using Selfcare.Resources.Resx;
 using Selfcare.PCL.CymevikCore.Managers;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.Droid.Utils;

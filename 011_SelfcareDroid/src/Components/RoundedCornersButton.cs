@@ -84,7 +84,7 @@ namespace Selfcare.Droid.Components
                     // The attribute-to-slot mapping differs between the Arabic and non-Arabic
                     // branches, so a corner named in the layout lands on a different slot
                     // depending on the language.
-                    if (Settings.Language.BestMatch == Language.ar)
+                    if (Selfcare.Utils.Globals.BestMatch == BL.Enum.Language.ARABIC)
                     {
                         if (attributes.GetBoolean(Resource.Styleable.RoundedCornersView_cornerTypeTopRightSmooth, false))
                         {
@@ -207,7 +207,7 @@ namespace Selfcare.Droid.Components
             var cornerTypes = new float[4];
             // In Arabic the requested corners are mirrored left to right. For example, topLeft
             // fills the top-right slot and bottomRight fills the bottom-left slot.
-            if (Settings.Language.BestMatch == Language.ar)
+            if (Selfcare.Utils.Globals.BestMatch == BL.Enum.Language.ARABIC)
             {
                 // Any style other than Smooth or Rounded, including Straight, gives 0.
                 cornerTypes[1] = topLeft == CornerStyle.Smooth ? _smoothCornerRadiusSizeAbsolute : topLeft == CornerStyle.Rounded ? _roundCornerRadiusSizeAbsolute : 0;

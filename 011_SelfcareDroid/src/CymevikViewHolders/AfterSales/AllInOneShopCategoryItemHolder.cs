@@ -16,6 +16,7 @@ using Environment = System.Environment;
 using File = Java.IO.File;
 
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 using Selfcare.Droid.CymevikWidgets;
 using Android.Graphics.Drawables;
 using GarteMex.Droid;
@@ -52,7 +53,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
             OnActionClicked?.Invoke(sender, CategoryItem);
         }
 
-        public void SetHolder(CachingViewHolder holder, Selfcare.PCL.PromotionBanners promotionBanner, Context context, int position)
+        public void SetHolder(CachingViewHolder holder, Selfcare.PCL.CymevikData.PromotionBanners promotionBanner, Context context, int position)
         {
             // Stored before the image work starts, so a click during loading reports the current
             // banner and not the one the holder had when recycled.

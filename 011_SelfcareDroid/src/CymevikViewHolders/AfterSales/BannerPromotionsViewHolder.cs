@@ -9,6 +9,7 @@ using Android.OS;
 using AndroidX.Core.Content;
 using View = Android.Views.View;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.Droid.CymevikViewHolders.AfterSales
 {

@@ -22,7 +22,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
 
         }
 
-        public override void SetHolder(CachingViewHolder holder, PCL.QPRecentReceipients qpRecentReceipients, int position)
+        public override void SetHolder(CachingViewHolder holder, PCL.CymevikData.QPRecentReceipients qpRecentReceipients, int position)
         {
             base.SetHolder(holder, qpRecentReceipients, position);
         }

@@ -1,6 +1,7 @@
 using Android.Views;
 using Selfcare.Droid.CymevikViewHolders.Base;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.ViewModels.AfterSales;
 
 namespace Selfcare.Droid.CymevikViewHolders.AfterSales

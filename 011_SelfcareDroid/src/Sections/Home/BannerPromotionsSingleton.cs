@@ -1,4 +1,5 @@
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 using Selfcare.DAL.Models;
 using System.Collections.Generic;
 

@@ -20,7 +20,7 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 	/// Saved cards plus a trailing add-card slot. Delete, default and add taps are raised as
 	/// events.
 	/// </summary>
-	public class DirectDebitCardAdapter : BaseAdapter<DirectDebitCardDetail>, View.IOnClickListener
+	public class DirectDebitCardAdapter : CymevikAdapters.BaseAdapter<DirectDebitCardDetail>, View.IOnClickListener
 	{
 		public Fragment _Fragment;
 		public EventHandler<DirectDebitCardDetail> onClickDelete;

@@ -1,0 +1,128 @@
+using Android.Views;
+using Android.Widget;
+using GalaSoft.MvvmLight.Helpers;
+using GalaSoft.MvvmLight.Ioc;
+using Selfcare.Droid.Converters;
+using Selfcare.Droid.CymevikWidgets;
+using Selfcare.PCL;
+using Selfcare.PCL.ViewModels.Base;
+using Selfcare.PCL.XamarinUtils.Interfaces;
+using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
+
+namespace Selfcare.Droid.Activities.Base
+{
+    /// <summary>
+    /// Base of the screens with the navigation bar: a toolbar with the back button and the title,
+    /// the screen's own layout (nested in InnerLayout by SetContentView), a message that slides down
+    /// under the toolbar, and the footer with the primary button. The title, the back button, the
+    /// footer and the loading layer follow the view model.
+    /// </summary>
+    public class Matrixx20BaseNavigationActivity<T> : BaseBindingActivity<T> where T : Matrixx20BaseNavigationViewModel
+    {
+        /// <summary>
+        /// Intent extra: the screen opens as a root screen of the side menu.
+        /// </summary>
+        public const string PresentSideMenuNavigation = "PresentSideMenuNavigation";
+
+        #region Global Fields
+
+        private View _baseLayout;
+        private Toolbar _toolbar;
+        private TextView _titleView;
+        private ImageButton _backButton;
+        private ViewGroup _innerLayout;
+        private OoFooterLayout _footer;
+        private LinearLayout _toastLayout;
+        private TextView _toastText;
+        private View _loadingLayer;
+
+        #endregion
+
+        #region Global Properties
+
+        /// <summary>
+        /// The shared layout the screen's layout is nested in; inflated once, with no parent.
+        /// </summary>
+        public virtual View BaseLayout => _baseLayout ?? (_baseLayout = LayoutInflater.Inflate(Resource.Layout.base_navigation_layout, null));
+
+        public Toolbar _Toolbar => _toolbar ?? (_toolbar = FindViewById<Toolbar>(Resource.Id.base_toolbar));
+
+        public TextView TitleView => _titleView ?? (_titleView = FindViewById<TextView>(Resource.Id.base_toolbar_title));
+
+        public ImageButton BackButton => _backButton ?? (_backButton = FindViewById<ImageButton>(Resource.Id.base_back_button));
+
+        public ViewGroup InnerLayout => _innerLayout ?? (_innerLayout = FindViewById<ViewGroup>(Resource.Id.base_inner_layout));
+
+        public OoFooterLayout Footer => _footer ?? (_footer = FindViewById<OoFooterLayout>(Resource.Id.base_footer));
+
+        public LinearLayout ToastLayout => _toastLayout ?? (_toastLayout = FindViewById<LinearLayout>(Resource.Id.base_toast_layout));
+
+        public TextView ToastText => _toastText ?? (_toastText = FindViewById<TextView>(Resource.Id.base_toast_text));
+
+        public View LoadingLayer => _loadingLayer ?? (_loadingLayer = FindViewById<View>(Resource.Id.base_loading_layer));
+
+        public IMyNavigationService NavigationService => SimpleIoc.Default.IsRegistered<IMyNavigationService>() ? SimpleIoc.Default.GetInstance<IMyNavigationService>() : null;
+
+        #endregion
+
+        #region Lifecycle
+
+        /// <summary>
+        /// The base layout becomes the content and the screen's layout is inflated into InnerLayout.
+        /// </summary>
+        public override void SetContentView(int layoutResID)
+        {
+            base.SetContentView(BaseLayout);
+            SetSupportActionBar(_Toolbar);
+            SupportActionBar.SetDisplayShowHomeEnabled(true);
+            SupportActionBar.SetDisplayShowTitleEnabled(false);
+            LayoutInflater.Inflate(layoutResID, InnerLayout, true);
+
+            if (ViewModel.TitleViewColor != null)
+                TitleView.SetTextColor(ColorConverter.Convert(ViewModel.TitleViewColor));
+            if (ViewModel.NavigationBarColor != null)
+                _Toolbar.SetBackgroundColor(ColorConverter.Convert(ViewModel.NavigationBarColor));
+        }
+
+        protected override void SetBindings()
+        {
+            base.SetBindings();
+            if (TitleView == null)
+                return;
+            _bindings.Add(this.SetBinding(() => ViewModel.TitleView, () => TitleView.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.IsToHideBackButton, () => BackButton.Visibility).ConvertSourceToTarget(VisibilityConverter.ShowIfFalse));
+            _bindings.Add(this.SetBinding(() => ViewModel.IsLoading, () => LoadingLayer.Visibility).ConvertSourceToTarget(VisibilityConverter.ShowIfTrue));
+            _bindings.Add(this.SetBinding(() => ViewModel.FooterType, () => Footer.Visibility).ConvertSourceToTarget(type => type == OnboardingFooterTypeEnum.NONE ? ViewStates.Gone : ViewStates.Visible));
+            _bindings.Add(this.SetBinding(() => ViewModel.IsToShowFooterDescriptionLayout, () => Footer.IsDescriptionLayoutVisible));
+        }
+
+        protected override void SetCommands()
+        {
+            base.SetCommands();
+            BackButton?.SetCommand(CLICK_EVENT, ViewModel.BackCommand);
+        }
+
+        #endregion
+
+        #region Navigation
+
+        /// <summary>
+        /// Opens the screen of the page key.
+        /// </summary>
+        protected void NavigateTo(string pageKey)
+        {
+            NavigationService?.NavigateTo(pageKey);
+        }
+
+        /// <summary>
+        /// The message under the toolbar shows while the view model has an error message to show.
+        /// </summary>
+        protected void SlideDownAnimationToDisplayToast()
+        {
+            _bindings.Add(this.SetBinding(() => ViewModel.ErrorMessageViewTitleText, () => ToastText.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.IsToShowErrorMessageView, () => ToastLayout.Visibility).ConvertSourceToTarget(VisibilityConverter.ShowIfTrue));
+        }
+
+        #endregion
+    }
+}

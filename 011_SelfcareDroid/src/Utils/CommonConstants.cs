@@ -1,0 +1,9 @@
+namespace Selfcare.Utils
+{
+    /// <summary>
+    /// Constants of the app's lists.
+    /// </summary>
+    public static class CommonConstants
+    {
+    }
+}
