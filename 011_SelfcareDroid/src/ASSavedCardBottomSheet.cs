@@ -124,7 +124,7 @@ namespace Selfcare.Droid
                 SelectAvaliableCard(holder, position);
             }
             // In Arabic, the mask is placed after the digits so it reads correctly right-to-left.
-            if (Language.BestMatch == Language.Arabic)
+            if (Language.BestMatch == BL.Enum.Language.ARABIC)
                 item.Card_number_Saved_Card.Text = savedCard.cardNumberField?.Substring(savedCard.cardNumberField.Length - 4) + " ****";
 
             else
@@ -227,7 +227,7 @@ namespace Selfcare.Droid
             _save_card_amount_label = rootView.FindViewById<TextView>(Resource.Id.save_card_amount_label);
             // Currency placement follows reading direction: after the amount in Arabic, before it
             // otherwise.
-            if (Language.BestMatch == Language.Arabic)
+            if (Language.BestMatch == BL.Enum.Language.ARABIC)
                 _save_card_amount_label.Text = ViewModel.Amount.ToString() + " " + GetString(Resource.String.VFCurrency);
             else
                 _save_card_amount_label.Text = GetString(Resource.String.VFCurrency) + " " + ViewModel.Amount.ToString();

@@ -97,7 +97,7 @@ namespace Selfcare.Droid
                 {
                     viewHolder.usage.Text = dataItems[position].Usage + " MB";
                 }
-                else if (tabType == CallType.CALLS)
+                else if (tabType == CallType.VOICE)
                 {
                     viewHolder.phoneNumber.Text = dataItems[position].Destination;
                     // LTE digital prepaid and digital users show the unit sent with the item, for
@@ -136,7 +136,7 @@ namespace Selfcare.Droid
             {
                 view = Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.data_item, parent, false);
             }
-            else if (tabType == CallType.CALLS)
+            else if (tabType == CallType.VOICE)
             {
                 view = Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.call_item, parent, false);
             }
@@ -224,7 +224,7 @@ namespace Selfcare.Droid
                 {
                     this.usage = itemView.FindViewById<TextView>(Resource.Id.usage);
                 }
-                else if (tabType == CallType.CALLS)
+                else if (tabType == CallType.VOICE)
                 {
                     this.phoneNumber = itemView.FindViewById<TextView>(Resource.Id.phoneNumber);
                     this.duration = itemView.FindViewById<TextView>(Resource.Id.duration);

@@ -98,7 +98,7 @@ public class ChangePostpaidBasePlanCommunityListFragment : NavigationDialogFragm
         TextView basePlanOfferNameValue = view.FindViewById<TextView>(Resource.Id.list_item_value_tv);
         TextView basePlanPriceValue = view.FindViewById<TextView>(Resource.Id.list_item_value2_tv);
 
-        if (Language.BestMatch == Language.AR)
+        if (Language.BestMatch == BL.Enum.Language.ARABIC)
         {
             basePlanOfferNameValue.Text = basePlanOffer.bundleDisplayNameAr;
         }

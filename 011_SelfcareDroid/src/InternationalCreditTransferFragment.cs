@@ -112,7 +112,7 @@ namespace Selfcare.Droid
 		{
             // Prepaid and Prime numbers show the balance field; every other subscription type
             // shows totalAmount.
-            bool isPrepaidNumber = selectedNumber.SubscriptionType == BL.Enum.SubscriptionType.Prepaid || selectedNumber.SubscriptionType == BL.Enum.SubscriptionType.Prime;
+            bool isPrepaidNumber = selectedNumber.SubscriptionType == BL.Enum.SubscriptionType.PREPAID || selectedNumber.SubscriptionType == BL.Enum.SubscriptionType.Prime;
             creditAvailable.Text = GetString(Resource.String.dataAvailable, isPrepaidNumber ? response.data.balance : response.data.totalAmount);
 			loadingOverlay.Dismiss();
 		}

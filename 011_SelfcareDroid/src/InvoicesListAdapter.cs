@@ -85,11 +85,11 @@ namespace Selfcare.Droid
             var itemViewHolder = (InvoicesItemViewHolder) holder;
             // The month shown is taken from the bill end date, formatted as month and year
             // separated by "/".
-            itemViewHolder.dueMonth.Text = DateUtils.DatetimeFormatter(invoicesItems[itemPosition].billEndDate, DateUtils.DateFormats.MMYYYY, "/");
+            itemViewHolder.dueMonth.Text = DateUtils.DatetimeFormatter(invoicesItems[itemPosition].billEndDate, DateUtils.DateFormats.MONTH_YEAR_DASHED, "/");
             itemViewHolder.dueTotal.Text = invoicesItems[itemPosition].DueAmount;
             itemViewHolder.forwardAmount.Text = invoicesItems[itemPosition].PaidAmount;
             var dueDays = DateUtils.DueInDatetime(invoicesItems[itemPosition].paymentDueDate);
-            if (invoicesItems[itemPosition].paymentDesc == BillHistoryPaymentStatus.PartiallyPaid)
+            if (invoicesItems[itemPosition].paymentDesc == BillHistoryPaymentStatus.PARTIALYPAID)
             {
                 itemViewHolder.forwardAmount.Text = invoicesItems[itemPosition].PaidAmount;
                 itemViewHolder.dueTotal.Text = invoicesItems[itemPosition].DueAmount;
@@ -190,7 +190,7 @@ namespace Selfcare.Droid
             {
                 return (int)RowTypes.HEADER;
             }
-            if (invoicesItems[position - 1].paymentDesc == BillHistoryPaymentStatus.Paid)
+            if (invoicesItems[position - 1].paymentDesc == BillHistoryPaymentStatus.PAID)
             {
                 return (int)RowTypes.PAID;
             }

@@ -54,7 +54,7 @@ namespace Selfcare.Droid
             var itemViewHolder = (PaymentHistoryItemViewHolder)holder;
 
             // Only month and year of the payment date are shown, separated by "/".
-            itemViewHolder.paymentDate.Text = DateUtils.DatetimeFormatter(paymentItems[itemPosition].accountPaymentDate, DateUtils.DateFormats.MMYYYY, "/");
+            itemViewHolder.paymentDate.Text = DateUtils.DatetimeFormatter(paymentItems[itemPosition].accountPaymentDate, DateUtils.DateFormats.MONTH_YEAR_DASHED, "/");
             
             // Null status, receipt or method fields are shown as empty text so that a recycled row
             // never keeps a previous row's value.

@@ -31,7 +31,7 @@ namespace Selfcare.Droid
         static Language()
         {
             // "English" cut to its first two letters in lower case gives "en".
-            AppLanguage = Enum.Language.English.ToString().ToLower().Substring(0, 2);
+            AppLanguage = Enum.Language.ENGLISH.ToString().ToLower().Substring(0, 2);
             _languageManager = SimpleIoc.Default.GetInstance<LanguageManager>();
         }
 
@@ -59,11 +59,11 @@ namespace Selfcare.Droid
                 //Return the device language
                 if (Java.Util.Locale.Default.Language.Equals("ar"))
                 {
-                    return Enum.Language.Arabic;
+                    return Enum.Language.ARABIC;
                 }
                 else
                 {
-                    return Enum.Language.English;
+                    return Enum.Language.ENGLISH;
                 }
             }
         }
@@ -75,17 +75,17 @@ namespace Selfcare.Droid
         {
             if (language.Equals("ar"))
             {
-                return Enum.Language.Arabic;
+                return Enum.Language.ARABIC;
             }
             else
             {
-                return Enum.Language.English;
+                return Enum.Language.ENGLISH;
             }
         }
 
         public static string GetLocalFromLanguage(Enum.Language language)
         {
-            return language == Enum.Language.Arabic ? "ar" : "en";
+            return language == Enum.Language.ARABIC ? "ar" : "en";
         }
 
         /// <summary>
@@ -95,13 +95,13 @@ namespace Selfcare.Droid
         {
             get
             {
-                if (AppLanguage != Enum.Language.English.ToString().ToLower().Substring(0, 2))
+                if (AppLanguage != Enum.Language.ENGLISH.ToString().ToLower().Substring(0, 2))
                 {
-                    return Enum.Language.Arabic;
+                    return Enum.Language.ARABIC;
                 }
                 else
                 {
-                    return Enum.Language.English;
+                    return Enum.Language.ENGLISH;
                 }
             }
         }

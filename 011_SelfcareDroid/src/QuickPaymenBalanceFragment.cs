@@ -273,7 +273,7 @@ namespace Selfcare.Droid
                 var message = (error != null && !string.IsNullOrEmpty(error.Message)) ? error.Message : "";
 
                 // Errors of type None produce no dialog, but the adapter is still attached below.
-                if (error.ErrorType != RequestErrorTypeEnum.None)
+                if (error.ErrorType != RequestErrorTypeEnum.UNKNOWN)
                 {
                     ErrorDialogFragment.NewInstance(message).Show(ChildFragmentManager);
                 }

@@ -21,7 +21,7 @@ namespace Selfcare.Droid
 
         public override void GetItemOffsets(Rect outRect, View view, RecyclerView parent, RecyclerView.State state)
         {
-            if(Language.BestMatch == Language.Arabic)
+            if(Language.BestMatch == BL.Enum.Language.ARABIC)
             {
                 if (parent.GetChildLayoutPosition(view) == 0)
                 {

@@ -14,12 +14,12 @@ namespace Selfcare.Droid.Converters
         /// </summary>
         public static bool FromOnboardingQuestionnaireFirstAnswerToBool(OnboardingQuestionnaireAnswerEnum answer)
         {
-            return (answer == OnboardingQuestionnaireAnswerEnum.FirstAnswer);
+            return (answer == OnboardingQuestionnaireAnswerEnum.FIRST);
         }
 
         public static bool FromOnboardingQuestionnaireSecondAnswerToBool(OnboardingQuestionnaireAnswerEnum answer)
         {
-            return (answer == OnboardingQuestionnaireAnswerEnum.SecondAnswer);
+            return (answer == OnboardingQuestionnaireAnswerEnum.SECOND);
         }
 
         /// <summary>
@@ -28,17 +28,17 @@ namespace Selfcare.Droid.Converters
         /// </summary>
         public static bool FromOnDailyToBool(OoPlanPeriodEnum period)
         {
-            return (period == OoPlanPeriodEnum.Daily);
+            return (period == OoPlanPeriodEnum.DAILY);
         }
 
         public static bool FromOnWeeklyToBool(OoPlanPeriodEnum period)
         {
-            return (period == OoPlanPeriodEnum.Weekly);
+            return (period == OoPlanPeriodEnum.WEEKLY);
         }
 
         public static bool FromOnMonthlyToBool(OoPlanPeriodEnum period)
         {
-            return (period == OoPlanPeriodEnum.Monthly);
+            return (period == OoPlanPeriodEnum.MONTHLY);
         }
     }
 }

@@ -16,16 +16,16 @@ namespace Selfcare.Droid.Converters
         {
             switch (fontStyleEnum)
             {
-                case FontStyleEnum.RegularGeneralSans:
+                case FontStyleEnum.RubikRegular:
                     return "rubikregular";
-                case FontStyleEnum.RegularLatoRegular:
+                case FontStyleEnum.NotoSans:
                     // Both Lato enum values map to the same font file.
                     return "RegularNotoSans";
-                case FontStyleEnum.RegularLatoLight:
+                case FontStyleEnum.NotoSansLight:
                     return "RegularNotoSans";
-                case FontStyleEnum.BoldGeneralSans:
+                case FontStyleEnum.RubikSemiBold:
                     return "rubiksemibold";
-                case FontStyleEnum.ArabicOman:
+                case FontStyleEnum.OmaniRial:
                     return "omanirial";
                 // Unmapped values fall back to the regular default font.
                 default:

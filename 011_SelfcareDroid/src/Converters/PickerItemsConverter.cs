@@ -1,6 +1,7 @@
 using System;
 using Selfcare.Droid.Utils;
 using Selfcare.PCL.Extensions;
+using Selfcare.Utils.Improvements;
 using Selfcare.BL.App;
 
 namespace Selfcare.Droid.Converters

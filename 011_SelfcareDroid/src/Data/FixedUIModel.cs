@@ -53,10 +53,10 @@ namespace Selfcare.Droid.Data
             // leaves MainTextColor null.
             switch (FixedBundleType)
             {
-                case FixedBundleType.FBB:
+                case FixedBundleType.INTERNET:
                     MainTextColor = "#2ECDF3";
                     break;
-                case FixedBundleType.LandLine:
+                case FixedBundleType.VOICE:
                     MainTextColor = "#99CC00";
                     break;
                 default:

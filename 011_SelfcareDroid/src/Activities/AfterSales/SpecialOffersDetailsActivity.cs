@@ -35,7 +35,7 @@ namespace Selfcare.Droid.Activities.AfterSales
             // Picks the short message in the app language: the offer's own text when its language
             // matches, else the first additional message, else an empty string when there are
             // none.
-            if (Language.BestMatch == BL.Enum.Language.Arabic)
+            if (Language.BestMatch == BL.Enum.Language.ARABIC)
             {
                 if (specialOffer.Message_lang == "Arabic")
                 {

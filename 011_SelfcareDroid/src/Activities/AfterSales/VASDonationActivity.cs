@@ -185,7 +185,7 @@ namespace Selfcare.Droid.Activities.AfterSales
 
             // Postpaid and business lines are billed on the invoice, so no balance check is made
             // and the popup never flags low balance.
-            if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.Postpaid ||
+            if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID ||
                 UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.BusinessPackages)
             {
                 desctext = string.Format(GetString(Resource.String.VasServiceDescForPostpaidFormat), string.Format(GetString(Resource.String.PriceCurrencyFormat), Globals.TotalOutStandingAmountForPostPaid));
@@ -225,7 +225,7 @@ namespace Selfcare.Droid.Activities.AfterSales
         /// </summary>
         public void ConfirmationToProceedAsync()
         {
-            if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.Postpaid ||
+            if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.POSTPAID ||
                 UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType == Selfcare.BL.Enum.SubscriptionType.BusinessPackages)
             {
                 ViewModel.SubscribeToVasServices(VASServiceObjSelected, donationAmount.ToString(), SelectedSubscriptionType);

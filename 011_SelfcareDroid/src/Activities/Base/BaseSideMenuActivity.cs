@@ -213,7 +213,7 @@ namespace Selfcare.Droid.Activities.Base
 				FindViewById<TextView>(Resource.Id.nav_header_msisdn).Text = string.IsNullOrEmpty(activeUser.GetSelectedNumber()?.Msisdn) ? " " : activeUser.GetSelectedNumber().Msisdn;
 			}
 			TextView changeLangBtn = FindViewById<TextView>(Resource.Id.activity_base_change_lang_button);
-			if (Language.CurrentAppLanguage == BL.Enum.Language.AR)
+			if (Language.CurrentAppLanguage == BL.Enum.Language.ARABIC)
 			{
 				changeLangBtn.SetBackgroundResource(Resource.Drawable.ic_ar_switch);
 
@@ -262,14 +262,14 @@ namespace Selfcare.Droid.Activities.Base
 					// This toggles between EN and AR. Any other current language falls back to EN.
 					switch (Language.CurrentAppLanguage)
 					{
-						case BL.Enum.Language.EN:
-							Language.SetLocale(BL.Enum.Language.AR.ToString());
+						case BL.Enum.Language.ENGLISH:
+							Language.SetLocale(BL.Enum.Language.ARABIC.ToString());
 							break;
-						case BL.Enum.Language.AR:
-							Language.SetLocale(BL.Enum.Language.EN.ToString());
+						case BL.Enum.Language.ARABIC:
+							Language.SetLocale(BL.Enum.Language.ENGLISH.ToString());
 							break;
 						default:
-							Language.SetLocale(BL.Enum.Language.EN.ToString());
+							Language.SetLocale(BL.Enum.Language.ENGLISH.ToString());
 							break;
 					}
 
@@ -343,7 +343,7 @@ namespace Selfcare.Droid.Activities.Base
 		public void OnDrawerSlide(Android.Views.View drawerView, float slideOffset)
 		{
 			// This is to support RTL
-			if (Language.CurrentAppLanguage == BL.Enum.Language.AR)
+			if (Language.CurrentAppLanguage == BL.Enum.Language.ARABIC)
 			{
 				slideOffset *= -1f;
 			}
@@ -378,7 +378,7 @@ namespace Selfcare.Droid.Activities.Base
                 {
 					// The policy URL follows Language.BestMatch, not CurrentAppLanguage, which the
 					// rest of this class uses.
-					if (Language.BestMatch == BL.Enum.Language.AR)
+					if (Language.BestMatch == BL.Enum.Language.ARABIC)
 					{
 						OpenBrowserWithInternalMode(Utils.Globals.PrivacyPolicyAr);
 

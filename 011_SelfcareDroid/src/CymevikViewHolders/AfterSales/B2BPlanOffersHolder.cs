@@ -141,7 +141,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
 
 
             // Any language other than Arabic falls back to the English plan name.
-            if (Selfcare.Utils.Globals.ActiveLanguage == Language.AR)
+            if (Selfcare.Utils.Globals.ActiveLanguage == BL.Enum.Language.ARABIC)
             {
                 plan_name_label.Text = plans.PlanNameAr;
             }
@@ -287,7 +287,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
             {
                 // The ribbon drawable is looked up by name through reflection. Only English gets
                 // the English banner, and every other language gets the Arabic one.
-                var idField = typeof(_Microsoft.Android.Resource.Designer.ResourceConstant.Drawable).GetField(Selfcare.Utils.Globals.BestMatch == Language.EN ? "banner_popular_en" : "banner_popular_ar");
+                var idField = typeof(_Microsoft.Android.Resource.Designer.ResourceConstant.Drawable).GetField(Selfcare.Utils.Globals.BestMatch == BL.Enum.Language.ENGLISH ? "banner_popular_en" : "banner_popular_ar");
                 int resourceId = (int)idField.GetValue(null);
 
                 b2b_offer_ribbon.SetImageResource(resourceId);

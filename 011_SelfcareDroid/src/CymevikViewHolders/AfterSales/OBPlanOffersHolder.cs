@@ -182,7 +182,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
                 {
                     // Looks up the drawable id by field name through reflection. English picks the
                     // English banner; any other language gets the Arabic one.
-                    var ribbonPopularID = (int)typeof(Resource.Drawable).GetField(Language.BestMatch == Selfcare.BL.Enum.Language.EN ? nameof(Resource.Drawable.banner_popular_en) : nameof(Resource.Drawable.banner_popular_ar)).GetValue(null);
+                    var ribbonPopularID = (int)typeof(Resource.Drawable).GetField(Language.BestMatch == Selfcare.BL.Enum.Language.ENGLISH ? nameof(Resource.Drawable.banner_popular_en) : nameof(Resource.Drawable.banner_popular_ar)).GetValue(null);
                     b2b_offer_ribbon.SetImageResource(ribbonPopularID);
                 }
 

@@ -60,7 +60,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
             var messageText = "";
             var titleText = "";
             // A null Message_lang throws here, outside every try, so the bind fails.
-            if (Selfcare.Utils.Globals.BestMatch == Language.AR)
+            if (Selfcare.Utils.Globals.BestMatch == BL.Enum.Language.ARABIC)
             {
                 if (promotion.Message_lang.Contains("Arabic", StringComparison.CurrentCultureIgnoreCase))
                 {

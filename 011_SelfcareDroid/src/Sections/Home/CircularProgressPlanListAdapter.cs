@@ -51,7 +51,7 @@ namespace Selfcare.Droid.Sections.Home
             // holder leaves itemHolder null.
             var itemHolder = holder as CircularProgessItemViewHolder;
             // Balances of the total MRC product type show the outstanding total instead of usage.
-            var usage = ListBalances[position].Type == DataBillInformationTypeEnum.TotalMRCTypeProduct ? ListBalances[position].TotalOutstanding : ListBalances[position].Usage;
+            var usage = ListBalances[position].Type == DataBillInformationTypeEnum.CREDIT ? ListBalances[position].TotalOutstanding : ListBalances[position].Usage;
             
             // Visibility is set again on every bind, because recycled rows keep whatever state
             // they were last given.

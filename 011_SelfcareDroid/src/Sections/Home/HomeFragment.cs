@@ -60,7 +60,7 @@ namespace  Selfcare.Droid.Sections.Home
                         // looping are turned off.
                         if (popularServices.Count > 3)
                         {
-                            if (Language.BestMatch == Selfcare.BL.Enum.Language.Arabic)
+                            if (Language.BestMatch == Selfcare.BL.Enum.Language.ARABIC)
                             {
                                 CustomerfavoritesRecyclerView.SetReverse(true);
                             }

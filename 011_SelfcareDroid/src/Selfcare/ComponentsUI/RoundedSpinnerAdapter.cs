@@ -186,7 +186,7 @@ namespace Selfcare.ComponentsUI
 
                 // The left and right slots are absolute rather than start and end, so the arrow is
                 // placed by hand: left for Arabic, right for other languages.
-                if (Selfcare.Droid.Language.BestMatch == Selfcare.BL.Enum.Language.Arabic)
+                if (Selfcare.Droid.Language.BestMatch == Selfcare.BL.Enum.Language.ARABIC)
                 {
                     spinnerText.SetCompoundDrawablesWithIntrinsicBounds(arrow, null, null, null);
                 }

@@ -14,6 +14,8 @@ namespace Selfcare.BL.Enum
         PORTAL,                         // Self Care Portal
         COLLECT,                        // Summary of Collects
         RECHARGE,                       // Summary of Recharge
-        PURCHASE                        // Summary of Purchases
+        PURCHASE,                       // Summary of Purchases
+        VOICEMAIL,
+        MULTIMEDIA
     }
 }

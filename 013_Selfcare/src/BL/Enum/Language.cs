@@ -7,6 +7,7 @@ namespace Selfcare.BL.Enum
     /// </summary>
     public enum Language
     {
+        Unknown = 0,
         /// <summary>
         /// The english.
         /// </summary>

@@ -19,6 +19,9 @@ namespace Selfcare.BL.Enum
         LOGO,
         BEST_SELLER,
         SHOP,
-        SMART_FILTER_SHOP      
+        SMART_FILTER_SHOP,
+        NationalDayGreeting,
+        MA_TOP_UP,
+        MA_BEST_DEALS
     }
 }

@@ -13,6 +13,10 @@ namespace Selfcare.BL.Enum
         PREPAID,
         PREPAID_DIGITAL,
         UNDEFINED,
-        POSTPAID_DIGITAL
+        POSTPAID_DIGITAL,
+        BusinessPackages,
+        Prime,
+        PRE_TO_POST,
+        LTE
     }
 }

@@ -83,17 +83,17 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 				viewHolder.priceTextView.Visibility = ViewStates.Visible;
 
 				// Only successful payments show the detail arrow.
-				if (paymentStatus == DirecPaymentTransactionEnum.DEBIT_PAYMENT_SUCCESS)
+				if (paymentStatus == DirecPaymentTransactionEnum.SUCCESSFUL_PAYMENT)
 				{
 					viewHolder.paymentStatusTextView.Text = context.GetString(Resource.String.txt_view_detail);
 					viewHolder.rightArrowIcon.Visibility = ViewStates.Visible;
 				}
-				else if (paymentStatus == DirecPaymentTransactionEnum.DEBIT_PAYMENT_IN_PROGRESS)
+				else if (paymentStatus == DirecPaymentTransactionEnum.PENDING_PAYMENT)
 				{
 					viewHolder.paymentStatusTextView.Text = context.GetString(Resource.String.in_progress);
 					viewHolder.rightArrowIcon.Visibility = ViewStates.Gone;
 				}
-				else if (paymentStatus == DirecPaymentTransactionEnum.DEBIT_PAYMENT_FAIL)
+				else if (paymentStatus == DirecPaymentTransactionEnum.FAILURE_PAYMENT)
 				{
 					viewHolder.paymentStatusTextView.Text = context.GetString(Resource.String.failed_transaction);
 					viewHolder.rightArrowIcon.Visibility = ViewStates.Gone;
@@ -121,7 +121,7 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 		public string ParsedDate(String dateTime)
 		{
 			DateTime dt = DateTime.Parse(dateTime);
-			return DateUtils.DatetimeFormatter(dt, DateUtils.DateFormats.DD_MM_YYYY, "/");
+			return DateUtils.DatetimeFormatter(dt, DateUtils.DateFormats.DAY_MONTH_YEAR_DIVIDED, "/");
 		}
 
 		/// <summary>

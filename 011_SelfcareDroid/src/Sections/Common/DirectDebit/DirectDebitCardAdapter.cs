@@ -66,7 +66,7 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 			DirectDebitCardViewHolder debitCardHolder = (DirectDebitCardViewHolder)holder;
 			// Arabic puts the last four digits before the mask. Otherwise "4111111111111234" shows
 			// "•••• •••• •••• 1234". cardNo needs at least four characters.
-			if (Selfcare.BL.Models.User.BestMatch == Language.ar)
+			if (Selfcare.Utils.Globals.BestMatch == BL.Enum.Language.ARABIC)
 			{
 				if (_items[position].cardNo != "")
 					debitCardHolder.card_number.Text = _items[position].cardNo?.Substring(_items[position].cardNo.Length - 4) + "•••• •••• •••• ";
@@ -78,7 +78,7 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 			}
 			// Gravity follows Globals.ActiveLanguage, which is separate from the BestMatch check
 			// above.
-			if(Selfcare.Utils.Globals.ActiveLanguage == Language.ar)
+			if(Selfcare.Utils.Globals.ActiveLanguage == BL.Enum.Language.ARABIC)
 			{
 				debitCardHolder.card_number.SetForegroundGravity(GravityFlags.End);
 			}

@@ -7,6 +7,7 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Enums
         NotoSansBold,
         NotoSansLight,
         RubikSemiBold,
-        OmaniRial
+        OmaniRial,
+        RubikRegular
     }
 }

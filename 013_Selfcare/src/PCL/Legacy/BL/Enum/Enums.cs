@@ -78,7 +78,9 @@ namespace Selfcare.PCL.Legacy.BL.Enum
         Badge,
         Version,
         Tag,
-        StatusRight
+        StatusRight,
+        NestedMenu,
+        PrivacyPolicy
     }
 
     public enum DirecPaymentTransactionEnum
@@ -104,7 +106,9 @@ namespace Selfcare.PCL.Legacy.BL.Enum
         UpdateDate,
         SubscriptionData,
 
-        PaymentData
+        PaymentData,
+        DIRECTDEBIT_STATUS,
+        DIRECTDEBIT_HISTORY
     }
 
 
