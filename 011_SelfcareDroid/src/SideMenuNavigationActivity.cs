@@ -1,10 +1,13 @@
 using System;
+using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
 using GalaSoft.MvvmLight.Ioc;
 using GarteMex.Droid.Services;
+using Newtonsoft.Json;
+using Selfcare.Droid.Sections.Common.StickyShortcutMenu;
 using Selfcare.PCL;
 using Selfcare.PCL.XamarinUtils.Interfaces;
 using Fragment = AndroidX.Fragment.App.Fragment;
@@ -30,6 +33,7 @@ namespace Selfcare.Droid
         public const string PushActivityParameter = "PushActivityParameter";
 
         const string InboxPageKey = "InboxView";
+        const int ShortcutSelectionRequestCode = 4200;
 
         #region Global Properties
 
@@ -65,6 +69,14 @@ namespace Selfcare.Droid
             BackButton.Visibility = isRootScreen ? ViewStates.Gone : ViewStates.Visible;
             BackButton.Click += (sender, e) => OnBackPressed();
             InboxButton.Click += (sender, e) => NavigationService?.NavigateTo(InboxPageKey);
+            RefreshStickyBottomTabBar();
+        }
+
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (requestCode == ShortcutSelectionRequestCode && resultCode == Result.Ok)
+                RefreshStickyBottomTabBar();
         }
 
         #endregion
@@ -103,6 +115,36 @@ namespace Selfcare.Droid
             if (!string.IsNullOrEmpty(parameter))
                 intent.PutExtra(PushActivityParameter, parameter);
             StartActivity(intent);
+        }
+
+        #endregion
+
+        #region Sticky bottom tab bar
+
+        /// <summary>
+        /// One tab per slot of the bar, showing the shortcut the slot holds: a tap opens its page, a
+        /// long tap lets the customer pick another shortcut for the slot.
+        /// </summary>
+        void RefreshStickyBottomTabBar()
+        {
+            stickyBottomTabBar.RemoveAllViews();
+            var selected = ShortcutMenuDataProvider.GetSelectedShortcutMenuList(this);
+            foreach (var slot in selected)
+            {
+                var shortcut = ShortcutMenuDataProvider.GetShortcut(slot.TitleResource);
+                if (shortcut == null)
+                    continue;
+                var tab = new TextView(this) { Text = GetString(shortcut.TitleResource) };
+                tab.Click += (sender, e) => NavigationService?.NavigateTo(shortcut.PageKey);
+                tab.LongClick += (sender, e) =>
+                {
+                    var intent = new Intent(this, typeof(StickyShortcutSelectionActivity));
+                    intent.PutExtra("keyname", slot.KeyName);
+                    intent.PutExtra("selectedshortcutmenulist", JsonConvert.SerializeObject(selected));
+                    StartActivityForResult(intent, ShortcutSelectionRequestCode);
+                };
+                stickyBottomTabBar.AddView(tab);
+            }
         }
 
         #endregion
