@@ -22,6 +22,7 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.PCL.XamarinViews.OnBoarding.Revamp.FamilyFriends;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {
@@ -655,7 +656,7 @@ namespace Selfcare.PCL
             // the Arabic terms otherwise.
             var TermAndCondition = SettingsManager.IsLTR ? Globals.ONB_TERMS_CONDITIONS_EN : Globals.ONB_TERMS_CONDITIONS_AR;
 
-            _popUpService.ShowWebDialog(title, null, null, TermAndCondition, null, WebViewSource: "");
+            _popUpService.ShowWebDialog(title, null, null, TermAndCondition, null, "");
         }
         #endregion
 

@@ -27,6 +27,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Xamarin.Forms;
+using Selfcare.BL.EntityManager;
 using Xamarin.Essentials;
 
 namespace Selfcare.PCL.ViewModels
