@@ -696,7 +696,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(nameof(OrderSummaryDetailsView));
+                NavigateTo(ViewModelLocator.OrderSummaryDetailsView);
             });
         }
 
@@ -705,7 +705,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
         {
             return new RelayCommand(() =>
             {
-                NavigateTo(nameof(EShopHomeView));
+                NavigateTo(ViewModelLocator.EShopHomeView);
             });
         }
 
@@ -755,7 +755,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                     }
                     // The admin number goes along as the navigation parameter. It may be null when
                     // none could be found.
-                    NavigateTo(nameof(SimCardDeliveryView), _eshopManager.SelectedTANumber);
+                    NavigateTo(ViewModelLocator.SimCardDeliveryView, _eshopManager.SelectedTANumber);
                 }
             });
         }
