@@ -57,6 +57,7 @@ namespace Selfcare.Droid.Activities.AfterSales
             label_id_number = FindViewById<TextView>(Resource.Id.textView_id_number_label);
             id_number = FindViewById<TextView>(Resource.Id.textView_id_number);
             OoTermsAndContionsView = FindViewById<CymevikWidgets.OoTermsAndContionsView>(Resource.Id.terms_and_condtions_layout);
+            submit_button = FindViewById<Button>(Resource.Id.submit_button);
             // Text size is set in code for the terms label only; the value is in dip, so it scales
             // with screen density but not with the user's font-size setting.
             OoTermsAndContionsView.InfoLabel.SetTextSize(Android.Util.ComplexUnitType.Dip, 14);

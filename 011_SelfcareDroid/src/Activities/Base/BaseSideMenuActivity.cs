@@ -232,7 +232,7 @@ namespace Selfcare.Droid.Activities.Base
 		{
 			// When offline data is loaded, the language cannot be switched. The offline-mode sheet
 			// is shown instead and the confirmation dialog is skipped.
-			if(Utils.GeneralUtils.isOfflineDataLoaded)
+			if(Selfcare.Utils.GeneralUtils.isOfflineDataLoaded)
             {
 				var offlineModeFragment = new OfflineModeFragment();
 				offlineModeFragment.InitializeListener(HomeFragment.CurrentInstance);
@@ -380,12 +380,12 @@ namespace Selfcare.Droid.Activities.Base
 					// rest of this class uses.
 					if (Language.BestMatch == BL.Enum.Language.ARABIC)
 					{
-						OpenBrowserWithInternalMode(Utils.Globals.PrivacyPolicyAr);
+						OpenBrowserWithInternalMode(Selfcare.Utils.Globals.PrivacyPolicyAr);
 
 					}
 					else
 					{
-						OpenBrowserWithInternalMode(Utils.Globals.PrivacyPolicyEn);
+						OpenBrowserWithInternalMode(Selfcare.Utils.Globals.PrivacyPolicyEn);
 
 					}
 				}

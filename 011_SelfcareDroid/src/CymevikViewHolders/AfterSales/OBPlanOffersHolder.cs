@@ -12,8 +12,6 @@ using Selfcare.Droid.CymevikViewHolders.Base;
 using Selfcare.Droid.CymevikWidgets;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.CymevikCore.Managers;
-using Selfcare.PCL.CymevikCore.Model;
-using Selfcare.PCL.Utility;
 using Selfcare.Utils;
 using System;
 using System.Collections.Generic;
