@@ -29,9 +29,9 @@ using OrderItem = Selfcare.PCL.Legacy.BL.Models.OrderItem;
 using Selfcare.PCL.BL;
 using Selfcare.PCL.Digital.Models;
 using Selfcare.PCL.Utils;
-using CreateCartRequest = Selfcare.PCL.Matrixx.DAL.Models.CreateCartRequest;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.PCL.CymevikCore.Managers;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.BL.EntityManager
 {
@@ -387,10 +387,10 @@ namespace Selfcare.BL.EntityManager
             // The offer type string picks the order family: the base plan uses the plan recurring
             // orders, and everything else uses the bundle ones. isActive then chooses between
             // switching auto-renewal on and cancelling it.
-            if (offerType == BundleTypeJSON.basePlan.ToString())
-                orderType = isActive ? OrderType.PlandAutoRereccuringActive : OrderType.PlanAutoRereccuringCancel;
+            if (offerType == ExpoGroupCodeEnum.basePlan.ToString())
+                orderType = isActive ? OrderType.CHANGE_BASE_PLAN_TO_RECURRING : OrderType.CHANGE_BASE_PLAN_TO_ONETIME;
             else
-                orderType = isActive ? OrderType.BundleAutoRereccuringActive : OrderType.BundleAutoRereccuringCancel;
+                orderType = isActive ? OrderType.CHANGE_ADDON_TO_RECURRING : OrderType.CHANGE_ADDON_TO_ONETIME;
 
             // The cart is built outside the try block. A RequestError thrown while building it
             // does not reach requestHandler.
@@ -710,7 +710,7 @@ namespace Selfcare.BL.EntityManager
                 var loggedInUser = UserManager.Instance.ActiveUser;
                 var selectedNumber = loggedInUser.GetSelectedNumber();
 
-                var model = new DataPlanRequest(selectedNumber.SubscriptionType.ToString(), selectedNumber.Msisdn, loggedInUser.Id.ToString(), productType: selectedNumber.ProductFamily.ToString());
+                var model = new DataPlanRequest(selectedNumber.SubscriptionType.ToString(), selectedNumber.Msisdn, loggedInUser.Id.ToString(), productfamily: selectedNumber.ProductFamily.ToString());
 
                 var result = await new DataPlanBroker().GetPostpaidPlanDetailsData<List<GetPostpaidBillingDetailsResult>, UsagePostpaidDetailsItem, BasePricePlan, List<AddOnBalanceDetails>>(model);
                 PostpaidData data = new PostpaidData(result.BasePricePlan, result.UsageDetails, result.PlanDetails, result.AddOnBalanceDetails, result.CreditLimit, result.IsBarred,result.BarringReason);

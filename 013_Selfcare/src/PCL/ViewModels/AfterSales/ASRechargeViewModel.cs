@@ -1,3 +1,4 @@
+using Selfcare.PCL.CymevikData;
 namespace Selfcare.PCL.ViewModels.AfterSales
 {
     using GalaSoft.MvvmLight;
@@ -24,6 +25,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
     using Selfcare.PCL.CymevikWidgetsElements.Base;
     using Selfcare.PCL.ViewModels.Base;
     using Selfcare.Utils;
+    using Selfcare.PCL.Resources;
     using StringExtensions = Selfcare.PCL.Extensions.StringExtensions;
 
     public class ASRechargeViewModel : Matrixx20BaseNavigationViewModel
@@ -252,27 +254,27 @@ namespace Selfcare.PCL.ViewModels.AfterSales
 
             foreach (Matrixx20RechargeItem item in this.AllRechargeItemCollection)
             {
-                if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.RECHARGE_STANDARD)
+                if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.StandardRecharge)
                 {
                     iconName = "recharge_standard";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.RECHARGE_MORE_DATA)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.MoreInternet)
                 {
                     iconName = "recharge_more_data";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.RECHARGE_MORE_INTERNATIONAL)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.MoreInternational)
                 {
                     iconName = "recharge_more_international";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.RECHARGE_MORE_CREDIT)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.MoreCredit)
                 {
                     iconName = "recharge_more_credit";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.NOJOOM)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.Nojoom)
                 {
                     iconName = "recharge_nojoom";
                 }
-                else if (item.rechargeOptionID == Matrixx20RechargeOptionsEnums.VOUCHER)
+                else if (item.RechargeTypeEnum == Matrixx20RechargeTypeEnum.VoucherRecharge)
                 {
                     iconName = "recharge_voucher";
                 }
