@@ -10,6 +10,7 @@ using System;
 using System.Threading.Tasks;
 using Matrixx20Response = Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.Matrixx20Response<Selfcare.PCL.GiftCardSubscriptionResponse>;
 using static Selfcare.Utils.CleverTapConstants;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {

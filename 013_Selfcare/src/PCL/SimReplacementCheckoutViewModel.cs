@@ -21,8 +21,8 @@ using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using Selfcare.PCL.XamarinViews.OnBoarding.Revamp.FamilyFriends;
-using Selfcare.PCL.CymevikCore.Managers.OnBoarding.FamilyAndFriendsOnboarding;
 using System.Threading.Tasks;
+using Selfcare.PCL.CymevikData;
 
 namespace Selfcare.PCL
 {
