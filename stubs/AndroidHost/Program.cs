@@ -1,14 +1,102 @@
-// Stand-in for the device: starts the app as Android's launcher does and reads typed commands.
+// Stand-in for the device: starts the operator's backend stand-in and the app as Android's launcher does, then runs
+// typed commands (one a line, from the keyboard or a piped file) on the app's UI loop.
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Android.App;
+using Selfcare.DAL.Brokerage.Base;
+using SelfcareBackend;
 
 namespace AndroidHost
 {
     public static class Program
     {
+        const string Commands = "screen, tap <id>, type <id> <text>, select <id> <index>, back, start <ActivityClass>, quit";
+
+        /// <summary>The app's package: the assembly that holds its screens and manifest attributes.</summary>
+        static Assembly App => typeof(Selfcare.Droid.Resource).Assembly;
+
         public static int Main(string[] args)
         {
-            Console.WriteLine("The app cannot start yet: its start (Application class and launcher activity) has not landed.");
-            return 1;
+            using var backend = Backend.Start();
+            backend.Log = Console.Out;
+            Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
+            Console.WriteLine($"Backend stand-in at {backend.Url}; commands: {Commands}");
+            Launch(Console.Out);
+            Run(Console.In, Console.Out);
+            return 0;
+        }
+
+        /// <summary>Creates the [Application] class and starts the MainLauncher activity, and shows the first screen.</summary>
+        public static void Launch(TextWriter output)
+        {
+            if (!App.GetTypes().Any(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true))
+            {
+                output.WriteLine("The app has no launcher activity yet; `start <ActivityClass>` opens a screen.");
+                return;
+            }
+            if (Guard(output, () => DeviceHost.Launch(App))) output.Write(DeviceHost.Describe());
+        }
+
+        /// <summary>Runs the commands of <paramref name="input"/> until quit or its end.</summary>
+        public static void Run(TextReader input, TextWriter output)
+        {
+            for (string line; (line = input.ReadLine()) != null;)
+                if (!Execute(line.Trim(), output)) return;
+        }
+
+        /// <summary>Runs one command and lets the app's posted work and awaited tasks finish; false on quit.</summary>
+        public static bool Execute(string line, TextWriter output)
+        {
+            var words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            int index = 0;
+            switch (words.FirstOrDefault())
+            {
+                case null: break;
+                case "quit": return false;
+                case "screen" when words.Length == 1: output.Write(DeviceHost.Describe()); break;
+                case "back" when words.Length == 1: Guard(output, DeviceHost.Back); break;
+                case "tap" when words.Length == 2: OnView(words[1], output, DeviceHost.Tap); break;
+                case "type" when words.Length >= 2: OnView(words[1], output, v => DeviceHost.TypeText(v, words.Length == 3 ? words[2] : "")); break;
+                case "select" when words.Length == 3 && int.TryParse(words[2], out index): OnView(words[1], output, v => DeviceHost.Select(v, index)); break;
+                case "start" when words.Length == 2:
+                    var activity = ActivityClass(words[1]);
+                    if (activity == null) output.WriteLine($"no activity class {words[1]} in the app");
+                    else if (Guard(output, () => DeviceHost.Start(activity))) output.Write(DeviceHost.Describe());
+                    break;
+                default: output.WriteLine($"unknown command: {line} (commands: {Commands})"); break;
+            }
+            return true;
+        }
+
+        static void OnView(string idName, TextWriter output, Action<Android.Views.View> input)
+        {
+            int id = DeviceHost.Application.Resources.GetIdentifier(idName, "id", null);
+            Android.Views.View view = null;
+            try { if (id != 0) view = DeviceHost.FindView(id); }
+            catch (ArgumentException) { }
+            if (view == null) output.WriteLine($"no view with id {idName} on the screen");
+            else Guard(output, () => input(view));
+        }
+
+        /// <summary>An activity class of the app (or of any loaded assembly on the platform), by name or full name.</summary>
+        static Type ActivityClass(string name) => AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a =>
+            {
+                try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+            })
+            .FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters && (t.Name == name || t.FullName == name));
+
+        /// <summary>Runs input on the app; what the app throws is reported in one line and the device goes on.</summary>
+        static bool Guard(TextWriter output, Action action)
+        {
+            try { action(); return true; }
+            catch (Exception e)
+            {
+                if (e is TargetInvocationException { InnerException: not null } t) e = t.InnerException;
+                output.WriteLine($"the app failed: {e.GetType().Name}: {e.Message}");
+                return false;
+            }
         }
     }
 }

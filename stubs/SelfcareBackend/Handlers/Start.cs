@@ -1,0 +1,149 @@
+// Stand-in for the operator's backend, start path: the side menu, the landing page, sign-in with user name and
+// password, and the home screen's account, balance and plans of the signed-in subscriber (data/start.json).
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace SelfcareBackend.Handlers
+{
+    sealed class Start : Area
+    {
+        protected internal override void Register()
+        {
+            Post("sideMenuLists", _ => Reply.Ok(Menu()));
+            Post("landing", _ => Reply.Ok(Data["landing"]));
+            Post("user/account/loginWithDataNew", Login);
+            Post("user/account/home/data", Home);
+            Post("digital/user/account/home/data", Home);
+        }
+
+        /// <summary>The subscriber whose session token (SC_SSO_TOKEN) the request carries, or null.</summary>
+        internal static JsonObject Subscriber(Request request)
+        {
+            var data = (JsonObject)request.Backend.Data("start");
+            var token = request.Headers["SC_SSO_TOKEN"];
+            var userName = token == null ? null : (string)data["sessions"][token];
+            return data["subscribers"].AsArray().OfType<JsonObject>().FirstOrDefault(s => (string)s["userName"] == userName);
+        }
+
+        JsonArray Menu()
+        {
+            var menu = Data["menu"].DeepClone().AsArray();
+            foreach (var item in menu) item["lastModified"] = (string)Data["menuModified"];
+            return menu;
+        }
+
+        static long Millis(DateTime time) => new DateTimeOffset(time).ToUnixTimeMilliseconds();
+
+        Reply Login(Request request)
+        {
+            var refusal = Data["refusal"];
+            var s = Data["subscribers"].AsArray().OfType<JsonObject>().FirstOrDefault(x =>
+                string.Equals((string)x["userName"], request["userName"], StringComparison.OrdinalIgnoreCase) && (string)x["password"] == request["password"]);
+            if (request["loginType"] != "STANDARD" || s == null) return Reply.Error(401, (string)refusal["errorCode"], (string)refusal["description"]);
+
+            var token = Guid.NewGuid().ToString("N");
+            Data["sessions"][token] = (string)s["userName"];
+            var lastLoggedIn = (string)s["lastLoggedInDate"];
+            s["lastLoggedInDate"] = DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss");
+            var subscription = new JsonObject
+            {
+                ["RegisteredSubscriptionID"] = (int)s["subscriptionId"], ["AccessType"] = 0, ["AccountNo"] = (string)s["accountNo"],
+                ["CategoryType"] = "VOICE_AND_DATA", ["Msisdn"] = (string)s["msisdn"], ["ProductFamily"] = (string)s["productFamily"],
+                ["SubscriptionType"] = (string)s["subscriptionType"], ["isFTTH"] = false, ["isEtiya"] = false, ["isECUser"] = false,
+            };
+            var number = new JsonObject
+            {
+                ["SubscriptionID"] = (int)s["subscriptionId"], ["AccountNo"] = (string)s["accountNo"], ["Balance"] = (string)s["balance"],
+                ["CategoryType"] = "VOICE_AND_DATA", ["IsLTE"] = false, ["Msisdn"] = (string)s["msisdn"], ["MsisdnDisplay"] = (string)s["msisdn"],
+                ["ProductFamily"] = (string)s["productFamily"], ["ProductName"] = (string)s["plan"]["name"], ["RegisterationStatus"] = "REGISTERED",
+                ["StatusDesc"] = "Active", ["subscrptionType"] = (string)s["subscriptionType"], ["CustomerSegment"] = (string)s["customerSegment"],
+                ["CountryName"] = (string)s["countryName"], ["isEDLine"] = false, ["IsYouthPromoEnabled"] = false, ["isBestDealEnabled"] = false,
+            };
+            return Reply.Ok(new JsonObject
+            {
+                ["responseCode"] = 0, ["responseMessage"] = "", ["securityToken"] = token, ["loginSuccessful"] = true,
+                ["userLoginDetails"] = new JsonObject
+                {
+                    ["userProfileImage"] = null, ["civilId"] = (string)s["civilId"], ["registrationStatus"] = "COMPLETED",
+                    ["noAccessPages"] = new JsonArray(), ["privileges"] = new JsonArray(), ["templateAccounts"] = new JsonArray(),
+                    ["primarySubscription"] = subscription,
+                    ["userInfo"] = new JsonObject
+                    {
+                        ["emailId"] = (string)s["email"], ["lastLoggedInDate"] = lastLoggedIn, ["userType"] = "RESIDENTIAL", ["userId"] = (int)s["userId"],
+                        ["userName"] = (string)s["userName"], ["firstName"] = (string)s["firstName"], ["lastName"] = (string)s["lastName"],
+                    },
+                },
+                ["profileDetails"] = new JsonObject
+                {
+                    ["FirstName"] = (string)s["firstName"], ["LastName"] = (string)s["lastName"], ["Email"] = (string)s["email"],
+                    ["Msisdn"] = (string)s["msisdn"], ["CustomerID"] = (string)s["accountNo"], ["IdTypeID"] = (int)s["idTypeId"],
+                    ["IdExpiryDate"] = Millis(DateTime.Today.AddYears(2)), ["IdExpired"] = false, ["isEmailVerified"] = true, ["PreferedLanguage"] = "en",
+                },
+                ["registeredNumbers"] = new JsonArray(number), ["pointsBalance"] = new JsonArray(), ["redeemedPoints"] = new JsonArray(),
+                ["eliteDetails"] = new JsonObject { ["eliteMType"] = "LOYALTY", ["eStatus"] = (string)s["eliteStatus"], ["expiryDate"] = Millis(DateTime.Today.AddYears(1)) },
+                ["primarySubscriptionServiceClassId"] = (int)s["plan"]["serviceClassId"], ["digitalStatus"] = null, ["uifrp"] = null,
+                ["lastModified"] = null, ["sideMenuModifiedDate"] = (string)Data["menuModified"], ["vatInfoStr"] = "", ["vatInfo1Str"] = "", ["vatInfo2Str"] = "",
+            });
+        }
+
+        /// <summary>The home data of a prepaid line: its account (balance, tariff plan, expiry) and its plan and add-on
+        /// bundles with what is left of each.</summary>
+        Reply Home(Request request)
+        {
+            var s = Subscriber(request);
+            if (s == null) return Reply.Error(401, (string)Data["sessionExpired"]["errorCode"], (string)Data["sessionExpired"]["description"]);
+            if ((string)s["msisdn"] != request["msisdn"]) return Reply.Error(404, "404", $"The number {request["msisdn"]} is not registered to your account.");
+
+            var plan = s["plan"];
+            var expiry = Millis(DateTime.Today.AddDays((int)plan["validDays"]));
+            JsonObject Account(bool withServiceClass)
+            {
+                var account = new JsonObject
+                {
+                    ["accountBalance"] = (string)s["balance"], ["accountStatus"] = "ACTIVE", ["accountStatusDescription"] = "Active",
+                    ["disconnectionDate"] = Millis(DateTime.Today.AddDays((int)plan["validDays"] + 30)), ["expirationDate"] = expiry,
+                    ["msisdn"] = (string)s["msisdn"], ["productFamily"] = (string)s["productFamily"], ["tariffPlan"] = (string)plan["name"],
+                };
+                if (withServiceClass) account["serviceClassId"] = (int)plan["serviceClassId"];
+                return account;
+            }
+            var usage = new JsonArray(Bundle(plan, "PLAN", false));
+            foreach (var addon in s["addons"].AsArray()) usage.Add(Bundle(addon, "ADDON", true));
+            return Reply.Ok(new JsonObject
+            {
+                ["basePricePlan"] = Account(false), ["planDetails"] = Account(true), ["usageDetails"] = usage, ["creditLimit"] = null,
+                ["offers"] = new JsonArray(), ["promotions"] = new JsonArray(), ["addOnBalance"] = new JsonArray(), ["latePlanAccounts"] = new JsonArray(),
+                ["rechargeDiscounts"] = new JsonArray(), ["promotionOfferMsg"] = new JsonArray(),
+                ["userHUDInfo"] = new JsonArray(new JsonObject { ["message"] = (string)s["hudMessage"], ["action"] = "VIEW_PLAN", ["barred"] = false }),
+                ["areCymevikSurprisesEnabled"] = false, ["isUserSubscribedToCymevikSurprises"] = false, ["cymevikBannerEnabled"] = false,
+                ["isBarred"] = false, ["barringReason"] = "",
+            });
+        }
+
+        /// <summary>A bundle of the line as the prepaid usage list holds it: the plan's own items carry the plan's name
+        /// (they are the plan's bars), an add-on's items carry the add-on's name.</summary>
+        static JsonObject Bundle(JsonNode bundle, string category, bool renewable)
+        {
+            var name = (string)bundle["name"];
+            var expiry = Millis(DateTime.Today.AddDays((int)bundle["validDays"]));
+            var items = new JsonArray();
+            foreach (var item in bundle["items"].AsArray())
+                items.Add(new JsonObject
+                {
+                    ["attributeLevel"] = "SUBSCRIBER", ["bundleCategory"] = category, ["bundleConfigurationName"] = name,
+                    ["bundleDisplayNameEn"] = name, ["bundleDisplayNameAr"] = (string)bundle["nameAr"], ["bundleMainQuota"] = (string)item["total"],
+                    ["bundleManagerDataPlanID"] = 0, ["bundleManagerLang"] = "EN", ["bundlePrice"] = (double)bundle["price"],
+                    ["currentDataBalance"] = double.Parse((string)item["remaining"], System.Globalization.CultureInfo.InvariantCulture),
+                    ["expiryDate"] = expiry, ["quota"] = (string)item["remaining"], ["showRenewOrCancel"] = renewable ? "RENEW" : "NONE",
+                    ["dataQuotaDisplay"] = "OTHERS", ["type"] = (string)item["type"], ["unit"] = (string)item["unit"], ["isRecurring"] = !renewable,
+                });
+            return new JsonObject
+            {
+                ["bundleCategory"] = category, ["bundleConfigurationName"] = name, ["bundleDisplayNameEn"] = name, ["bundleDisplayNameAr"] = (string)bundle["nameAr"],
+                ["bundleItems"] = items, ["bundlePrice"] = (double)bundle["price"], ["bundleType"] = "MAIN", ["dataQuotaDisplay"] = "OTHERS",
+                ["showRenewOrCancel"] = renewable ? "RENEW" : "NONE", ["isSwitchAllowed"] = true, ["isRecurring"] = !renewable,
+            };
+        }
+    }
+}
