@@ -45,7 +45,7 @@ namespace SelfcareBackend.Handlers
             var token = Guid.NewGuid().ToString("N");
             Data["sessions"][token] = (string)s["userName"];
             var lastLoggedIn = (string)s["lastLoggedInDate"];
-            s["lastLoggedInDate"] = DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss");
+            s["lastLoggedInDate"] = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
             var subscription = new JsonObject
             {
                 ["RegisteredSubscriptionID"] = (int)s["subscriptionId"], ["AccessType"] = 0, ["AccountNo"] = (string)s["accountNo"],
