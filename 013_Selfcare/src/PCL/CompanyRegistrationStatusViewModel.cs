@@ -433,7 +433,7 @@ namespace Selfcare.PCL
                               {
                                   if (callbackResult)
                                   {
-                                      NavigateTo(nameof(CreateCompanyProfileView), NavigationStackMode.NORMAL);
+                                      NavigateTo(ViewModelLocator.CreateCompanyProfileView, NavigationStackMode.NORMAL);
                                   }
 
                                   return;

@@ -100,7 +100,7 @@ namespace Selfcare.PCL
 
         public void NavigateBack()
         {
-            base.NavigateBack();
+            base.GoBackCommand();
         }
 
 

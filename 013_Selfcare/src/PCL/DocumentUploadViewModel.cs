@@ -856,7 +856,7 @@ namespace Selfcare.PCL
             {
                 foreach (var item in _loginManager.RejectedDocs)
                 {
-                    if(item.Type == DocEnum.CompanyRegistration)
+                    if(item.Type == DocEnum.CRNDocument)
                     {
                         IsCompanyRegistrationVisible = IsCompanyRegistrationResubmit = true;
                     }
@@ -2196,7 +2196,7 @@ namespace Selfcare.PCL
                     {
                         format = DocNamesHelper.GetFileFormat(doc.Name);
 
-                        if(doc.Type == DocEnum.CompanyRegistration)
+                        if(doc.Type == DocEnum.CRNDocument)
                         {
                             IsCompanyRegistrationDocumentVisible = true;
                             AttachmentViewModel catalog = new AttachmentViewModel(doc.Name, format, string.Empty, DocCategoryType.COMAPNYREGISTRATION, null, 1, true);

@@ -239,7 +239,7 @@ namespace Selfcare.PCL
                 if (response.HasSuccess)
                 {
                     _clevertapService?.PushSuccessEventWithProperties(CleverTapConstants.SuccessName.VALIDATE_5G_SERVICE_SUCCESS);
-                    if (response.Result.FiveGStatusEnum == FiveGStatusEnum.Active || response.Result.FiveGStatusEnum == FiveGStatusEnum.Pending)
+                    if (response.Result.FiveGStatusEnum == FiveGStatusEnum.Subscribed || response.Result.FiveGStatusEnum == FiveGStatusEnum.Pending)
                     {
                         HeaderFiveGText = _languageManager.Language.Label.FiveGOnHeader;
                         HomeButtonText = _languageManager.Language.BtnLabel.BackToHome;
@@ -248,7 +248,7 @@ namespace Selfcare.PCL
                         // FiveGStatus is assigned before loadFormattedText so the pending branch
                         // drops the Learn more link.
                         FiveGStatus = response.Result.FiveGStatusEnum;
-                        if (FiveGStatus == FiveGStatusEnum.Active)
+                        if (FiveGStatus == FiveGStatusEnum.Subscribed)
                         {
                             HeaderIcon = Resources.PclImages.FiveGSuccess;
                             HeaderFiveGText = _languageManager.Language.Label.FiveGOnHeader;

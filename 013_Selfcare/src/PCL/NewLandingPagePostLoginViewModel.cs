@@ -73,7 +73,7 @@ namespace Selfcare.PCL
             await GetAllInOneShopScreenDetailsAsync();
 
             LogScreenViewedEvent();
-            _clevertapService?.PushViewEventWithProperties(ScreenName.SHOP_POST_LOGIN);
+            _clevertapService?.PushViewEventWithProperties(CleverTapConstants.ScreenName.SHOP_POST_LOGIN);
         }
         #region Members
 

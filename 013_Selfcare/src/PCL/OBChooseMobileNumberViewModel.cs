@@ -157,7 +157,7 @@ namespace Selfcare.PCL
 						IsToShowErrorMessage = false;
 						// The list is replaced only when results are returned; an empty or failed
 						// search leaves the previous rows and shows the error message.
-						OBNumberDetailsList.Reset<Matrixx20ReservedNumber>(response.Result);
+						OBNumberDetailsList.Reset(response.Result);
 					} else
 					{
 						IsToShowErrorMessage = true;
@@ -324,7 +324,7 @@ namespace Selfcare.PCL
 
 						// Earlier product selections are cleared so the catalog holds only this
 						// number's MSISDN entry.
-						OnBoardingDataManager.Instance.ClearSelectedOnboardingProducts();
+						OnBoardingDataManager.Instance.ClearSelectedOnboardingProducts(false);
 						OnBoardingDataManager.Instance.SelectProducts.Add(DigitalRequestBuilder.GetMSISDNCatalog(OnBoardingDataManager.Instance.ReservedNumber, subscriptionType));
 						IsLoading = true;
 						string navigationKey = OnBoardingDataManager.Instance.OBSelectedProductType.redirectionKey == "Prepaid".ToUpper() ? "ONBOARDING_PREPAID" : "ONBOARDING_POSTPAID";

@@ -154,7 +154,7 @@ namespace Selfcare.PCL
                 IsToShowInfoView = false;
                 // On Android the list is fetched only while IsToLoadOBSIMDetails is true, and
                 // Cleanup sets it back to true. iOS refetches on every load.
-                if (IsToLoadOBSIMDetails && Globals.OPERATIVE_SYSTEM == OperativeSystem.Drouid)
+                if (IsToLoadOBSIMDetails && Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                 {
                     IsToLoadOBSIMDetails = true;
                     OBSIMDetailsList.ClearAll();

@@ -99,7 +99,7 @@ namespace Selfcare.PCL
             {
                 // Scan titles are only prepared for ID cards; passport and the default type are
                 // passed over here.
-                if (SelectedIdType != BlinkIdTypeEnum.DEFAULT && SelectedIdType != BlinkIdTypeEnum.PASSPORT)
+                if (SelectedIdType != BlinkIdTypeEnum.UNKNOWN && SelectedIdType != BlinkIdTypeEnum.PASSPORT)
                     SetBlinkTitles();
             });
         }

@@ -696,7 +696,7 @@ namespace Selfcare.PCL
                     LastName = LastName,
                     CustomerType = ((int)Selfcare.BL.Enum.UserType.ENTERPRISE).ToString(),
                     Email = Email,
-                    Language = SettingsManager.Locale == Constants.ENGLISH ? "ENGLISH" : "ARABIC",
+                    Language = SettingsManager.Locale == ENGLISH ? "ENGLISH" : "ARABIC",
                     MobileNumber = MobileNumber,
                     Password = Password,
                     Title = Title

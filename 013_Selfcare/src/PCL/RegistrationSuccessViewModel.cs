@@ -80,7 +80,7 @@ namespace Selfcare.PCL
             
             // Registers this page as the current step, so the step tracker knows the flow has
             // reached the success screen.
-            Patterns.Singleton<B2BNavigationSteps>.Instance.SetCurrentPage(this, (int)B2BNavigationSteps.B2BRegStep.Success);
+            XamarinUtils.Patterns.Singleton<B2BNavigationSteps>.Instance.SetCurrentPage(this, (int)B2BNavigationSteps.B2BRegStep.Success);
 
             GoToHomeCommand = GoToHome();
         }
@@ -212,7 +212,7 @@ namespace Selfcare.PCL
                     _loginManager.Password = UserManager.Instance.ActiveUser.GetPassword();
                 }                    
                 LoginManager.Login(new LoginRequest(LoginType.STANDARD, Selfcare.BL.Enum.LoginTypeDetail.Standard, true, loginDetails._UserInfo.UserName, _loginManager.Password), new RequestHandler<LoginResponse>(OnLoginSuccessful, OnLoginFailure));
-            }, canExecute: false);
+            }, false);
         }
         void OnLoginSuccessful(LoginResponse response)
         {

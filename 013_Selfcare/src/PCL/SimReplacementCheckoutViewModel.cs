@@ -20,7 +20,6 @@ using Selfcare.PCL.Legacy.DAL.Models.SecurityLayer;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
-using Selfcare.PCL.XamarinViews.OnBoarding.Revamp.FamilyFriends;
 using System.Threading.Tasks;
 using Selfcare.PCL.CymevikData;
 

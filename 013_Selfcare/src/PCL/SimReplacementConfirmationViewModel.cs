@@ -352,7 +352,7 @@ namespace Selfcare.PCL
                     {
                         paymentType = "Non_Card_payment";
                     }
-                    _clevertapService?.PushViewEventWithSimReplacementPretoPostProperties(CleverTapConstants.ActionEventName.SIMREPLACEMENT, paymentType, double.Parse(SimReplacementDataManager.Instance.price), CleverTapConstants.SuccessName.SUCCESS);
+                    _clevertapService?.PushViewEventWithSimReplacementPretoPostProperties(CleverTapConstants.ActionEventName.SIMREPLACEMENT, paymentType, double.Parse(SimReplacementDataManager.Instance.price), CleverTapConstants.SuccessName.SUCCESS, "");
                     var GenericSuccessModel = new GenericSuccessDataManager("ESIM_ACTIVATION_STATUS", "SUCCESS");
                     // On Android the navigation is dispatched to the main thread from here. On
                     // other platforms the view receives a message and navigates itself.

@@ -149,10 +149,10 @@ namespace Selfcare.PCL
             Validator.AddRule(() => BirthDate,
                 () =>
                 {
-                    // Compares the cutoff against the picked birth date. DAFORE and SAME both
+                    // Compares the cutoff against the picked birth date. EARLIER and SAME both
                     // fail, so only one of the remaining results of CompareTwoDate passes.
                     DateCompareType date1To11Compare = CompareTwoDate(maximumdateforBirthday, BirthdateinDatetime);
-                    if (date1To11Compare == DateCompareType.DAFORE)
+                    if (date1To11Compare == DateCompareType.EARLIER)
                     {
                         return RuleResult.Assert(false, (_languageManager.Language.Error.AgeValidation));
                     }
@@ -299,7 +299,7 @@ namespace Selfcare.PCL
             {
                 Set(() => BirthDate, ref _birthDate, value);
                 BirthdateinDatetime = DateUtils.GetDateTime(value);
-                BirthDateTextDisplay = DatetimeFormatter(value, DateFormats.DAY_MONTH_YEAR_SLASHED);
+                BirthDateTextDisplay = value.DatetimeFormatter(DateFormats.DAY_MONTH_YEAR_SLASHED);
                 IsFooterEnabled = CheckIfFooterIsEnabled();
             }
         }

@@ -73,7 +73,7 @@ namespace Selfcare.PCL
             NavigationBarColor = "#FFFFFF";
             TitleViewColor = "#ED1C24";
 
-            Patterns.Singleton<B2BNavigationSteps>.Instance.SetCurrentPage(this, (int)B2BNavigationSteps.B2BRegStep.OTPForm);
+            XamarinUtils.Patterns.Singleton<B2BNavigationSteps>.Instance.SetCurrentPage(this, (int)B2BNavigationSteps.B2BRegStep.OTPForm);
             // A default CancellationToken can never be cancelled.
             _cancellationToken = new System.Threading.CancellationToken();
             NextCommand = GoToNextPage();

@@ -86,7 +86,7 @@ namespace Selfcare.Utils
         /// Returns the current timestamp
         /// </summary>
         /// <returns></returns> 
-        public static long GetUnixTimestamp(DateTime dateTime)
+        public static long GetUnixTimestamp(this DateTime dateTime)
         {
             // The epoch here has DateTimeKind.Unspecified and the subtraction ignores Kind, so a
             // local DateTime is counted as if it were UTC. Example: 1970-01-02 00:00 gives
@@ -178,7 +178,7 @@ namespace Selfcare.Utils
         }
 
 
-        public static long ConvertStringToLongDate(String datetime)
+        public static long ConvertStringToLongDate(this String datetime)
         {
             DateTime date;
             // Accepts one- or two-digit day and month, for example 5/3/2021 and 05/03/2021.
@@ -192,7 +192,7 @@ namespace Selfcare.Utils
             }
         }
 
-        public static long ConvertStringToLongDateWithFormate(String datetime, string dateFormate)
+        public static long ConvertStringToLongDateWithFormate(this String datetime, string dateFormate)
         {
             DateTime date;
             if (DateTime.TryParseExact(datetime, dateFormate, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))

@@ -9,7 +9,7 @@ namespace Selfcare.Utils
         /// Any login type other than Standard or HeaderEnrichment, including values added later,
         /// maps to SOCIAL_COMMUNITY.
         /// </summary>
-        public static Selfcare.BL.Models.VerifySecretCode.RegistrationType ConvertToRegistrationType(BL.Enum.LoginTypeDetail loginTypeDetail)
+        public static Selfcare.BL.Models.VerifySecretCode.RegistrationType ConvertToRegistrationType(this BL.Enum.LoginTypeDetail loginTypeDetail)
         {
             switch (loginTypeDetail)
             {

@@ -137,14 +137,14 @@ namespace Selfcare.Utils
 		}
 
 		//if iOS => swap currency code with currency value
-		public static string GetPriceWithCurrencyOMR(string price)
+		public static string GetPriceWithCurrencyOMR(this string price)
 		{
 			// The localized format strings differ per platform only in where the currency code
 			// sits relative to the value.
 			return string.Format(Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS ? _languageManager.Language.Unit.OmrSymbolWithValueForiOS : _languageManager.Language.Unit.OmrSymbolWithValue, price);
 		}
 
-		public static string GetPriceWithCurrency(double price)
+		public static string GetPriceWithCurrency(this double price)
 		{
 			// The price is shown with up to three decimals and no trailing zeros before
 			// formatting.

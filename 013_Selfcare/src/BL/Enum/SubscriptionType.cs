@@ -17,6 +17,8 @@ namespace Selfcare.BL.Enum
         BusinessPackages,
         Prime,
         PRE_TO_POST,
-        LTE
+        LTE,
+        WholesalePre,
+        WholesalePost
     }
 }

@@ -5,7 +5,6 @@ using Plugin.Media.Abstractions;
 using Selfcare.DAL.Models;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.BaseModels;
 using Selfcare.PCL.Resources;
 using Selfcare.PCL.Utils;
 using Selfcare.PCL.Utils.Interfaces;
@@ -268,7 +267,7 @@ namespace Selfcare.PCL.DigitalCRM
                 ShowMyOrderView = false;
                 ShowSIMView = true;
             }
-            Messenger.Default.Send(item: SelectedTabLayoutElement, token: "DigitalSelectedTab");
+            Messenger.Default.Send(message: SelectedTabLayoutElement, token: "DigitalSelectedTab");
         }
         public RelayCommand SearchTrackOrderCommand { get; private set; }
         private RelayCommand CreateSearchTrackOrderCommand()

@@ -187,7 +187,7 @@ namespace Selfcare.PCL.ViewModels
             {
                 // On iOS the port-in link opens in the e-shop web browser view, and on other
                 // platforms in a web dialog. Both use PortInLink from landing button 4.
-                if (Globals.OPERATIVE_SYSTEM == DevicePlatform.iOS)
+                if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
                 {
                     djv.showEShopWebviewBrowser("",null,null, PortInLink);
                 }

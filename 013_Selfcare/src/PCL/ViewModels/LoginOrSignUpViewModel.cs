@@ -90,7 +90,7 @@ namespace Selfcare.PCL.ViewModels
 
             // iOS builds the sign-up label from separate styled segments, with only the sign-up
             // part coloured. Other platforms pass the sign-up text as the single highlighted span.
-            if (Globals.OPERATIVE_SYSTEM == DevicePlatform.iOS)
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
             {
                 SignUpFormattedTextLabel = new OoFormattedText(_languageManager.Language.Label.DontHaveAnAccount + " " + _languageManager.Language.Label.SignUpNew, null, "#000000",
                     false, false, false, new List<FormattedText>() 

@@ -15,7 +15,6 @@ using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Legacy.BL;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.PCL.Legacy.BL.Manager.OON;
-using Selfcare.PCL.Matrixx.Matrixx20.Models.DelegatsModel;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;

@@ -11,7 +11,6 @@ using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Legacy.BL.Manager.OON;
 using Selfcare.PCL.Legacy.BL.Models.MNP;
 using Selfcare.PCL.Legacy.DAL.Models.MNP;
-using Selfcare.PCL.Matrixx.Matrixx20.Models.DelegatsModel;
 using Selfcare.PCL.Matrixx.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData.Enums;

@@ -9,7 +9,6 @@ using Selfcare.DAL.Models;
 using Selfcare.PCL.BL;
 using Selfcare.PCL.Extensions;
 using Selfcare.PCL.Legacy.BL.Manager.OON;
-using Selfcare.PCL.Matrixx.Matrixx20.Models.DelegatsModel;
 using Selfcare.PCL.Matrixx.Matrixx20.Models.RequestModels;
 using Selfcare.PCL.Matrixx.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;

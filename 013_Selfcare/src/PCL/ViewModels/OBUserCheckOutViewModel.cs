@@ -210,7 +210,7 @@ namespace Selfcare.PCL.ViewModels
             {
                 bool isPAYG = true;
                 // Passing true drops the transaction id and onboarding token from the request.
-                var result = await Matrixx20OnBoardingManager.Matrixx20GetCheckoutInfoNewOnBoarding(CreateRequestForActivateCustomer(isPAYG));
+                var result = await Matrixx20OnBoardingManager.Matrixx20GetCheckoutInfoNewOnBoarding(CreateRequestForActivateCustomer(isPAYG), false);
 
                 if (result.Result == null &&  result.ErrorMessage == null )
                 {

@@ -132,7 +132,7 @@ namespace Selfcare.PCL.ViewModels
             UsernamePlaceholder = _languageManager.Language.Placeholder.PlaceholderUsername;
             // The terms label is only built on Android. Elsewhere it keeps its previous value,
             // which is null on first load.
-            if (Globals.OPERATIVE_SYSTEM == DevicePlatform.Android)
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
             {
                 TermsAndConditionsLabel = new OoFormattedText(@"" + _languageManager.Language.Label.TermsandCondition + " " + _languageManager.Language.Label.ESIMTermsAndConditions + "",
                     null, "#000000", false, false, false,

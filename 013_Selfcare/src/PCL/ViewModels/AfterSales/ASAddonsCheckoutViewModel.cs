@@ -22,7 +22,6 @@ using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikWidgetsElements.Enums;
 using Selfcare.PCL.Utils;
 using Selfcare.PCL.Utils.Digital;
-using Selfcare.PCL.ViewModels.AfterSales.MyPlans.MyBill;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;

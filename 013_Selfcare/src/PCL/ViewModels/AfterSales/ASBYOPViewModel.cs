@@ -58,8 +58,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     Plan.TotalCheckoutPriceValue = GetSelectedAllowance().TotalCheckoutPrice;
                 }
 
-                // Prepaid lines are sent as a new tariff plan and every other line as postpaid.
-                Plan.PlanSubscriptionType = IsPlanPrepaid ? Matrixx20SubscriptionTypeEnum.NEW_TARIFF_PLAN : Matrixx20SubscriptionTypeEnum.POST_PAID;
+                // Prepaid lines are sent as prepaid and every other line as postpaid.
+                Plan.PlanSubscriptionType = IsPlanPrepaid ? Matrixx20SubscriptionTypeEnum.PREPAID : Matrixx20SubscriptionTypeEnum.POSTPAID;
                 Plan.Id = GetSelectedAllowance().ProductSerialNumber;
 
                 ASPlanDataManager.Instance.SelectedSubscription = Subscription;

@@ -298,10 +298,9 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         {
             IsFooterEnabled = true;
 
-            // Every item except the CURRENT one goes back to DEFAULT, and the CURRENT one becomes
-            // CURRENT_SELECTED. If the chosen item is the current one, the next line then
-            // overwrites that with SELECTED.
-            CreditLimitList.ForEach(cl => cl.Status = cl.Status != CreditLimitAndBillingStatus.CURRENT ? CreditLimitAndBillingStatus.DEFAULT : CreditLimitAndBillingStatus.CURRENT_SELECTED);
+            // Every item except the CURRENT one goes back to DEFAULT. If the chosen item is the
+            // current one, the next line then overwrites that with SELECTED.
+            CreditLimitList.ForEach(cl => cl.Status = cl.Status != CreditLimitAndBillingStatus.CURRENT ? CreditLimitAndBillingStatus.DEFAULT : CreditLimitAndBillingStatus.CURRENT);
             limit.Status = CreditLimitAndBillingStatus.SELECTED;
 
             // The chosen value, deposit and collateral type are kept on the shared data manager

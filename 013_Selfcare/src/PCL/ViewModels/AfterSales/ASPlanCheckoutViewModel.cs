@@ -388,7 +388,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 else
                 _clevertapService?.PushViewEventWithSimReplacementPretoPostProperties(CleverTapConstants.ActionEventName.PRETOPOST, "Non_Card_payment", 0, CleverTapConstants.SuccessName.SUCCESS, "", ASPlanDataManager.Instance.SelectedSubscription?.SelectedPlanSpecification?.planId?.ToString() ?? "", "");
 
-                GenericSuccessModel = new GenericSuccessDataManager("PRETOPOSTMIGRATION", "SUCCESS", ASPlanDataManager.Instance.SelectedSubscription.Plan.PlanName, service_name: "", service_type: "", smartprofile_name: "", smartprofile_type: "", vertical_Linkage: "", ROYLpartner_name: "");
+                GenericSuccessModel = new GenericSuccessDataManager("PRETOPOSTMIGRATION", "SUCCESS", ASPlanDataManager.Instance.SelectedSubscription.Plan.PlanName);
 
             }
             else
@@ -400,7 +400,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 else
                     _clevertapService?.PushViewEventWithSimReplacementPretoPostProperties(CleverTapConstants.ActionEventName.PRETOPOST, "Non_Card_payment", 0, CleverTapConstants.FailureName.FAILURE, response?.ErrorMessage ?? "", ASPlanDataManager.Instance.SelectedSubscription?.SelectedPlanSpecification?.planId?.ToString() ?? "", "");
 
-                GenericSuccessModel = new GenericSuccessDataManager("PRETOPOSTMIGRATION", "FAILED", service_name: "", service_type: "", smartprofile_name: "", smartprofile_type: "", vertical_Linkage: "", ROYLpartner_name: "");
+                GenericSuccessModel = new GenericSuccessDataManager("PRETOPOSTMIGRATION", "FAILED");
 
             }
 
@@ -577,7 +577,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             // records no analytics event.
             if(ASPlanDataManager.Instance.IsPreToPostFlow)
             {
-                GenericSuccessDataManager GenericSuccessModel = new GenericSuccessDataManager("RECHARGE_PAYMENT", "FAILED", service_name: "", service_type: "", smartprofile_name: "", smartprofile_type: "", vertical_Linkage: "", ROYLpartner_name: "");
+                GenericSuccessDataManager GenericSuccessModel = new GenericSuccessDataManager("RECHARGE_PAYMENT", "FAILED");
 
                 if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
                 {

@@ -344,7 +344,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 var _userBaseBundleKey = HelperMethods.IsDataOnlyBasePlan() ? "BASEPLAN_DATAONLY" : "BASEPLAN";
                 foreach (var pair in _attrKeys)
                 {
-                    var productType = UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid ? ProductTypeEnum.MobileLTE : ProductTypeEnum.Mobile;
+                    var productType = UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid ? ProductTypeEnum.LTE : ProductTypeEnum.Mobile;
                     string actionGroupCode = string.Empty;
 
                     string subscriberType = string.Empty;

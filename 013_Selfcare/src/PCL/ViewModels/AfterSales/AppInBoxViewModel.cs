@@ -62,7 +62,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         {
             // The banner flag is cleared before going back so the previous screen does not treat
             // the return as a banner navigation.
-            return new RelayCommand(action: () =>
+            return new RelayCommand(execute: () =>
             {
                 Globals.NSBannerNavigation = false;
                 _navigationService.GoBack();

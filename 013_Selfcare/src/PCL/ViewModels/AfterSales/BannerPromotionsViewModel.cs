@@ -134,7 +134,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     double psnNumber = 0;
                     // If the value does not parse, TryParse leaves psnNumber at 0.
                     double.TryParse(_selectedpromotion.psnValue, out psnNumber);
-                    await GetGenericSavedCardDetails(psnNumber, _selectedpromotion.url, flowString: "DIRECT_SUBSCRIPTION", supportApplePay: GeneralUtils.SupportApplePay);
+                    await GetGenericSavedCardDetails(psnNumber, _selectedpromotion.url, "DIRECT_SUBSCRIPTION", GeneralUtils.SupportApplePay);
                 }
                 else
                 {
@@ -150,7 +150,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                             // double.Parse throws when the global amount is null or not a number.
                             if (psnNumber != 0 && double.Parse(Globals.TotalOutStandingAmountForPrePaid) < psnNumber)
                             {
-                                await GetGenericSavedCardDetails(psnNumber, _selectedpromotion.url, flowString: "DIRECT_SUBSCRIPTION", supportApplePay: GeneralUtils.SupportApplePay);
+                                await GetGenericSavedCardDetails(psnNumber, _selectedpromotion.url, "DIRECT_SUBSCRIPTION", GeneralUtils.SupportApplePay);
                                 IsLoading = false;
                             }
                             else

@@ -12,7 +12,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.Helpers;
-using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels.OnBoarding;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Selfcare.PCL.CymevikData.Enums;

@@ -5,7 +5,6 @@ using Selfcare.DAL.Base;
 using Selfcare.Utils;
 using Xamarin.Essentials;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.CymevikDAL.Models.Matrixx20.Responses;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using PropertyChanged;

@@ -15,7 +15,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.Utils;
 using PropertyChanged;
 using Selfcare.PCL.Models;
-using Selfcare.PCL.CymevikDAL.Models.Matrixx20.Responses;
 using Selfcare.PCL.ViewModels.Base;
 using System.Linq;
 using Selfcare.PCL.CymevikData;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
@@ -16,7 +17,6 @@ using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.Utils;
 using Selfcare;
 using Selfcare.PCL.Models;
-using Selfcare.PCL.CymevikDAL.Models.Matrixx20.Responses;
 using Xamarin.Essentials;
 using Plugin.Settings;
 using Selfcare.PCL.ViewModels.Base;

@@ -248,7 +248,7 @@ namespace Selfcare.PCL.ViewModels.B2B
 
                 IB2BEShopManager _eshopManager = SimpleIoc.Default.GetInstance<IB2BEShopManager>();
                 UserLoginDetails userDetails = _loginManager.CreatedUserDetails;
-                var orderInformations = await EShopServiceManager.PlaceOrder(new B2B.DAL.Models.PlaceOrderRequest() { CartId = _eshopManager.CartId, AlternateNumber = userDetails?._UserInfo?.AlternateNumber });
+                var orderInformations = await EShopServiceManager.PlaceOrder(new PCL.B2B.DAL.Models.PlaceOrderRequest() { CartId = _eshopManager.CartId, AlternateNumber = userDetails?._UserInfo?.AlternateNumber });
 
                 // Only a non-empty response counts as success; the cart id is reset so the placed
                 // cart is not reused, and the first order id is shown.

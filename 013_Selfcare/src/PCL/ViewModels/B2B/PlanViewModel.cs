@@ -172,11 +172,11 @@ namespace Selfcare.PCL.ViewModels.B2B
         public DataRoamingType DataRoamingType
         {
             get => _dataRoamingType;
-            // NONE is stored as LOCAL, so reading back a NONE assignment gives LOCAL and the label
+            // NA is stored as LOCAL, so reading back an NA assignment gives LOCAL and the label
             // always resolves.
             set
             {
-                if (value == DataRoamingType.NONE)
+                if (value == DataRoamingType.NA)
                     Set(() => DataRoamingType, ref _dataRoamingType, DataRoamingType.LOCAL);
                 else
                     Set(() => DataRoamingType, ref _dataRoamingType, value);

@@ -752,7 +752,7 @@ namespace Selfcare.PCL.ViewModels.Base
 
                 productOffering.Product = new List<ProductCatalog> { productPlan };
 
-                OnBoardingDataManager.Instance.ClearSelectedOnboardingProducts();
+                OnBoardingDataManager.Instance.ClearSelectedOnboardingProducts(true);
                 OnBoardingDataManager.Instance.SelectProducts.Add(productPlan);
 
                 

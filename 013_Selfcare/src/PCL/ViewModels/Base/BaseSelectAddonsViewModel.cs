@@ -618,7 +618,7 @@ namespace Selfcare.PCL.ViewModels.Base
                     List<Matrixx20UnsubscribedAddon> _flatMatrixxAddonList=null;
                     // The flat roaming list is built only when at least one saved add-on is a
                     // roaming type. Non-roaming add-ons never need it.
-                    if(addons.Any(addon => addon.FilterTypeEnum == Matrixx20AddonTypeEnum.none || addon.FilterTypeEnum == Matrixx20AddonTypeEnum.passportAddonPlans ||  addon.FilterTypeEnum == Matrixx20AddonTypeEnum.prepaidMobilePassportAddons))
+                    if(addons.Any(addon => addon.FilterTypeEnum == Matrixx20AddonTypeEnum.Passport || addon.FilterTypeEnum == Matrixx20AddonTypeEnum.passportAddonPlans ||  addon.FilterTypeEnum == Matrixx20AddonTypeEnum.prepaidMobilePassportAddons))
                     {
                         _flatMatrixxAddonList = _allRoamingMatrixxAddons.SelectMany(d => d.Value).ToList();
                     }
@@ -630,7 +630,7 @@ namespace Selfcare.PCL.ViewModels.Base
                         // Filter types none, passportAddonPlans and prepaidMobilePassportAddons
                         // are treated as roaming and looked up in the roaming map. All others are
                         // looked up in the general list.
-                        if (addon.FilterTypeEnum == Matrixx20AddonTypeEnum.none || addon.FilterTypeEnum == Matrixx20AddonTypeEnum.passportAddonPlans ||  addon.FilterTypeEnum == Matrixx20AddonTypeEnum.prepaidMobilePassportAddons)
+                        if (addon.FilterTypeEnum == Matrixx20AddonTypeEnum.Passport || addon.FilterTypeEnum == Matrixx20AddonTypeEnum.passportAddonPlans ||  addon.FilterTypeEnum == Matrixx20AddonTypeEnum.prepaidMobilePassportAddons)
                         {
                             // Roaming add-ons are matched on Id and country together, because the
                             // same Id can sit under more than one country key.
@@ -748,7 +748,7 @@ namespace Selfcare.PCL.ViewModels.Base
                             a.Type == Selfcare.BL.Enum.ServiceType.internationalVoice)));
                     }
                 }
-                else if(SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.none || SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.passportAddonPlans || SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.prepaidMobilePassportAddons)
+                else if(SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.Passport || SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.passportAddonPlans || SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.prepaidMobilePassportAddons)
                 {
                     // Digital subscriptions keep whichever roaming filter was last chosen (GCC,
                     // WORLD or in-flight).
@@ -781,11 +781,11 @@ namespace Selfcare.PCL.ViewModels.Base
 
                 // This recomputes the spinner after SelectRoamingTab has set it. It is shown only
                 // on the none tab with the WORLD filter.
-                ShowCountrySpinner = (SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.none && SelectedRoamingFilter == PassportRoamingType.WORLD);
+                ShowCountrySpinner = (SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.Passport && SelectedRoamingFilter == PassportRoamingType.WORLD);
                 // The local/international toggle and the roaming filter buttons appear only for
                 // digital prepaid and postpaid subscriptions.
                 IsToShowInternationalAndLocalSection = (SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.Voice && (_SubscriptionType == SubscriptionType.PREPAID_DIGITAL || _SubscriptionType == SubscriptionType.POSTPAID_DIGITAL)) ? true : false;
-                RoamingTabsVisibility = (SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.none && (_SubscriptionType == SubscriptionType.POSTPAID_DIGITAL || _SubscriptionType == SubscriptionType.PREPAID_DIGITAL))? true : false;
+                RoamingTabsVisibility = (SelectedTabLayoutElement.FilterType == Matrixx20AddonTypeEnum.Passport && (_SubscriptionType == SubscriptionType.POSTPAID_DIGITAL || _SubscriptionType == SubscriptionType.PREPAID_DIGITAL))? true : false;
 
                 // The same key is sent as both the message and the token, so listeners must
                 // register with that token.

@@ -116,7 +116,7 @@ namespace Selfcare.PCL.ViewModels.MNP
         {
             await base.LoadDataAsync();
             LoadLabels();
-            _clevertapService?.PushViewEventWithProperties(ScreenName.MNP_NUMBER_VERIFICATION_PAGE);
+            _clevertapService?.PushViewEventWithProperties(CleverTapConstants.ScreenName.MNP_NUMBER_VERIFICATION_PAGE);
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace Selfcare.PCL.ViewModels.MNP
                 // "Prepaid".ToUpper() gives "PREPAID". Only a key that matches it exactly maps to
                 // Prepaid, and every other key, including null, maps to Postpaid.
                 var subscriptionType =
-                    OnBoardingDataManager.Instance.MNPSelectedConnection.ConnectionKey == "Prepaid".ToUpper() ? Matrixx20SubscriptionTypeEnum.Prepaid : Matrixx20SubscriptionTypeEnum.Postpaid;
+                    OnBoardingDataManager.Instance.MNPSelectedConnection.ConnectionKey == "Prepaid".ToUpper() ? Matrixx20SubscriptionTypeEnum.PREPAID : Matrixx20SubscriptionTypeEnum.POSTPAID;
 
                 // Selected products are cleared before the reserved-number catalog entry is added.
                 OnBoardingDataManager.Instance.ClearSelectedOnboardingProducts(false);

@@ -190,7 +190,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         public RelayCommand BlinkResultContinueCommand { get; private set; }
         RelayCommand CreateBlinkResultContinueCommand()
         {
-            return new RelayCommand(action: async () =>
+            return new RelayCommand(execute: async () =>
             {
 
             });
@@ -204,7 +204,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         /// </summary>
         RelayCommand CreateContinueButtonCommand()
         {
-            return new RelayCommand(action: async () =>
+            return new RelayCommand(execute: async () =>
             {
                 await GetTokenFromVeltezo();
             });
@@ -214,7 +214,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         RelayCommand CreateAddDocumentCommand()
         {
             // Manual path: the flag tells later screens that no scan data was captured.
-            return new RelayCommand(action: () =>
+            return new RelayCommand(execute: () =>
             {
                 OnBoardingDataManager.Instance.ISOBFlowPassedThroughScan = false;
                 NavigateTo("OBUserCheckOut", NavigationStackMode.NORMAL);
@@ -347,15 +347,14 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                 // Find returns null when no country matches the scanned ISO code, and the Id
                 // access then throws, so everything after this line is skipped.
                 OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
-                // The format uses "mm", which .NET reads as minutes, not months.
-                OnBoardingDataManager.Instance.UserInformation.BirthDate = VeltezoData.DateOfBirth.ConvertStringToLongDateWithFormate("dd/mm/yyyy");
+                OnBoardingDataManager.Instance.UserInformation.BirthDate = VeltezoData.DateOfBirth.ConvertStringToLongDateWithFormate("dd/MM/yyyy");
                 OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new IdentificationDocument
                 {
                     DocumentTypeId = VeltezoData.DocumentTypeID,
                     DocumentId = VeltezoData.DocumentNumber,
                     DocumentContent = VeltezoData.FrontImageId,
                     DocumentExtension = PclConstants.JPEG,
-                    ExpiryDate = VeltezoData.DateOfExpiry.ConvertStringToLongDateWithFormate("dd/mm/yyyy")
+                    ExpiryDate = VeltezoData.DateOfExpiry.ConvertStringToLongDateWithFormate("dd/MM/yyyy")
                 };
                
             }

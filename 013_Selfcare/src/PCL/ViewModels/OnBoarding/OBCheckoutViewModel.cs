@@ -500,7 +500,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                     // a Regular number when the response allows a deferred deposit.
                     if (OnBoardingDataManager.Instance.IsPlanPrepaid &&
                         checkOut.Result.SecurityDepositCanBePaidLater &&
-                        OnBoardingDataManager.Instance.SelectedNumberVanityType == VanityTypeEnum.Regular)
+                        OnBoardingDataManager.Instance.SelectedNumberVanityType == VanityTypeEnum.NonVanity)
                     {
                         paymenOptions.Add(new OoPaymentMethodElement { PaymentOption = PaymentOptionEnum.PAY_LATER });
                     }

@@ -19,13 +19,13 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Common
     /// Maps billing-platform bundle and usage records to Matrixx20SubscribedAddon items for
     /// display.
     /// </summary>
-    public class Matrixx20DataConverter
+    public static class Matrixx20DataConverter
     {
         /// <summary>
         /// Produces one addon per balance in the bundle, and every item shares the bundle's Id,
         /// status and flags. A bundle with no balances yields an empty list.
         /// </summary>
-        public static List<Matrixx20SubscribedAddon> ConvertFrom(MxBundle bundle)
+        public static List<Matrixx20SubscribedAddon> ConvertFrom(this MxBundle bundle)
         {
             var subscribedAddons = new List<Matrixx20SubscribedAddon>();
             foreach (var bundleBalance in bundle.balances)
@@ -68,7 +68,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Common
         /// Postpaid usage items are always marked INACTIVE, and the name follows the UI direction:
         /// the English name for left-to-right, Arabic otherwise.
         /// </summary>
-        public static Matrixx20SubscribedAddon ConvertFrom(UsagePostpaidDetailsItem bundle)
+        public static Matrixx20SubscribedAddon ConvertFrom(this UsagePostpaidDetailsItem bundle)
         {
             return new Matrixx20SubscribedAddon(
                     bundle.ProductIdentifier,
@@ -135,7 +135,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Common
         /// The item's bundle price is passed as the threshold, where the bundle and postpaid
         /// overloads pass 0.0.
         /// </summary>
-        public static Matrixx20SubscribedAddon ConvertFrom(BundleItem item)
+        public static Matrixx20SubscribedAddon ConvertFrom(this BundleItem item)
         {
             return new Matrixx20SubscribedAddon(
                     item.ProductId,

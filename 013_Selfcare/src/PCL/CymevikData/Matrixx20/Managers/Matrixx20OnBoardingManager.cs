@@ -1002,7 +1002,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
 
                 if (requestModel != null)
                 {
-                    List<DigitalAvailableOfferingsResponse> availableBundles = await Matrixx20OnBoardingBroker.Instance.DigitalGetAvailableOfferings(requestModel);
+                    List<Matrixx20BaseAvailableCommunitiesResponse> availableBundles = await Matrixx20OnBoardingBroker.Instance.DigitalGetAvailableOfferings(requestModel);
                     // Only the first result's community plans are taken. If no result comes back,
                     // the list stays empty and success is returned with no plans.
                     if (availableBundles.Count > 0)

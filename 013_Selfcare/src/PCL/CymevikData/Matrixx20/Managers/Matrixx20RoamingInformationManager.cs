@@ -148,8 +148,8 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
 
 
 
-                // FDN is always false for the postpaid home data.
-                var userData = await (new UserBroker()).GetHomeData<MxPostpaidData, UsagePostpaidDetailsItem, GetPostpaidBillingDetailsResult, List<GetLatePlanAccountsResponse>>(GetBaseData(), FDN: false);
+                // The EC flag is always false for the postpaid home data.
+                var userData = await (new UserBroker()).GetHomeData<MxPostpaidData, UsagePostpaidDetailsItem, GetPostpaidBillingDetailsResult, List<GetLatePlanAccountsResponse>>(GetBaseData(), false);
 
                 var roamingAddons = userData?.planDetails?.RoamingBundles;
                 var addonsToReturn = new List<Matrixx20SubscribedAddon>();
@@ -288,7 +288,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                     case SubscriptionType.PREPAID_DIGITAL:
                         // The request built for postpaid quota plans is reused for prepaid, since
                         // only the MSISDN is needed.
-                        var activePreapaidBundles = await Matrixx20PlanBroker.Instance.GetPrepaidBundleQuotaPlans(postpaidBundleQuotaRequest);
+                        var activePreapaidBundles = await Matrixx20PlanBroker.Instance.Matrixx20GetBundleQuotaPlans(postpaidBundleQuotaRequest);
                         if (activePreapaidBundles != null)
                         {
                             if (bundleType != null)

@@ -15,7 +15,7 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Base.Plan
     {
         private bool _isSelected;
 
-        public long Id { get; set; }
+        public long? Id { get; set; }
         public int ServiceClassId { get; set; }
         public string Details { get; set; }
         public string DetailsTitle { get; set; }

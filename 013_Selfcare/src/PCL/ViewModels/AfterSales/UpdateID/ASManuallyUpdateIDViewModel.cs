@@ -385,15 +385,15 @@ namespace Selfcare.PCL.ViewModels.AfterSales.UpdateID
         private void LoadLabels()
         {
             Title = _languageManager.Language.Title.UpdateYourIDDetails;
-            UpdateIdDetailsLabel = _languageManager.Language.Label.UpdateIdDetailsLabel;
+            UpdateIdDetailsLabel = _languageManager.Language.Label.UpdateIDDetails;
             AutoscanLabel = _languageManager.Language.Label.AutoScanLabel;
             DocumentTypePlaceHolder = _languageManager.Language.Placeholder.DocumentType.ToUpper();
             DocumentExpiryDatePlaceHolder = _languageManager.Language.Placeholder.ExpireDate.ToUpper();
             DocumentIdPlaceHolder = _languageManager.Language.Placeholder.DocumentId.ToUpper();
             OkPickerButtonText = _languageManager.Language.BtnLabel.Ok;
             CancelPickerButtonText = _languageManager.Language.BtnLabel.Cancel;
-            LabelImportant = _languageManager.Language.Label.ImportantLabel;
-            ImportantDetailLabel = _languageManager.Language.Label.ImportantDetailLabel;
+            LabelImportant = _languageManager.Language.Label.Important;
+            ImportantDetailLabel = _languageManager.Language.Label.ImportantDetails;
             DatePlaceHolder = _languageManager.Language.Placeholder.DatePlaceholder;
             ScanButtonText = _languageManager.Language.BtnLabel.ScanDocument;
             SaveChangesButtonText = _languageManager.Language.BtnLabel.Submit;

@@ -324,7 +324,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                 {
                     if (IsNextButtonEnabled)
                     {
-                        NavigateTo(nameof(PCL.Views.B2B.EShop.OrderSuccessView), NavigationStackMode.NORMAL);
+                        NavigateTo(ViewModelLocator.OrderSuccessView, NavigationStackMode.NORMAL);
                     }
 
                 }, false);

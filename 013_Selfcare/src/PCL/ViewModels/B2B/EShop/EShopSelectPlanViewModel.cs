@@ -76,12 +76,12 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                 PlanName = selectedPlan.PlanName;
 
                 // Any plan type other than Saved is titled as a standard plan.
-                PlanTitle = selectedPlan.PlanType == PlanType.Saved ? _languageManager.Language.Label.SavedPlanLabel : _languageManager.Language.Label.StandardPlanLabel;
+                PlanTitle = selectedPlan.PlanType == Selfcare.PCL.B2B.BL.Enums.PlanType.Saved ? _languageManager.Language.Label.SavedPlanLabel : _languageManager.Language.Label.StandardPlanLabel;
 
                 // Types with no localized label fall back to the enum name.
-                if (selectedPlan.PlanType == PlanType.PostPaid)
+                if (selectedPlan.PlanType == Selfcare.PCL.B2B.BL.Enums.PlanType.PostPaid)
                     PlanType = _languageManager.Language.BtnLabel.PostPaidButtonLabel;
-                else if (selectedPlan.PlanType == PlanType.PrePaid)
+                else if (selectedPlan.PlanType == Selfcare.PCL.B2B.BL.Enums.PlanType.PrePaid)
                     PlanType = _languageManager.Language.BtnLabel.PrePaidButtonLabel;
                 else
                     PlanType = selectedPlan.PlanType.ToString();

@@ -407,6 +407,16 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
             var freeNumber = _freeNumbers.FirstOrDefault(item => item.PhoneNumber == phone.PhoneNumber);
             changePhone(freeNumber);
         }
+
+        /// <summary>
+        /// Makes this plan the selected one and opens the number choice for it, where the number
+        /// held in the cart can be swapped for another.
+        /// </summary>
+        private void changePhone(PhoneNumberViewModel phone)
+        {
+            SimpleIoc.Default.GetInstance<IB2BEShopManager>().SelectedPlan = this.CopyFrom().ConvertToViewModel();
+            NavigateTo(ViewModelLocator.ChooseNumbersView);
+        }
     }
 
 }

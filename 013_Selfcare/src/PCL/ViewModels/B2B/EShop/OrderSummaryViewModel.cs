@@ -779,7 +779,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                         {
                             if (callbackResult)
                             {
-                                NavigateTo(nameof(NewLandingPage),NavigationStackMode.CLEAR_STACK);
+                                NavigateTo(ViewModelLocator.NewLandingPage,NavigationStackMode.CLEAR_STACK);
                             }
                         }
                 );

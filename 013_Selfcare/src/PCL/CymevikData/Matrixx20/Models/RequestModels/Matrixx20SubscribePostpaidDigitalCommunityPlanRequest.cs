@@ -12,6 +12,6 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels
         public string Msisdn { get; set; }
 
         [JsonProperty("orderItems")]
-        public List<Matrixx20OrderItem> OrderItems { get; set; }
+        public List<Selfcare.PCL.Legacy.BL.Models.OrderItem> OrderItems { get; set; }
     }
 }

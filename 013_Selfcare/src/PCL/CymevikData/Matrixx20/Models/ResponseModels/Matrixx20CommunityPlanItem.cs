@@ -36,6 +36,10 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
         public double totalCheckoutPrice { get; set; }
         [JsonProperty("validityPeriod")]
         public Matrixx20ValidityPeriod ValidityPeriod { get; set; }
+        /// <summary>The digital catalogue's name for the same validity.</summary>
+        public Matrixx20ValidityPeriod DigitalValidityPeriod => ValidityPeriod;
+        [JsonProperty("paymentType")]
+        public string DigitalPaymentType { get; set; }
         [JsonProperty("matrixxData")]
         public MatrixxBundle MatrixxData { get; set; }
         [JsonProperty("applicationLists")]

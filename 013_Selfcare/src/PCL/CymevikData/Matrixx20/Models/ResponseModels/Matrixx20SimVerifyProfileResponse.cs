@@ -7,8 +7,8 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
     /// </summary>
     public class Matrixx20SimVerifyProfileResponse
     {
-        [JsonProperty("success")]
-        public bool success { get; set; }
+        [JsonProperty("valid")]
+        public bool valid { get; set; }
         [JsonProperty("message")]
         public string message { get; set; }
     }
