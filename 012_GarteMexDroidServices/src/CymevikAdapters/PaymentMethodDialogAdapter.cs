@@ -59,7 +59,7 @@ namespace GarteMex.Droid.Services.CymevikAdapters
             itemHolder.Info.Text = paymentOptions[position].AdditionalInformation;
 
             // Only voucher rows make the code field visible.
-            if (paymentOptions[position].PaymentOption == Selfcare.PCL.CymevikData.Enums.PaymentOptionEnum.Voucher)
+            if (paymentOptions[position].PaymentOption == Selfcare.PCL.CymevikData.Enums.PaymentOptionEnum.VOUCHER)
             {
                 itemHolder.Code.Visibility = ViewStates.Visible;
                 itemHolder.Code.Hint = _voucherHintText;

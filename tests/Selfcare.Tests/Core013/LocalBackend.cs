@@ -41,6 +41,11 @@ namespace Selfcare.Tests.Core013
             get { lock (requests) return requests[requests.Count - 1]; }
         }
 
+        public Request[] Requests
+        {
+            get { lock (requests) return requests.ToArray(); }
+        }
+
         async Task Serve()
         {
             while (listener.IsListening)

@@ -13,6 +13,7 @@ namespace Selfcare.Tests.Models013
 {
     // The rewarded gifts screen lists the gifts of the recharge history the broker reads: each
     // gift's transaction id, kind, texts and whether it was claimed, and the mega promo texts.
+    [Collection(BaseEntityBroker.BaseUrlSetting)]
     public class RechargeGiftHistoryTests
     {
         const string Answer = @"{""status"":""OK"",""data"":{

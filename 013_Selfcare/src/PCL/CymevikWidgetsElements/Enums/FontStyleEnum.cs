@@ -8,6 +8,7 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Enums
         NotoSansLight,
         RubikSemiBold,
         OmaniRial,
-        RubikRegular
+        RubikRegular,
+        Normal
     }
 }

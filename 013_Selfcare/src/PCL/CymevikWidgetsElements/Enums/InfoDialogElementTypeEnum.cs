@@ -4,6 +4,7 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Enums
     {
         Image,
         Text,
-        ImageUrl
+        ImageUrl,
+        Description
     }
 }
