@@ -229,7 +229,7 @@ namespace Selfcare.PCL.CymevikData.Domain
         /// can assign it. By default Newtonsoft.Json fills only public setters, so this value is
         /// not taken from the configuration unless something inside the assembly sets it.
         /// </summary>
-        public string EShop { get; internal set; }
+        public string EShop { get; set; }
         public string VerifySimCard { get; set; }
         public string RechargeMore { get; set; }
         public string VerifyButtonTitle { get; set; }
