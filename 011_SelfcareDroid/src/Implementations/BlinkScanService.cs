@@ -7,6 +7,7 @@ using Android.Util;
 using GarteMex.Droid.Services;
 using IO.Veltezo.Sdk.Core;
 using IO.Veltezo.Sdk.Core.Domain.Model;
+using Selfcare.DAL.Brokerage;
 using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
@@ -67,7 +68,8 @@ namespace Selfcare.Droid.Implementations
 
         /// <summary>
         /// The fields in the shape the screens read: first name apart, the other names together in
-        /// the last name; an Omani card is issued by OMN.
+        /// the last name; an Omani card is issued by OMN; the card's pictures are downloaded by the
+        /// ids the backend gives.
         /// </summary>
         async Task<BlinkData> ReadDocument(string jwt, string accessToken, BlinkIdTypeEnum cardType)
         {
@@ -78,6 +80,7 @@ namespace Selfcare.Droid.Implementations
                 return null;
             }
             var r = read.Result;
+            var images = new CommonBroker();
             var otherNames = string.Join(" ", new[] { r.MidleName, r.OtherName, r.LastName }.Where(n => !string.IsNullOrWhiteSpace(n)));
             return new BlinkData
             {
@@ -89,7 +92,9 @@ namespace Selfcare.Droid.Implementations
                 CardExpiryDate = DateOf(r.DateOfExpiry),
                 BlinkTypeEnum = cardType,
                 DocumentType = cardType == BlinkIdTypeEnum.PASSPORT ? "Passport" : cardType.ToString(),
-                Issuer = cardType == BlinkIdTypeEnum.PASSPORT ? string.Empty : "OMN"
+                Issuer = cardType == BlinkIdTypeEnum.PASSPORT ? string.Empty : "OMN",
+                FrontImage = await images.DownloadImageWithGUID(r.FrontImageId),
+                BackImage = await images.DownloadImageWithGUID(r.BackImageId)
             };
         }
 
