@@ -101,8 +101,11 @@ namespace Selfcare.Tests.Sdk011
             Assert.Equal(DocumentType.Passport, Assert.Single((IList)calls[2].Item2));
             Assert.Equal(("build", (object)host), calls[3]);
             Assert.Equal("io.veltezo.sdk.ENROLLMENT", Assert.Single(DeviceHost.ExternalIntents).Action);
+            Assert.Equal(new[] { "/veltezo/getToken", "/veltezo/document/recognize", "/images/download/front-1", "/images/download/back-1" },
+                backend.Requests.Select(r => r.Path));
+            var read = Newtonsoft.Json.Linq.JObject.Parse(backend.Requests[1].Body);
+            Assert.Equal(("signed-result", "tok-7"), ((string)read["jwt"], (string)read["accessToken"]));
             Assert.Equal(2, update.DocumentData.Count);
-            Assert.Equal("/images/download/back-1", backend.Last.Path);
         }
 
         [Fact]
