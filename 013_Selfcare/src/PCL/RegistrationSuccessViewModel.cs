@@ -211,7 +211,7 @@ namespace Selfcare.PCL
                 {
                     _loginManager.Password = UserManager.Instance.ActiveUser.GetPassword();
                 }                    
-                LoginManager.Login(new LoginRequest(LoginType.STANDARD, Selfcare.BL.Enum.LoginTypeDetail.Standard, isPasswordLogin: true, userName: loginDetails._UserInfo.UserName, password:_loginManager.Password), new RequestHandler<LoginResponse>(onSuccessfullDelegate: OnLoginSuccessful, errorDelegate: OnLoginFailure));
+                LoginManager.Login(new LoginRequest(LoginType.STANDARD, Selfcare.BL.Enum.LoginTypeDetail.Standard, true, loginDetails._UserInfo.UserName, _loginManager.Password), new RequestHandler<LoginResponse>(OnLoginSuccessful, OnLoginFailure));
             }, canExecute: false);
         }
         void OnLoginSuccessful(LoginResponse response)
@@ -237,7 +237,7 @@ namespace Selfcare.PCL
             IsLoading = false;
             IsBusy = false;
             Utils.UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops,
-                    _languageManager.Language.BtnLabel.Ok, okButtonClicked: null, MessageContent: error.Message);
+                    _languageManager.Language.BtnLabel.Ok, null, error.Message);
         }
         
         #endregion
