@@ -116,8 +116,21 @@ namespace Android.App
         protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public static Context Context => DeviceHost.Application;
+        internal readonly List<IActivityLifecycleCallbacks> LifecycleCallbacks = new List<IActivityLifecycleCallbacks>();
 
         public virtual void OnCreate() { }
+        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => LifecycleCallbacks.Add(callback);
+
+        public partial interface IActivityLifecycleCallbacks : IJavaObject
+        {
+            void OnActivityCreated(Activity activity, Bundle savedInstanceState);
+            void OnActivityStarted(Activity activity);
+            void OnActivityResumed(Activity activity);
+            void OnActivityPaused(Activity activity);
+            void OnActivityStopped(Activity activity);
+            void OnActivitySaveInstanceState(Activity activity, Bundle outState);
+            void OnActivityDestroyed(Activity activity);
+        }
 
     }
 }

@@ -15,7 +15,7 @@
 //   Describe()               the screen as text: the top activity's view tree, its dialogs, toasts since the last call
 //   SetLanguage(language)    the device/app locale: values-<language> resources win; the activities are recreated
 //   Settings: DeniedPermissions (everything else is granted), EuiccEnabled, InstalledPackages, ExternalActivity
-//   (answers intents for other apps, e.g. a file picker), LogEcho (Android's log);
+//   (answers intents for other apps, e.g. a file picker), StorageRoot (the device's files), LogEcho (Android's log);
 //   ExternalIntents lists what went to other apps.
 //   Reset()                  finishes everything and forgets the run's state (tests)
 // Every input and start runs on the calling thread as the UI thread and then drains the loop until it is idle
@@ -46,6 +46,16 @@ namespace Android.App
         /// for a result; by default the user backs out (Canceled).</summary>
         public static Func<Intent, (Result result, Intent data)> ExternalActivity { get; set; }
         public static TextWriter LogEcho { get => Log.Echo; set => Log.Echo = value; }
+        /// <summary>The folder that holds the device's storage (the app's databases); a fresh temporary one for each
+        /// device run (and after Reset).</summary>
+        public static string StorageRoot { get; set; } = NewStorageRoot();
+        static string NewStorageRoot() => Path.Combine(Path.GetTempPath(), "android-device-" + Guid.NewGuid().ToString("N"));
+        internal static Java.IO.File Storage(string path)
+        {
+            var dir = Path.Combine(StorageRoot, path);
+            Directory.CreateDirectory(dir);
+            return new Java.IO.File(dir);
+        }
         public static TimeSpan DelayHorizon { get; set; } = TimeSpan.FromSeconds(10);
         public static TimeSpan MaxWait { get; set; } = TimeSpan.FromSeconds(30);
         public static TimeSpan QuietTime { get; set; } = TimeSpan.FromMilliseconds(30);
@@ -186,7 +196,7 @@ namespace Android.App
                 return;
             }
 
-            if (top != null && top.LifecycleState == Activity.State.Resumed) top.PerformPause();
+            if (top != null && top.LifecycleState == Activity.State.Resumed) { top.PerformPause(); Callbacks(c => c.OnActivityPaused(top)); }
             var activity = (Activity)Activator.CreateInstance(type, true);
             activity.Attach(Application);
             activity.Application = Application;
@@ -200,16 +210,24 @@ namespace Android.App
             }
             stack.Add(activity);
             activity.PerformCreate(null);
+            Callbacks(c => c.OnActivityCreated(activity, null));
             activity.PerformStart();
+            Callbacks(c => c.OnActivityStarted(activity));
             activity.PerformResume();
+            Callbacks(c => c.OnActivityResumed(activity));
             activity.Window.DecorView.DispatchAttached(activity.Window);
             CreateOptionsMenu(activity);
-            if (top != null && top != activity && !top.IsDestroyed) top.PerformStop();
+            if (top != null && top != activity && !top.IsDestroyed) { top.PerformStop(); Callbacks(c => c.OnActivityStopped(top)); }
         }
 
         static IEnumerable<Type> SafeTypes(Assembly a)
         {
             try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
+        }
+
+        static void Callbacks(Action<Application.IActivityLifecycleCallbacks> call)
+        {
+            foreach (var c in Application.LifecycleCallbacks.ToList()) call(c);
         }
 
 
@@ -228,8 +246,9 @@ namespace Android.App
                 pendingResults.Remove(a);
                 foreach (var (rc, result, data) in list) a.DispatchActivityResult(rc, result, data);
             }
-            if (restart) a.PerformRestart();
+            if (restart) { a.PerformRestart(); Callbacks(c => c.OnActivityStarted(a)); }
             a.PerformResume();
+            Callbacks(c => c.OnActivityResumed(a));
         }
 
         internal static void Finish(Activity activity)
@@ -240,7 +259,7 @@ namespace Android.App
             {
                 if (activity.IsDestroyed) return;
                 bool wasTop = stack.LastOrDefault() == activity;
-                if (activity.LifecycleState == Activity.State.Resumed) activity.PerformPause();
+                if (activity.LifecycleState == Activity.State.Resumed) { activity.PerformPause(); Callbacks(c => c.OnActivityPaused(activity)); }
                 if (activity.ResultTo != null && activity.RequestCode >= 0)
                     Queue(activity.ResultTo, activity.RequestCode, activity.ResultCode, activity.ResultData, activity.FragmentResult);
                 stack.Remove(activity);
@@ -261,10 +280,11 @@ namespace Android.App
         {
             if (a.IsDestroyed) return;
             a.IsFinishing = true;
-            if (a.LifecycleState == Activity.State.Resumed) a.PerformPause();
-            if (a.LifecycleState != Activity.State.Stopped) a.PerformStop();
+            if (a.LifecycleState == Activity.State.Resumed) { a.PerformPause(); Callbacks(c => c.OnActivityPaused(a)); }
+            if (a.LifecycleState != Activity.State.Stopped) { a.PerformStop(); Callbacks(c => c.OnActivityStopped(a)); }
             foreach (var d in a.Dialogs.ToList()) d.Dismiss();
             a.PerformDestroy();
+            Callbacks(c => c.OnActivityDestroyed(a));
             a.Window.DecorView.DispatchDetached();
             stack.Remove(a);
             pendingResults.Remove(a);
@@ -283,6 +303,7 @@ namespace Android.App
                 Destroy(old);
                 stack.Insert(Math.Min(index, stack.Count), fresh);
                 fresh.PerformCreate(null);
+                Callbacks(c => c.OnActivityCreated(fresh, null));
                 fresh.PerformStart();
                 if (resumed) { fresh.PerformResume(); fresh.Window.DecorView.DispatchAttached(fresh.Window); CreateOptionsMenu(fresh); }
                 else fresh.PerformStop();
@@ -472,6 +493,7 @@ namespace Android.App
             lock (toasts) toasts.Clear();
             external.Clear(); DeniedPermissions.Clear(); InstalledPackages.Clear();
             ExternalActivity = null; EuiccEnabled = false; application = null; resources = null; ApplicationTheme = 0;
+            StorageRoot = NewStorageRoot();
             SharedPreferences.Clear();
         }
 

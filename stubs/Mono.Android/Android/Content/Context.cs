@@ -30,6 +30,8 @@ namespace Android.Content
         public virtual ApplicationInfo ApplicationInfo => new ApplicationInfo { PackageName = PackageName };
         public virtual PackageManager PackageManager => DeviceHost.PackageManager;
         public virtual ContentResolver ContentResolver => DeviceHost.ContentResolver;
+        /// <summary>Where the app's database of that name lives on the device (its folder exists).</summary>
+        public virtual Java.IO.File GetDatabasePath(string name) => new Java.IO.File(DeviceHost.Storage("databases"), name);
         public virtual Looper MainLooper => Looper.MainLooper;
 
         public string GetString(int resId) => Resources.GetString(resId);

@@ -22,7 +22,7 @@ namespace Android.Content
         public Intent(Context packageContext, Type type) { Component = type; }
         protected Intent(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public const string ActionMain = "android.intent.action.MAIN", ActionView = "android.intent.action.VIEW", ActionChooser = "android.intent.action.CHOOSER",
+        public const string ActionMain = "android.intent.action.MAIN", ActionDial = "android.intent.action.DIAL", ActionView = "android.intent.action.VIEW", ActionChooser = "android.intent.action.CHOOSER",
             ActionGetContent = "android.intent.action.GET_CONTENT", ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED",
             ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE", CategoryLauncher = "android.intent.category.LAUNCHER",
             CategoryOpenable = "android.intent.category.OPENABLE", ExtraIntent = "android.intent.extra.INTENT", ExtraTitle = "android.intent.extra.TITLE";

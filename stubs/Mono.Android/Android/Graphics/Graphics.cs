@@ -32,6 +32,7 @@ namespace Android.Graphics
 
         public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Width, source.Height, source.config0, source.encoded, source.Source);
         public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height) => new Bitmap(width, height, source.config0, null, source.Source);
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap(dstWidth, dstHeight, src.config0, null, src.Source);
 
         /// <summary>Writes the bitmap encoded: the bytes it was decoded from, or a blank PNG of its size.</summary>
         public bool Compress(CompressFormat format, int quality, Stream stream)

@@ -1,0 +1,54 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Android.Widget;
+using GalaSoft.MvvmLight.Helpers;
+using GalaSoft.MvvmLight.Ioc;
+using Selfcare.Droid.Activities.Base;
+using Selfcare.Droid.Sections.Home;
+using Selfcare.PCL;
+using Selfcare.PCL.ViewModels;
+
+namespace Selfcare.Droid
+{
+    /// <summary>
+    /// Home of a signed-in user: the side-menu screen (HomeView) with the welcome line, the line's balance and the
+    /// home page (HomeFragment) under it.
+    /// </summary>
+    [Activity(Theme = "@style/Selfcare", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class HomeActivity : BaseSideMenuActivity<HomeViewModel>
+    {
+        private TextView _welcomeMessage;
+        private TextView _welcomeSubMessage;
+        private TextView _balanceType;
+        private TextView _balanceValue;
+
+        public IMyClevertapService myClevertapService { get; private set; }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            if (SimpleIoc.Default.IsRegistered<IMyClevertapService>())
+                myClevertapService = SimpleIoc.Default.GetInstance<IMyClevertapService>();
+            base.OnCreate(savedInstanceState);
+        }
+
+        protected override void BaseBindingSetContentViewAndLayout()
+        {
+            SetContentView(Resource.Layout.activity_home);
+            _welcomeMessage = FindViewById<TextView>(Resource.Id.home_welcome_message);
+            _welcomeSubMessage = FindViewById<TextView>(Resource.Id.home_welcome_sub_message);
+            _balanceType = FindViewById<TextView>(Resource.Id.home_balance_type);
+            _balanceValue = FindViewById<TextView>(Resource.Id.home_balance_value);
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.home_fragment_container, HomeFragment.NewInstance()).Commit();
+        }
+
+        protected override void SetBindings()
+        {
+            base.SetBindings();
+            _bindings.Add(this.SetBinding(() => ViewModel.WelcomeMessageLabel, () => _welcomeMessage.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.WelcomeMessageSubLabel, () => _welcomeSubMessage.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.BalanceType, () => _balanceType.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.BalanceValueLabel, () => _balanceValue.Text));
+        }
+    }
+}
