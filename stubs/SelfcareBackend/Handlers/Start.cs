@@ -1,5 +1,5 @@
 // Stand-in for the operator's backend, start path: the side menu, the landing page, sign-in with user name and
-// password, and the home screen's account, balance and plans of the signed-in subscriber (data/start.json).
+// password, and the home screen's account, balance, plans and offers of the signed-in subscriber (data/start.json).
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -15,6 +15,8 @@ namespace SelfcareBackend.Handlers
             Post("user/account/loginWithDataNew", Login);
             Post("user/account/home/data", Home);
             Post("digital/user/account/home/data", Home);
+            Post("user/account/bannerOffers", request => Subscriber(request) == null ? SessionExpired() : Reply.Ok(Data["bannerOffers"]));
+            Post("user/account/splashOffer", request => Subscriber(request) == null ? SessionExpired() : Reply.Ok(Data["splashOffers"]));
         }
 
         /// <summary>The subscriber whose session token (SC_SSO_TOKEN) the request carries, or null.</summary>
@@ -32,6 +34,8 @@ namespace SelfcareBackend.Handlers
             foreach (var item in menu) item["lastModified"] = (string)Data["menuModified"];
             return menu;
         }
+
+        Reply SessionExpired() => Reply.Error(401, (string)Data["sessionExpired"]["errorCode"], (string)Data["sessionExpired"]["description"]);
 
         static long Millis(DateTime time) => new DateTimeOffset(time).ToUnixTimeMilliseconds();
 
@@ -92,7 +96,7 @@ namespace SelfcareBackend.Handlers
         Reply Home(Request request)
         {
             var s = Subscriber(request);
-            if (s == null) return Reply.Error(401, (string)Data["sessionExpired"]["errorCode"], (string)Data["sessionExpired"]["description"]);
+            if (s == null) return SessionExpired();
             if ((string)s["msisdn"] != request["msisdn"]) return Reply.Error(404, "404", $"The number {request["msisdn"]} is not registered to your account.");
 
             var plan = s["plan"];
