@@ -9,6 +9,7 @@ using Selfcare.DAL;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Models;
 using Fragment = AndroidX.Fragment.App.Fragment;
+using RedeemPoints = Selfcare.BL.Models.RedeemPoints;
 
 namespace Selfcare.Droid
 {
@@ -82,15 +83,7 @@ namespace Selfcare.Droid
         void Redeem(GetRedemptionOptionsResponse option)
         {
             var user = UserManager.Instance.ActiveUser;
-            var request = new RedeemPoints
-            {
-                msisdn = user.GetSelectedNumber().Msisdn,
-                userId = user.Id,
-                optionID = option.id,
-                pointsToRedeem = option.points,
-                isPhysicalGift = option.isPhysicalGift,
-                offerName = option.nameEn
-            };
+            var request = new RedeemPoints(user.GetSelectedNumber().Msisdn, option.id, user.Id, option.isPhysicalGift, false, option.nameEn, option.points, "");
             loadingOverlay.Show(ChildFragmentManager, false);
             LoyaltyProgramManager.RedeemPoints(request, new RequestHandler<string>(OnRedeemSuccess, OnRequestFailure));
         }

@@ -7,6 +7,7 @@ using AndroidX.RecyclerView.Widget;
 using AndroidX.SwipeRefreshLayout.Widget;
 using GalaSoft.MvvmLight.Helpers;
 using Selfcare.BL.EntityManager;
+using Selfcare.BL.Enum;
 using Selfcare.DAL;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Models;

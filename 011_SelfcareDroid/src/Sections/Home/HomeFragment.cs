@@ -16,6 +16,7 @@ using Selfcare.PCL;
 using Selfcare.PCL.Helpers;
 using Selfcare.PCL.Legacy.BL.Models;
 using Selfcare.PCL.CymevikCore.Managers;
+using Selfcare.PCL.CymevikData;
 using Selfcare.Utils;
 
 namespace  Selfcare.Droid.Sections.Home
