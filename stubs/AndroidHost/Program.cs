@@ -21,6 +21,7 @@ namespace AndroidHost
         {
             using var backend = Backend.Start();
             backend.Log = Console.Out;
+            DeviceHost.LogEcho = Console.Out;
             Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
             Console.WriteLine($"Backend stand-in at {backend.Url}; commands: {Commands}");
             Launch(Console.Out);

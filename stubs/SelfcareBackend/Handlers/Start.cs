@@ -86,7 +86,7 @@ namespace SelfcareBackend.Handlers
                 },
                 ["registeredNumbers"] = new JsonArray(number), ["pointsBalance"] = new JsonArray(), ["redeemedPoints"] = new JsonArray(),
                 ["eliteDetails"] = new JsonObject { ["eliteMType"] = "LOYALTY", ["eStatus"] = (string)s["eliteStatus"], ["expiryDate"] = Millis(DateTime.Today.AddYears(1)) },
-                ["primarySubscriptionServiceClassId"] = (int)s["plan"]["serviceClassId"], ["digitalStatus"] = null, ["uifrp"] = null,
+                ["primarySubscriptionServiceClassId"] = (int)s["plan"]["serviceClassId"], ["digitalStatus"] = null, ["uifrp"] = Guid.NewGuid().ToString("N"),
                 ["lastModified"] = null, ["sideMenuModifiedDate"] = (string)Data["menuModified"], ["vatInfoStr"] = "", ["vatInfo1Str"] = "", ["vatInfo2Str"] = "",
             });
         }

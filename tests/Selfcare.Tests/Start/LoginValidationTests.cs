@@ -1,5 +1,5 @@
 // The login form's rule: a blank user name or password (empty or only spaces) shows the app's own message under that
-// field and keeps the other field clear; with both filled in the form is valid.
+// field and clears the other field's; with both filled in the form is valid and no message stays.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -35,8 +35,8 @@ namespace Selfcare.Tests.Start
         public async Task A_blank_field_shows_the_apps_message_under_it(string username, string password, string usernameError, string passwordError, bool valid)
         {
             var login = new LoginViewModel();
-            var usernameField = new Field();
-            var passwordField = new Field();
+            var usernameField = new Field { Error = "an earlier message" };
+            var passwordField = new Field { Error = "an earlier message" };
             login.AddFormField(LoginViewModel.SignUpViewModelFieldKey.Username, usernameField);
             login.AddFormField(LoginViewModel.SignUpViewModelFieldKey.Password, passwordField);
             login.Username = username;
@@ -49,7 +49,7 @@ namespace Selfcare.Tests.Start
 
         class Field : IFormField
         {
-            public string Error { get; private set; }
+            public string Error { get; set; }
             public void ShowError(string error) => Error = error;
             public void HideError() => Error = null;
         }

@@ -121,9 +121,9 @@ namespace Selfcare.PCL.ViewModels
         }
 
         /// <summary>
-        /// Runs every rule. Only when the result is invalid does it walk FormFields: a field shows
-        /// the first error whose target matches its key and every other field hides its error. When
-        /// the result is valid, no field is touched.
+        /// Runs every rule. When the result is invalid, a field shows the first error whose target
+        /// matches its key and every other field hides its error; when it is valid, every field
+        /// hides its error.
         /// </summary>
         public async Task<bool> ValidateModel()
         {
@@ -146,6 +146,11 @@ namespace Selfcare.PCL.ViewModels
                         item.Value.HideError();
                     }
                 }
+            }
+            else
+            {
+                foreach (var item in FormFields)
+                    item.Value.HideError();
             }
             return validationResult.IsValid;
         }

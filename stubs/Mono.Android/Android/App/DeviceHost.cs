@@ -215,6 +215,7 @@ namespace Android.App
             Callbacks(c => c.OnActivityStarted(activity));
             activity.PerformResume();
             Callbacks(c => c.OnActivityResumed(activity));
+            Log.Info("ActivityTaskManager", $"Displayed {PackageName}/{type.FullName}");
             activity.Window.DecorView.DispatchAttached(activity.Window);
             CreateOptionsMenu(activity);
             if (top != null && top != activity && !top.IsDestroyed) { top.PerformStop(); Callbacks(c => c.OnActivityStopped(top)); }

@@ -26,6 +26,7 @@ namespace AndroidX.DrawerLayout.Widget
 
         public void AddDrawerListener(IDrawerListener listener) => listeners.Add(listener);
         public void SetDrawerShadow(int shadowDrawableResId, int gravity) { }
+        public void SetDrawerShadow(Android.Graphics.Drawables.Drawable shadowDrawable, int gravity) { }
         public void SetScrimColor(Android.Graphics.Color color) { }
 
         /// <summary>The drawer on a side: the child whose layout_gravity is that side (start = left here).</summary>
