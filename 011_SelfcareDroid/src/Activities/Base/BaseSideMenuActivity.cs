@@ -366,7 +366,7 @@ namespace Selfcare.Droid.Activities.Base
 			NativeNavigationManager.IsToClearStack = true;
 			MenuItem menuItem = sideMenuAdapter.GetMenuSection(groupPosition);
 
-			if (menuItem.Type == MenuItemType.NestedMenu)
+			if (menuItem.Type == MenuItemType.NestedMenu || menuItem.Type == MenuItemType.Section)
 			{
 				// Returning false lets ExpandableListView expand or collapse the group itself.
 				// Returning true below consumes the click.

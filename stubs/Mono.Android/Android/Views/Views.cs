@@ -137,6 +137,7 @@ namespace Android.Views
         readonly System.Collections.Generic.List<IOnGlobalLayoutListener> globalLayout = new System.Collections.Generic.List<IOnGlobalLayoutListener>();
         readonly System.Collections.Generic.List<IOnPreDrawListener> preDraw = new System.Collections.Generic.List<IOnPreDrawListener>();
         public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener l) { globalLayout.Add(l); Schedule(); }
+        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener l) => globalLayout.Remove(l);
         public void AddOnPreDrawListener(IOnPreDrawListener l) { preDraw.Add(l); Schedule(); }
 
         void Schedule() => new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>

@@ -69,7 +69,7 @@ namespace Android.Widget
         public Java.Lang.Object GetItemAtPosition(int position) => RawAdapter?.GetItem(position);
         public long GetItemIdAtPosition(int position) => RawAdapter?.GetItemId(position) ?? long.MinValue;
         public int GetPositionForView(View view) { for (var v = view; v != null; v = v.Parent as View) { var i = items.FindIndex(x => x.view == v); if (i >= 0) return items[i].position; } return InvalidPosition; }
-        internal View ItemViewAt(int position) => items.FirstOrDefault(i => i.position == position).view ?? throw new ArgumentOutOfRangeException(nameof(position));
+        internal virtual View ItemViewAt(int position) => items.FirstOrDefault(i => i.position == position).view ?? throw new ArgumentOutOfRangeException(nameof(position));
 
         internal int selected = InvalidPosition;
         public virtual int SelectedItemPosition => selected;
@@ -221,6 +221,8 @@ namespace Android.Widget
         }
 
         public bool IsGroupExpanded(int groupPosition) => expanded.Contains(groupPosition);
+        /// <summary>The row shown at that place in the list (groups and the children of the open ones).</summary>
+        internal override View ItemViewAt(int position) => position >= 0 && position < ChildCount ? GetChildAt(position) : throw new ArgumentOutOfRangeException(nameof(position));
         internal override void DescribeState(StringBuilder sb) => sb.Append(" [").Append(expandable?.GroupCount ?? 0).Append(" groups]");
         public void SetChildDivider(Android.Graphics.Drawables.Drawable childDivider) { }
 

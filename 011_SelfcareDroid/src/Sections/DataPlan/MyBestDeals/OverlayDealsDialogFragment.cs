@@ -16,6 +16,7 @@ using Selfcare.BL.EntityManager;
 using Selfcare.Droid.Components;
 using Selfcare.Droid.Listeners;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 using Selfcare.Utils;
 
 using DialogFragment = AndroidX.Fragment.App.DialogFragment;
@@ -115,7 +116,7 @@ namespace Selfcare.Droid.Sections.DataPlan.MyBestDeals
 
         void SetSplashOffersLayout() {
             int startingPosition = 0;
-            if (Language.BestMatch == Language.ARABIC) {
+            if (Language.BestMatch == Selfcare.BL.Enum.Language.ARABIC) {
                 // Reverse changes the caller's list in place; showing the dialog again reverses it
                 // back. Starting on the last page keeps the first offer in view for right-to-left
                 // reading.
