@@ -93,6 +93,8 @@ namespace Selfcare.Droid
             SimpleIoc.Default.Register<LanguageManager>();
             SimpleIoc.Default.Register<IGoogleAnalyticsService, GoogleAnalyticsService>();
             SimpleIoc.Default.Register<IMyPhotoPickerService, PhotoPickerService>();
+            SimpleIoc.Default.Register<IMyClevertapService, ClevertapService>();
+            SimpleIoc.Default.Register<IMyBlinkScanService, BlinkScanService>();
             SimpleIoc.Default.Register<IPhoneDialerService, PhoneDialerService>();
             SimpleIoc.Default.Register<IImageCompressor, ImageCompressor>();
             SimpleIoc.Default.Register<IGoogleApi, GoogleApiService>();

@@ -28,9 +28,9 @@ namespace Selfcare.Tests.Start
         }
 
         [Theory]
-        [InlineData("", "Salim#2024", "This field cannot be blank", null, false)]
-        [InlineData("salim", "   ", null, "This field cannot be blank", false)]
-        [InlineData(" ", null, "This field cannot be blank", "This field cannot be blank", false)]
+        [InlineData("", "Salim#2024", "This field cannot be blank.", null, false)]
+        [InlineData("salim", "   ", null, "This field cannot be blank.", false)]
+        [InlineData(" ", null, "This field cannot be blank.", "This field cannot be blank.", false)]
         [InlineData("salim", "Salim#2024", null, null, true)]
         public async Task A_blank_field_shows_the_apps_message_under_it(string username, string password, string usernameError, string passwordError, bool valid)
         {

@@ -50,7 +50,7 @@ namespace Selfcare.Tests.Start
 
             DeviceHost.TypeText(Id("login_username_input"), "salim");
             DeviceHost.Tap(Id("login_button"));
-            Assert.Contains("TextView #oo_edit_text_error \"This field cannot be blank\"", DeviceHost.Describe());
+            Assert.Contains("TextView #oo_edit_text_error \"This field cannot be blank.\"", DeviceHost.Describe());
             Assert.IsType<LoginActivity>(DeviceHost.CurrentActivity);
 
             DeviceHost.TypeText(Id("login_password_input"), "wrong");
