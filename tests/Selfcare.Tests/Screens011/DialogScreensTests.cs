@@ -126,10 +126,13 @@ namespace Selfcare.Tests.Screens011
     /// <summary>A plain screen the pop-ups are shown over.</summary>
     public class HostActivity : AndroidX.AppCompat.App.AppCompatActivity
     {
+        /// <summary>The id of the frame pages are put in.</summary>
+        public const int ContainerId = 0x7f7e0001;
+
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(new FrameLayout(this));
+            SetContentView(new FrameLayout(this) { Id = ContainerId });
         }
     }
 }

@@ -1,0 +1,86 @@
+// The 011 screens bound to a view model open on the platform stand-in with their view model from SimpleIoc and show
+// what it holds: the recharge result, the quick payment's card tab, the payment cards sheet.
+using System;
+using Android.App;
+using Android.Widget;
+using GalaSoft.MvvmLight.Ioc;
+using Newtonsoft.Json;
+using Selfcare.DAL.Models;
+using Selfcare.Droid;
+using Selfcare.Droid.Activities.AfterSales;
+using Selfcare.Droid.Dialogs;
+using Selfcare.PCL;
+using Selfcare.PCL.CymevikCore.Managers;
+using Selfcare.PCL.CymevikCore.Models.AfterSales.AppRechargeGifts;
+using Selfcare.PCL.ViewModels.AfterSales;
+using Xunit;
+
+namespace Selfcare.Tests.Screens011
+{
+    [Collection("AndroidDevice")]
+    public class BoundScreensTests : IDisposable
+    {
+        const string Texts = @"{
+            'Label': { 'QPTitleText': 'Pay for any number', 'CreditDebit': 'Credit or debit card', 'GiftDescriptionLabel': 'A gift', 'FiveGSMSActivationMsg': 'An SMS follows' },
+            'BtnLabel': { 'Proceed': 'Proceed', 'Cancel': 'Cancel', 'GoToHomeButtonText': 'Go home', 'GoToHomeButtonTextSmall': 'Close', 'LetsGoButtonText': 'Let us go' } }";
+
+        public BoundScreensTests()
+        {
+            DeviceHost.Reset();
+            SimpleIoc.Default.Reset();
+            SimpleIoc.Default.Register(() => new LanguageManager { Language = JsonConvert.DeserializeObject<Selfcare.PCL.CymevikData.Domain.Language>(Texts) });
+        }
+
+        public void Dispose()
+        {
+            DeviceHost.Reset();
+            SimpleIoc.Default.Reset();
+        }
+
+        static int Id(string name) => Application.Context.Resources.GetIdentifier(name, "id", null);
+
+        static string Text(string id) => ((TextView)DeviceHost.FindView(Id(id))).Text;
+
+        [Fact]
+        public void The_recharge_result_shows_the_outcome_it_was_started_with()
+        {
+            SimpleIoc.Default.Register<RechargeSuccessViewModel>();
+            var outcome = new SuccessCallbackModel { Title = "Recharge done", Description = "10 OMR were added", IsSuccess = true };
+            var intent = new Android.Content.Intent().PutExtra(RechargeSuccessActivity.RECHARGE_CALLBACK_MODEL, JsonConvert.SerializeObject(outcome));
+
+            var screen = DeviceHost.Start(typeof(RechargeSuccessActivity), intent);
+
+            Assert.IsType<RechargeSuccessActivity>(screen);
+            Assert.Equal("Recharge done", Text("recharge_success_congrats"));
+            Assert.Equal("Go home", Text("recharge_success_home_button"));
+        }
+
+        [Fact]
+        public void The_quick_payments_card_tab_shows_its_view_models_texts()
+        {
+            SimpleIoc.Default.Register<QuickPaymentViewModel>();
+            var host = DeviceHost.Start<HostActivity>();
+
+            DeviceHost.Run(() => host.SupportFragmentManager.BeginTransaction().Add(HostActivity.ContainerId, QuickPaymentCreditCardFragment.NewInstance()).Commit());
+
+            Assert.Equal("Pay for any number", Text("quick_payment_title"));
+            Assert.Equal("PROCEED", Text("quick_payment_proceed_button"));
+        }
+
+        [Fact]
+        public void The_payment_cards_sheet_lists_the_cards_it_was_given()
+        {
+            SimpleIoc.Default.Register<GenericPaymentCardsViewModel>();
+            var host = DeviceHost.Start<HostActivity>();
+            var sheet = new GenericPaymentCardsBottomSheet();
+            sheet.ViewModel.GenericPaymentCardsCollection.Add(new cards("05-2030", "4111111111111234", "VISA", "token", 1, "card-1", true, "bank", 1));
+            sheet.ViewModel.AmountToBePaid = 12.5;
+
+            DeviceHost.Run(() => sheet.Show(host.SupportFragmentManager, "cards"));
+
+            Assert.Equal("Credit or debit card", Text("generic_payment_title"));
+            Assert.Equal("**** 1234", Text("row_title"));
+            Assert.Equal("card-1", sheet.ViewModel.GenericPaymentCardTokenData);
+        }
+    }
+}
