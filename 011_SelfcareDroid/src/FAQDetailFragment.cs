@@ -8,14 +8,12 @@ using Android.Widget;
 using Java.Lang;
 using Newtonsoft.Json;
 using Selfcare.BL.App;
-using Selfcare.BL.Constants;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.EntityManagers;
 using Selfcare.BL.Enum;
 using Selfcare.DAL.Base;
 using Selfcare.DAL.Delegates;
 using Selfcare.DAL.Models;
-using Selfcare.DAL.Requests;
 using Selfcare.Droid.Components;
 using Selfcare.Droid.Utils;
 using Selfcare.Utils;
@@ -36,7 +34,7 @@ namespace Selfcare.Droid
         /// </summary>
         FAQItemManager.FAQItem faqItem;
         View rootView;
-        Language userLanguage;
+        Selfcare.BL.Enum.Language userLanguage;
 
         public int Title => Resource.String.FAQ;
         public FAQDetailFragment(FAQItemManager.FAQItem faqItem)

@@ -8,6 +8,7 @@ using Selfcare.BL.EntityManager;
 using Selfcare.BL.Models;
 using Selfcare.DAL;
 using Selfcare.DAL.Models;
+using Selfcare.DAL.Base;
 using Selfcare.Droid.CymevikCore.Managers;
 using static Android.Views.LayoutInflater;
 using Selfcare.Utils;

@@ -7,11 +7,9 @@ using System;
 using Android.Runtime;
 using Selfcare.BL;
 using Selfcare.BL.Enum;
+using Selfcare.BL.EntityManager;
 using Selfcare.BL.Models;
-using Selfcare.BL.Models.Exceptions;
-using Selfcare.BL.Requests;
 using Selfcare.DAL.Base;
-using Selfcare.DAL.Interface.Servers;
 using Selfcare.Droid.Utils;
 using Android.Util;
 using Selfcare.DAL.Models;
@@ -40,7 +38,7 @@ namespace Selfcare.Droid
         private TextView paidAmountText;
         private Button homeButton;
         private readonly string GENERICAPIERROR = "ERROR";
-        public Action OnDismissFragment { get; set; }
+        public System.Action OnDismissFragment { get; set; }
         bool isPaymentSuccessful = true;
         double paiedAmount;
 
@@ -50,7 +48,7 @@ namespace Selfcare.Droid
         /// </summary>
         static readonly string PAYMENT_STATUS = "PAYMENT_STATUS";
         static readonly string PAYMENT_AMOUNT = "PAYMENT_AMOUNT";
-        public static PaymentFeedbackFragment NewInstance(FetchTransactionStatusResponse response, double amount, Action onDismissListener)
+        public static PaymentFeedbackFragment NewInstance(FetchTransactionStatusResponse response, double amount, System.Action onDismissListener)
         {
 
             var bundle = new Bundle();

@@ -12,7 +12,6 @@ using Android.Widget;
 using Color = Android.Graphics.Color;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using Selfcare.BL.EntityManager;
-using Selfcare.BL.Entities;
 using Selfcare.Matrixx.BL;
 using Selfcare.BL.Enum;
 using Selfcare.Utils;
@@ -102,7 +101,7 @@ namespace Selfcare.Droid.Sections.DataPlan
                 OnRecurring();
             }
 
-            if (Globals.ActiveLanguage == Language.ARABIC) {
+            if (Globals.ActiveLanguage == Selfcare.BL.Enum.Language.ARABIC) {
                 // Descriptions hold the two characters backslash and n; they are turned into real
                 // line breaks before display.
                 descrText.Text = Plan.descriptionAr.Replace("\\n", "\n");
@@ -165,7 +164,7 @@ namespace Selfcare.Droid.Sections.DataPlan
             // When CurrentLanguageName is false, Arabic users see ExternalIdArabic; otherwise Name
             // is used in both languages.
             if (!Plan.CurrentLanguageName) {
-                if (Globals.ActiveLanguage == Language.ARABIC) {
+                if (Globals.ActiveLanguage == Selfcare.BL.Enum.Language.ARABIC) {
                     bottomLabel = Plan.TemplateAttributes.ExternalIdArabic;
                 }
                 else {

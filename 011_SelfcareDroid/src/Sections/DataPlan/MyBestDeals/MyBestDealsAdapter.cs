@@ -47,7 +47,7 @@ namespace Selfcare.Droid.Sections.DataPlan.MyBestDeals {
 
             // Language.BestMatch decides the language here, while YourPlanDetailedFragment uses
             // Globals.ActiveLanguage.
-            if (Language.BestMatch == Language.ARABIC) {
+            if (Language.BestMatch == Selfcare.BL.Enum.Language.ARABIC) {
 				// A null name or description is shown as an empty string.
 				bundleTitle.Text = item.bundleDisplayNameArabic != null ? item.bundleDisplayNameArabic : "";
 				bundleDescr.Text = item.descriptionArabic != null ? item.descriptionArabic : "";
