@@ -157,8 +157,8 @@ public class ChangePostpaidBasePlanCommunityListFragment : NavigationDialogFragm
             {
                 loadingOverlay.Show(ChildFragmentManager, false);
                 // Current bundles are kept only for a recurring change; a one-time change passes
-                // keepCurrentBundles as false.
-                DataPlanManager.SubscribePostpaidCommunity(postpaidCommunity.id.ToString(), BasePlan?.Id, keepCurrentBundles: !_isOneTime,
+                // isRecurring as false.
+                DataPlanManager.SubscribePostpaidCommunity(postpaidCommunity.id.ToString(), BasePlan?.Id, isRecurring: !_isOneTime,
                     requestHandler: new RequestHandler<string>(OnSubscribeMobilePostpaidSuccess, OnGetMobilePostpaidFailure));
             }
             ((IDialogInterface)dialog).Dismiss();

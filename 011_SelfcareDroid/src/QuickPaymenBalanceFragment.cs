@@ -18,7 +18,6 @@ using Selfcare.Droid.CymevikCore.Managers;
 using Selfcare.Matrixx.BL;
 using DatabaseEntity = Selfcare.DAL.Base.DatabaseEntity<Selfcare.DAL.Models.PointsBalance>;
 
-using ConnectManager = Selfcare.BL.EntityManager.ConnectManager;
 using LoyaltyProgramManager = Selfcare.BL.EntityManager.LoyaltyProgramManager;
 using UserManager = Selfcare.BL.EntityManager.UserManager;
 
@@ -101,7 +100,7 @@ namespace Selfcare.Droid
 
                 quickPaymentHeaderLabel.TextAlignment = TextAlignment.Center;
 
-                if (Language.BestMatch == Language.ARABIC)
+                if (Language.BestMatch == Selfcare.BL.Enum.Language.ARABIC)
                     quickPaymentHeaderLabel.SetPadding(0, 0, 100, 0);
                 else
                     quickPaymentHeaderLabel.SetPadding(100, 0, 0, 0);

@@ -9,9 +9,7 @@ using AndroidX.AppCompat.App;
 using GalaSoft.MvvmLight.Messaging;
 using Newtonsoft.Json;
 using Selfcare.BL.Enum;
-using Selfcare.Core.Repository.LanguageResource;
 using Selfcare.PCL.CymevikCore.Models.AfterSales.AppRechargeGifts;
-using Selfcare.PCL.ViewModels.Infrastructure;
 
 namespace Selfcare.Droid
 {
