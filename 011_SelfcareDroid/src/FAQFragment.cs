@@ -60,7 +60,7 @@ namespace Selfcare.Droid
         /// </summary>
         void ShowItems()
         {
-            var language = Language.CurrentAppLanguage;
+            var language = Selfcare.Utils.Globals.BestMatch;
             shownItems = faqItems.FlatList.Where(item => item.IsVisible).ToList();
             var titles = shownItems.Select(item => new string(' ', 4 * (item.DepthLevel - 1)) + item.GetTitle(language)).ToList();
             faqList.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, titles);

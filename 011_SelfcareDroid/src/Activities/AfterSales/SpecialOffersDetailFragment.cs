@@ -48,7 +48,7 @@ namespace Selfcare.Droid.Activities.AfterSales
         /// </summary>
         (string shortMessage, string message) Messages()
         {
-            string language = Language.BestMatch == Selfcare.BL.Enum.Language.ARABIC ? "Arabic" : "English (UK)";
+            string language = Selfcare.Utils.Globals.BestMatch == Selfcare.BL.Enum.Language.ARABIC ? "Arabic" : "English (UK)";
             if (specialOffer.Message_lang == language || specialOffer.AdditionalMessages?.AdditionalMessage == null || specialOffer.AdditionalMessages.AdditionalMessage.Length == 0)
                 return (specialOffer.Short_message, specialOffer.Message);
             var other = specialOffer.AdditionalMessages.AdditionalMessage[0];

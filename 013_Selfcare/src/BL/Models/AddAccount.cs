@@ -378,6 +378,7 @@ namespace Selfcare.BL.Models
         public enum RequestStatus : int
         {
             STARTED,
+            Success,
         }
 
         /// <summary>
