@@ -57,7 +57,7 @@ namespace Selfcare.Droid
         {
             loadingOverlay.Dismiss();
             options = response ?? new List<GetRedemptionOptionsResponse>();
-            bool arabic = Language.BestMatch == Selfcare.BL.Enum.Language.ARABIC;
+            bool arabic = Selfcare.Utils.Globals.BestMatch == Selfcare.BL.Enum.Language.ARABIC;
             var rows = options.Select(option => GetString(Resource.String.nojoom_option_row, arabic ? option.nameAr : option.nameEn, option.points.ToString())).ToList();
             optionsList.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, rows);
             noOptionsLabel.Visibility = options.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
