@@ -1,6 +1,7 @@
 using Android.Content;
 using Android.Util;
 using Android.Widget;
+using Selfcare.PCL.Utils.Interfaces;
 using GarteMex.Droid.Services.CymevikActivities.Generals;
 
 namespace GarteMex.Droid.Services.CymevikWidgets
@@ -8,7 +9,7 @@ namespace GarteMex.Droid.Services.CymevikWidgets
     /// <summary>
     /// Text field of the app's forms (drawn with rounded corners).
     /// </summary>
-    public class RoundedCornersEditText : EditText
+    public class RoundedCornersEditText : EditText, IFormField
     {
         public RoundedCornersEditText(Context context) : base(context) { }
         public RoundedCornersEditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -24,5 +25,9 @@ namespace GarteMex.Droid.Services.CymevikWidgets
             LongClickable = !disabled;
             CustomSelectionActionModeCallback = disabled ? new ClipBoardCallback() : null;
         }
+
+        public void ShowError(string error) => Error = error;
+
+        public void HideError() => Error = null;
     }
 }

@@ -36,8 +36,8 @@ namespace Selfcare.Tests.Host
                 var error = await Assert.ThrowsAsync<RequestError>(() => broker.Login("salim", "not-my-password"));
                 var signedIn = await broker.Login("Salim", "Salim#2024");
 
-                Assert.Equal("Get a new line", landing.Categories[0].Name);
-                Assert.Equal("LoginOrSignUpPage", landing.Categories[1].Items[0].RedirectKey);
+                Assert.Equal("Already with us", landing.Categories[0].Name);
+                Assert.Equal("Login", landing.Categories[0].Items[0].RedirectKey);
                 Assert.Equal("401", error.ErrorCode);
                 Assert.Equal("The user name or password you entered is incorrect.", error.Message);
                 Assert.Contains("\"securityToken\"", signedIn.ToString());

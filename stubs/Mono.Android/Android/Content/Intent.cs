@@ -22,8 +22,8 @@ namespace Android.Content
         public Intent(Context packageContext, Type type) { Component = type; }
         protected Intent(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public const string ActionMain = "android.intent.action.MAIN", ActionView = "android.intent.action.VIEW", ActionChooser = "android.intent.action.CHOOSER",
-            ActionGetContent = "android.intent.action.GET_CONTENT", ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED",
+        public const string ActionMain = "android.intent.action.MAIN", ActionDial = "android.intent.action.DIAL", ActionView = "android.intent.action.VIEW", ActionChooser = "android.intent.action.CHOOSER",
+            ActionGetContent = "android.intent.action.GET_CONTENT", ActionPick = "android.intent.action.PICK", ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED",
             ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE", CategoryLauncher = "android.intent.category.LAUNCHER",
             CategoryOpenable = "android.intent.category.OPENABLE", ExtraIntent = "android.intent.extra.INTENT", ExtraTitle = "android.intent.extra.TITLE";
 
@@ -64,6 +64,8 @@ namespace Android.Content
 
         public string GetStringExtra(string name) => extras?.GetString(name);
         public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
+        public int GetIntExtra(string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt(name, defaultValue);
+        public double GetDoubleExtra(string name, double defaultValue) => extras == null ? defaultValue : extras.GetDouble(name, defaultValue);
 
         public static Intent CreateChooser(Intent target, string title) { var i = new Intent(ActionChooser).PutExtra(ExtraTitle, title); i.E.Map[ExtraIntent] = target; return i; }
 

@@ -33,6 +33,7 @@ namespace AndroidX.Fragment.App
         public Context Context => Host;
         public Bundle Arguments { get; set; }
         public FragmentManager FragmentManager => Manager;
+        public FragmentManager ParentFragmentManager => Manager ?? throw new InvalidOperationException($"Fragment {this} not associated with a fragment manager.");
         public FragmentManager ChildFragmentManager => child ??= new FragmentManagerImpl(Host, this);
         public Fragment ParentFragment => Manager?.ParentFragment;
         public View View { get; internal set; }

@@ -18,7 +18,6 @@ using Selfcare.Droid.Utils;
 using Selfcare.PCL.Legacy.BL.EntityManagers;
 using Selfcare.PCL.Legacy.BL.Enum;
 using Selfcare.Utils;
-using static Selfcare.DAL.Base.ApiRequest;
 using static Selfcare.Droid.LoadingOverlay;
 
 namespace Selfcare.Droid.Sections.Common.DirectDebit
@@ -197,7 +196,7 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 				// set.
 				requestModel = new BeginPaymentTransactionRequest(" ", new BeginPaymentTransactionRequest.ItaResponse(), new List<BeginPaymentTransactionRequest.SelfCarePayment>() { selfcarePayment },
 				   BeginPaymentTransactionRequest.RequestStatus.Success, " ", transactionType,
-				   " ", " ", user.Id, BeginPaymentTransactionRequest.PaymentType.DirectDebit, string.IsNullOrEmpty(paymentTokenField) ? " " : paymentTokenField, UserManager.Instance.ActiveUser.CivilId);
+				   " ", " ", user.Id, BeginPaymentTransactionRequest.PaymentType.DIRECT_DEBIT, string.IsNullOrEmpty(paymentTokenField) ? " " : paymentTokenField, UserManager.Instance.ActiveUser.CivilId);
 				performPaymentTransactionRequest(requestModel);
 				return;
 			}
@@ -207,7 +206,7 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 			selfPayment.TransactionAmount = 0.11m;
 			requestModel = new BeginPaymentTransactionRequest(" ", new BeginPaymentTransactionRequest.ItaResponse(), new List<BeginPaymentTransactionRequest.SelfCarePayment>() { selfPayment },
 				BeginPaymentTransactionRequest.RequestStatus.Success, " ", transactionType,
-				" ", " ", 0, BeginPaymentTransactionRequest.PaymentType.DirectDebit, string.IsNullOrEmpty(paymentTokenField) ? " " : paymentTokenField, "0");
+				" ", " ", 0, BeginPaymentTransactionRequest.PaymentType.DIRECT_DEBIT, string.IsNullOrEmpty(paymentTokenField) ? " " : paymentTokenField, "0");
 			performPaymentTransactionRequest(requestModel);
 		}
 
@@ -227,7 +226,7 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 		{
 			loadingOverlay.Dismiss();
 			PaymentTransactionFragment viewFragment;
-			viewFragment = PaymentTransactionFragment.NewInstance(response.beginPaymentTransactionResult, response.transactionId, payAmount, string.IsNullOrEmpty(userMsisdn) ? " " : userMsisdn,BeginPaymentTransactionRequest.TransactionType.DirectDebit);
+			viewFragment = PaymentTransactionFragment.NewInstance(response.beginPaymentTransactionResult, response.transactionId, payAmount, string.IsNullOrEmpty(userMsisdn) ? " " : userMsisdn,BeginPaymentTransactionRequest.TransactionType.DIRECT_DEBIT);
 			// Registers this fragment for the payment page's button callbacks, tagged as direct
 			// debit.
 			viewFragment.InitializeListener(this, "DIRECTDEBIT","");
