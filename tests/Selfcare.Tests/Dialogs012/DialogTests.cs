@@ -9,6 +9,10 @@ using GalaSoft.MvvmLight.Command;
 using GarteMex.Droid;
 using GarteMex.Droid.Services;
 using GarteMex.Droid.Services.CymevikDialogs;
+using GalaSoft.MvvmLight.Ioc;
+using Selfcare.PCL.ViewModels;
+using Selfcare.PCL.CymevikCore.Managers;
+using Selfcare.PCL.XamarinUtils.Interfaces;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.Extensions;
 using Xunit;
@@ -20,8 +24,30 @@ namespace Selfcare.Tests.Dialogs012
     [Collection("AndroidDevice")]
     public class DialogTests : IDisposable
     {
-        public DialogTests() => DeviceHost.Reset();
-        public void Dispose() => DeviceHost.Reset();
+        public DialogTests() { DeviceHost.Reset(); SimpleIoc.Default.Reset(); }
+        public void Dispose() { DeviceHost.Reset(); SimpleIoc.Default.Reset(); }
+
+        [Fact]
+        public void A_view_models_alert_and_confirmation_show_through_the_dialog_service_and_their_buttons_run_its_actions()
+        {
+            SimpleIoc.Default.Register<IMyDialogService, AppCompatDialogService>();
+            SimpleIoc.Default.Register<LanguageManager>();
+            DeviceHost.Start<HostActivity>();
+            var viewModel = new LoginViewModel();
+            int retried = 0, confirmed = 0, declined = 0;
+
+            DeviceHost.Run(() => viewModel.ShowRetryMessage("No connection", new RelayCommand(() => { }), new RelayCommand(() => retried++)));
+            Assert.IsType<OoInfoDialog>(Assert.Single(DeviceHost.Dialogs));
+            Assert.Contains("\"No connection\"", DeviceHost.Describe());
+            DeviceHost.Tap(Resource.Id.oo_dialog_right_button);
+
+            DeviceHost.Run(() => viewModel.ShowConfirmationMessage("Leave?", "No", new RelayCommand(() => declined++), "Yes", new RelayCommand(() => confirmed++), "Your changes will be lost"));
+            Assert.IsType<OoConfirmationMessageDialog>(Assert.Single(DeviceHost.Dialogs));
+            DeviceHost.Tap(Resource.Id.oo_dialog_right_button);
+
+            Assert.Equal((1, 1, 0), (retried, confirmed, declined));
+            Assert.Empty(DeviceHost.Dialogs);
+        }
 
         [Fact]
         public void Upfront_charges_list_their_rows_and_the_button_runs_its_command_and_closes()
