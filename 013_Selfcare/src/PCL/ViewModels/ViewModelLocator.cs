@@ -444,6 +444,7 @@ namespace Selfcare.PCL.ViewModels
                 SimpleIoc.Default.Register<AfterSales.ASMyPlanViewModel>();
                 SimpleIoc.Default.Register<AfterSales.SpecialOfferAndBenefitsViewModel>();
                 SimpleIoc.Default.Register<NewLandingPagePostLoginViewModel>();
+                SimpleIoc.Default.Register<AllInOneShopViewModel>();
 
                 SimpleIoc.Default.Register<AfterSales.SpecialOfferDetailsViewModel>();
 
@@ -477,6 +478,7 @@ namespace Selfcare.PCL.ViewModels
                 SimpleIoc.Default.Register<AfterSales.ASRechargeViewModel>(true);
                 SimpleIoc.Default.Register<AfterSales.VASEntertainmentViewModel>();
                 SimpleIoc.Default.Register<VASDonationViewModel>();
+                SimpleIoc.Default.Register<FIFARechargeGiftViewModel>();
                 SimpleIoc.Default.Register<AfterSales.VASGiftCardViewModel>();
                 SimpleIoc.Default.Register<AfterSales.VASGiftCardDetailsViewModel>();
                 SimpleIoc.Default.Register<VASGiftCardHistoryDetailsViewModel>();
@@ -493,6 +495,7 @@ namespace Selfcare.PCL.ViewModels
                 SimpleIoc.Default.Register<AfterSales.DealOfTheDayAddonsViewModel>();
                 SimpleIoc.Default.Register<DigitalCRM.DigitalTrackOrderBeforeLoginViewModel>();
                 SimpleIoc.Default.Register<DigitalCRM.DigitalTrackOrderListViewModel>();
+                SimpleIoc.Default.Register<BusinessLandingPageViewModel>();
                 SimpleIoc.Default.Register<CompanyAddressViewModel>();
                 SimpleIoc.Default.Register<CompanyRegistrationStatusViewModel>();
                 SimpleIoc.Default.Register<DocumentUploadViewModel>();
@@ -516,6 +519,7 @@ namespace Selfcare.PCL.ViewModels
                 SimpleIoc.Default.Register<B2B.EShop.OrderSuccessViewModel>();
                 SimpleIoc.Default.Register<B2B.EShop.OrderSummaryDetailsViewModel>();
                 SimpleIoc.Default.Register<B2B.EShop.OrderSummaryViewModel>();
+                SimpleIoc.Default.Register<B2B.EShop.SimCardDeliveryViewModel>();
                 SimpleIoc.Default.Register<B2B.EShop.DeliveryAddressLocatorViewModel>();
                 SimpleIoc.Default.Register<B2B.EShop.ChangePlanChooseNumberViewModel>();
                 SimpleIoc.Default.Register<B2B.EShop.ChangePlanSummaryViewModel>();

@@ -1,0 +1,11 @@
+using Selfcare.PCL.ViewModels.Base;
+
+namespace Selfcare.PCL.ViewModels
+{
+    /// <summary>
+    /// Registered by ViewModelLocator; no screen of this program shows it, so it holds nothing yet.
+    /// </summary>
+    public class FIFARechargeGiftViewModel : BaseViewModel
+    {
+    }
+}
