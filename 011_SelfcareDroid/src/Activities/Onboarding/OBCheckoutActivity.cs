@@ -5,7 +5,6 @@ using GalaSoft.MvvmLight.Helpers;
 using Selfcare.Droid.Activities.Base;
 using Selfcare.Droid.Converters;
 using Selfcare.Droid.CymevikWidgets;
-using Selfcare.PCL.Core.Models.Base;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.ViewModels.OnBoarding;
 

@@ -63,6 +63,7 @@ namespace Android.Widget
 
         public void SetText(string value) { formatted = null; ChangeText(value ?? ""); }
         public void SetText(Java.Lang.ICharSequence value, BufferType type) { formatted = value; ChangeText(value?.ToString() ?? ""); }
+        public void SetText(string value, BufferType type) => SetText(value);
         public void SetText(char[] value, int start, int len) => SetText(new string(value, start, len));
 
         /// <summary>The text with its spans when it was set as spanned text, else the plain text.</summary>
