@@ -49,6 +49,7 @@ namespace Selfcare.Droid
             (ViewModelLocator.OBCheckoutView, "Selfcare.Droid.Activities.Onboarding.OBCheckoutActivity"),
             (ViewModelLocator.OBCongratulationsView, "Selfcare.Droid.Activities.Onboarding.OBCongratulationsActivity"),
             (ViewModelLocator.OBCreditLimitExceededWarningView, "Selfcare.Droid.Activities.Onboarding.OBCreditLimitExceededWarningActivity"),
+            (ViewModelLocator.OBChooseProduct, "Selfcare.Droid.Activities.Onboarding.OBChooseProductActivity"),
             (ViewModelLocator.MNPChooseProductView, "Selfcare.Droid.Activities.AfterSales.MNPChooseProductActivity"),
             (ViewModelLocator.MNPChooseSimView, "Selfcare.Droid.Activities.AfterSales.MNPChooseSimActivity"),
             (ViewModelLocator.ASUpdateIDView, "Selfcare.Droid.Activities.AfterSales.ASUpdateIDActivity"),

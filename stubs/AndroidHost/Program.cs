@@ -12,7 +12,7 @@ namespace AndroidHost
 {
     public static class Program
     {
-        const string Commands = "screen, tap <id>, type <id> <text>, select <id> <index>, back, start <ActivityClass>, quit";
+        const string Commands = "screen, tap <id> [n], type <id> <text>, select <id> <index>, back, start <ActivityClass>, quit";
 
         /// <summary>The app's package: the assembly that holds its screens and manifest attributes.</summary>
         static Assembly App => typeof(Selfcare.Droid.Resource).Assembly;
@@ -59,6 +59,7 @@ namespace AndroidHost
                 case "screen" when words.Length == 1: output.Write(DeviceHost.Describe()); break;
                 case "back" when words.Length == 1: Guard(output, DeviceHost.Back); break;
                 case "tap" when words.Length == 2: OnView(words[1], output, DeviceHost.Tap); break;
+                case "tap" when words.Length == 3 && int.TryParse(words[2], out index): OnView(words[1], output, DeviceHost.Tap, index); break;
                 case "type" when words.Length >= 2: OnView(words[1], output, v => DeviceHost.TypeText(v, words.Length == 3 ? words[2] : "")); break;
                 case "select" when words.Length == 3 && int.TryParse(words[2], out index): OnView(words[1], output, v => DeviceHost.Select(v, index)); break;
                 case "start" when words.Length == 2:
@@ -71,11 +72,11 @@ namespace AndroidHost
             return true;
         }
 
-        static void OnView(string idName, TextWriter output, Action<Android.Views.View> input)
+        static void OnView(string idName, TextWriter output, Action<Android.Views.View> input, int nth = 0)
         {
             int id = DeviceHost.Application.Resources.GetIdentifier(idName, "id", null);
             Android.Views.View view = null;
-            try { if (id != 0) view = DeviceHost.FindView(id); }
+            try { if (id != 0) view = DeviceHost.FindView(id, nth); }
             catch (ArgumentException) { }
             if (view == null) output.WriteLine($"no view with id {idName} on the screen");
             else Guard(output, () => input(view));

@@ -394,6 +394,10 @@ namespace Android.App
 
         public static void Tap(int id) => Tap(FindView(id));
 
+        /// <summary>The nth view (from 0, in tree order) with that id on the screen, e.g. a row's view in the second row.</summary>
+        public static View FindView(int id, int nth) => TopWindow?.Walk().Where(v => v.Id == id).ElementAtOrDefault(nth)
+            ?? throw new ArgumentException($"no view {nth} with id 0x{id:x} ({IdName(id)}) on the screen");
+
         /// <summary>A tap on a view: the first view from it upwards that takes clicks gets them (a list item gets an
         /// item click); a focusable view takes the focus first.</summary>
         public static void Tap(View view) => Run(() =>

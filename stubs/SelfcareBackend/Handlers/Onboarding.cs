@@ -1,0 +1,70 @@
+// Stand-in for the operator's backend, onboarding of a new line: the products, the checkout price of the chosen plan,
+// add-ons and number, the credit-limit check of a postpaid plan and the order (data/onboarding.json).
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace SelfcareBackend.Handlers
+{
+    sealed class Onboarding : Area
+    {
+        protected internal override void Register()
+        {
+            Post("onboarding/products", _ => Reply.Ok(new JsonObject { ["products"] = Data["products"].DeepClone(), ["onboardingToken"] = (string)Data["onboardingToken"] }));
+            Post("user/bill/onboardingCheckout", Checkout);
+            Post("user/bill/verifyCreditLimit", VerifyCreditLimit);
+            Post("onboarding/activateCustomer", ActivateCustomer);
+        }
+
+        /// <summary>The plan's monthly price and whether it is prepaid, or null when the plan is not offered.</summary>
+        JsonObject Plan(Request request) => Data["plans"][(string)request.Body?["selectedPlan"]?["serialNumber"] ?? ""] as JsonObject;
+
+        double AddonsPrice(Request request) => (request.Body?["addons"] as JsonArray ?? new JsonArray())
+            .Sum(a => (double?)Data["addons"][(string)a["serialNumber"] ?? ""] ?? 0);
+
+        double VanityCost(Request request) => (double?)Data["vanityCost"][request.Body?["vanityType"]?.ToString() ?? ""] ?? 0;
+
+        Reply UnknownPlan() => Reply.Error(400, (string)Data["unknownPlan"]["errorCode"], (string)Data["unknownPlan"]["description"]);
+
+        Reply Checkout(Request request)
+        {
+            var plan = Plan(request);
+            if (plan == null) return UnknownPlan();
+            double price = (double)plan["price"], addons = AddonsPrice(request), vanity = VanityCost(request);
+            // A prepaid plan is paid now with its add-ons; a postpaid one is billed monthly and only the number is paid now.
+            var now = ((bool)plan["prepaid"] ? price + addons : 0) + vanity;
+            var vat = Math.Round(now * (double)Data["vatRate"], 3);
+            return Reply.Ok(new JsonObject
+            {
+                ["plan"] = new JsonObject { ["price"] = price }, ["addons"] = new JsonArray(), ["offers"] = new JsonArray(),
+                ["recurringCharge"] = price + addons, ["vanityCost"] = vanity, ["securityDeposit"] = 0, ["payLater"] = false,
+                ["checkoutCost"] = now, ["vatPrice"] = vat, ["totalCheckoutPrice"] = now + vat, ["totalCharges"] = now + vat,
+                ["paymentOptions"] = Data["paymentOptions"].DeepClone(), ["isCreditAllowed"] = true,
+            });
+        }
+
+        /// <summary>A deposit is needed when the monthly price of plan and add-ons passes the credit limit.</summary>
+        Reply VerifyCreditLimit(Request request)
+        {
+            var plan = Plan(request);
+            if (plan == null) return UnknownPlan();
+            double monthly = (double)plan["price"] + AddonsPrice(request), limit = (double)Data["creditLimit"];
+            return Reply.Ok(new JsonObject
+            {
+                ["securityDepositRequired"] = monthly > limit, ["securityDepositValue"] = Math.Max(0, monthly - limit),
+                ["initialCreditLimit"] = limit, ["productsPrice"] = monthly,
+            });
+        }
+
+        /// <summary>Places the order; kept for the next answers.</summary>
+        Reply ActivateCustomer(Request request)
+        {
+            if (Plan(request) == null) return UnknownPlan();
+            Data["orders"].AsArray().Add(new JsonObject
+            {
+                ["msisdn"] = (string)request.Body["msisdn"], ["plan"] = (string)request.Body["selectedPlan"]["serialNumber"], ["placed"] = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"),
+            });
+            return Reply.Ok(new JsonObject { ["currentBalance"] = 0, ["productsPrice"] = 0, ["difference"] = 0 });
+        }
+    }
+}
