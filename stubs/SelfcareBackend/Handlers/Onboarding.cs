@@ -1,5 +1,6 @@
 // Stand-in for the operator's backend, onboarding of a new line: the products, the checkout price of the chosen plan,
-// add-ons and number, the credit-limit check of a postpaid plan and the order (data/onboarding.json).
+// add-ons and number, the credit-limit check of a postpaid plan, the order and the sign-up of an account
+// and the all-in-one shop's promotions (data/onboarding.json; user names of data/start.json are taken too).
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -14,6 +15,8 @@ namespace SelfcareBackend.Handlers
             Post("user/bill/onboardingCheckout", Checkout);
             Post("user/bill/verifyCreditLimit", VerifyCreditLimit);
             Post("onboarding/activateCustomer", ActivateCustomer);
+            Post("user/account/register", Register);
+            Post("get/shop/promo", _ => Reply.Ok(new JsonObject { ["categories"] = Data["shop"].DeepClone() }));
         }
 
         /// <summary>The plan's monthly price and whether it is prepaid, or null when the plan is not offered.</summary>
@@ -38,7 +41,7 @@ namespace SelfcareBackend.Handlers
             {
                 ["plan"] = new JsonObject { ["price"] = price }, ["addons"] = new JsonArray(), ["offers"] = new JsonArray(),
                 ["recurringCharge"] = price + addons, ["vanityCost"] = vanity, ["securityDeposit"] = 0, ["payLater"] = false,
-                ["checkoutCost"] = now, ["vatPrice"] = vat, ["totalCheckoutPrice"] = now + vat, ["totalCharges"] = now + vat,
+                ["checkoutCost"] = now, ["vatPrice"] = vat, ["totalCheckoutPrice"] = now + vat, ["totalCharges"] = price + addons + now + vat,
                 ["paymentOptions"] = Data["paymentOptions"].DeepClone(), ["isCreditAllowed"] = true,
             });
         }
@@ -65,6 +68,30 @@ namespace SelfcareBackend.Handlers
                 ["msisdn"] = (string)request.Body["msisdn"], ["plan"] = (string)request.Body["selectedPlan"]["serialNumber"], ["placed"] = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"),
             });
             return Reply.Ok(new JsonObject { ["currentBalance"] = 0, ["productsPrice"] = 0, ["difference"] = 0 });
+        }
+
+        /// <summary>A new account waiting for its secret code; a user name already in use is refused.</summary>
+        Reply Register(Request request)
+        {
+            var userName = request["userName"];
+            var taken = Backend.Data("start")["subscribers"].AsArray().Concat(Data["accounts"].AsArray())
+                .Any(a => string.Equals((string)a["userName"], userName, StringComparison.OrdinalIgnoreCase));
+            if (taken) return Reply.Error(409, (string)Data["userNameTaken"]["errorCode"], (string)Data["userNameTaken"]["description"]);
+            var userId = 1000 + Data["accounts"].AsArray().Count;
+            Data["accounts"].AsArray().Add(new JsonObject
+            {
+                ["userId"] = userId, ["userName"] = userName, ["phoneNumber"] = request["phoneNumber"], ["email"] = request["email"], ["status"] = "WAITING_SECRET_CODE",
+            });
+            return Reply.Ok(new JsonObject
+            {
+                ["responseCode"] = 0, ["responseMessage"] = "", ["securityToken"] = Guid.NewGuid().ToString("N"),
+                ["userLoginDetails"] = new JsonObject
+                {
+                    ["civilId"] = "", ["registrationStatus"] = "WAITING_SECRET_CODE", ["noAccessPages"] = new JsonArray(), ["privileges"] = new JsonArray(),
+                    ["templateAccounts"] = new JsonArray(), ["primarySubscription"] = new JsonObject { ["Msisdn"] = request["phoneNumber"] },
+                    ["userInfo"] = new JsonObject { ["userId"] = userId, ["userName"] = userName, ["emailId"] = request["email"], ["userType"] = "RESIDENTIAL" },
+                },
+            });
         }
     }
 }

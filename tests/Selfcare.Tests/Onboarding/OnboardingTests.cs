@@ -9,6 +9,7 @@ using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.DAL.Brokerage.Base;
 using Selfcare.Droid;
+using Selfcare.Droid.Activities;
 using Selfcare.Droid.Activities.Onboarding;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
@@ -83,14 +84,20 @@ namespace Selfcare.Tests.Onboarding
             DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo("OBCheckoutView"));
 
             Assert.IsType<OBCheckoutActivity>(DeviceHost.CurrentActivity);
-            Assert.Contains("\"99123456\"", DeviceHost.Describe());
+            var checkout = DeviceHost.Describe();
+            Assert.Contains("\"99123456\"", checkout);
+            Assert.Contains("TextView #checkout_total_value \"OMR 12.000\"", checkout);
             DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
             DeviceHost.Tap(Id("checkout_confirm_button"));
 
             Assert.IsType<OBCongratulationsActivity>(Assert.Single(DeviceHost.Activities));
+            Assert.Contains("TextView #numberLabel \"99123456\"", DeviceHost.Describe());
             var order = Assert.Single(backend.Data("onboarding")["orders"].AsArray());
             Assert.Equal("201", (string)order["plan"]);
             Assert.Equal("99123456", (string)order["msisdn"]);
+            DeviceHost.Tap(Id("confirmeButton"));
+            Assert.IsType<NewLandingPageActivity>(Assert.Single(DeviceHost.Activities));
+            Assert.Null(OnBoardingDataManager.Instance.SelectedNumber);
         }
 
         [Theory]
@@ -108,6 +115,72 @@ namespace Selfcare.Tests.Onboarding
 
             Assert.Equal(next, page);
             Assert.Equal(next == "OBCheckoutView" ? 0 : 8, data.CreditLimitData.SecurityDepositValue);
+        }
+
+        /// <summary>The sign-up dialog over the landing page, filled in and sent; what the screen then shows.</summary>
+        static string SignUp(string number, string userName, string email)
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            DeviceHost.Run(() => ((GarteMex.Droid.Services.AppCompatDialogService)SimpleIoc.Default.GetInstance<IMyDialogService>()).ShowSignUpDialog());
+            DeviceHost.TypeText(Id("register_phone_number"), number);
+            DeviceHost.TypeText(Id("register_username"), userName);
+            DeviceHost.TypeText(Id("register_email"), email);
+            DeviceHost.TypeText(Id("register_password"), "Newline#2024");
+            DeviceHost.TypeText(Id("register_confirm_password"), "Newline#2024");
+            DeviceHost.Tap(((GarteMex.Droid.Services.CymevikDialogs.OoSignUpDialog)DeviceHost.Dialogs.Last()).TermsAndConditions.CheckboxIcon);
+            DeviceHost.Tap(Id("oo_dialog_right_button"));
+            return DeviceHost.Describe();
+        }
+
+        [Fact]
+        public void The_sign_up_dialog_registers_a_new_account_with_the_number_and_user_name()
+        {
+            SignUp("99123456", "layla", "layla@example.com");
+
+            var account = Assert.Single(backend.Data("onboarding")["accounts"].AsArray());
+            Assert.Equal("layla", (string)account["userName"]);
+            Assert.Equal("99123456", (string)account["phoneNumber"]);
+        }
+
+        [Theory]
+        [InlineData("12", "layla", "layla@example.com", "register_phone_number")]   // not a number of 8 digits
+        [InlineData("99123456", "", "layla@example.com", "register_username")]     // no user name
+        [InlineData("99123456", "layla", "layla.example.com", "register_email")]   // not an e-mail address
+        public void The_sign_up_dialog_marks_a_field_the_form_refuses_and_sends_nothing(string number, string userName, string email, string field)
+        {
+            SignUp(number, userName, email);
+
+            Assert.Equal("This field cannot be blank.", ((Android.Widget.TextView)DeviceHost.FindView(Id(field))).Error);
+            Assert.Empty(backend.Data("onboarding")["accounts"].AsArray());
+        }
+
+        [Fact]
+        public void A_user_name_already_in_use_is_refused_with_the_backends_message()
+        {
+            var screen = SignUp("99123456", "salim", "salim@example.com");
+
+            Assert.Contains("This user name is already taken.", screen);
+            Assert.Empty(backend.Data("onboarding")["accounts"].AsArray());
+        }
+
+        [Fact]
+        public void The_shop_in_the_side_menu_shows_the_categories_with_offers_and_a_banner_asks_to_subscribe()
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            DeviceHost.Tap(Id("new_landing_page_category_image"));
+            DeviceHost.TypeText(Id("login_username_input"), "salim");
+            DeviceHost.TypeText(Id("login_password_input"), "Salim#2024");
+            DeviceHost.Tap(Id("login_button"));
+
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 3);
+
+            Assert.IsType<AllInOneShopActivity>(DeviceHost.CurrentActivity);
+            var shop = DeviceHost.Describe();
+            Assert.Contains("TextView #all_in_one_shop_categorys_title \"Data bundles\"", shop);
+            Assert.Contains("TextView #all_in_one_shop_categorys_title \"Roaming\"", shop);
+            Assert.DoesNotContain("\"Devices\"", shop); // no offers in it
+            DeviceHost.Tap(Id("all_in_one_shop_category_image"));
+            Assert.Contains("10 GB for 30 days at OMR 3.000", DeviceHost.Describe());
         }
     }
 }
