@@ -41,7 +41,7 @@ namespace SelfcareBackend.Handlers
             {
                 ["plan"] = new JsonObject { ["price"] = price }, ["addons"] = new JsonArray(), ["offers"] = new JsonArray(),
                 ["recurringCharge"] = price + addons, ["vanityCost"] = vanity, ["securityDeposit"] = 0, ["payLater"] = false,
-                ["checkoutCost"] = now, ["vatPrice"] = vat, ["totalCheckoutPrice"] = now + vat, ["totalCharges"] = price + addons + now + vat,
+                ["checkoutCost"] = now, ["vatPrice"] = vat, ["totalCheckoutPrice"] = now + vat, ["totalCharges"] = ((bool)plan["prepaid"] ? 0 : price + addons) + now + vat,
                 ["paymentOptions"] = Data["paymentOptions"].DeepClone(), ["isCreditAllowed"] = true,
             });
         }
