@@ -63,6 +63,16 @@ namespace Selfcare.Tests.Onboarding
             data.DeliveryMethod = DeliveryMethodEnum.Checkout;
         }
 
+        /// <summary>The page after the delivery step, back to the checkout, with the customer's details given: the credit check runs.</summary>
+        static string NextPageToTheCheckout()
+        {
+            var data = OnBoardingDataManager.Instance;
+            data.UserInformation.UserId = 7;
+            data.HasUserInfo = data.HasPassTroughAddonsView = data.WasCreditInfoUpdated = true;
+            OnboardingNavigationManager.Instance.GoBackToCheckout = true;
+            return OnboardingNavigationManager.Instance.GetNextBlockPageKeyAsync("OBDeliveryView").GetAwaiter().GetResult();
+        }
+
         [Fact]
         public void The_new_line_tiles_of_the_landing_page_open_the_onboarding_products()
         {
@@ -100,21 +110,39 @@ namespace Selfcare.Tests.Onboarding
             Assert.Null(OnBoardingDataManager.Instance.SelectedNumber);
         }
 
-        [Theory]
-        [InlineData(202, new long[] { 302 }, "OBCreditLimitExceededWarningView")] // 25 + 3 a month: above the limit of 20
-        [InlineData(201, new long[] { 301 }, "OBCheckoutView")]                     // 12 + 2 a month: within it
-        public void Going_to_the_checkout_the_credit_check_asks_a_deposit_when_the_monthly_price_passes_the_limit(long plan, long[] addons, string next)
+        [Fact]
+        public void A_plan_the_backend_no_longer_offers_is_not_priced_and_the_checkout_says_so()
         {
-            ChoosePlan(plan, addons);
-            var data = OnBoardingDataManager.Instance;
-            data.UserInformation.UserId = 7;
-            data.HasUserInfo = data.HasPassTroughAddonsView = data.WasCreditInfoUpdated = true;
-            OnboardingNavigationManager.Instance.GoBackToCheckout = true;
+            ChoosePlan(999);
+            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo("OBCheckoutView"));
 
-            var page = OnboardingNavigationManager.Instance.GetNextBlockPageKeyAsync("OBDeliveryView").GetAwaiter().GetResult();
+            Assert.Contains("The selected plan is no longer offered.", DeviceHost.Describe());
+            Assert.Empty(backend.Data("onboarding")["orders"].AsArray());
+        }
 
-            Assert.Equal(next, page);
-            Assert.Equal(next == "OBCheckoutView" ? 0 : 8, data.CreditLimitData.SecurityDepositValue);
+        [Fact]
+        public void Within_the_credit_limit_the_checkout_comes_next_without_a_deposit()
+        {
+            ChoosePlan(201, 301); // 12 + 2 a month, the limit is 20
+
+            var page = NextPageToTheCheckout();
+
+            Assert.Equal("OBCheckoutView", page);
+            Assert.Equal(0, OnBoardingDataManager.Instance.CreditLimitData.SecurityDepositValue);
+        }
+
+        [Fact]
+        public void Above_the_credit_limit_the_warning_asks_the_deposit_and_proceeding_opens_the_checkout()
+        {
+            ChoosePlan(202, 302);
+            var page = NextPageToTheCheckout();
+
+            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo(page));
+
+            Assert.IsType<OBCreditLimitExceededWarningActivity>(DeviceHost.CurrentActivity);
+            Assert.Contains("TextView #credit_limit_total_cost_value \"OMR 8.0\"", DeviceHost.Describe()); // 25 + 3 a month, 8 above the limit
+            DeviceHost.Tap(Id("credit_limit_proceed_button"));
+            Assert.IsType<OBCheckoutActivity>(DeviceHost.CurrentActivity);
         }
 
         /// <summary>The sign-up dialog over the landing page, filled in and sent; what the screen then shows.</summary>
