@@ -1,0 +1,214 @@
+// Onboarding of a new line on the device against the backend stand-in: the landing page's new-line tiles open the
+// onboarding products; the checkout prices the chosen plan and places the order (then the congratulations); the
+// credit check of a postpaid plan above the credit limit leads to the credit-limit warning.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Messaging;
+using Selfcare.DAL.Brokerage.Base;
+using Selfcare.Droid;
+using Selfcare.Droid.Activities;
+using Selfcare.Droid.Activities.Onboarding;
+using Selfcare.PCL;
+using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
+using Selfcare.PCL.CymevikData.Enums;
+using Selfcare.PCL.CymevikWidgetsElements;
+using Selfcare.PCL.CymevikWidgetsElements.Base;
+using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
+using Selfcare.PCL.XamarinUtils.Interfaces;
+using SelfcareBackend;
+using Xunit;
+
+namespace Selfcare.Tests.Onboarding
+{
+    [Collection("AndroidDevice")]
+    public class OnboardingTests : IDisposable
+    {
+        readonly Backend backend = Backend.Start();
+
+        public OnboardingTests()
+        {
+            Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
+            DeviceHost.Reset();
+            SimpleIoc.Default.Reset();
+            Messenger.Reset();
+            OnBoardingDataManager.Clean();
+            OnboardingNavigationManager.Clean();
+        }
+
+        public void Dispose()
+        {
+            DeviceHost.Reset();
+            SimpleIoc.Default.Reset();
+            Messenger.Reset();
+            OnBoardingDataManager.Clean();
+            OnboardingNavigationManager.Clean();
+            backend.Dispose();
+        }
+
+        static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
+
+        /// <summary>The app started at the landing page, then the state the earlier onboarding steps leave: a plan, a number.</summary>
+        static void ChoosePlan(long planId, params long[] addonIds)
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            var data = OnBoardingDataManager.Instance;
+            data.SelectedPlanType = planId < 200 ? Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL : Matrixx20SubscriptionTypeEnum.POSTPAID_DIGITAL;
+            data.SelectedPlanSubscription = new Matrixx20PlanSubscription { Plan = new Matrixx20UnsubscribedPlan { Id = planId, PlanName = $"Plan {planId}", PlanItems = new List<Matrixx20UnsubscribedPlanItem>() } };
+            data.SelectedAddons = addonIds.Select(id => new Matrixx20UnsubscribedAddon { Id = id.ToString(), IsRecurring = true }).ToList();
+            data.Offers = new List<Selfcare.PCL.CymevikData.Matrixx20.Models.RequestModels.Matrixx20ObOfferRequest>();
+            data.SelectedNumber = "99123456";
+            data.DeliveryMethod = DeliveryMethodEnum.Checkout;
+        }
+
+        /// <summary>The page after the delivery step, back to the checkout, with the customer's details given: the credit check runs.</summary>
+        static string NextPageToTheCheckout()
+        {
+            var data = OnBoardingDataManager.Instance;
+            data.UserInformation.UserId = 7;
+            data.HasUserInfo = data.HasPassTroughAddonsView = data.WasCreditInfoUpdated = true;
+            OnboardingNavigationManager.Instance.GoBackToCheckout = true;
+            return OnboardingNavigationManager.Instance.GetNextBlockPageKeyAsync("OBDeliveryView").GetAwaiter().GetResult();
+        }
+
+        [Fact]
+        public void The_new_line_tiles_of_the_landing_page_open_the_onboarding_products()
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+
+            DeviceHost.Tap(DeviceHost.FindView(Id("new_landing_page_category_image"), 2));
+
+            Assert.IsType<OBChooseProductActivity>(DeviceHost.CurrentActivity);
+            var screen = DeviceHost.Describe();
+            Assert.Contains("TextView #row_title \"Prepaid SIM\"", screen);
+            Assert.Contains("TextView #row_title \"Postpaid SIM\"", screen);
+            Assert.Equal("ob-7f3c2a", OnBoardingDataManager.Instance.OnboardingToken);
+        }
+
+        [Fact]
+        public void The_checkout_prices_the_plan_and_once_the_terms_are_accepted_places_the_order_and_congratulates()
+        {
+            ChoosePlan(201);
+            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo("OBCheckoutView"));
+
+            Assert.IsType<OBCheckoutActivity>(DeviceHost.CurrentActivity);
+            var checkout = DeviceHost.Describe();
+            Assert.Contains("\"99123456\"", checkout);
+            Assert.Contains("TextView #checkout_total_value \"OMR 12.000\"", checkout);
+            DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
+            DeviceHost.Tap(Id("checkout_confirm_button"));
+
+            Assert.IsType<OBCongratulationsActivity>(Assert.Single(DeviceHost.Activities));
+            Assert.Contains("TextView #numberLabel \"99123456\"", DeviceHost.Describe());
+            var order = Assert.Single(backend.Data("onboarding")["orders"].AsArray());
+            Assert.Equal("201", (string)order["plan"]);
+            Assert.Equal("99123456", (string)order["msisdn"]);
+            DeviceHost.Tap(Id("confirmeButton"));
+            Assert.IsType<NewLandingPageActivity>(Assert.Single(DeviceHost.Activities));
+            Assert.Null(OnBoardingDataManager.Instance.SelectedNumber);
+        }
+
+        [Fact]
+        public void A_plan_the_backend_no_longer_offers_is_not_priced_and_the_checkout_says_so()
+        {
+            ChoosePlan(999);
+            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo("OBCheckoutView"));
+
+            Assert.Contains("The selected plan is no longer offered.", DeviceHost.Describe());
+            Assert.Empty(backend.Data("onboarding")["orders"].AsArray());
+        }
+
+        [Fact]
+        public void Within_the_credit_limit_the_checkout_comes_next_without_a_deposit()
+        {
+            ChoosePlan(201, 301); // 12 + 2 a month, the limit is 20
+
+            var page = NextPageToTheCheckout();
+
+            Assert.Equal("OBCheckoutView", page);
+            Assert.Equal(0, OnBoardingDataManager.Instance.CreditLimitData.SecurityDepositValue);
+        }
+
+        [Fact]
+        public void Above_the_credit_limit_the_warning_asks_the_deposit_and_proceeding_opens_the_checkout()
+        {
+            ChoosePlan(202, 302);
+            var page = NextPageToTheCheckout();
+
+            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo(page));
+
+            Assert.IsType<OBCreditLimitExceededWarningActivity>(DeviceHost.CurrentActivity);
+            Assert.Contains("TextView #credit_limit_total_cost_value \"OMR 8.0\"", DeviceHost.Describe()); // 25 + 3 a month, 8 above the limit
+            DeviceHost.Tap(Id("credit_limit_proceed_button"));
+            Assert.IsType<OBCheckoutActivity>(DeviceHost.CurrentActivity);
+        }
+
+        /// <summary>The sign-up dialog over the landing page, filled in and sent; what the screen then shows.</summary>
+        static string SignUp(string number, string userName, string email)
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            DeviceHost.Run(() => ((GarteMex.Droid.Services.AppCompatDialogService)SimpleIoc.Default.GetInstance<IMyDialogService>()).ShowSignUpDialog());
+            DeviceHost.TypeText(Id("register_phone_number"), number);
+            DeviceHost.TypeText(Id("register_username"), userName);
+            DeviceHost.TypeText(Id("register_email"), email);
+            DeviceHost.TypeText(Id("register_password"), "Newline#2024");
+            DeviceHost.TypeText(Id("register_confirm_password"), "Newline#2024");
+            DeviceHost.Tap(((GarteMex.Droid.Services.CymevikDialogs.OoSignUpDialog)DeviceHost.Dialogs.Last()).TermsAndConditions.CheckboxIcon);
+            DeviceHost.Tap(Id("oo_dialog_right_button"));
+            return DeviceHost.Describe();
+        }
+
+        [Fact]
+        public void The_sign_up_dialog_registers_a_new_account_with_the_number_and_user_name()
+        {
+            SignUp("99123456", "layla", "layla@example.com");
+
+            var account = Assert.Single(backend.Data("onboarding")["accounts"].AsArray());
+            Assert.Equal("layla", (string)account["userName"]);
+            Assert.Equal("99123456", (string)account["phoneNumber"]);
+        }
+
+        [Theory]
+        [InlineData("12", "layla", "layla@example.com", "register_phone_number")]   // not a number of 8 digits
+        [InlineData("99123456", "", "layla@example.com", "register_username")]     // no user name
+        [InlineData("99123456", "layla", "layla.example.com", "register_email")]   // not an e-mail address
+        public void The_sign_up_dialog_marks_a_field_the_form_refuses_and_sends_nothing(string number, string userName, string email, string field)
+        {
+            SignUp(number, userName, email);
+
+            Assert.Equal("This field cannot be blank.", ((Android.Widget.TextView)DeviceHost.FindView(Id(field))).Error);
+            Assert.Empty(backend.Data("onboarding")["accounts"].AsArray());
+        }
+
+        [Fact]
+        public void A_user_name_already_in_use_is_refused_with_the_backends_message()
+        {
+            var screen = SignUp("99123456", "salim", "salim@example.com");
+
+            Assert.Contains("This user name is already taken.", screen);
+            Assert.Empty(backend.Data("onboarding")["accounts"].AsArray());
+        }
+
+        [Fact]
+        public void The_shop_in_the_side_menu_shows_the_categories_with_offers_and_a_banner_asks_to_subscribe()
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            DeviceHost.Tap(Id("new_landing_page_category_image"));
+            DeviceHost.TypeText(Id("login_username_input"), "salim");
+            DeviceHost.TypeText(Id("login_password_input"), "Salim#2024");
+            DeviceHost.Tap(Id("login_button"));
+
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 3);
+
+            Assert.IsType<AllInOneShopActivity>(DeviceHost.CurrentActivity);
+            var shop = DeviceHost.Describe();
+            Assert.Contains("TextView #all_in_one_shop_categorys_title \"Data bundles\"", shop);
+            Assert.Contains("TextView #all_in_one_shop_categorys_title \"Roaming\"", shop);
+            Assert.DoesNotContain("\"Devices\"", shop); // no offers in it
+            DeviceHost.Tap(Id("all_in_one_shop_category_image"));
+            Assert.Contains("10 GB for 30 days at OMR 3.000", DeviceHost.Describe());
+        }
+    }
+}
