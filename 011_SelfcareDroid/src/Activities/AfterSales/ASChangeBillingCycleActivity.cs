@@ -19,6 +19,7 @@ using Selfcare.PCL.Utils;
 using Selfcare.PCL.ViewModels.AfterSales;
 using Selfcare.PCL.Helpers;
 using Selfcare.PCL.CymevikWidgetsElements;
+using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 
 namespace Selfcare.Droid.Activities.AfterSales
 {

@@ -5,10 +5,8 @@ using Android.App;
 using Android.Util;
 using AndroidX.Transitions;
 using Java.Security.Acl;
-using Plugin.CurrentActivity;
 using GarteMex.Droid.Services;
 
-using Cymevik.Core.Enums;
 
 using Android.Bluetooth;
 using Android.Content;
@@ -24,30 +22,16 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Helpers;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.Droid.Activities.Base;
-using Selfcare.Droid.Activities.Base.Abstract;
 using Selfcare.Droid.Dialogs;
 using Selfcare.Droid.Helper;
-using Selfcare.Droid.Models;
-using Selfcare.Droid.CymevikCells;
-using Selfcare.Droid.CymevikCells.Demo;
 using Selfcare.Droid.CymevikViewHolders;
 using Selfcare.Droid.CymevikWidgets;
-using Selfcare.Droid.Resources;
-using Selfcare.Droid.SelectionViewModels;
-using Selfcare.DTO.Models.AfterSales;
 using Selfcare.PCL;
 using Selfcare.PCL.Models;
 using Selfcare.PCL.Resources;
-using Selfcare.PCL.Resources.CymevikResources;
 using Selfcare.PCL.Utils;
-using Selfcare.PCL.ViewModels.Personalization.Dashboard;
-using GarteMex.Droid.Resources;
 using Selfcare.PCL.ViewModels.Base;
-using Cymevik.Ookla.Speedtest.Util;
 using Android.Graphics;
-using Selfcare.PCL.Models.Dashboard;
-using Selfcare.PCL.Enums;
-using Selfcare.Droid.Constants;
 using Selfcare.PCL.Utils.Interfaces;
 
 namespace Selfcare.Droid.Activities.AfterSales

@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using FFImageLoading;
 using FFImageLoading.Cache;
-using FFImageLoading.Helpers.Exif;
 using FFImageLoading.Work;
 using Selfcare.Droid.Activities.Base;
 using Selfcare.PCL.Helpers;

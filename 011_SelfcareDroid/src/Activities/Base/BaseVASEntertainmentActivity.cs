@@ -6,11 +6,7 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using GalaSoft.MvvmLight.Helpers;
 using Selfcare.PCL;
-using Selfcare.PCL.Legacy.BL.App.Contact;
-using Selfcare.PCL.Legacy.ViewModels.AfterSales;
-using Selfcare.PCL.ViewModels.VASServices;
 using Selfcare.Droid.CymevikViewHolders;
-using Selfcare.PCL.Legacy.BL.ViewModels.AfterSales;
 using Selfcare.PCL.ViewModels.AfterSales;
 
 namespace Selfcare.Droid.Activities.Base
