@@ -1,0 +1,95 @@
+// Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
+// products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
+// balance check and SIM replacement options of the signed-in subscriber (data/aftersales.json).
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace SelfcareBackend.Handlers
+{
+    sealed class AfterSales : Area
+    {
+        protected internal override void Register()
+        {
+            Post("user/bill/getBillingCycleOffsets", r => Signed(r, s => Reply.Ok(new JsonObject { ["billingCycles"] = Data["billingCycles"][(string)s["userName"]].DeepClone() })));
+            Post("user/bill/updateBillingCycle", r => Signed(r, s => UpdateBillingCycle(r, s)));
+            Post("mnp/operators", _ => Reply.Ok(Products()));
+            Post("mnp/simdetails", SimDetails);
+            Post("user/account/vas/services", r => Signed(r, s => Services(r, s)));
+            Post("user/account/vas/subscribe", r => Signed(r, s => Subscribe(r, s, false)));
+            Post("user/account/vas/donation/subscribe", r => Signed(r, s => Subscribe(r, s, false)));
+            Post("user/account/vas/donation/unsubscribe", r => Signed(r, s => Subscribe(r, s, true)));
+            Post("payment/prepaid/number/details", r => Signed(r, s => Reply.Ok(new JsonObject
+            {
+                ["balance"] = double.Parse((string)s["balance"], CultureInfo.InvariantCulture), ["phoneNumber"] = (string)s["msisdn"],
+                ["tariffPlan"] = (string)s["plan"]["name"], ["minimumAmount"] = 0.1, ["maximumAmount"] = 500, ["validityPeriod"] = (int)s["plan"]["validDays"],
+            })));
+            Post("simreplacement/data", r => Signed(r, s => Reply.Ok(new JsonObject
+            {
+                ["simDetails"] = Data["simReplacement"]["simDetails"].DeepClone(),
+                ["linkedNumbersDetails"] = new JsonArray(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["iccid"] = "8996801" + (string)s["msisdn"], ["isEDLine"] = false }),
+            })));
+        }
+
+        Reply Signed(Request request, System.Func<JsonObject, Reply> answer)
+        {
+            var s = Start.Subscriber(request);
+            return s == null ? Reply.Error(401, "401", "Your session has expired. Please sign in again.") : answer(s);
+        }
+
+        /// <summary>The new day becomes the first offset, which the app reads as the current one.</summary>
+        Reply UpdateBillingCycle(Request request, JsonObject s)
+        {
+            var cycles = Data["billingCycles"][(string)s["userName"]].AsArray();
+            if (!int.TryParse(request["dateOffset"], out var day) || !cycles.Any(c => (int)c == day))
+                return Reply.Error(400, "400", "Choose one of the offered billing days.");
+            if (request["accountNumber"] != (string)s["accountNo"]) return Reply.Error(403, "403", "This account is not yours.");
+            var node = cycles.First(c => (int)c == day);
+            cycles.Remove(node);
+            cycles.Insert(0, day);
+            return Reply.Ok(null);
+        }
+
+        JsonObject Products()
+        {
+            var mnp = Data["mnp"];
+            return new JsonObject { ["mnpToken"] = mnp["mnpToken"].DeepClone(), ["connections"] = mnp["connections"].DeepClone(), ["operators"] = mnp["operators"].DeepClone(), ["subscriptions"] = mnp["subscriptions"].DeepClone() };
+        }
+
+        Reply SimDetails(Request request)
+        {
+            var mnp = Data["mnp"];
+            if (request["mnpToken"] != (string)mnp["mnpToken"]) return Reply.Error(400, "400", "Your number portability request has expired. Please start again.");
+            if (!mnp["connections"].AsArray().Any(c => (string)c["connectionKey"] == request["subscriptionType"])) return Reply.Error(400, "400", "Choose a service first.");
+            return Reply.Ok(mnp["simDetails"]);
+        }
+
+        JsonArray Subscribed(JsonObject s) => (Data["subscriptions"][(string)s["userName"]] ??= new JsonArray()).AsArray();
+
+        Reply Services(Request request, JsonObject s)
+        {
+            var services = Data["vas"][request["type"] ?? ""]?.DeepClone().AsArray() ?? new JsonArray();
+            foreach (var service in services)
+            {
+                var held = Subscribed(s).FirstOrDefault(x => (long)x["id"] == (long)service["id"]);
+                service["isSubscribed"] = held != null;
+                if (held != null) service["currentSubscriptionType"] = held["planType"]?.DeepClone();
+            }
+            return Reply.Ok(new JsonObject { ["groupName"] = request["type"], ["groups"] = new JsonArray(), ["icons"] = new JsonArray(), ["vasServices"] = services });
+        }
+
+        Reply Subscribe(Request request, JsonObject s, bool cancel)
+        {
+            var service = Data["vas"].AsObject().SelectMany(g => g.Value.AsArray()).FirstOrDefault(x => ((long)x["id"]).ToString() == request["offerId"]);
+            if (service == null) return Reply.Error(404, "404", "This service is no longer offered.");
+            var held = Subscribed(s);
+            var current = held.FirstOrDefault(x => (long)x["id"] == (long)service["id"]);
+            if (current != null) held.Remove(current);
+            if (cancel)
+                return current == null ? Reply.Error(400, "400", $"You are not subscribed to {service["name"]}.") : Reply.Ok(new JsonObject { ["message"] = $"Your subscription to {service["name"]} is cancelled." });
+            held.Add(new JsonObject { ["id"] = (long)service["id"], ["planType"] = request["planType"], ["amount"] = request["amount"] });
+            var amount = string.IsNullOrEmpty(request["amount"]) ? (string)service["price"] : request["amount"];
+            return Reply.Ok(new JsonObject { ["message"] = $"You are subscribed to {service["name"]} ({amount} OMR)." });
+        }
+    }
+}
