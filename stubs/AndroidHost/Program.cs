@@ -12,7 +12,7 @@ namespace AndroidHost
 {
     public static class Program
     {
-        const string Commands = "screen, tap <id>, type <id> <text>, select <id> <index>, back, start <ActivityClass>, quit";
+        const string Commands = "screen, tap <id>, type <id> <text> (<id> may be outer/inner), select <id> <index>, back, start <ActivityClass>, quit";
 
         /// <summary>The app's package: the assembly that holds its screens and manifest attributes.</summary>
         static Assembly App => typeof(Selfcare.Droid.Resource).Assembly;
@@ -73,10 +73,13 @@ namespace AndroidHost
 
         static void OnView(string idName, TextWriter output, Action<Android.Views.View> input)
         {
-            int id = DeviceHost.Application.Resources.GetIdentifier(idName, "id", null);
+            // "outer/inner" names the view inner inside the view outer (a field's input in a form of like fields).
+            var names = idName.Split('/');
+            int id = DeviceHost.Application.Resources.GetIdentifier(names[0], "id", null);
             Android.Views.View view = null;
             try { if (id != 0) view = DeviceHost.FindView(id); }
             catch (ArgumentException) { }
+            if (view != null && names.Length == 2) view = view.FindViewById(DeviceHost.Application.Resources.GetIdentifier(names[1], "id", null));
             if (view == null) output.WriteLine($"no view with id {idName} on the screen");
             else Guard(output, () => input(view));
         }

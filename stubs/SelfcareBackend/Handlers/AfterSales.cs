@@ -24,11 +24,31 @@ namespace SelfcareBackend.Handlers
                 ["balance"] = double.Parse((string)s["balance"], CultureInfo.InvariantCulture), ["phoneNumber"] = (string)s["msisdn"],
                 ["tariffPlan"] = (string)s["plan"]["name"], ["minimumAmount"] = 0.1, ["maximumAmount"] = 500, ["validityPeriod"] = (int)s["plan"]["validDays"],
             })));
+            Post("journey/handshake", r => Signed(r, s => Handshake(r)));
+            Post("journey/select", r => Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
+                ? Reply.Error(400, "400", "Your session for this request has expired. Please start again.") : Reply.Ok(new JsonObject { ["message"] = "" })));
+            Post("simreplacement/verifyProfile", r => Signed(r, s => VerifyProfile(r, s)));
             Post("simreplacement/data", r => Signed(r, s => Reply.Ok(new JsonObject
             {
                 ["simDetails"] = Data["simReplacement"]["simDetails"].DeepClone(),
                 ["linkedNumbersDetails"] = new JsonArray(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["iccid"] = "8996801" + (string)s["msisdn"], ["isEDLine"] = false }),
             })));
+        }
+
+        /// <summary>A journey token for the named journey; journey/select takes only tokens handed out here.</summary>
+        Reply Handshake(Request request)
+        {
+            var token = System.Guid.NewGuid().ToString("N");
+            Data["journeys"][token] = request["journeyName"];
+            return Reply.Ok(new JsonObject { ["journeyToken"] = token });
+        }
+
+        /// <summary>The civil id given must be the one the number is registered to.</summary>
+        Reply VerifyProfile(Request request, JsonObject s)
+        {
+            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
+            var valid = request["civilId"] == (string)s["civilId"];
+            return Reply.Ok(new JsonObject { ["valid"] = valid, ["message"] = valid ? "" : "The ID number does not match the one this number is registered to." });
         }
 
         Reply Signed(Request request, System.Func<JsonObject, Reply> answer)
