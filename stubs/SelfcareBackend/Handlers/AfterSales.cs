@@ -28,9 +28,12 @@ namespace SelfcareBackend.Handlers
             Post("journey/select", r => Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
                 ? Reply.Error(400, "400", "Your session for this request has expired. Please start again.") : Reply.Ok(new JsonObject { ["message"] = "" })));
             Post("simreplacement/verifyProfile", r => Signed(r, s => VerifyProfile(r, s)));
+            Post("veltezo/getToken", r => Signed(r, s => ScanSession()));
+            Post("veltezo/document/recognize", r => Signed(r, s => Recognize(r, s)));
+            Post("simreplacement/processFree", r => Signed(r, s => ProcessFree(r, s)));
             Post("simreplacement/data", r => Signed(r, s => Reply.Ok(new JsonObject
             {
-                ["simDetails"] = Data["simReplacement"]["simDetails"].DeepClone(),
+                ["simDetails"] = Data["simReplacement"][(string)s["userName"]].DeepClone(),
                 ["linkedNumbersDetails"] = new JsonArray(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["iccid"] = "8996801" + (string)s["msisdn"], ["isEDLine"] = false }),
             })));
         }
@@ -41,6 +44,33 @@ namespace SelfcareBackend.Handlers
             var token = System.Guid.NewGuid().ToString("N");
             Data["journeys"][token] = request["journeyName"];
             return Reply.Ok(new JsonObject { ["journeyToken"] = token });
+        }
+
+        /// <summary>A session of the identity scan: its token goes to the document SDK and comes back with its result.</summary>
+        Reply ScanSession()
+        {
+            var token = System.Guid.NewGuid().ToString("N");
+            Data["scanSessions"].AsArray().Add(token);
+            return Reply.Ok(new JsonObject { ["accessToken"] = token, ["tokenType"] = "bearer", ["expiresIn"] = 600, ["nfcenabled"] = false });
+        }
+
+        /// <summary>The signed result of a scan of this session, read as the subscriber's identity card.</summary>
+        Reply Recognize(Request request, JsonObject s)
+        {
+            if (string.IsNullOrEmpty(request["jwt"]) || !Data["scanSessions"].AsArray().Any(t => (string)t == request["accessToken"]))
+                return Reply.Error(400, "400", "The scan could not be read. Please scan your ID again.");
+            var id = Data["identityCards"][(string)s["userName"]].DeepClone().AsObject();
+            id["documentNumber"] = (string)s["civilId"];
+            return Reply.Ok(id);
+        }
+
+        /// <summary>A free eSIM for the subscriber's own number: the order is kept; its QR code goes to the email given.</summary>
+        Reply ProcessFree(Request request, JsonObject s)
+        {
+            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Ok(new JsonObject { ["success"] = false, ["message"] = "This number is not registered to your account." });
+            if (string.IsNullOrEmpty(request["emailId"])) return Reply.Ok(new JsonObject { ["success"] = false, ["message"] = "We need an email address to send your eSIM to." });
+            Data["simOrders"].AsArray().Add(new JsonObject { ["msisdn"] = request["msisdn"], ["email"] = request["emailId"], ["type"] = "ESIM" });
+            return Reply.Ok(new JsonObject { ["success"] = true, ["message"] = $"Your eSIM QR code is on its way to {request["emailId"]}." });
         }
 
         /// <summary>The civil id given must be the one the number is registered to.</summary>

@@ -3,6 +3,7 @@ using System;
 using Android.App;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
+using Java.Interop;
 using Selfcare.DAL.Brokerage.Base;
 using Selfcare.Droid;
 using SelfcareBackend;
@@ -19,6 +20,7 @@ namespace Selfcare.Tests.AfterSales
             DeviceHost.Reset();
             SimpleIoc.Default.Reset();
             Messenger.Reset();
+            JvmStandIn.Reset();
             DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
             DeviceHost.Tap(Id("new_landing_page_category_image"));
             DeviceHost.TypeText(Id("login_username_input"), "salim");
@@ -28,6 +30,7 @@ namespace Selfcare.Tests.AfterSales
 
         public void Dispose()
         {
+            DeviceHost.ExternalActivity = null;
             DeviceHost.Reset();
             SimpleIoc.Default.Reset();
             Messenger.Reset();

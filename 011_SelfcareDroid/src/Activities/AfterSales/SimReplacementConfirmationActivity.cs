@@ -42,6 +42,8 @@ namespace Selfcare.Droid.Activities.AfterSales
             base.BaseBindingSetContentViewAndLayout();
             // The layout must be inflated before any FindViewById below, otherwise each lookup
             // returns null.
+            // The SIM option chosen at the start of the flow comes through the onboarding data (the OTP step opens this screen without it).
+            ViewModel._simReplacementType = Selfcare.PCL.CymevikCore.Managers.OnBoarding.OnBoardingDataManager.Instance.SimReplacementData;
             SetContentView(Resource.Layout.activity_sim_replacement_confirmation);
 
             label_title = FindViewById<TextView>(Resource.Id.textView_title);
