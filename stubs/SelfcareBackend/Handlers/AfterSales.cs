@@ -24,6 +24,7 @@ namespace SelfcareBackend.Handlers
                 ["balance"] = double.Parse((string)s["balance"], CultureInfo.InvariantCulture), ["phoneNumber"] = (string)s["msisdn"],
                 ["tariffPlan"] = (string)s["plan"]["name"], ["minimumAmount"] = 0.1, ["maximumAmount"] = 500, ["validityPeriod"] = (int)s["plan"]["validDays"],
             })));
+            Post("hs/subscribe/specialOfferByPlanId", r => Signed(r, s => SubscribeOffer(r, s)));
             Post("journey/handshake", r => Signed(r, s => Handshake(r)));
             Post("journey/select", r => Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
                 ? Reply.Error(400, "400", "Your session for this request has expired. Please start again.") : Reply.Ok(new JsonObject { ["message"] = "" })));
@@ -36,6 +37,21 @@ namespace SelfcareBackend.Handlers
                 ["simDetails"] = Data["simReplacement"][(string)s["userName"]].DeepClone(),
                 ["linkedNumbersDetails"] = new JsonArray(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["iccid"] = "8996801" + (string)s["msisdn"], ["isEDLine"] = false }),
             })));
+        }
+
+        /// <summary>A special offer by its plan id: taken once, and paid from the balance, which must cover it.</summary>
+        Reply SubscribeOffer(Request request, JsonObject s)
+        {
+            var offer = Data["specialOffers"].AsArray().FirstOrDefault(o => (string)o["planId"] == request["planId"]);
+            if (offer == null) return Reply.Error(404, "404", "This offer is no longer available.");
+            var taken = (Data["offersTaken"][(string)s["userName"]] ??= new JsonArray()).AsArray();
+            if (taken.Any(x => (string)x["planId"] == request["planId"])) return Reply.Error(409, "409", $"You already have {offer["name"]}.");
+            var balance = decimal.Parse((string)s["balance"], CultureInfo.InvariantCulture);
+            var price = decimal.Parse((string)offer["price"], CultureInfo.InvariantCulture);
+            if (price > balance) return Reply.Error(402, "402", $"Your balance is too low for {offer["name"]}. Please recharge.");
+            s["balance"] = (balance - price).ToString("0.000", CultureInfo.InvariantCulture);
+            taken.Add(new JsonObject { ["planId"] = request["planId"] });
+            return Reply.Ok(new JsonObject { ["message"] = $"{offer["name"]} is now active." });
         }
 
         /// <summary>A journey token for the named journey; journey/select takes only tokens handed out here.</summary>

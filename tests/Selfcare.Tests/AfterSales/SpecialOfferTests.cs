@@ -1,0 +1,46 @@
+// A special offer's details, opened by its page key with the offer as the special offers list does: its texts in the
+// app's language, and activating it subscribes through the backend (paid from the balance) or shows the refusal.
+using Android.App;
+using GalaSoft.MvvmLight.Ioc;
+using Selfcare.BL.Models;
+using Selfcare.Droid.Activities.AfterSales;
+using Selfcare.PCL.XamarinUtils.Interfaces;
+using Xunit;
+
+namespace Selfcare.Tests.AfterSales
+{
+    [Collection("AndroidDevice")]
+    public class SpecialOfferTests : AfterSalesDevice
+    {
+        void Open(long planId, string name, double price) => DeviceHost.Run(() =>
+            SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo("SpecialOfferDetailsView", new OneInboxPromotion
+            {
+                Id = planId, Short_message = name, Message = "Valid for 7 days.", Message_lang = "English (UK)", Price = price, Expiry_time = "31/12/2026",
+            }));
+
+        [Fact]
+        public void An_offer_the_balance_covers_is_activated_and_paid_from_the_balance()
+        {
+            Open(9001, "Weekend 10 GB", 1.5);
+            Assert.IsType<SpecialOffersDetailsActivity>(DeviceHost.CurrentActivity);
+            Assert.Contains("\"Weekend 10 GB\"", Screen);
+
+            DeviceHost.Tap(Id("special_offer_activate_button"));
+
+            Assert.Contains("Weekend 10 GB is now active.", Screen);
+            Assert.Equal("3.250", (string)backend.Data("start")["subscribers"][0]["balance"]);
+        }
+
+        [Theory]
+        [InlineData(9002, "Your balance is too low for Unlimited month. Please recharge.")]
+        [InlineData(9999, "This offer is no longer available.")]
+        public void An_offer_the_backend_refuses_shows_its_reason(long planId, string reason)
+        {
+            Open(planId, "Offer", 15);
+            DeviceHost.Tap(Id("special_offer_activate_button"));
+
+            Assert.Contains(reason, Screen);
+            Assert.Equal("4.750", (string)backend.Data("start")["subscribers"][0]["balance"]);
+        }
+    }
+}
