@@ -59,6 +59,7 @@ namespace Selfcare.Droid
             (ViewModelLocator.SpecialOfferDetailsView, "Selfcare.Droid.Activities.AfterSales.SpecialOffersDetailsActivity"),
             (ViewModelLocator.RechargeSuccessView, "Selfcare.Droid.Activities.AfterSales.RechargeSuccessActivity"),
             (ViewModelLocator.VASDonationView, "Selfcare.Droid.Activities.AfterSales.VASDonationActivity"),
+            (ViewModelLocator.VASEntertainment, "Selfcare.Droid.Activities.AfterSales.VASEntertainmentActivity"),
         };
 
         const string DatabaseName = "selfcare.db3";
