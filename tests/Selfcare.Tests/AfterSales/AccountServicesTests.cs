@@ -16,7 +16,7 @@ namespace Selfcare.Tests.AfterSales
         [Fact]
         public void A_new_billing_day_is_kept_and_shown_as_the_current_one_next_time()
         {
-            DeviceHost.Start(typeof(ASChangeBillingCycleActivity));
+            OpenFromMenu("Billing cycle");
             Assert.Contains("TextView #currentBillingDayLabel \"1st\"", Screen);
 
             DeviceHost.Select(Id("billingCyclesRecycler"), 3);
@@ -43,7 +43,7 @@ namespace Selfcare.Tests.AfterSales
         [Fact]
         public void Number_portability_goes_from_the_chosen_service_to_its_sim_types_and_on_to_the_plan()
         {
-            DeviceHost.Start(typeof(MNPChooseProductActivity));
+            OpenFromMenu("Bring your number");
             Assert.Contains("\"Bring your number on a monthly plan\"", Screen);
 
             DeviceHost.Select(Id("mnp_choose_product_recyclerview"), 1);

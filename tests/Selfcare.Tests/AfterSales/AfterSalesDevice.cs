@@ -1,5 +1,6 @@
 // The app on the device stand-in against the backend stand-in, signed in as salim, for the after-sales screens.
 using System;
+using System.Linq;
 using Android.App;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
@@ -40,5 +41,19 @@ namespace Selfcare.Tests.AfterSales
         protected static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
 
         protected static string Screen => DeviceHost.Describe();
+
+        /// <summary>Opens an entry of the side menu's "My account" section, as the user taps it.</summary>
+        protected static void OpenFromMenu(string entry)
+        {
+            SelectMenuRow("My account");
+            SelectMenuRow(entry);
+        }
+
+        static void SelectMenuRow(string title)
+        {
+            var menu = (Android.Views.ViewGroup)DeviceHost.FindView(Id("activity_base_side_menu_list"));
+            var row = Enumerable.Range(0, menu.ChildCount).First(i => (menu.GetChildAt(i).FindViewById(Id("side_menu_item_title")) as Android.Widget.TextView)?.Text == title);
+            DeviceHost.Select(menu, row);
+        }
     }
 }

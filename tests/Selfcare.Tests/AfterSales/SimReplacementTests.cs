@@ -27,7 +27,7 @@ namespace Selfcare.Tests.AfterSales
         [Fact]
         public void The_chosen_number_and_sim_option_are_kept_for_the_next_steps()
         {
-            DeviceHost.Start(typeof(SimReplacementChooseNumberActivity));
+            OpenFromMenu("SIM replacement");
             Assert.Contains("TextView #number_details_label \"Switch 96891234567 from a physical SIM to an eSIM.\"", Screen);
 
             DeviceHost.Tap(Id("footer_button"));

@@ -24,7 +24,7 @@ namespace Selfcare.Tests.AfterSales
             if (cameraDenied) DeviceHost.DeniedPermissions.Add(Android.Manifest.Permission.Camera);
             var navigation = (AppCompatNavigationService)SimpleIoc.Default.GetInstance<Selfcare.PCL.XamarinUtils.Interfaces.IMyNavigationService>();
             navigation.Configure("ASManuallyUpdateIDView", typeof(ManualIdUpdatePage));
-            DeviceHost.Start(typeof(ASUpdateIDActivity));
+            OpenFromMenu("Update ID");
             Assert.Contains("TextView #oo_spinner_text_label \"Omani ID card\"", Screen);
 
             DeviceHost.Tap(Id("residentIDButton"));

@@ -13,7 +13,7 @@ namespace Selfcare.Tests.AfterSales
     {
         void Donate(string amount)
         {
-            DeviceHost.Start(typeof(VASDonationActivity));
+            OpenFromMenu("Donations");
             DeviceHost.Tap(Id("row_button"));
             DeviceHost.TypeText(Id("vas_sub_amount"), amount);
             DeviceHost.Tap(Id("vas_sub_donate_button"));

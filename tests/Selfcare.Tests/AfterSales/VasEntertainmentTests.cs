@@ -1,4 +1,4 @@
-// Entertainment services and gift cards from the signed-in app: the entertainment page (its page key) lists the
+// Entertainment services and gift cards from the signed-in app: the entertainment page (from the menu) lists the
 // backend's services and a service's button subscribes to it, which the backend then lists as held; a bought gift
 // card's details sheet shows its code and dates, hides the region row of a card without one, and Back closes it.
 using System.Linq;
@@ -7,7 +7,6 @@ using GalaSoft.MvvmLight.Ioc;
 using Selfcare.Droid.Activities.AfterSales;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.ViewModels.AfterSales;
-using Selfcare.PCL.XamarinUtils.Interfaces;
 using Xunit;
 
 namespace Selfcare.Tests.AfterSales
@@ -18,7 +17,7 @@ namespace Selfcare.Tests.AfterSales
         [Fact]
         public void A_service_on_the_entertainment_page_is_subscribed_from_its_button()
         {
-            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo("VASEntertainment"));
+            OpenFromMenu("Entertainment");
             Assert.IsType<VASEntertainmentActivity>(DeviceHost.CurrentActivity);
             Assert.Contains("TextView #row_title \"Cloud games\"", Screen);
 
