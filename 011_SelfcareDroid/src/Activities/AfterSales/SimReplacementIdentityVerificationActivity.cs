@@ -5,10 +5,8 @@ using Android.App;
 using Android.Util;
 using AndroidX.Transitions;
 using Java.Security.Acl;
-using Plugin.CurrentActivity;
 using GarteMex.Droid.Services;
 
-using Cymevik.Core.Enums;
 
 using Android.Bluetooth;
 using Android.Content;
@@ -24,31 +22,18 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Helpers;
 using GalaSoft.MvvmLight.Messaging;
 using Selfcare.Droid.Activities.Base;
-using Selfcare.Droid.Activities.Base.Abstract;
 using Selfcare.Droid.Dialogs;
 using Selfcare.Droid.Helper;
-using Selfcare.Droid.Models;
-using Selfcare.Droid.CymevikCells;
-using Selfcare.Droid.CymevikCells.Demo;
 using Selfcare.Droid.CymevikViewHolders;
 using Selfcare.Droid.CymevikWidgets;
-using Selfcare.Droid.Resources;
-using Selfcare.Droid.SelectionViewModels;
-using Selfcare.DTO.Models.AfterSales;
 using Selfcare.PCL;
 using Selfcare.PCL.Models;
 using Selfcare.PCL.Resources;
-using Selfcare.PCL.Resources.CymevikResources;
 using Selfcare.PCL.Utils;
-using Selfcare.PCL.ViewModels.Personalization.Dashboard;
-using GarteMex.Droid.Resources;
 using Selfcare.PCL.ViewModels.Base;
-using Cymevik.Ookla.Speedtest.Util;
 using Android.Graphics;
-using Selfcare.PCL.Models.Dashboard;
-using Selfcare.PCL.Enums;
-using Selfcare.Droid.Constants;
 using Selfcare.PCL.Utils.Interfaces;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 
 namespace Selfcare.Droid.Activities.AfterSales
 {
@@ -132,6 +117,7 @@ namespace Selfcare.Droid.Activities.AfterSales
             // The key "PaymentSuccess" and the int payload must match what the sender publishes,
             // or SubmitCart never runs; UnregistMessenger removes the same key and handler.
             Messenger.Default.Register<int>(this, "PaymentSuccess", SubmitCart);
+            Messenger.Default.Register<Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations>>(this, Matrixx20BaseNavigationViewModel.VeltezoTokenSuccessfullKey.VeltezoTokenSuccessfull, StartIdentityScan);
         }
 
         protected override void UnregistMessenger()
@@ -139,6 +125,27 @@ namespace Selfcare.Droid.Activities.AfterSales
             base.UnregistMessenger();
 
             Messenger.Default.Unregister<int>(this, "PaymentSuccess", SubmitCart);
+            Messenger.Default.Unregister<Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations>>(this, Matrixx20BaseNavigationViewModel.VeltezoTokenSuccessfullKey.VeltezoTokenSuccessfull, StartIdentityScan);
+        }
+
+        /// <summary>
+        /// The scan session the view model opened starts the document SDK's enrollment flow on an Omani ID card; the
+        /// signed result the flow hands back goes to the view model, which has the backend read it.
+        /// </summary>
+        private void StartIdentityScan(Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations> session)
+        {
+            var enrollment = new IO.Veltezo.Sdk.Core.VeltezoBuilder.Enrollment();
+            enrollment.SetToken(session.Item1.Result.AccessToken);
+            enrollment.EnableLookup(IO.Veltezo.Sdk.Core.Domain.Model.DocumentType.OmnId);
+            var intent = enrollment.Build(this);
+            if (intent == null)
+                return;
+            Implementations.ActivityResultFragment.Start(this, intent, async (result, data) =>
+            {
+                var jwt = result == Result.Ok ? data?.GetStringExtra(Implementations.BlinkScanService.ResultExtra) : null;
+                if (jwt != null)
+                    await ViewModel.VeltezoScanCompleted(jwt);
+            });
         }
         
         /// <summary>

@@ -1,0 +1,161 @@
+// Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
+// products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
+// balance check and SIM replacement options of the signed-in subscriber (data/aftersales.json).
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace SelfcareBackend.Handlers
+{
+    sealed class AfterSales : Area
+    {
+        protected internal override void Register()
+        {
+            Post("user/bill/getBillingCycleOffsets", r => Signed(r, s => Reply.Ok(new JsonObject { ["billingCycles"] = Data["billingCycles"][(string)s["userName"]].DeepClone() })));
+            Post("user/bill/updateBillingCycle", r => Signed(r, s => UpdateBillingCycle(r, s)));
+            Post("mnp/operators", _ => Reply.Ok(Products()));
+            Post("mnp/simdetails", SimDetails);
+            Post("user/account/vas/services", r => Signed(r, s => Services(r, s)));
+            Post("user/account/vas/subscribe", r => Signed(r, s => Subscribe(r, s, false)));
+            Post("user/account/vas/donation/subscribe", r => Signed(r, s => Subscribe(r, s, false)));
+            Post("user/account/vas/donation/unsubscribe", r => Signed(r, s => Subscribe(r, s, true)));
+            Post("payment/prepaid/number/details", r => Signed(r, s => Reply.Ok(new JsonObject
+            {
+                ["balance"] = double.Parse((string)s["balance"], CultureInfo.InvariantCulture), ["phoneNumber"] = (string)s["msisdn"],
+                ["tariffPlan"] = (string)s["plan"]["name"], ["minimumAmount"] = 0.1, ["maximumAmount"] = 500, ["validityPeriod"] = (int)s["plan"]["validDays"],
+            })));
+            Post("hs/subscribe/specialOfferByPlanId", r => Signed(r, s => SubscribeOffer(r, s)));
+            Post("journey/handshake", r => Signed(r, s => Handshake(r)));
+            Post("journey/select", r => Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
+                ? Reply.Error(400, "400", "Your session for this request has expired. Please start again.") : Reply.Ok(new JsonObject { ["message"] = "" })));
+            Post("simreplacement/verifyProfile", r => Signed(r, s => VerifyProfile(r, s)));
+            Post("veltezo/getToken", r => Signed(r, s => ScanSession()));
+            Post("veltezo/document/recognize", r => Signed(r, s => Recognize(r, s)));
+            Post("simreplacement/processFree", r => Signed(r, s => ProcessFree(r, s)));
+            Post("simreplacement/data", r => Signed(r, s => Reply.Ok(new JsonObject
+            {
+                ["simDetails"] = Data["simReplacement"][(string)s["userName"]].DeepClone(),
+                ["linkedNumbersDetails"] = new JsonArray(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["iccid"] = "8996801" + (string)s["msisdn"], ["isEDLine"] = false }),
+            })));
+        }
+
+        /// <summary>A special offer by its plan id: taken once, and paid from the balance, which must cover it.</summary>
+        Reply SubscribeOffer(Request request, JsonObject s)
+        {
+            var offer = Data["specialOffers"].AsArray().FirstOrDefault(o => (string)o["planId"] == request["planId"]);
+            if (offer == null) return Reply.Error(404, "404", "This offer is no longer available.");
+            var taken = (Data["offersTaken"][(string)s["userName"]] ??= new JsonArray()).AsArray();
+            if (taken.Any(x => (string)x["planId"] == request["planId"])) return Reply.Error(409, "409", $"You already have {offer["name"]}.");
+            var balance = decimal.Parse((string)s["balance"], CultureInfo.InvariantCulture);
+            var price = decimal.Parse((string)offer["price"], CultureInfo.InvariantCulture);
+            if (price > balance) return Reply.Error(402, "402", $"Your balance is too low for {offer["name"]}. Please recharge.");
+            s["balance"] = (balance - price).ToString("0.000", CultureInfo.InvariantCulture);
+            taken.Add(new JsonObject { ["planId"] = request["planId"] });
+            return Reply.Ok(new JsonObject { ["message"] = $"{offer["name"]} is now active." });
+        }
+
+        /// <summary>A journey token for the named journey; journey/select takes only tokens handed out here.</summary>
+        Reply Handshake(Request request)
+        {
+            var token = System.Guid.NewGuid().ToString("N");
+            Data["journeys"][token] = request["journeyName"];
+            return Reply.Ok(new JsonObject { ["journeyToken"] = token });
+        }
+
+        /// <summary>A session of the identity scan: its token goes to the document SDK and comes back with its result.</summary>
+        Reply ScanSession()
+        {
+            var token = System.Guid.NewGuid().ToString("N");
+            Data["scanSessions"].AsArray().Add(token);
+            return Reply.Ok(new JsonObject { ["accessToken"] = token, ["tokenType"] = "bearer", ["expiresIn"] = 600, ["nfcenabled"] = false });
+        }
+
+        /// <summary>The signed result of a scan of this session, read as the subscriber's identity card.</summary>
+        Reply Recognize(Request request, JsonObject s)
+        {
+            if (string.IsNullOrEmpty(request["jwt"]) || !Data["scanSessions"].AsArray().Any(t => (string)t == request["accessToken"]))
+                return Reply.Error(400, "400", "The scan could not be read. Please scan your ID again.");
+            var id = Data["identityCards"][(string)s["userName"]].DeepClone().AsObject();
+            id["documentNumber"] = (string)s["civilId"];
+            return Reply.Ok(id);
+        }
+
+        /// <summary>A free eSIM for the subscriber's own number: the order is kept; its QR code goes to the email given.</summary>
+        Reply ProcessFree(Request request, JsonObject s)
+        {
+            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Ok(new JsonObject { ["success"] = false, ["message"] = "This number is not registered to your account." });
+            if (string.IsNullOrEmpty(request["emailId"])) return Reply.Ok(new JsonObject { ["success"] = false, ["message"] = "We need an email address to send your eSIM to." });
+            Data["simOrders"].AsArray().Add(new JsonObject { ["msisdn"] = request["msisdn"], ["email"] = request["emailId"], ["type"] = "ESIM" });
+            return Reply.Ok(new JsonObject { ["success"] = true, ["message"] = $"Your eSIM QR code is on its way to {request["emailId"]}." });
+        }
+
+        /// <summary>The civil id given must be the one the number is registered to.</summary>
+        Reply VerifyProfile(Request request, JsonObject s)
+        {
+            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
+            var valid = request["civilId"] == (string)s["civilId"];
+            return Reply.Ok(new JsonObject { ["valid"] = valid, ["message"] = valid ? "" : "The ID number does not match the one this number is registered to." });
+        }
+
+        Reply Signed(Request request, System.Func<JsonObject, Reply> answer)
+        {
+            var s = Start.Subscriber(request);
+            return s == null ? Reply.Error(401, "401", "Your session has expired. Please sign in again.") : answer(s);
+        }
+
+        /// <summary>The new day becomes the first offset, which the app reads as the current one.</summary>
+        Reply UpdateBillingCycle(Request request, JsonObject s)
+        {
+            var cycles = Data["billingCycles"][(string)s["userName"]].AsArray();
+            if (!int.TryParse(request["dateOffset"], out var day) || !cycles.Any(c => (int)c == day))
+                return Reply.Error(400, "400", "Choose one of the offered billing days.");
+            if (request["accountNumber"] != (string)s["accountNo"]) return Reply.Error(403, "403", "This account is not yours.");
+            var node = cycles.First(c => (int)c == day);
+            cycles.Remove(node);
+            cycles.Insert(0, day);
+            return Reply.Ok(null);
+        }
+
+        JsonObject Products()
+        {
+            var mnp = Data["mnp"];
+            return new JsonObject { ["mnpToken"] = mnp["mnpToken"].DeepClone(), ["connections"] = mnp["connections"].DeepClone(), ["operators"] = mnp["operators"].DeepClone(), ["subscriptions"] = mnp["subscriptions"].DeepClone() };
+        }
+
+        Reply SimDetails(Request request)
+        {
+            var mnp = Data["mnp"];
+            if (request["mnpToken"] != (string)mnp["mnpToken"]) return Reply.Error(400, "400", "Your number portability request has expired. Please start again.");
+            if (!mnp["connections"].AsArray().Any(c => (string)c["connectionKey"] == request["subscriptionType"])) return Reply.Error(400, "400", "Choose a service first.");
+            return Reply.Ok(mnp["simDetails"]);
+        }
+
+        JsonArray Subscribed(JsonObject s) => (Data["subscriptions"][(string)s["userName"]] ??= new JsonArray()).AsArray();
+
+        Reply Services(Request request, JsonObject s)
+        {
+            var services = Data["vas"][request["type"] ?? ""]?.DeepClone().AsArray() ?? new JsonArray();
+            foreach (var service in services)
+            {
+                var held = Subscribed(s).FirstOrDefault(x => (long)x["id"] == (long)service["id"]);
+                service["isSubscribed"] = held != null;
+                if (held != null) service["currentSubscriptionType"] = held["planType"]?.DeepClone();
+            }
+            return Reply.Ok(new JsonObject { ["groupName"] = request["type"], ["groups"] = new JsonArray(), ["icons"] = new JsonArray(), ["vasServices"] = services });
+        }
+
+        Reply Subscribe(Request request, JsonObject s, bool cancel)
+        {
+            var service = Data["vas"].AsObject().SelectMany(g => g.Value.AsArray()).FirstOrDefault(x => ((long)x["id"]).ToString() == request["offerId"]);
+            if (service == null) return Reply.Error(404, "404", "This service is no longer offered.");
+            var held = Subscribed(s);
+            var current = held.FirstOrDefault(x => (long)x["id"] == (long)service["id"]);
+            if (current != null) held.Remove(current);
+            if (cancel)
+                return current == null ? Reply.Error(400, "400", $"You are not subscribed to {service["name"]}.") : Reply.Ok(new JsonObject { ["message"] = $"Your subscription to {service["name"]} is cancelled." });
+            held.Add(new JsonObject { ["id"] = (long)service["id"], ["planType"] = request["planType"], ["amount"] = request["amount"] });
+            var amount = string.IsNullOrEmpty(request["amount"]) ? (string)service["price"] : request["amount"];
+            return Reply.Ok(new JsonObject { ["message"] = $"You are subscribed to {service["name"]} ({amount} OMR)." });
+        }
+    }
+}
