@@ -1,6 +1,5 @@
 using Android.Content;
 using Android.Util;
-using FFImageLoading.Views;
 using GalaSoft.MvvmLight;
 using Java.Util;
 using Selfcare.Droid.Utils;

@@ -2,7 +2,6 @@ using Android.Graphics;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using Selfcare.BL.Enum;
-using Selfcare.Core.Repository.LanguageResource;
 
 namespace Selfcare.Droid
 {

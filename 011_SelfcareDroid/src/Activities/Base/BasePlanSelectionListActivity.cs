@@ -11,7 +11,6 @@ using Selfcare.Droid.CymevikWidgets;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.ViewModels.Base;
-using Selfcare.PCL.ViewModelsEnums;
 using System.Collections.Generic;
 
 namespace Selfcare.Droid.Activities.Base

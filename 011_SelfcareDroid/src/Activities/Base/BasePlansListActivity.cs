@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Selfcare.Droid.Adapters;
+using Selfcare.Droid.CymevikWidgetsElements;
 using Selfcare.Droid.CymevikViewHolders;
 
 using Android.App;
@@ -12,14 +12,12 @@ using Android.Widget;
 using Selfcare.Droid.CymevikWidgets;
 using Android.Views;
 using Selfcare.Droid.Converters;
-using Selfcare.Droid.CymevikWidgetsElements;
 using Android.Content;
 using GalaSoft.MvvmLight.Command;
 using Selfcare.PCL.ViewModels.Base;
 using AndroidX.RecyclerView.Widget;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.B2B.DAL.Models;
-using Selfcare.Droid.Extensions;
 
 namespace Selfcare.Droid.Activities.Base
 {

@@ -7,7 +7,6 @@ using Android.Widget;
 using System;
 using Java.Lang;
 using AndroidX.Lifecycle;
-using CleverTap;
 
 namespace Selfcare.Droid.Sections.Home
 {

@@ -53,6 +53,13 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Base.Plan
             }
         }
 
+        /// <summary>
+        /// Whether the plan's details are shown in its list row; the row keeps it across rebinds.
+        /// </summary>
+        public bool IsDetailsVisible { get; private set; }
+
+        public void ToggleDetailsVisibility() => IsDetailsVisible = !IsDetailsVisible;
+
         #region Bring your own plan
         public OoByop DailyByop { get; set; }
         public OoByop WeeklyByop { get; set; }
