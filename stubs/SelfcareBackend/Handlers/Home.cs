@@ -1,0 +1,90 @@
+// Stand-in for the operator's backend, home and help area: the banner subscriptions of the home page, my best deals,
+// the FAQ tree, the support message form, the call history of a line and the parking vehicles (data/home.json).
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace SelfcareBackend.Handlers
+{
+    sealed class Home : Area
+    {
+        static readonly string[] CallTypes = { "ALL", "DATA", "SMS", "VOICE" };
+
+        protected internal override void Register()
+        {
+            Post("offers/banner/subscribe", request => Signed(request, s => SubscribeBanner(request)));
+            Post("hs/getMyBestDeals", request => Signed(request, s => Reply.Ok(new JsonObject { ["myBestDeals"] = (Data["bestDeals"][(string)s["customerSegment"]] ?? new JsonArray()).DeepClone() })));
+            Post("hs/subscribe/bundle/managerplan", request => Signed(request, s => SubscribeDeal(s, request)));
+            Post("faqs", _ => Reply.Ok(Data["faqs"]));
+            Post("hs/getAvailableSubjects", request => Signed(request, s => Reply.Ok(Data["messageSubjects"])));
+            Post("hs/sendNewMessage", request => Signed(request, s => { Data["messages"].AsArray().Add(request.Body.DeepClone()); return Reply.Ok(true); }));
+            Post("call/history", request => Signed(request, s => CallHistory(request)));
+            Post("parking/services/getvehiclecode", request => Signed(request, s => Reply.Ok(Data["vehicleCodes"])));
+            Post("parking/services/create", request => Signed(request, s => AddVehicle(request)));
+        }
+
+        Reply Signed(Request request, Func<JsonObject, Reply> answer)
+        {
+            var s = Start.Subscriber(request);
+            if (s != null) return answer(s);
+            var expired = ((JsonObject)request.Backend.Data("start"))["sessionExpired"];
+            return Reply.Error(401, (string)expired["errorCode"], (string)expired["description"]);
+        }
+
+        Reply Refuse(string name) => Reply.Error(400, (string)Data[name]["errorCode"], (string)Data[name]["description"]);
+
+        /// <summary>A banner's url ends with its offer id; the app posts to the rest with the id in the body.</summary>
+        Reply SubscribeBanner(Request request)
+        {
+            var banner = ((JsonObject)request.Backend.Data("start"))["bannerOffers"].AsArray()
+                .FirstOrDefault(b => ((string)b["url"]).EndsWith("/" + request["id"]));
+            if (banner == null) return Refuse("unknownOffer");
+            return Reply.Ok(new JsonObject { ["message"] = string.Format((string)Data["bannerSubscribed"], (string)banner["offerName"]) });
+        }
+
+        Reply SubscribeDeal(JsonObject s, Request request)
+        {
+            var deal = (Data["bestDeals"][(string)s["customerSegment"]]?.AsArray() ?? new JsonArray())
+                .FirstOrDefault(d => (string)d["bundleName"] == request["planConfigName"]);
+            if (deal == null) return Refuse("unknownOffer");
+            var addons = s["addons"].AsArray();
+            addons.Add(new JsonObject { ["name"] = (string)deal["bundleDisplayNameEnglish"], ["nameAr"] = (string)deal["bundleDisplayNameArabic"], ["price"] = (double)deal["bundleAmount"], ["validDays"] = 7, ["items"] = new JsonArray() });
+            return Reply.Ok(string.Format((string)Data["dealSubscribed"], (string)deal["bundleDisplayNameEnglish"]));
+        }
+
+        /// <summary>The usages of the line asked for, of the call type asked for (ALL: every type), newest first.</summary>
+        Reply CallHistory(Request request)
+        {
+            int index = int.TryParse(request["callType"], out var i) ? i : Array.IndexOf(CallTypes, request["callType"]);
+            var type = index >= 0 && index < CallTypes.Length ? CallTypes[index] : request["callType"];
+            var now = DateTimeOffset.UtcNow;
+            var usages = new JsonArray();
+            foreach (var u in (Data["callHistory"][request["msisdn"] ?? ""]?.AsArray() ?? new JsonArray()).Where(u => type == "ALL" || (string)u["callType"] == type))
+            {
+                var usage = (JsonObject)u.DeepClone();
+                usage["callDateTime"] = now.AddMinutes(-(int)u["minutesAgo"]).ToUnixTimeMilliseconds();
+                usage["msisdn"] = request["msisdn"];
+                usage["type"] = (string)u["callType"];
+                usage.Remove("minutesAgo");
+                usage.Remove("callType");
+                usages.Add(usage);
+            }
+            return Reply.Ok(new JsonObject { ["usages"] = usages, ["totalCount"] = usages.Count, ["unbilledUsage"] = "0" });
+        }
+
+        Reply AddVehicle(Request request)
+        {
+            if (string.IsNullOrWhiteSpace(request["vehicleNumber"])) return Refuse("vehicleRefused");
+            var vehicles = Data["vehicles"].AsArray();
+            var stamp = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
+            var vehicle = new JsonObject
+            {
+                ["id"] = (vehicles.Count + 1).ToString(), ["vehicleNumber"] = request["vehicleNumber"], ["vehicleCode"] = request["vehicleCode"],
+                ["vehicleCodeAr"] = request["vehicleCodeAr"], ["userId"] = request["userId"], ["status"] = "ACTIVE", ["language"] = request["language"],
+                ["createdDate"] = stamp, ["modifiedDate"] = stamp, ["modifierName"] = request["userId"],
+            };
+            vehicles.Add(vehicle);
+            return Reply.Ok(vehicle);
+        }
+    }
+}
