@@ -90,6 +90,7 @@ namespace Selfcare.Droid
         /// </summary>
         public void SetFragment(Fragment fragment)
         {
+            ShowTitle(fragment);
             SupportFragmentManager.BeginTransaction()
                 .Replace(Resource.Id.side_menu_fragment_container, fragment)
                 .Commit();
@@ -100,10 +101,20 @@ namespace Selfcare.Droid
         /// </summary>
         public void PushFragment(Fragment fragment)
         {
+            ShowTitle(fragment);
             SupportFragmentManager.BeginTransaction()
                 .Replace(Resource.Id.side_menu_fragment_container, fragment)
                 .AddToBackStack(fragment.GetType().Name)
                 .Commit();
+        }
+
+        /// <summary>
+        /// A titled page names itself in the toolbar.
+        /// </summary>
+        void ShowTitle(Fragment fragment)
+        {
+            if (fragment is ITitledFragment titled)
+                TitleView.Text = GetString(titled.Title);
         }
 
         /// <summary>

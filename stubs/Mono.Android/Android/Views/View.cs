@@ -48,6 +48,18 @@ namespace Android.Views
             if ((v = a.Value("android:alpha")) != null) Alpha = float.Parse(v, System.Globalization.CultureInfo.InvariantCulture);
             if ((v = a.Value("android:contentDescription")) != null) ContentDescription = Res(v);
             if ((v = a.Value("android:padding")) != null) { int p = Px(v); SetPadding(p, p, p, p); }
+            if ((v = a.Value("android:onClick")) != null) { var name = v; Click += (s, e) => DeclaredClick(name); }
+        }
+
+        /// <summary>android:onClick: the context's method of that Java name ([Export] or its own name) taking the view.</summary>
+        void DeclaredClick(string name)
+        {
+            var method = Context.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).FirstOrDefault(m =>
+                (m.GetCustomAttributes(typeof(Java.Interop.ExportAttribute), true).OfType<Java.Interop.ExportAttribute>().FirstOrDefault()?.Name ?? m.Name) == name
+                && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(View))
+                ?? throw new InvalidOperationException($"Could not find method {name}(View) in the context {Context.GetType().Name} for android:onClick");
+            try { method.Invoke(Context, new object[] { this }); }
+            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException != null) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
         }
 
         internal string Res(string v) => Resources.Resolve(v);

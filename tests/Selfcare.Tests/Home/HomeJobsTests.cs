@@ -1,0 +1,234 @@
+// Side menu, home and help screens as a signed-in subscriber reaches them from the app's start on the device,
+// against the backend stand-in (data/start.json, data/home.json).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Android.App;
+using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Messaging;
+using Selfcare.DAL.Brokerage.Base;
+using Selfcare.Droid;
+using Selfcare.PCL.CymevikCore.Managers;
+using SelfcareBackend;
+using Xunit;
+
+namespace Selfcare.Tests.Home
+{
+    [Collection("AndroidDevice")]
+    public class HomeJobsTests : IDisposable
+    {
+        readonly Backend backend = Backend.Start();
+
+        public HomeJobsTests()
+        {
+            Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
+            DeviceHost.Reset();
+            SimpleIoc.Default.Reset();
+            Messenger.Reset();
+        }
+
+        public void Dispose()
+        {
+            Language.AppLanguage = "en";
+            SettingsManager.Locale = "en";
+            DeviceHost.Reset();
+            SimpleIoc.Default.Reset();
+            Messenger.Reset();
+            backend.Dispose();
+        }
+
+        static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
+
+        static void SignIn(string user = "salim", string password = "Salim#2024")
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            LogIn(user, password);
+        }
+
+        static void LogIn(string user = "salim", string password = "Salim#2024")
+        {
+            DeviceHost.Tap(Id("new_landing_page_category_image"));
+            DeviceHost.TypeText(Id("login_username_input"), user);
+            DeviceHost.TypeText(Id("login_password_input"), password);
+            DeviceHost.Tap(Id("login_button"));
+            Assert.IsType<HomeActivity>(DeviceHost.CurrentActivity);
+        }
+
+        static string Screen() => DeviceHost.Describe();
+
+        /// <summary>Opens the side menu's Help and support section and its index-th item (FAQ, store locator, call
+        /// history, live chat).</summary>
+        static void OpenHelpItem(int index)
+        {
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 2);
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 3 + index);
+        }
+
+        static JsonObject Data(Backend b, string area) => (JsonObject)b.Data(area);
+
+        [Theory]
+        [InlineData("RESIDENTIAL", true)]
+        [InlineData("ENTERPRISE", false)]
+        public void The_side_menu_lists_an_item_only_for_the_user_types_it_is_for(string userType, bool shown)
+        {
+            var callHistory = Data(backend, "start")["menu"][2]["subMenuItems"][2];
+            callHistory["availableForUserTypes"] = new JsonArray(userType);
+            SignIn();
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 2);
+            Assert.Equal(shown, Screen().Contains("\"Call history\""));
+            Assert.Contains("\"FAQ\"", Screen());
+        }
+
+        [Fact]
+        public void The_language_switch_restarts_the_app_with_the_arabic_texts()
+        {
+            SignIn();
+            DeviceHost.Tap(Id("activity_base_change_lang_button"));
+            Assert.Contains("\"Do you want to change the language?\"", Screen());
+            DeviceHost.Tap(Id("og_primary_button"));
+
+            Assert.Equal(Selfcare.BL.Enum.Language.ARABIC, Language.CurrentAppLanguage);
+            LogIn();
+            Assert.Contains("TextView #side_menu_item_title \"المساعدة والدعم\"", Screen());
+        }
+
+        [Fact]
+        public void A_banner_of_home_subscribes_its_offer_once_confirmed()
+        {
+            SignIn();
+            Assert.Contains("TextView #row_title \"Weekend data 5 GB\"", Screen());
+            DeviceHost.Tap(Id("row_title"));
+            Assert.Contains("\"5 GB for the weekend for 1 OMR. Subscribe now?\"", Screen());
+            DeviceHost.Tap(Id("primary_button"));
+            Assert.Contains("TextView #success_purchase_message \"Your offer Weekend data 5 GB is active. Enjoy it!\"", Screen());
+        }
+
+        [Fact]
+        public void A_banner_the_backend_no_longer_offers_shows_its_refusal_in_the_error_dialog()
+        {
+            SignIn();
+            Data(backend, "start")["bannerOffers"].AsArray().Clear();
+            DeviceHost.Tap(Id("row_title"));
+            DeviceHost.Tap(Id("primary_button"));
+            Assert.Contains("Dialog Selfcare.Droid.ErrorDialogFragment", Screen());
+            Assert.Contains("\"This offer is no longer available.\"", Screen());
+        }
+
+        [Fact]
+        public void The_FAQ_opens_from_the_side_menu_down_to_an_answer_and_a_message_to_support()
+        {
+            SignIn();
+            OpenHelpItem(0);
+            Assert.IsType<FAQActivity>(DeviceHost.CurrentActivity);
+            DeviceHost.Select(Id("faq_list"), 0);
+            DeviceHost.Select(Id("faq_list"), 1);
+            DeviceHost.Select(Id("faq_list"), 2);
+            Assert.Contains("TextView #faq_title \"How do I recharge my line?\"", Screen());
+            Assert.Contains("\"Open Quick payment from the side menu, enter the amount and pay by card.\"", Screen());
+
+            DeviceHost.Tap(Id("sendMessage"));
+            DeviceHost.Select(Id("send_message_subject"), 1);
+            DeviceHost.TypeText(Id("send_message_text"), "No signal at home");
+            DeviceHost.Tap(Id("send_message_button"));
+            Assert.Contains("\"Your message was sent. We will reply soon.\"", Screen());
+            var sent = Assert.Single(Data(backend, "home")["messages"].AsArray());
+            Assert.Contains("No signal at home", sent.ToJsonString());
+        }
+
+        [Fact]
+        public void An_empty_support_message_is_refused_before_it_is_sent()
+        {
+            SignIn();
+            DeviceHost.Start<SendMessageActivity>();
+            DeviceHost.Tap(Id("send_message_button"));
+            Assert.Contains("Dialog Selfcare.Droid.ErrorDialogFragment", Screen());
+            Assert.Empty(Data(backend, "home")["messages"].AsArray());
+        }
+
+        [Theory]
+        [InlineData("call_history_tab_calls", "\"3 min\"", "\"161 MB\"")]
+        [InlineData("call_history_tab_data", "\"161 MB\"", "\"3 min\"")]
+        public void The_call_history_lists_the_usages_of_the_chosen_type(string tab, string shown, string hidden)
+        {
+            SignIn();
+            OpenHelpItem(2);
+            DeviceHost.Tap(Id(tab));
+            var screen = Screen();
+            Assert.Contains(shown, screen);
+            Assert.DoesNotContain(hidden, screen);
+        }
+
+        [Fact]
+        public void Parking_refuses_an_empty_plate_number_and_adds_a_typed_one()
+        {
+            SignIn();
+            var screen = DeviceHost.Start<Selfcare.Droid.Sections.Common.ParkingServices.AddVehicleDetailActivity>();
+            DeviceHost.Tap(Id("add_vehicle_save_button"));
+            Assert.Contains("\"Enter the plate number\"", Screen());
+            Assert.Empty(Data(backend, "home")["vehicles"].AsArray());
+            DeviceHost.Back();
+
+            DeviceHost.Select(Id("add_vehicle_code"), 1);
+            DeviceHost.TypeText(Id("add_vehicle_number"), "12345");
+            DeviceHost.Tap(Id("add_vehicle_save_button"));
+            var vehicle = Assert.Single(Data(backend, "home")["vehicles"].AsArray());
+            Assert.Equal("B 12345", (string)vehicle["vehicleCode"] + " " + (string)vehicle["vehicleNumber"]);
+            Assert.True(screen.IsFinishing);
+        }
+
+        [Fact]
+        public void Live_chat_gives_the_web_view_the_chat_page_and_a_picked_file()
+        {
+            SignIn();
+            OpenHelpItem(3);
+            var chat = Assert.IsType<DimeloChatActivity>(DeviceHost.CurrentActivity);
+            var web = (Android.Webkit.WebView)DeviceHost.FindView(Id("rlwChatView"));
+            Assert.Equal(backend.Url + "chat", web.Url);
+
+            var picked = Android.Net.Uri.Parse("content://media/photo/7");
+            DeviceHost.ExternalActivity = intent => (Result.Ok, new Android.Content.Intent().SetData(picked));
+            Assert.Equal(new[] { picked }, DeviceHost.WebChooseFile(web, "image/*"));
+            Assert.Null(chat.FilePathCallback);
+        }
+
+        [Fact]
+        public void A_sticky_shortcut_is_chosen_saved_and_shown_in_the_tab_bar()
+        {
+            SignIn();
+            OpenHelpItem(0);
+            var bar = (Android.Widget.LinearLayout)DeviceHost.FindView(Id("sticky_bottom_tab_bar"));
+            DeviceHost.LongTap(bar.GetChildAt(0));
+            Assert.IsType<Selfcare.Droid.Sections.Common.StickyShortcutMenu.StickyShortcutSelectionActivity>(DeviceHost.CurrentActivity);
+            var list = (Android.Widget.ListView)DeviceHost.FindView(Id("shortcutListView"));
+            var choice = DeviceHost.Application.GetString(((Selfcare.Droid.Sections.Common.StickyShortcutMenu.ShortcutSelectionAdapter)list.Adapter)[0].TitleResource);
+            DeviceHost.Select(list, 0);
+            DeviceHost.Tap(Id("bn_saveShortcut"));
+
+            Assert.IsType<FAQActivity>(DeviceHost.CurrentActivity);
+            bar = (Android.Widget.LinearLayout)DeviceHost.FindView(Id("sticky_bottom_tab_bar"));
+            Assert.Equal(choice, ((Android.Widget.TextView)bar.GetChildAt(0)).Text);
+        }
+
+        [Theory]
+        [InlineData("Your OTP is: 1234", "1234")]
+        [InlineData("Your code is 1234", null)]
+        public void The_SMS_receiver_hands_the_code_of_a_retrieved_SMS_to_its_listener(string message, string code)
+        {
+            var heard = new List<string>();
+            var receiver = new SMSBroadcastReceiver();
+            receiver.Init(new OtpListener(heard));
+            DeviceHost.Run(() => DeviceHost.Application.RegisterReceiver(receiver, new Android.Content.IntentFilter(Android.Gms.Auth.Api.Phone.SmsRetriever.SmsRetrievedAction)));
+            DeviceHost.SmsRetrieved(message);
+            Assert.Equal(new[] { code }, heard);
+        }
+
+        sealed class OtpListener : OTPReceiveListener
+        {
+            readonly List<string> heard;
+            public OtpListener(List<string> heard) { this.heard = heard; }
+            public void onOTPReceived(string otp) => heard.Add(otp);
+            public void onOTPTimeOut() => heard.Add("timeout");
+        }
+    }
+}
