@@ -2,6 +2,9 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using System.Collections.Generic;
+using System.Linq;
 using GalaSoft.MvvmLight.Helpers;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.Droid.Activities.Base;
@@ -22,6 +25,7 @@ namespace Selfcare.Droid
         private TextView _welcomeSubMessage;
         private TextView _balanceType;
         private TextView _balanceValue;
+        private RecyclerView _plansList;
 
         public IMyClevertapService myClevertapService { get; private set; }
 
@@ -39,6 +43,8 @@ namespace Selfcare.Droid
             _welcomeSubMessage = FindViewById<TextView>(Resource.Id.home_welcome_sub_message);
             _balanceType = FindViewById<TextView>(Resource.Id.home_balance_type);
             _balanceValue = FindViewById<TextView>(Resource.Id.home_balance_value);
+            _plansList = FindViewById<RecyclerView>(Resource.Id.home_plans_list);
+            _plansList.SetLayoutManager(new LinearLayoutManager(this, LinearLayoutManager.Horizontal, false));
             SupportFragmentManager.BeginTransaction().Replace(Resource.Id.home_fragment_container, HomeFragment.NewInstance()).Commit();
         }
 
@@ -49,6 +55,16 @@ namespace Selfcare.Droid
             _bindings.Add(this.SetBinding(() => ViewModel.WelcomeMessageSubLabel, () => _welcomeSubMessage.Text));
             _bindings.Add(this.SetBinding(() => ViewModel.BalanceType, () => _balanceType.Text));
             _bindings.Add(this.SetBinding(() => ViewModel.BalanceValueLabel, () => _balanceValue.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.HasPlans).WhenSourceChanges(ShowPlans));
+        }
+
+        /// <summary>
+        /// The balances of the line's plan as circular progress bars, one per balance.
+        /// </summary>
+        private void ShowPlans()
+        {
+            var balances = ViewModel.HasPlans ? ViewModel.MyPlansList.First().DashBalances : new List<Selfcare.PCL.Common.BL.DashBalance>();
+            _plansList.SetAdapter(new CircularProgressPlanListAdapter(this, balances));
         }
     }
 }

@@ -94,6 +94,13 @@ namespace Selfcare.Tests.Home
         }
 
         [Fact]
+        public void Home_shows_one_progress_bar_per_balance_of_the_lines_plan()
+        {
+            SignIn();
+            Assert.Contains("RecyclerView #home_plans_list [2 items]", Screen());
+        }
+
+        [Fact]
         public void A_banner_of_home_subscribes_its_offer_once_confirmed()
         {
             SignIn();
@@ -157,6 +164,23 @@ namespace Selfcare.Tests.Home
             var screen = Screen();
             Assert.Contains(shown, screen);
             Assert.DoesNotContain(hidden, screen);
+        }
+
+        [Fact]
+        public void My_best_deals_open_from_the_tab_bar_and_subscribe_the_chosen_deal()
+        {
+            SignIn();
+            OpenHelpItem(0);
+            var bar = (Android.Widget.LinearLayout)DeviceHost.FindView(Id("sticky_bottom_tab_bar"));
+            DeviceHost.Tap(bar.GetChildAt(2));
+            Assert.IsType<Selfcare.Droid.Sections.DataPlan.MyBestDeals.MyBestDealsActivity>(DeviceHost.CurrentActivity);
+            Assert.Contains("TextView #advanced_benefits_name \"100 local minutes\"", Screen());
+
+            DeviceHost.Select(Id("my_best_deals_list"), 1);
+            DeviceHost.Tap(Id("button_subscribe"));
+            Assert.Contains("Dialog Selfcare.Droid.ConfirmationDialogFragment", Screen());
+            var addons = Data(backend, "start")["subscribers"][0]["addons"].AsArray();
+            Assert.Equal("100 local minutes", (string)addons.Last()["name"]);
         }
 
         [Fact]
