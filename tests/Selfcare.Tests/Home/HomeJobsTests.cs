@@ -32,6 +32,7 @@ namespace Selfcare.Tests.Home
         {
             Language.AppLanguage = "en";
             SettingsManager.Locale = "en";
+            Selfcare.Utils.GeneralUtils.isOfflineDataLoaded = false;
             DeviceHost.Reset();
             SimpleIoc.Default.Reset();
             Messenger.Reset();
@@ -98,6 +99,20 @@ namespace Selfcare.Tests.Home
         {
             SignIn();
             Assert.Contains("RecyclerView #home_plans_list [2 items]", Screen());
+        }
+
+        [Fact]
+        public void Offline_the_language_switch_offers_a_retry_that_reloads_home()
+        {
+            SignIn();
+            Selfcare.Utils.GeneralUtils.isOfflineDataLoaded = true;
+            DeviceHost.Tap(Id("activity_base_change_lang_button"));
+            Assert.Contains("Dialog Selfcare.Droid.Sections.Common.OfflineMode.OfflineModeFragment", Screen());
+            Data(backend, "start")["bannerOffers"].AsArray().Clear();
+            DeviceHost.Tap(Id("offline_mode_retry_button"));
+
+            Assert.False(Selfcare.Utils.GeneralUtils.isOfflineDataLoaded);
+            Assert.Contains("RecyclerView #home_banners_list [0 items]", Screen());
         }
 
         [Fact]
