@@ -58,8 +58,8 @@ namespace Selfcare.Tests.Home
 
         static string Screen() => DeviceHost.Describe();
 
-        /// <summary>Opens the side menu's Help and support section and its index-th item (FAQ, store locator, call
-        /// history, live chat).</summary>
+        /// <summary>Opens the side menu's Help and support section and its index-th item (live chat, FAQ, store
+        /// locator, call history).</summary>
         static void OpenHelpItem(int index)
         {
             DeviceHost.Select(Id("activity_base_side_menu_list"), 2);
@@ -73,7 +73,7 @@ namespace Selfcare.Tests.Home
         [InlineData("ENTERPRISE", false)]
         public void The_side_menu_lists_an_item_only_for_the_user_types_it_is_for(string userType, bool shown)
         {
-            var callHistory = Data(backend, "start")["menu"][2]["subMenuItems"][2];
+            var callHistory = Data(backend, "start")["menu"][2]["subMenuItems"][3];
             callHistory["availableForUserTypes"] = new JsonArray(userType);
             SignIn();
             DeviceHost.Select(Id("activity_base_side_menu_list"), 2);
@@ -141,7 +141,7 @@ namespace Selfcare.Tests.Home
         public void The_FAQ_opens_from_the_side_menu_down_to_an_answer_and_a_message_to_support()
         {
             SignIn();
-            OpenHelpItem(0);
+            OpenHelpItem(1);
             Assert.IsType<FAQActivity>(DeviceHost.CurrentActivity);
             DeviceHost.Select(Id("faq_list"), 0);
             DeviceHost.Select(Id("faq_list"), 1);
@@ -174,7 +174,7 @@ namespace Selfcare.Tests.Home
         public void The_call_history_lists_the_usages_of_the_chosen_type(string tab, string shown, string hidden)
         {
             SignIn();
-            OpenHelpItem(2);
+            OpenHelpItem(3);
             DeviceHost.Tap(Id(tab));
             var screen = Screen();
             Assert.Contains(shown, screen);
@@ -185,7 +185,7 @@ namespace Selfcare.Tests.Home
         public void My_best_deals_open_from_the_tab_bar_and_subscribe_the_chosen_deal()
         {
             SignIn();
-            OpenHelpItem(0);
+            OpenHelpItem(1);
             var bar = (Android.Widget.LinearLayout)DeviceHost.FindView(Id("sticky_bottom_tab_bar"));
             DeviceHost.Tap(bar.GetChildAt(2));
             Assert.IsType<Selfcare.Droid.Sections.DataPlan.MyBestDeals.MyBestDealsActivity>(DeviceHost.CurrentActivity);
@@ -220,7 +220,7 @@ namespace Selfcare.Tests.Home
         public void Live_chat_gives_the_web_view_the_chat_page_and_a_picked_file()
         {
             SignIn();
-            OpenHelpItem(3);
+            OpenHelpItem(0);
             var chat = Assert.IsType<DimeloChatActivity>(DeviceHost.CurrentActivity);
             var web = (Android.Webkit.WebView)DeviceHost.FindView(Id("rlwChatView"));
             Assert.Equal(backend.Url + "chat", web.Url);
@@ -235,7 +235,7 @@ namespace Selfcare.Tests.Home
         public void A_sticky_shortcut_is_chosen_saved_and_shown_in_the_tab_bar()
         {
             SignIn();
-            OpenHelpItem(0);
+            OpenHelpItem(1);
             var bar = (Android.Widget.LinearLayout)DeviceHost.FindView(Id("sticky_bottom_tab_bar"));
             DeviceHost.LongTap(bar.GetChildAt(0));
             Assert.IsType<Selfcare.Droid.Sections.Common.StickyShortcutMenu.StickyShortcutSelectionActivity>(DeviceHost.CurrentActivity);
