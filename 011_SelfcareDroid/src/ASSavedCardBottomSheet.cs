@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using System.Text;
 using AndroidX.RecyclerView.Widget;
 using GalaSoft.MvvmLight.Helpers;
-using Selfcare.PCL.Resources.Strings;
-using Selfcare.Utilities;
 using Java.Lang;
 using Android.App;
 using Newtonsoft.Json.Linq;
@@ -22,9 +20,8 @@ using GarteMex.Droid;
 using Selfcare.Droid.CymevikViewHolders;
 using Selfcare.Droid.CymevikViewHolders.Base;
 using Selfcare.PCL.ViewModels.AfterSales;
-using Selfcare.PCL.ViewModels.Interfaces;
+using Selfcare.PCL;
 using Selfcare.Droid.Converters;
-using static Selfcare.BL.Enum;
 
 namespace Selfcare.Droid
 {
@@ -33,7 +30,7 @@ namespace Selfcare.Droid
     /// selected, the first usable one is pre-selected, and payment starts with the selected token
     /// or a new card.
     /// </summary>
-    public class ASSavedCardBottomSheet : BottomSheetDialog<VASGiftCardDetailsViewModel>, SavedCardsAdapter.ViewClickListener
+    public class ASSavedCardBottomSheet : BottomSheetDialog<ASSavedCardBottomSheetViewModel>, SavedCardsAdapter.ViewClickListener
     {
         protected ObservableRecyclerAdapter<PaymentTokenData, CachingViewHolder> ObservableRecycler;
         View rootView;

@@ -86,5 +86,7 @@ namespace Selfcare.Droid.Components
         public RoundedCornersEditText(Context context) : base(context) { }
         public RoundedCornersEditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public RoundedCornersEditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+        public void showError(int messageId) => Error = Context.GetString(messageId);
     }
 }

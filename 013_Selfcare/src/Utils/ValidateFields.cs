@@ -33,6 +33,11 @@ namespace Selfcare.Utils
         /// </summary>
         public static bool MandatoryAlternatePhoneWithMinimumValueIsValid(string value) => !IsEmpty(value) && Regex.IsMatch(Digits(value), @"^\d{8}$");
 
+        /// <summary>
+        /// An international number: the country code and the number, digits only, 8 to 15 in all.
+        /// </summary>
+        public static bool ICTPhoneIsValid(string value) => IsNumeric(value) && value.Trim().Length >= 8 && value.Trim().Length <= 15;
+
         public static bool EmptyPhoneNumberValidation(string value) => !IsEmpty(value);
 
         /// <summary>

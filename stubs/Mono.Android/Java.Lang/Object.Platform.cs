@@ -14,5 +14,6 @@ namespace Java.Lang
         public static implicit operator Object(Object[] value) =>
             value == null ? null : new Android.Runtime.JavaArray<Object>(Java.Interop.JvmStandIn.FromManaged(value), Android.Runtime.JniHandleOwnership.TransferLocalRef);
         public static explicit operator string(Object value) => value?.ToString();
+        public static explicit operator int(Object value) => ((Number)value).IntValue();
     }
 }
