@@ -119,7 +119,7 @@ namespace SelfcareBackend.Handlers
                 products.Add(new JsonObject { ["product"] = (string)p["product"], ["retailPrice"] = (double)p["retailPrice"], ["serviceFee"] = (double)p["serviceFee"] });
             return Reply.Ok(new JsonObject
             {
-                ["country"] = (string)destination["country"], ["countryId"] = (int)destination["countryId"], ["operatorName"] = (string)destination["operatorName"],
+                ["country"] = (string)destination["country"], ["countryId"] = (int)destination["countryId"], ["operator"] = (string)destination["operatorName"],
                 ["operatorId"] = (int)destination["operatorId"], ["destinationMsisdn"] = request["msisdn"], ["destinationCurrency"] = (string)destination["destinationCurrency"],
                 ["localInfoCurrency"] = (string)destination["localInfoCurrency"], ["productsList"] = products,
             });
