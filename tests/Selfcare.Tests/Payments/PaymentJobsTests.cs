@@ -1,0 +1,192 @@
+// The payment jobs as a signed-in subscriber runs them on the device against the backend stand-in: credit transfer
+// at home and abroad (the sender's balance changes in the backend), the quick payment's number check, a card
+// payment that the backend leaves unpaid (or a test settles as paid), direct debit cards and the payment history.
+using System;
+using System.Threading;
+using Android.App;
+using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Messaging;
+using Selfcare.DAL.Brokerage.Base;
+using Selfcare.Droid;
+using Selfcare.Droid.Sections.Common.DirectDebit;
+using Selfcare.Droid.Sections.Invoices;
+using SelfcareBackend;
+using SelfcareBackend.Handlers;
+using Xunit;
+
+namespace Selfcare.Tests.Payments
+{
+    [Collection("AndroidDevice")]
+    public class PaymentJobsTests : IDisposable
+    {
+        readonly Backend backend = Backend.Start();
+
+        public PaymentJobsTests()
+        {
+            Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
+            DeviceHost.Reset();
+            SimpleIoc.Default.Reset();
+            Messenger.Reset();
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            DeviceHost.Tap(Id("new_landing_page_category_image"));
+            DeviceHost.TypeText(Id("login_username_input"), "salim");
+            DeviceHost.TypeText(Id("login_password_input"), "Salim#2024");
+            DeviceHost.Tap(Id("login_button"));
+        }
+
+        public void Dispose()
+        {
+            DeviceHost.Reset();
+            SimpleIoc.Default.Reset();
+            Messenger.Reset();
+            backend.Dispose();
+        }
+
+        static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
+
+        string Balance => (string)backend.Data("start")["subscribers"][0]["balance"];
+
+        /// <summary>Waits for the payment status poll (it asks after five seconds) and runs what it posted.</summary>
+        static string ScreenAfterPoll()
+        {
+            for (int i = 0; i < 100 && !DeviceHost.Describe().Contains("feedback_title"); i++)
+            {
+                Thread.Sleep(100);
+                DeviceHost.RunUntilIdle();
+            }
+            return DeviceHost.Describe();
+        }
+
+        void TransferLocally(string number, string amount, string pin)
+        {
+            DeviceHost.Start<LocalCreditTransferActivity>();
+            DeviceHost.TypeText(Id("credit_transfer_phone_number"), number);
+            DeviceHost.TypeText(Id("credit_transfer_amount"), amount);
+            DeviceHost.Tap(Id("credit_transfer_button"));
+            if (pin == null) return;
+            DeviceHost.TypeText(Id("pin_code_value"), pin);
+            DeviceHost.Tap(Id("pin_code_confirm_button"));
+        }
+
+        [Fact]
+        public void A_local_credit_transfer_takes_the_amount_off_the_senders_balance()
+        {
+            TransferLocally("92345678", "1.250", "1234");
+            Assert.Contains("Your credit was transferred successfully.", DeviceHost.Describe());
+            Assert.Equal("3.500", Balance);
+            Assert.Equal("13.550", (string)backend.Data("start")["subscribers"][1]["balance"]);
+
+            DeviceHost.Start<LocalCreditTransferActivity>();
+            Assert.Contains("Available credit: 3.5 OMR", DeviceHost.Describe());
+        }
+
+        [Theory]
+        [InlineData("123", "1", null, "Enter a valid number")]
+        [InlineData("92345678", "", null, "Enter a valid amount")]
+        [InlineData("92345678", "0", null, "Enter a valid amount")]
+        [InlineData("92345678", "1", "0000", "The transfer PIN you entered is incorrect.")]
+        [InlineData("92345678", "0.2", "1234", "The smallest amount you can transfer is OMR 0.500.")]
+        [InlineData("92345678", "5.5", "1234", "The largest amount you can transfer is OMR 5.000.")]
+        [InlineData("91234567", "1", "1234", "You cannot transfer credit to your own number.")]
+        [InlineData("95555555", "1", "1234", "The number 95555555 is not registered with us.")]
+        public void A_local_transfer_the_app_or_the_backend_refuses_leaves_the_balance(string number, string amount, string pin, string message)
+        {
+            TransferLocally(number, amount, pin);
+            Assert.Contains(message, DeviceHost.Describe());
+            Assert.Equal("4.750", Balance);
+        }
+
+        [Fact]
+        public void A_transfer_above_the_balance_is_refused()
+        {
+            backend.Data("start")["subscribers"][0]["balance"] = "0.900";
+            TransferLocally("92345678", "1", "1234");
+            Assert.Contains("Your balance is not enough for this transfer.", DeviceHost.Describe());
+            Assert.Equal("0.900", Balance);
+        }
+
+        [Theory]
+        [InlineData("919876543210", "India", "Your credit was transferred successfully.", "2.250")]
+        [InlineData("639171234567", "Philippines", "PIN code:", "2.550")]
+        public void An_international_transfer_sends_the_chosen_offer_and_charges_its_price(string number, string country, string result, string balance)
+        {
+            DeviceHost.Start<InternationalCreditTransferActivity>();
+            DeviceHost.TypeText(Id("phone_number"), number);
+            DeviceHost.Tap(Id("destination_spinner"));
+            Assert.Contains($"TextView #country_value \"{country}\"", DeviceHost.Describe());
+            DeviceHost.Tap(Id("destination_spinner"));
+            DeviceHost.Tap(Id("amount_value"));
+            DeviceHost.Tap(Id("credit_transfer_proceed_button"));
+            DeviceHost.TypeText(Id("pin_code_value"), "1234");
+            DeviceHost.Tap(Id("pin_code_confirm_button"));
+
+            Assert.Contains(result, DeviceHost.Describe());
+            Assert.Equal(balance, Balance);
+        }
+
+        [Fact]
+        public void An_international_number_that_is_too_short_is_not_looked_up()
+        {
+            DeviceHost.Start<InternationalCreditTransferActivity>();
+            DeviceHost.TypeText(Id("phone_number"), "9198");
+            DeviceHost.Tap(Id("destination_spinner"));
+            var screen = DeviceHost.Describe();
+            Assert.Contains("LinearLayout #country_operator_section [gone]", screen);
+            Assert.Equal("Enter a valid number", ((Android.Widget.TextView)DeviceHost.FindView(Id("phone_number"))).Error);
+        }
+
+        [Theory]
+        [InlineData("123", null)]
+        [InlineData("95555555", "The number 95555555 is not registered with us.")]
+        public void The_quick_payment_checks_the_number_before_and_at_the_backend(string number, string refusal)
+        {
+            DeviceHost.Start<QuickPaymentBalanceActivity>();
+            DeviceHost.TypeText(Id("quick_payment_number"), number);
+            DeviceHost.Tap(Id("quick_payment_proceed_button"));
+            var screen = DeviceHost.Describe();
+            if (refusal == null) Assert.DoesNotContain("og_title", screen);
+            else Assert.Contains(refusal, screen);
+            Assert.IsType<QuickPaymentBalanceActivity>(DeviceHost.CurrentActivity);
+        }
+
+        [Theory]
+        [InlineData(false, "Payment failed")]
+        [InlineData(true, "Payment successful")]
+        public void A_card_payment_is_unpaid_unless_the_test_settles_it(bool paid, string outcome)
+        {
+            DeviceHost.Start(typeof(CreditCardActivity), null);
+            if (paid) backend.SetPaymentPaid(9001);
+            Assert.Contains(outcome, ScreenAfterPoll());
+        }
+
+        [Fact]
+        public void Direct_debit_lists_the_cards_and_removes_one()
+        {
+            DeviceHost.Start<DirectDebitActivity>();
+            var screen = DeviceHost.Describe();
+            Assert.Contains("Direct debit is on", screen);
+            Assert.Contains("•••• •••• •••• 1111", screen);
+            Assert.Contains("•••• •••• •••• 0004", screen);
+
+            DeviceHost.Tap(Id("btn_delete_card"));
+            DeviceHost.Tap(Id("primary_button"));
+            Assert.Contains("The card was removed from direct debit.", DeviceHost.Describe());
+            DeviceHost.Tap(Id("primary_button"));
+
+            screen = DeviceHost.Describe();
+            Assert.DoesNotContain("1111", screen);
+            Assert.Contains("•••• •••• •••• 0004", screen);
+            Assert.Single(backend.Data("payments")["directDebit"]["96891234567"]["cards"].AsArray());
+        }
+
+        [Fact]
+        public void The_payment_history_lists_the_numbers_payments()
+        {
+            DeviceHost.Start<InvoicesActivity>();
+            var screen = DeviceHost.Describe();
+            Assert.Contains("\"5.000\"", screen);
+            Assert.Contains("\"Voucher\"", screen);
+            Assert.Contains("\"10-2026\"", screen);
+        }
+    }
+}
