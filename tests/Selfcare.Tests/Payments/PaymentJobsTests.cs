@@ -112,7 +112,7 @@ namespace Selfcare.Tests.Payments
         {
             DeviceHost.Start<InternationalCreditTransferActivity>();
             DeviceHost.TypeText(Id("phone_number"), number);
-            DeviceHost.Tap(Id("destination_spinner"));
+            DeviceHost.Run(() => DeviceHost.FindView(Id("destination_spinner")).RequestFocus());
             Assert.Contains($"TextView #country_value \"{country}\"", DeviceHost.Describe());
             DeviceHost.Tap(Id("destination_spinner"));
             DeviceHost.Tap(Id("amount_value"));
@@ -129,7 +129,7 @@ namespace Selfcare.Tests.Payments
         {
             DeviceHost.Start<InternationalCreditTransferActivity>();
             DeviceHost.TypeText(Id("phone_number"), "9198");
-            DeviceHost.Tap(Id("destination_spinner"));
+            DeviceHost.Run(() => DeviceHost.FindView(Id("destination_spinner")).RequestFocus());
             var screen = DeviceHost.Describe();
             Assert.Contains("LinearLayout #country_operator_section [gone]", screen);
             Assert.Equal("Enter a valid number", ((Android.Widget.TextView)DeviceHost.FindView(Id("phone_number"))).Error);

@@ -122,6 +122,7 @@ namespace AndroidX.Fragment.App
         public Dialog Dialog { get; private set; }
         public bool ShowsDialog { get; set; } = true;
         bool cancelable = true, dismissed;
+        FragmentManager shownBy;
         public bool Cancelable { get => cancelable; set { cancelable = value; Dialog?.SetCancelable(value); } }
         public int Theme { get; private set; }
         internal int Style;
@@ -133,6 +134,7 @@ namespace AndroidX.Fragment.App
         public virtual void Show(FragmentManager manager, string tag)
         {
             dismissed = false;
+            shownBy = manager;
             manager.BeginTransaction().Add(this, tag).Commit();
         }
 
@@ -149,7 +151,10 @@ namespace AndroidX.Fragment.App
             if (dismissed) return;
             dismissed = true;
             if (Dialog != null && Dialog.IsShowing) Dialog.Dismiss();
-            if (Manager != null && IsAdded) Manager.BeginTransaction().Remove(this).CommitAllowingStateLoss();
+            // As on Android, a dismiss before the show's transaction ran queues the removal behind it.
+            var manager = IsAdded ? Manager : shownBy;
+            if (manager != null) manager.BeginTransaction().Remove(this).CommitAllowingStateLoss();
+            shownBy = null;
         }
 
         public virtual void OnCancel(IDialogInterface dialog) { }
