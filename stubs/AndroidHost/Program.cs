@@ -56,7 +56,7 @@ namespace AndroidHost
             {
                 case null: break;
                 case "quit": return false;
-                case "screen" when words.Length == 1: DeviceHost.RunUntilIdle(); output.Write(DeviceHost.Describe()); break;
+                case "screen" when words.Length == 1: output.Write(DeviceHost.Describe()); break;
                 case "back" when words.Length == 1: Guard(output, DeviceHost.Back); break;
                 case "tap" when words.Length == 2: OnView(words[1], output, DeviceHost.Tap); break;
                 case "type" when words.Length >= 2: OnView(words[1], output, v => DeviceHost.TypeText(v, words.Length == 3 ? words[2] : "")); break;
