@@ -1,8 +1,10 @@
 // Stand-in for the device: starts the operator's backend stand-in and the app as Android's launcher does, then runs
 // typed commands (one a line, from the keyboard or a piped file) on the app's UI loop.
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Reflection;
 using Android.App;
 using Selfcare.DAL.Brokerage.Base;
@@ -40,11 +42,17 @@ namespace AndroidHost
             if (Guard(output, () => DeviceHost.Launch(App))) output.Write(DeviceHost.Describe());
         }
 
-        /// <summary>Runs the commands of <paramref name="input"/> until quit or its end.</summary>
+        /// <summary>Runs the commands of <paramref name="input"/> until quit or its end. As on a phone, the UI loop goes on
+        /// while the user reads the screen: what the app posts between two commands (a poll's answer) runs then.</summary>
         public static void Run(TextReader input, TextWriter output)
         {
-            for (string line; (line = input.ReadLine()) != null;)
-                if (!Execute(line.Trim(), output)) return;
+            var lines = new BlockingCollection<string>();
+            new Thread(() => { for (string line; (line = input.ReadLine()) != null;) lines.Add(line); lines.CompleteAdding(); }) { IsBackground = true }.Start();
+            while (!lines.IsCompleted)
+            {
+                if (!lines.TryTake(out var line, 100)) Guard(output, DeviceHost.RunUntilIdle);
+                else if (!Execute(line.Trim(), output)) return;
+            }
         }
 
         /// <summary>Runs one command and lets the app's posted work and awaited tasks finish; false on quit.</summary>
