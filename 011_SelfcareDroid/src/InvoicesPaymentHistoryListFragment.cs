@@ -87,8 +87,8 @@ namespace Selfcare.Droid
                 PaymentsHistoryResponse paymentsHistoryResponse = new PaymentsHistoryResponse(response.ElementAt(i).accountNum, response.ElementAt(i).accountPaymentDate,
                     response.ElementAt(i).accountPaymentTxt, response.ElementAt(i).billingStatus,
                     response.ElementAt(i).depositBoo, response.ElementAt(i).msisdn,
-                    response.ElementAt(i).paymentAmount, response.ElementAt(i).paymentMethodName,
-                    response.ElementAt(i).paymentStatus, response.ElementAt(i).receiptNo,
+                    response.ElementAt(i).paymentAmount, response.ElementAt(i).paymentStatus,
+                    response.ElementAt(i).paymentMethodName, response.ElementAt(i).receiptNo,
                     response.ElementAt(i).rechargeOptionID, response.ElementAt(i).responseMessageAr,
                     response.ElementAt(i).responseMessageEn, response.ElementAt(i).transactionID
                     );

@@ -185,7 +185,8 @@ namespace Selfcare.Tests.Payments
             DeviceHost.Start<InvoicesActivity>();
             var screen = DeviceHost.Describe();
             Assert.Contains("\"5.000\"", screen);
-            Assert.Contains("\"Voucher\"", screen);
+            Assert.Contains("TextView #payment_method \"Voucher\"", screen);
+            Assert.Contains("TextView #payment_status \"SUCCESS\"", screen);
             Assert.Contains("\"10-2026\"", screen);
         }
     }
