@@ -62,6 +62,8 @@ namespace Selfcare.Droid
             (ViewModelLocator.RechargeSuccessView, "Selfcare.Droid.Activities.AfterSales.RechargeSuccessActivity"),
             (ViewModelLocator.VASDonationView, "Selfcare.Droid.Activities.AfterSales.VASDonationActivity"),
             (ViewModelLocator.VASEntertainment, "Selfcare.Droid.Activities.AfterSales.VASEntertainmentActivity"),
+            (ViewModelLocator.PlanSelectionView, "Selfcare.Droid.Activities.Plans.PlanSelectionActivity"),
+            (ViewModelLocator.PlanSelectionDetailView, "Selfcare.Droid.Activities.Plans.PlanSelectionDetailsActivity"),
         };
 
         const string DatabaseName = "selfcare.db3";

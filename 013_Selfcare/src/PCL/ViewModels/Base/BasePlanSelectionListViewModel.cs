@@ -133,6 +133,7 @@ namespace Selfcare.PCL.ViewModels.Base
         public bool ImpInfoVisibility { get => _impInfoVisibility; set { Set(() => ImpInfoVisibility, ref _impInfoVisibility, value); } }
         public FastObservableCollection<PlanSpecification> PlanSpecificationCollection { get => _planSpecificationCollection; set { Set(() => PlanSpecificationCollection, ref _planSpecificationCollection, value); } }
         public FastObservableCollection<PlanCatalogue> PlanCatalogueCollection { get => _planCatalogueCollection; set { Set(() => PlanCatalogueCollection, ref _planCatalogueCollection, value); } }
+        [PropertyChanged.DoNotCheckEquality]
         public int SelectedTabIndex
         {
             get => _selectedTabIndex;

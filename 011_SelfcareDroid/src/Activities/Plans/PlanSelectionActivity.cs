@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using Android.App;
+using Android.Content.PM;
+using Android.Views;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using GalaSoft.MvvmLight.Helpers;
+using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Messaging;
+using Selfcare.Droid.Activities.Base;
+using Selfcare.Droid.CymevikViewHolders;
+using Selfcare.Droid.CymevikViewHolders.AfterSales;
+using Selfcare.Droid.CymevikViewHolders.Base;
+using Selfcare.PCL;
+using Selfcare.PCL.ViewModels;
+using Selfcare.PCL.ViewModels.AfterSales;
+using Selfcare.PCL.ViewModels.Base;
+using Selfcare.Utils;
+
+namespace Selfcare.Droid.Activities.Plans
+{
+    /// <summary>
+    /// The page of key PlanSelectionView: one tab per plan category, and for each plan of the chosen tab its price,
+    /// validity and core services, a button to its details and one to choose it.
+    /// </summary>
+    [Activity(Label = "PlanSelectionActivity", Theme = "@style/theme.base.nobar", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class PlanSelectionActivity : BasePlanSelectionListActivity<PlanSelectionViewModel>
+    {
+        protected override void InitRecycler()
+        {
+            base.InitRecycler();
+            planSpecificationObservableRecyclerAdapter = ViewModel.PlanSpecificationCollection.GetRecyclerAdapter<PlanSpecification, CachingViewHolder>(BindPlan,
+                (parent, viewType) => new BaseViewHolder(LayoutInflater.Inflate(Resource.Layout.plan_selection_item, parent, false)));
+            RecommendPlansRecyclerview.SetAdapter(planSpecificationObservableRecyclerAdapter);
+        }
+
+        protected override void RegistMessenger()
+        {
+            base.RegistMessenger();
+            Messenger.Default.Register<string>(this, BasePlanSelectionListViewModel.PlanSelectionViewMessengerKeys.LoadTabs, _ => LoadTabs());
+            LoadTabs();
+        }
+
+        protected override void UnregistMessenger()
+        {
+            Messenger.Default.Unregister<string>(this, BasePlanSelectionListViewModel.PlanSelectionViewMessengerKeys.LoadTabs);
+            base.UnregistMessenger();
+        }
+
+        /// <summary>One tab per element the view model built from the catalogue; a tapped tab lists its plans.</summary>
+        void LoadTabs()
+        {
+            TabLayout.RemoveAllViews();
+            foreach (var element in ViewModel.TabLayoutElements)
+            {
+                var tab = (TextView)LayoutInflater.Inflate(Resource.Layout.plan_selection_tab, TabLayout, false);
+                tab.Text = element.Title;
+                tab.Click += (sender, e) => TabLayout.SelectedTabIndex = element.Index;
+                TabLayout.AddView(tab);
+            }
+            TabLayout.SelectedTabIndex = ViewModel.SelectedTabIndex;
+        }
+
+        void BindPlan(CachingViewHolder holder, PlanSpecification plan, int position)
+        {
+            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_name).Text = plan.planName;
+            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_price).Text = plan.HasDiscount ? plan.discountPrice : plan.price;
+            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_validity).Text = plan.validity;
+            ShowServices(this, holder.FindCachedViewById<RecyclerView>(Resource.Id.plan_selection_services), plan.coreService);
+
+            var row = (BaseViewHolder)holder;
+            var details = holder.FindCachedViewById<Button>(Resource.Id.plan_selection_details_button);
+            details.Text = plan.detailedButtonLabel;
+            details.Visibility = plan.detailedSummary?.section == null ? ViewStates.Gone : ViewStates.Visible;
+            row.SetClick(details, (sender, e) => OpenDetails(plan));
+            var choose = holder.FindCachedViewById<Button>(Resource.Id.plan_selection_choose_button);
+            choose.Text = plan.quickConfirmButtonLabel;
+            row.SetClick(choose, (sender, e) => Choose(plan));
+        }
+
+        /// <summary>Number portability keeps the plan for the operator step; otherwise the view model takes it on.</summary>
+        void Choose(PlanSpecification plan)
+        {
+            if (Globals.IsInMNPOnboarding)
+                ViewModel.ChooseMNPPlan(plan);
+            else
+                ViewModel.ChoosePlanAsync(plan);
+        }
+
+        void OpenDetails(PlanSpecification plan)
+        {
+            SimpleIoc.Default.GetInstance<PlanSelectionDetailsViewModel>().SelectedPlanSpecificationObj = plan;
+            ViewModel.NavigateTo(ViewModelLocator.PlanSelectionDetailView);
+        }
+
+        /// <summary>A plan's services, one row each (title with its tick mark and two sub-titles).</summary>
+        internal static void ShowServices(Activity activity, RecyclerView list, IList<CoreService> services)
+        {
+            list.SetLayoutManager(new LinearLayoutManager(activity, LinearLayoutManager.Vertical, false));
+            list.SetAdapter((services ?? new List<CoreService>()).GetRecyclerAdapter<CoreService, CachingViewHolder>(
+                (holder, service, position) => ((OBPlanSelectionItemHolder)holder).SetHolder(holder, service, activity, position),
+                (parent, viewType) => new OBPlanSelectionItemHolder(activity.LayoutInflater.Inflate(Resource.Layout.plan_selection_service_item, parent, false))));
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// Stand-in for the operator's backend, plan catalogue: the plans offered to a new line by its line type
+// (onboarding and number portability) and to a signed-in subscriber changing plan (data/plans.json).
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace SelfcareBackend.Handlers
+{
+    sealed class Plans : Area
+    {
+        protected internal override void Register()
+        {
+            Post("get/onboard/plans", r => Catalogue(r["productType"], r["requestType"]));
+            Post("get/plans", r =>
+            {
+                var s = Start.Subscriber(r);
+                return s == null ? Reply.Error(401, "401", "Your session has expired. Please sign in again.") : Catalogue(r["productType"], (string)s["subscriptionType"]);
+            });
+        }
+
+        /// <summary>The categories of this product and line type with their plans; none is an error the app shows.</summary>
+        Reply Catalogue(string productType, string lineType)
+        {
+            var categories = Data["catalogue"].AsArray().Where(c => (string)c["productType"] == productType && (string)c["lineType"] == lineType)
+                .Select(c => new JsonObject { ["planCategory"] = (string)c["planCategory"], ["planDetails"] = c["planDetails"].DeepClone() });
+            var result = new JsonArray(categories.ToArray<JsonNode>());
+            return result.Count == 0 ? Reply.Error(404, "404", (string)Data["noPlans"]) : Reply.Ok(result);
+        }
+    }
+}
