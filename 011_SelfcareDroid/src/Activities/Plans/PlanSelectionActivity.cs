@@ -34,6 +34,12 @@ namespace Selfcare.Droid.Activities.Plans
             RecommendPlansRecyclerview.SetAdapter(planSpecificationObservableRecyclerAdapter);
         }
 
+        protected override void SetBindings()
+        {
+            base.SetBindings();
+            SlideDownAnimationToDisplayToast();
+        }
+
         protected override void RegistMessenger()
         {
             base.RegistMessenger();
