@@ -64,6 +64,8 @@ namespace Selfcare.Droid
             (ViewModelLocator.VASEntertainment, "Selfcare.Droid.Activities.AfterSales.VASEntertainmentActivity"),
             (ViewModelLocator.PlanSelectionView, "Selfcare.Droid.Activities.Plans.PlanSelectionActivity"),
             (ViewModelLocator.PlanSelectionDetailView, "Selfcare.Droid.Activities.Plans.PlanSelectionDetailsActivity"),
+            (ViewModelLocator.ASPlanOffersView, "Selfcare.Droid.Activities.Plans.ASPlanOffersActivity"),
+            (ViewModelLocator.OBRecommendedPlansView, "Selfcare.Droid.Activities.Plans.OBRecommendedPlansActivity"),
         };
 
         const string DatabaseName = "selfcare.db3";
