@@ -66,6 +66,7 @@ namespace Selfcare.Droid
             (ViewModelLocator.PlanSelectionDetailView, "Selfcare.Droid.Activities.Plans.PlanSelectionDetailsActivity"),
             (ViewModelLocator.ASPlanOffersView, "Selfcare.Droid.Activities.Plans.ASPlanOffersActivity"),
             (ViewModelLocator.OBRecommendedPlansView, "Selfcare.Droid.Activities.Plans.OBRecommendedPlansActivity"),
+            (ViewModelLocator.PreToPostPlansView, "Selfcare.Droid.Activities.Plans.ASPreToPostPlansActivity"),
         };
 
         const string DatabaseName = "selfcare.db3";

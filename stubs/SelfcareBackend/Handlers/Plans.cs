@@ -1,6 +1,6 @@
 // Stand-in for the operator's backend, plan catalogue: the plans offered to a new line by its line type
 // (onboarding and number portability), to a signed-in subscriber changing plan, and the plan offers of a signed-in
-// line by line type (data/plans.json).
+// line by line type, and a prepaid line's move to a postpaid plan with its code sent by SMS (data/plans.json).
 using System.Linq;
 using System.Text.Json.Nodes;
 
@@ -11,14 +11,33 @@ namespace SelfcareBackend.Handlers
         protected internal override void Register()
         {
             Post("get/onboard/plans", r => Catalogue(r["productType"], r["requestType"]));
-            Post("get/plans", r => Signed(r, s => Catalogue(r["productType"], (string)s["subscriptionType"])));
+            // A prepaid line moving to postpaid is offered the postpaid plans; a plan change those of its own line type.
+            Post("get/plans", r => Signed(r, s => Catalogue(r["productType"], r["requestType"] == "PRE_TO_POST" ? "POSTPAID" : (string)s["subscriptionType"])));
             Post("digital/products/postlogin/plans", r => Signed(r, s => Offers(r["lineType"])));
+            Post("p2p/validate", r => Signed(r, s => ValidateMove(r, s)));
+            // The code goes by SMS to a number of a subscriber; the request carries no session.
+            Post("otp/generate", r => !((JsonObject)r.Backend.Data("start"))["subscribers"].AsArray().Any(s => (string)s["msisdn"] == r["msisdn"])
+                ? Reply.Error(404, "404", "This number is not registered.")
+                : Reply.Ok(new JsonObject { ["result"] = "SENT", ["otpExpirationDate"] = System.DateTimeOffset.UtcNow.AddMinutes(5).ToUnixTimeMilliseconds(), ["message"] = "", ["errorCode"] = 0 }));
         }
 
         Reply Signed(Request request, System.Func<JsonObject, Reply> answer)
         {
             var s = Start.Subscriber(request);
             return s == null ? Reply.Error(401, "401", "Your session has expired. Please sign in again.") : answer(s);
+        }
+
+        /// <summary>A prepaid number of the subscriber may move to an offered postpaid plan; any other number or plan is refused.</summary>
+        Reply ValidateMove(Request request, JsonObject s)
+        {
+            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
+            var offered = Data["catalogue"].AsArray().Where(c => (string)c["lineType"] == "POSTPAID").SelectMany(c => c["planDetails"].AsArray()).Any(p => (string)p["planId"] == request["planId"]);
+            var prepaid = (string)s["subscriptionType"] == "PREPAID";
+            return Reply.Ok(new JsonObject
+            {
+                ["validationStatus"] = offered && prepaid, ["barredStatus"] = false, ["requirePayment"] = false, ["requiredPayableAmount"] = "0.000",
+                ["statusMessage"] = offered && prepaid ? "" : (string)Data[prepaid ? "planNotOffered" : "notPrepaid"], ["civilId"] = (string)s["civilId"],
+            });
         }
 
         /// <summary>The plan offers of this line type (Prepaid or Postpaid) by category, for a signed-in line's new plan.</summary>

@@ -1,9 +1,11 @@
 // The plan lists from the signed-in app: number portability's SIM choice leads to the plans of the chosen service (one
 // tab per category when there are several), a plan's details open its sections, a chosen plan is kept for the
-// operator step; a plan change lists the line's plans, and a backend without plans shows its message.
+// operator step; a plan change lists the line's plans, and a backend without plans shows its message; a prepaid number's
+// move to postpaid is validated and sent its code, or refused with the backend's reason.
 using System.Text.Json.Nodes;
 using Android.App;
 using Selfcare.Droid.Activities.Plans;
+using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.Tests.AfterSales;
 using Xunit;
@@ -65,6 +67,31 @@ namespace Selfcare.Tests.Plans
             DeviceHost.Back();
             DeviceHost.Start(typeof(PlanSelectionActivity));
             Assert.Contains("\"No plans are offered for this line at the moment.\"", Screen);
+        }
+
+        [Fact]
+        public void A_prepaid_number_moving_to_postpaid_is_validated_and_sent_its_code()
+        {
+            DeviceHost.Start(typeof(ASPreToPostPlansActivity));
+            Assert.Contains("Spinner #preToPostChooseNumberSpinner [1 item]", Screen);
+            Assert.Contains("TextView #plan_selection_name \"Monthly 25\"", Screen);
+
+            DeviceHost.Tap(DeviceHost.FindView(Id("plan_selection_choose_button"), 1));
+            Assert.Equal("96891234567", ASPlanDataManager.Instance.PreToPostMsisdn);
+            Assert.True(ASPlanDataManager.Instance.PreToPostValidateUserResponse.validationStatus);
+        }
+
+        [Theory]
+        [InlineData("subscriber", "Only a prepaid number can move to postpaid.")]
+        [InlineData("plan", "This plan is not offered for moving to postpaid.")]
+        public void A_move_the_backend_refuses_shows_why(string change, string message)
+        {
+            DeviceHost.Start(typeof(ASPreToPostPlansActivity));
+            if (change == "subscriber") backend.Data("start")["subscribers"][0]["subscriptionType"] = "POSTPAID";
+            else backend.Data("plans")["catalogue"][2]["planDetails"][1]["planId"] = "4199";
+
+            DeviceHost.Tap(DeviceHost.FindView(Id("plan_selection_choose_button"), 1));
+            Assert.Contains($"#og_title \"{message}\"", Screen);
         }
     }
 }

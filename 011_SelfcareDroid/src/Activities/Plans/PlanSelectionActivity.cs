@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content.PM;
@@ -11,6 +12,8 @@ using Selfcare.Droid.Activities.Base;
 using Selfcare.Droid.CymevikViewHolders;
 using Selfcare.Droid.CymevikViewHolders.AfterSales;
 using Selfcare.Droid.CymevikViewHolders.Base;
+using Selfcare.Droid.CymevikWidgets;
+using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL;
 using Selfcare.PCL.ViewModels;
 using Selfcare.PCL.ViewModels.AfterSales;
@@ -53,36 +56,10 @@ namespace Selfcare.Droid.Activities.Plans
             base.UnregistMessenger();
         }
 
-        /// <summary>One tab per element the view model built from the catalogue; a tapped tab lists its plans.</summary>
-        void LoadTabs()
-        {
-            TabLayout.RemoveAllViews();
-            foreach (var element in ViewModel.TabLayoutElements)
-            {
-                var tab = (TextView)LayoutInflater.Inflate(Resource.Layout.plan_selection_tab, TabLayout, false);
-                tab.Text = element.Title;
-                tab.Click += (sender, e) => TabLayout.SelectedTabIndex = element.Index;
-                TabLayout.AddView(tab);
-            }
-            TabLayout.SelectedTabIndex = ViewModel.SelectedTabIndex;
-        }
+        void LoadTabs() => ShowTabs(this, TabLayout, ViewModel.TabLayoutElements, ViewModel.SelectedTabIndex);
 
-        void BindPlan(CachingViewHolder holder, PlanSpecification plan, int position)
-        {
-            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_name).Text = plan.planName;
-            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_price).Text = plan.HasDiscount ? plan.discountPrice : plan.price;
-            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_validity).Text = plan.validity;
-            ShowServices(this, holder.FindCachedViewById<RecyclerView>(Resource.Id.plan_selection_services), plan.coreService);
-
-            var row = (BaseViewHolder)holder;
-            var details = holder.FindCachedViewById<Button>(Resource.Id.plan_selection_details_button);
-            details.Text = plan.detailedButtonLabel;
-            details.Visibility = plan.detailedSummary?.section == null ? ViewStates.Gone : ViewStates.Visible;
-            row.SetClick(details, (sender, e) => OpenDetails(plan));
-            var choose = holder.FindCachedViewById<Button>(Resource.Id.plan_selection_choose_button);
-            choose.Text = plan.quickConfirmButtonLabel;
-            row.SetClick(choose, (sender, e) => Choose(plan));
-        }
+        void BindPlan(CachingViewHolder holder, PlanSpecification plan, int position) =>
+            BindPlanRow(this, holder, plan, () => OpenDetails(plan), () => Choose(plan));
 
         /// <summary>Number portability keeps the plan for the operator step; otherwise the view model takes it on.</summary>
         void Choose(PlanSpecification plan)
@@ -97,6 +74,38 @@ namespace Selfcare.Droid.Activities.Plans
         {
             SimpleIoc.Default.GetInstance<PlanSelectionDetailsViewModel>().SelectedPlanSpecificationObj = plan;
             ViewModel.NavigateTo(ViewModelLocator.PlanSelectionDetailView);
+        }
+
+        /// <summary>One tab per element the view model built from the catalogue; a tapped tab lists its plans.</summary>
+        internal static void ShowTabs(Activity activity, OoGenericTabLayout tabs, List<OoTabLayoutElement> elements, int selected)
+        {
+            tabs.RemoveAllViews();
+            foreach (var element in elements)
+            {
+                var tab = (TextView)activity.LayoutInflater.Inflate(Resource.Layout.plan_selection_tab, tabs, false);
+                tab.Text = element.Title;
+                tab.Click += (sender, e) => tabs.SelectedTabIndex = element.Index;
+                tabs.AddView(tab);
+            }
+            tabs.SelectedTabIndex = selected;
+        }
+
+        /// <summary>A plan's row: name, price, validity and services; details shown only for a plan that has them.</summary>
+        internal static void BindPlanRow(Activity activity, CachingViewHolder holder, PlanSpecification plan, Action details, Action choose)
+        {
+            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_name).Text = plan.planName;
+            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_price).Text = plan.HasDiscount ? plan.discountPrice : plan.price;
+            holder.FindCachedViewById<TextView>(Resource.Id.plan_selection_validity).Text = plan.validity;
+            ShowServices(activity, holder.FindCachedViewById<RecyclerView>(Resource.Id.plan_selection_services), plan.coreService);
+
+            var row = (BaseViewHolder)holder;
+            var detailsButton = holder.FindCachedViewById<Button>(Resource.Id.plan_selection_details_button);
+            detailsButton.Text = plan.detailedButtonLabel;
+            detailsButton.Visibility = plan.detailedSummary?.section == null || details == null ? ViewStates.Gone : ViewStates.Visible;
+            row.SetClick(detailsButton, (sender, e) => details?.Invoke());
+            var chooseButton = holder.FindCachedViewById<Button>(Resource.Id.plan_selection_choose_button);
+            chooseButton.Text = plan.quickConfirmButtonLabel;
+            row.SetClick(chooseButton, (sender, e) => choose());
         }
 
         /// <summary>A plan's services, one row each (title with its tick mark and two sub-titles).</summary>
