@@ -10,6 +10,7 @@ using Selfcare.DAL.Models;
 using Selfcare.Droid;
 using Selfcare.Droid.Activities.AfterSales;
 using Selfcare.Droid.Dialogs;
+using Selfcare.Droid.Sections.DataPlan;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Models.AfterSales.AppRechargeGifts;
@@ -55,6 +56,22 @@ namespace Selfcare.Tests.Screens011
             Assert.IsType<RechargeSuccessActivity>(screen);
             Assert.Equal("Recharge done", Text("recharge_success_congrats"));
             Assert.Equal("Go home", Text("recharge_success_home_button"));
+        }
+
+        [Fact]
+        public void A_plan_handed_to_the_plan_detail_screen_shows_its_name_price_and_description_and_confirm_closes_it()
+        {
+            var host = DeviceHost.Start<Selfcare.Tests.Dialogs012.HostActivity>();
+            var plan = new Selfcare.Matrixx.BL.MatrixxBundle { Name = "Smart 5", Price = 5, descriptionEn = "5 GB data\\nLocal calls", IsOneTime = true };
+
+            DeviceHost.Run(() => PlanDetailActivity.StartPlanActivity(PlanDetailActivity.DetailType.PLAN_DETAIL, null, host, "", true, plan));
+
+            Assert.IsType<PlanDetailActivity>(DeviceHost.CurrentActivity);
+            Assert.Equal("Smart 5", Text("plan_detail_title"));
+            Assert.Equal("5.000 OMR", Text("plan_detail_bottom_value"));
+            Assert.Equal("5 GB data\nLocal calls", Text("tvDescription"));
+            DeviceHost.Tap(Id("plan_detail_confirm_button"));
+            Assert.Same(host, DeviceHost.CurrentActivity);
         }
 
         [Fact]
