@@ -11,28 +11,28 @@ namespace SelfcareBackend.Handlers
     {
         protected internal override void Register()
         {
-            Post("user/bill/getBillingCycleOffsets", r => Signed(r, s => Reply.Ok(new JsonObject { ["billingCycles"] = Data["billingCycles"][(string)s["userName"]].DeepClone() })));
-            Post("user/bill/updateBillingCycle", r => Signed(r, s => UpdateBillingCycle(r, s)));
+            Post("user/bill/getBillingCycleOffsets", r => Start.Signed(r, s => Reply.Ok(new JsonObject { ["billingCycles"] = Data["billingCycles"][(string)s["userName"]].DeepClone() })));
+            Post("user/bill/updateBillingCycle", r => Start.Signed(r, s => UpdateBillingCycle(r, s)));
             Post("mnp/operators", _ => Reply.Ok(Products()));
             Post("mnp/simdetails", SimDetails);
-            Post("user/account/vas/services", r => Signed(r, s => Services(r, s)));
-            Post("user/account/vas/subscribe", r => Signed(r, s => Subscribe(r, s, false)));
-            Post("user/account/vas/donation/subscribe", r => Signed(r, s => Subscribe(r, s, false)));
-            Post("user/account/vas/donation/unsubscribe", r => Signed(r, s => Subscribe(r, s, true)));
-            Post("payment/prepaid/number/details", r => Signed(r, s => Reply.Ok(new JsonObject
+            Post("user/account/vas/services", r => Start.Signed(r, s => Services(r, s)));
+            Post("user/account/vas/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
+            Post("user/account/vas/donation/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
+            Post("user/account/vas/donation/unsubscribe", r => Start.Signed(r, s => Subscribe(r, s, true)));
+            Post("payment/prepaid/number/details", r => Start.Signed(r, s => Reply.Ok(new JsonObject
             {
                 ["balance"] = double.Parse((string)s["balance"], CultureInfo.InvariantCulture), ["phoneNumber"] = (string)s["msisdn"],
                 ["tariffPlan"] = (string)s["plan"]["name"], ["minimumAmount"] = 0.1, ["maximumAmount"] = 500, ["validityPeriod"] = (int)s["plan"]["validDays"],
             })));
-            Post("hs/subscribe/specialOfferByPlanId", r => Signed(r, s => SubscribeOffer(r, s)));
-            Post("journey/handshake", r => Signed(r, s => Handshake(r)));
-            Post("journey/select", r => Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
+            Post("hs/subscribe/specialOfferByPlanId", r => Start.Signed(r, s => SubscribeOffer(r, s)));
+            Post("journey/handshake", r => Start.Signed(r, s => Handshake(r)));
+            Post("journey/select", r => Start.Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
                 ? Reply.Error(400, "400", "Your session for this request has expired. Please start again.") : Reply.Ok(new JsonObject { ["message"] = "" })));
-            Post("simreplacement/verifyProfile", r => Signed(r, s => VerifyProfile(r, s)));
-            Post("veltezo/getToken", r => Signed(r, s => ScanSession()));
-            Post("veltezo/document/recognize", r => Signed(r, s => Recognize(r, s)));
-            Post("simreplacement/processFree", r => Signed(r, s => ProcessFree(r, s)));
-            Post("simreplacement/data", r => Signed(r, s => Reply.Ok(new JsonObject
+            Post("simreplacement/verifyProfile", r => Start.Signed(r, s => VerifyProfile(r, s)));
+            Post("veltezo/getToken", r => Start.Signed(r, s => ScanSession()));
+            Post("veltezo/document/recognize", r => Start.Signed(r, s => Recognize(r, s)));
+            Post("simreplacement/processFree", r => Start.Signed(r, s => ProcessFree(r, s)));
+            Post("simreplacement/data", r => Start.Signed(r, s => Reply.Ok(new JsonObject
             {
                 ["simDetails"] = Data["simReplacement"][(string)s["userName"]].DeepClone(),
                 ["linkedNumbersDetails"] = new JsonArray(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["iccid"] = "8996801" + (string)s["msisdn"], ["isEDLine"] = false }),
@@ -95,12 +95,6 @@ namespace SelfcareBackend.Handlers
             if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
             var valid = request["civilId"] == (string)s["civilId"];
             return Reply.Ok(new JsonObject { ["valid"] = valid, ["message"] = valid ? "" : "The ID number does not match the one this number is registered to." });
-        }
-
-        Reply Signed(Request request, System.Func<JsonObject, Reply> answer)
-        {
-            var s = Start.Subscriber(request);
-            return s == null ? Reply.Error(401, "401", "Your session has expired. Please sign in again.") : answer(s);
         }
 
         /// <summary>The new day becomes the first offset, which the app reads as the current one.</summary>

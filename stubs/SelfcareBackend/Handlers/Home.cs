@@ -12,23 +12,15 @@ namespace SelfcareBackend.Handlers
 
         protected internal override void Register()
         {
-            Post("offers/banner/subscribe", request => Signed(request, s => SubscribeBanner(request)));
-            Post("hs/getMyBestDeals", request => Signed(request, s => Reply.Ok(new JsonObject { ["myBestDeals"] = (Data["bestDeals"][(string)s["customerSegment"]] ?? new JsonArray()).DeepClone() })));
-            Post("hs/subscribe/bundle/managerplan", request => Signed(request, s => SubscribeDeal(s, request)));
+            Post("offers/banner/subscribe", request => Start.Signed(request, s => SubscribeBanner(request)));
+            Post("hs/getMyBestDeals", request => Start.Signed(request, s => Reply.Ok(new JsonObject { ["myBestDeals"] = (Data["bestDeals"][(string)s["customerSegment"]] ?? new JsonArray()).DeepClone() })));
+            Post("hs/subscribe/bundle/managerplan", request => Start.Signed(request, s => SubscribeDeal(s, request)));
             Post("faqs", _ => Reply.Ok(Data["faqs"]));
-            Post("hs/getAvailableSubjects", request => Signed(request, s => Reply.Ok(Data["messageSubjects"])));
-            Post("hs/sendNewMessage", request => Signed(request, s => { Data["messages"].AsArray().Add(request.Body.DeepClone()); return Reply.Ok(true); }));
-            Post("call/history", request => Signed(request, s => CallHistory(request)));
-            Post("parking/services/getvehiclecode", request => Signed(request, s => Reply.Ok(Data["vehicleCodes"])));
-            Post("parking/services/create", request => Signed(request, s => AddVehicle(request)));
-        }
-
-        Reply Signed(Request request, Func<JsonObject, Reply> answer)
-        {
-            var s = Start.Subscriber(request);
-            if (s != null) return answer(s);
-            var expired = ((JsonObject)request.Backend.Data("start"))["sessionExpired"];
-            return Reply.Error(401, (string)expired["errorCode"], (string)expired["description"]);
+            Post("hs/getAvailableSubjects", request => Start.Signed(request, s => Reply.Ok(Data["messageSubjects"])));
+            Post("hs/sendNewMessage", request => Start.Signed(request, s => { Data["messages"].AsArray().Add(request.Body.DeepClone()); return Reply.Ok(true); }));
+            Post("call/history", request => Start.Signed(request, s => CallHistory(request)));
+            Post("parking/services/getvehiclecode", request => Start.Signed(request, s => Reply.Ok(Data["vehicleCodes"])));
+            Post("parking/services/create", request => Start.Signed(request, s => AddVehicle(request)));
         }
 
         Reply Refuse(string name) => Reply.Error(400, (string)Data[name]["errorCode"], (string)Data[name]["description"]);

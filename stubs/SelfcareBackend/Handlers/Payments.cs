@@ -22,12 +22,12 @@ namespace SelfcareBackend.Handlers
             Post("international/credit/transfer", InternationalTransfer);
             Post("hs/beginPaymentTransaction", BeginPayment);
             Post("hs/getPaymentTransactionStatus", TransactionStatus);
-            Post("cpa/payment/getPaymentTokenDetails", request => Signed(request, s => Reply.Ok(Data["savedCards"][(string)s["msisdn"]]?.DeepClone() ?? new JsonArray())));
+            Post("cpa/payment/getPaymentTokenDetails", request => Start.Signed(request, s => Reply.Ok(Data["savedCards"][(string)s["msisdn"]]?.DeepClone() ?? new JsonArray())));
             Post("hs/getPaymentHistory", PaymentHistory);
             Post("directdebit/getDirectDebitInfo", DirectDebitInfo);
             Post("directdebit/removeDirectDebit", RemoveDirectDebitCard);
             Post("loyalty/getElitePoints", ElitePoints);
-            Post("loyalty/getRedemptionOptions", request => Signed(request, _ => Reply.Ok(Data["redemptionOptions"])));
+            Post("loyalty/getRedemptionOptions", request => Start.Signed(request, _ => Reply.Ok(Data["redemptionOptions"])));
         }
 
         /// <summary>Settles a card payment as processed: the one way a payment becomes paid (a test calls it).</summary>
@@ -38,12 +38,6 @@ namespace SelfcareBackend.Handlers
         }
 
         Reply Refusal(string key, params object[] values) => Reply.Error(400, "400", string.Format((string)Data["refusals"][key], values));
-
-        Reply Signed(Request request, Func<JsonObject, Reply> answer)
-        {
-            var s = Start.Subscriber(request);
-            return s == null ? Reply.Error(401, "401", "Your session has expired. Please sign in again.") : answer(s);
-        }
 
         /// <summary>A local number as the backend keeps it: eight digits get the country code.</summary>
         static string Msisdn(string number)
@@ -84,7 +78,7 @@ namespace SelfcareBackend.Handlers
 
         /// <summary>Moves credit from the sender to another local line: the PIN, the limits and the sender's balance
         /// are checked; the amount leaves the sender's balance (and reaches the acceptor when the acceptor is ours).</summary>
-        Reply LocalTransfer(Request request) => Signed(request, s =>
+        Reply LocalTransfer(Request request) => Start.Signed(request, s =>
         {
             var donor = SubscriberOf(request, Msisdn(request["donor"]));
             if (donor == null || donor != s) return Refusal("unknownNumber", request["donor"]);
@@ -127,7 +121,7 @@ namespace SelfcareBackend.Handlers
 
         /// <summary>Sends one of the destination's offers abroad: its retail price leaves the sender's balance; the
         /// PIN is the sender's transfer PIN.</summary>
-        Reply InternationalTransfer(Request request) => Signed(request, s =>
+        Reply InternationalTransfer(Request request) => Start.Signed(request, s =>
         {
             var destination = DestinationOf(request["destinationMsisdn"]);
             if (destination == null) return Refusal("unknownDestination", request["destinationMsisdn"]);
@@ -185,7 +179,7 @@ namespace SelfcareBackend.Handlers
             });
         }
 
-        Reply PaymentHistory(Request request) => Signed(request, s =>
+        Reply PaymentHistory(Request request) => Start.Signed(request, s =>
         {
             var list = new JsonArray();
             foreach (var p in Data["paymentHistory"][(string)s["msisdn"]]?.AsArray() ?? new JsonArray())
@@ -198,7 +192,7 @@ namespace SelfcareBackend.Handlers
             return Reply.Ok(list);
         });
 
-        Reply DirectDebitInfo(Request request) => Signed(request, s =>
+        Reply DirectDebitInfo(Request request) => Start.Signed(request, s =>
         {
             var debit = Data["directDebit"][(string)s["msisdn"]];
             return Reply.Ok(new JsonObject
@@ -211,7 +205,7 @@ namespace SelfcareBackend.Handlers
         });
 
         /// <summary>Takes a card off the line's direct debit; with no card left the direct debit ends.</summary>
-        Reply RemoveDirectDebitCard(Request request) => Signed(request, s =>
+        Reply RemoveDirectDebitCard(Request request) => Start.Signed(request, s =>
         {
             var debit = Data["directDebit"][(string)s["msisdn"]];
             var cards = debit?["cards"].AsArray();
@@ -222,7 +216,7 @@ namespace SelfcareBackend.Handlers
             return Reply.Ok(new JsonObject { ["status"] = "SUCCESS", ["message"] = "The card was removed from direct debit." });
         });
 
-        Reply ElitePoints(Request request) => Signed(request, s =>
+        Reply ElitePoints(Request request) => Start.Signed(request, s =>
         {
             long points = (long?)Data["elitePoints"][(string)s["msisdn"]] ?? 0;
             var balance = new JsonObject

@@ -12,19 +12,13 @@ namespace SelfcareBackend.Handlers
         {
             Post("get/onboard/plans", r => Catalogue(r["productType"], r["requestType"]));
             // A prepaid line moving to postpaid is offered the postpaid plans; a plan change those of its own line type.
-            Post("get/plans", r => Signed(r, s => Catalogue(r["productType"], r["requestType"] == "PRE_TO_POST" ? "POSTPAID" : (string)s["subscriptionType"])));
-            Post("digital/products/postlogin/plans", r => Signed(r, s => Offers(r["lineType"])));
-            Post("p2p/validate", r => Signed(r, s => ValidateMove(r, s)));
+            Post("get/plans", r => Start.Signed(r, s => Catalogue(r["productType"], r["requestType"] == "PRE_TO_POST" ? "POSTPAID" : (string)s["subscriptionType"])));
+            Post("digital/products/postlogin/plans", r => Start.Signed(r, s => Offers(r["lineType"])));
+            Post("p2p/validate", r => Start.Signed(r, s => ValidateMove(r, s)));
             // The code goes by SMS to a number of a subscriber; the request carries no session.
             Post("otp/generate", r => !((JsonObject)r.Backend.Data("start"))["subscribers"].AsArray().Any(s => (string)s["msisdn"] == r["msisdn"])
                 ? Reply.Error(404, "404", "This number is not registered.")
                 : Reply.Ok(new JsonObject { ["result"] = "SENT", ["otpExpirationDate"] = System.DateTimeOffset.UtcNow.AddMinutes(5).ToUnixTimeMilliseconds(), ["message"] = "", ["errorCode"] = 0 }));
-        }
-
-        Reply Signed(Request request, System.Func<JsonObject, Reply> answer)
-        {
-            var s = Start.Subscriber(request);
-            return s == null ? Reply.Error(401, "401", "Your session has expired. Please sign in again.") : answer(s);
         }
 
         /// <summary>A prepaid number of the subscriber may move to an offered postpaid plan; any other number or plan is refused.</summary>

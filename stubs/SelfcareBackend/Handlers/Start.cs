@@ -13,10 +13,10 @@ namespace SelfcareBackend.Handlers
             Post("sideMenuLists", _ => Reply.Ok(Menu()));
             Post("landing", _ => Reply.Ok(Data["landing"]));
             Post("user/account/loginWithDataNew", Login);
-            Post("user/account/home/data", Home);
-            Post("digital/user/account/home/data", Home);
-            Post("user/account/bannerOffers", request => Subscriber(request) == null ? SessionExpired() : Reply.Ok(Data["bannerOffers"]));
-            Post("user/account/splashOffer", request => Subscriber(request) == null ? SessionExpired() : Reply.Ok(Data["splashOffers"]));
+            Post("user/account/home/data", request => Signed(request, s => Home(request, s)));
+            Post("digital/user/account/home/data", request => Signed(request, s => Home(request, s)));
+            Post("user/account/bannerOffers", request => Signed(request, _ => Reply.Ok(Data["bannerOffers"])));
+            Post("user/account/splashOffer", request => Signed(request, _ => Reply.Ok(Data["splashOffers"])));
         }
 
         /// <summary>The subscriber whose session token (SC_SSO_TOKEN) the request carries, or null.</summary>
@@ -35,7 +35,14 @@ namespace SelfcareBackend.Handlers
             return menu;
         }
 
-        Reply SessionExpired() => Reply.Error(401, (string)Data["sessionExpired"]["errorCode"], (string)Data["sessionExpired"]["description"]);
+        /// <summary>The answer for the signed-in subscriber of the request, or the backend's session-expired refusal.</summary>
+        internal static Reply Signed(Request request, Func<JsonObject, Reply> answer)
+        {
+            var s = Subscriber(request);
+            if (s != null) return answer(s);
+            var expired = request.Backend.Data("start")["sessionExpired"];
+            return Reply.Error(401, (string)expired["errorCode"], (string)expired["description"]);
+        }
 
         static long Millis(DateTime time) => new DateTimeOffset(time).ToUnixTimeMilliseconds();
 
@@ -93,10 +100,8 @@ namespace SelfcareBackend.Handlers
 
         /// <summary>The home data of a prepaid line: its account (balance, tariff plan, expiry) and its plan and add-on
         /// bundles with what is left of each.</summary>
-        Reply Home(Request request)
+        Reply Home(Request request, JsonObject s)
         {
-            var s = Subscriber(request);
-            if (s == null) return SessionExpired();
             if ((string)s["msisdn"] != request["msisdn"]) return Reply.Error(404, "404", $"The number {request["msisdn"]} is not registered to your account.");
 
             var plan = s["plan"];
