@@ -5,9 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 using Android.App;
-using GalaSoft.MvvmLight.Ioc;
-using GalaSoft.MvvmLight.Messaging;
-using Selfcare.DAL.Brokerage.Base;
 using Selfcare.Droid;
 using Selfcare.PCL.CymevikCore.Managers;
 using SelfcareBackend;
@@ -16,44 +13,14 @@ using Xunit;
 namespace Selfcare.Tests.Home
 {
     [Collection("AndroidDevice")]
-    public class HomeJobsTests : IDisposable
+    public class HomeJobsTests : DeviceTest
     {
-        readonly Backend backend = Backend.Start();
-
-        public HomeJobsTests()
-        {
-            Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
-            DeviceHost.Reset();
-            SimpleIoc.Default.Reset();
-            Messenger.Reset();
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             Language.AppLanguage = "en";
             SettingsManager.Locale = "en";
             Selfcare.Utils.GeneralUtils.isOfflineDataLoaded = false;
-            DeviceHost.Reset();
-            SimpleIoc.Default.Reset();
-            Messenger.Reset();
-            backend.Dispose();
-        }
-
-        static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
-
-        static void SignIn(string user = "salim", string password = "Salim#2024")
-        {
-            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
-            LogIn(user, password);
-        }
-
-        static void LogIn(string user = "salim", string password = "Salim#2024")
-        {
-            DeviceHost.Tap(Id("new_landing_page_category_image"));
-            DeviceHost.TypeText(Id("login_username_input"), user);
-            DeviceHost.TypeText(Id("login_password_input"), password);
-            DeviceHost.Tap(Id("login_button"));
-            Assert.IsType<HomeActivity>(DeviceHost.CurrentActivity);
+            base.Dispose();
         }
 
         static string Screen() => DeviceHost.Describe();

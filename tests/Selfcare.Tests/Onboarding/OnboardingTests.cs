@@ -1,13 +1,10 @@
 // Onboarding of a new line on the device against the backend stand-in: the landing page's new-line tiles open the
 // onboarding products; the checkout prices the chosen plan and places the order (then the congratulations); the
 // credit check of a postpaid plan above the credit limit leads to the credit-limit warning.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using GalaSoft.MvvmLight.Ioc;
-using GalaSoft.MvvmLight.Messaging;
-using Selfcare.DAL.Brokerage.Base;
 using Selfcare.Droid;
 using Selfcare.Droid.Activities;
 using Selfcare.Droid.Activities.Onboarding;
@@ -18,37 +15,25 @@ using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.XamarinUtils.Interfaces;
-using SelfcareBackend;
 using Xunit;
 
 namespace Selfcare.Tests.Onboarding
 {
     [Collection("AndroidDevice")]
-    public class OnboardingTests : IDisposable
+    public class OnboardingTests : DeviceTest
     {
-        readonly Backend backend = Backend.Start();
-
         public OnboardingTests()
         {
-            Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
-            DeviceHost.Reset();
-            SimpleIoc.Default.Reset();
-            Messenger.Reset();
             OnBoardingDataManager.Clean();
             OnboardingNavigationManager.Clean();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            DeviceHost.Reset();
-            SimpleIoc.Default.Reset();
-            Messenger.Reset();
             OnBoardingDataManager.Clean();
             OnboardingNavigationManager.Clean();
-            backend.Dispose();
+            base.Dispose();
         }
-
-        static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
 
         /// <summary>The app started at the landing page, then the state the earlier onboarding steps leave: a plan, a number.</summary>
         static void ChoosePlan(long planId, params long[] addonIds)

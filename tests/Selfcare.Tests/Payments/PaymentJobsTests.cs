@@ -1,48 +1,20 @@
 // The payment jobs as a signed-in subscriber runs them on the device against the backend stand-in: credit transfer
 // at home and abroad (the sender's balance changes in the backend), the quick payment's number check, a card
 // payment that the backend leaves unpaid (or a test settles as paid), direct debit cards and the payment history.
-using System;
 using System.Threading;
 using Android.App;
-using GalaSoft.MvvmLight.Ioc;
-using GalaSoft.MvvmLight.Messaging;
-using Selfcare.DAL.Brokerage.Base;
 using Selfcare.Droid;
 using Selfcare.Droid.Sections.Common.DirectDebit;
 using Selfcare.Droid.Sections.Invoices;
-using SelfcareBackend;
 using SelfcareBackend.Handlers;
 using Xunit;
 
 namespace Selfcare.Tests.Payments
 {
     [Collection("AndroidDevice")]
-    public class PaymentJobsTests : IDisposable
+    public class PaymentJobsTests : DeviceTest
     {
-        readonly Backend backend = Backend.Start();
-
-        public PaymentJobsTests()
-        {
-            Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
-            DeviceHost.Reset();
-            SimpleIoc.Default.Reset();
-            Messenger.Reset();
-            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
-            DeviceHost.Tap(Id("new_landing_page_category_image"));
-            DeviceHost.TypeText(Id("login_username_input"), "salim");
-            DeviceHost.TypeText(Id("login_password_input"), "Salim#2024");
-            DeviceHost.Tap(Id("login_button"));
-        }
-
-        public void Dispose()
-        {
-            DeviceHost.Reset();
-            SimpleIoc.Default.Reset();
-            Messenger.Reset();
-            backend.Dispose();
-        }
-
-        static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
+        public PaymentJobsTests() => SignIn();
 
         string Balance => (string)backend.Data("start")["subscribers"][0]["balance"];
 

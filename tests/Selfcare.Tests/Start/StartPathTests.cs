@@ -1,42 +1,17 @@
 // The app's start, as a new user sees it on the device against the backend stand-in: the splash, the landing page,
 // the sign-in form (its own message for an empty field, the backend's refusal of a wrong password in the app's error
 // dialog) and home with the subscriber's balance and the side menu the backend sends.
-using System;
 using System.Linq;
 using Android.App;
-using GalaSoft.MvvmLight.Ioc;
-using GalaSoft.MvvmLight.Messaging;
-using Selfcare.DAL.Brokerage.Base;
 using Selfcare.Droid;
 using Selfcare.Droid.Activities;
-using SelfcareBackend;
 using Xunit;
 
 namespace Selfcare.Tests.Start
 {
     [Collection("AndroidDevice")]
-    public class StartPathTests : IDisposable
+    public class StartPathTests : DeviceTest
     {
-        readonly Backend backend = Backend.Start();
-
-        public StartPathTests()
-        {
-            Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, backend.Url);
-            DeviceHost.Reset();
-            SimpleIoc.Default.Reset();
-            Messenger.Reset();
-        }
-
-        public void Dispose()
-        {
-            DeviceHost.Reset();
-            SimpleIoc.Default.Reset();
-            Messenger.Reset();
-            backend.Dispose();
-        }
-
-        static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
-
         [Fact]
         public void A_new_user_signs_in_from_the_landing_page_and_sees_home_with_the_balance_and_the_side_menu()
         {
