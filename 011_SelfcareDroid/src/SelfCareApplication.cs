@@ -62,6 +62,7 @@ namespace Selfcare.Droid
             (ViewModelLocator.RechargeSuccessView, "Selfcare.Droid.Activities.AfterSales.RechargeSuccessActivity"),
             (ViewModelLocator.VASDonationView, "Selfcare.Droid.Activities.AfterSales.VASDonationActivity"),
             (ViewModelLocator.VASEntertainment, "Selfcare.Droid.Activities.AfterSales.VASEntertainmentActivity"),
+            (ViewModelLocator.VASGiftCard, "Selfcare.Droid.Activities.AfterSales.VASGiftCardActivity"),
             (ViewModelLocator.PlanSelectionView, "Selfcare.Droid.Activities.Plans.PlanSelectionActivity"),
             (ViewModelLocator.PlanSelectionDetailView, "Selfcare.Droid.Activities.Plans.PlanSelectionDetailsActivity"),
             (ViewModelLocator.ASPlanOffersView, "Selfcare.Droid.Activities.Plans.ASPlanOffersActivity"),

@@ -1,6 +1,6 @@
 // Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
 // products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
-// balance check and SIM replacement options of the signed-in subscriber (data/aftersales.json).
+// balance check, bought gift cards and SIM replacement options of the signed-in subscriber (data/aftersales.json).
 using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -16,6 +16,9 @@ namespace SelfcareBackend.Handlers
             Post("mnp/operators", _ => Reply.Ok(Products()));
             Post("mnp/simdetails", SimDetails);
             Post("user/account/vas/services", r => Start.Signed(r, s => Services(r, s)));
+            Post("user/account/giftCardHistory", r => Start.Signed(r, s => r["msisdn"] != (string)s["msisdn"]
+                ? Reply.Error(403, "403", "This number is not registered to your account.")
+                : Reply.Ok(new JsonObject { ["cards"] = (Data["giftCards"][(string)s["userName"]] ?? new JsonArray()).DeepClone() })));
             Post("user/account/vas/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
             Post("user/account/vas/donation/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
             Post("user/account/vas/donation/unsubscribe", r => Start.Signed(r, s => Subscribe(r, s, true)));
@@ -135,7 +138,7 @@ namespace SelfcareBackend.Handlers
                 service["isSubscribed"] = held != null;
                 if (held != null) service["currentSubscriptionType"] = held["planType"]?.DeepClone();
             }
-            return Reply.Ok(new JsonObject { ["groupName"] = request["type"], ["groups"] = new JsonArray(), ["icons"] = new JsonArray(), ["vasServices"] = services });
+            return Reply.Ok(new JsonObject { ["groupName"] = request["type"], ["groups"] = Data["vasGroups"][request["type"] ?? ""]?.DeepClone() ?? new JsonArray(), ["icons"] = new JsonArray(), ["vasServices"] = services });
         }
 
         Reply Subscribe(Request request, JsonObject s, bool cancel)
