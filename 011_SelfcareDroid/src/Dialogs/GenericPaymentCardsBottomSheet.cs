@@ -57,7 +57,7 @@ namespace Selfcare.Droid.Dialogs
             proceedButton.Click += async (sender, e) =>
             {
                 Dismiss();
-                await ViewModel.StartPaymentForCreditAndDebitCard(ViewModel.AmountToBePaid, ViewModel.GenericPaymentCardTokenData ?? "");
+                await ViewModel.GenericPaymentCardStartPayment(ViewModel.AmountToBePaid, ViewModel.PaymentCardsFlowType, ViewModel.GenericProductID, ViewModel.GenericPaymentCardTokenData ?? "");
             };
             cancelButton.Click += (sender, e) =>
             {

@@ -1,7 +1,8 @@
 // Stand-in for the operator's backend, payments area: number look-ups before a payment, local and international
 // credit transfer (they take the amount off the sender's balance in data/start.json), card payment transactions
 // (always left unpaid; only a test's own SetPaymentPaid call settles one as processed), saved cards, payment
-// history, direct debit and the Nojoom redemption options (data/payments.json).
+// history, direct debit and the Nojoom redemption options (data/payments.json); the saved cards sheet of a generic
+// card payment, its journey-bound payments (eSIM replacement, gift cards) and the QR code of a reserved eSIM.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -23,6 +24,10 @@ namespace SelfcareBackend.Handlers
             Post("hs/beginPaymentTransaction", BeginPayment);
             Post("hs/getPaymentTransactionStatus", TransactionStatus);
             Post("cpa/payment/getPaymentTokenDetails", request => Start.Signed(request, s => Reply.Ok(Data["savedCards"][(string)s["msisdn"]]?.DeepClone() ?? new JsonArray())));
+            Post("cpa/payment/getPaymentCardDetails", request => Start.Signed(request, s => PaymentCardDetails(request, s)));
+            Post("digital/support/beginPaymentTransaction", BeginPayment);
+            Post("journey/payment/status", JourneyPaymentStatus);
+            Post("digital/cart/generateQRCode", request => Start.Signed(request, s => GenerateQRCode(request, s)));
             Post("hs/getPaymentHistory", PaymentHistory);
             Post("directdebit/getDirectDebitInfo", DirectDebitInfo);
             Post("directdebit/removeDirectDebit", RemoveDirectDebitCard);
@@ -162,6 +167,7 @@ namespace SelfcareBackend.Handlers
             {
                 ["id"] = id, ["userId"] = (int?)request.Body["userId"] ?? 0, ["msisdn"] = (string)payment?["msisdn"], ["amount"] = (double?)payment?["transactionAmount"] ?? 0,
                 ["transactionType"] = (string)request.Body["transactionType"], ["token"] = (string)request.Body["customerPaymentToken"], ["status"] = "FAILED",
+                ["journey"] = (string)request.Body["journey"]?["token"],
             });
             return Reply.Ok(new JsonObject { ["beginPaymentTransactionResult"] = $"{request.Backend.Url}pay/{id}", ["transactionId"] = id });
         }
@@ -177,6 +183,50 @@ namespace SelfcareBackend.Handlers
                 ["status"] = (string)transaction["status"], ["cardType"] = "VISA",
                 ["message"] = paid ? "The payment was processed." : "The payment was not completed.",
             });
+        }
+
+        /// <summary>The cards a line saved, for the sheet of a generic card payment (expiry as MM-YYYY), with the
+        /// sheet's popup and balance settings and the line's balance.</summary>
+        Reply PaymentCardDetails(Request request, JsonObject s)
+        {
+            var cards = new JsonArray();
+            foreach (var c in Data["savedCards"][(string)s["msisdn"]]?.AsArray() ?? new JsonArray())
+                cards.Add(new JsonObject
+                {
+                    ["idField"] = (string)c["idField"], ["cardNumberField"] = (string)c["cardNumberField"], ["cardTypeField"] = (string)c["cardTypeField"],
+                    ["cardExpiryField"] = ((string)c["cardExpiryField"]).Replace('/', '-'), ["paymentTokenField"] = (string)c["paymentTokenField"],
+                    ["customerPaymentTokenidField"] = (int)c["customerPaymentTokenIDField"], ["cardIsActiveField"] = true, ["paymentProviderField"] = "CPA", ["providerTypeField"] = 1,
+                });
+            var answer = Data["cardSheet"].DeepClone().AsObject();
+            answer["cards"] = cards;
+            answer["availableBalance"] = (string)s["balance"];
+            return Reply.Ok(answer);
+        }
+
+        /// <summary>The state of the last payment begun in a journey, in the journey's words: SUCCESS once settled,
+        /// else FAILED (payments stay unpaid).</summary>
+        Reply JourneyPaymentStatus(Request request)
+        {
+            var journey = (string)request.Body?["journey"]?["token"];
+            var transaction = Data["transactions"].AsArray().LastOrDefault(t => journey != null && (string)t["journey"] == journey);
+            if (transaction == null) return Refusal("unknownTransaction", journey);
+            var paid = (string)transaction["status"] == "PROCESSED";
+            return Reply.Ok(new JsonObject
+            {
+                ["status"] = paid ? "SUCCESS" : "FAILED", ["cardType"] = "VISA", ["message"] = paid ? "The payment was processed." : "The payment was not completed.",
+            });
+        }
+
+        /// <summary>Reserves an eSIM for the journey: its ICCID and QR code are kept and the QR code goes to the email given.</summary>
+        Reply GenerateQRCode(Request request, JsonObject s)
+        {
+            var journey = (string)request.Body?["journey"]?["token"];
+            if (journey == null || request.Backend.Data("aftersales")["journeys"][journey] == null) return Refusal("unknownJourney");
+            if (string.IsNullOrEmpty(request["email"])) return Refusal("noEmail");
+            var iccid = "8996802" + NextId().ToString("D12");
+            var code = $"LPA:1$smdp.operator.example${iccid}";
+            Data["esims"].AsArray().Add(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["email"] = request["email"], ["journey"] = journey, ["iccid"] = iccid });
+            return Reply.Ok(new JsonObject { ["iccid"] = iccid, ["qrcode"] = code, ["activationUrl"] = code, ["status"] = "RESERVED" });
         }
 
         Reply PaymentHistory(Request request) => Start.Signed(request, s =>
