@@ -1,7 +1,7 @@
 // The paid SIM replacement's payment, as the identity step joins it: after the scan, a priced SIM lists the line's
-// saved cards in the generic payment cards sheet and the chosen card starts the journey's payment, which the backend
-// leaves unpaid (the app's failed result) unless the test settles it (the eSIM's QR code is then generated); with no
-// saved card the new-card payment starts at once; a free SIM goes straight to the QR code.
+// saved cards in the generic payment cards sheet (after the popup the backend may flag) and the chosen card starts the
+// journey's payment, which the backend leaves unpaid (the app's failed result) unless the test settles it (the eSIM's
+// QR code is then generated); with no saved card the new-card payment starts at once; a free SIM goes to the QR code.
 using System;
 using System.IO;
 using System.Linq;
@@ -100,6 +100,20 @@ namespace Selfcare.Tests.Payments
             Assert.DoesNotContain(DeviceHost.Dialogs, d => d.GetType().Name.Contains(nameof(GenericPaymentCardsBottomSheet)));
             Assert.Equal(" ", (string)Assert.Single(Payments)["token"]);
             Assert.Contains("OoWebDialog", DeviceHost.Describe());
+        }
+
+        [Fact]
+        public void A_popup_the_backend_flags_comes_before_the_saved_cards()
+        {
+            backend.Data("payments")["cardSheet"]["popupFlag"] = true;
+            VerifyIdentity("maryam", "Maryam#2024");
+            Assert.Contains("OoFormattedTextView #og_title \"Pay with a saved card\"", DeviceHost.Describe());
+            Assert.DoesNotContain("GenericPaymentCardsBottomSheet", DeviceHost.Describe());
+
+            DeviceHost.Tap(Id("og_primary_button"));
+
+            Assert.Contains("TextView #row_title \"**** 0002\"", DeviceHost.Describe());
+            Assert.Empty(Payments);
         }
 
         [Fact]
