@@ -1,5 +1,6 @@
 // Stand-in for the operator's backend, home and help area: the banner subscriptions of the home page, my best deals,
-// the FAQ tree, the support message form, the call history of a line and the parking vehicles (data/home.json).
+// the FAQ tree, the support message form, the call history of a line, the parking vehicles, the vanity number types
+// and the base plan change by community (data/home.json).
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -21,6 +22,16 @@ namespace SelfcareBackend.Handlers
             Post("call/history", request => Start.Signed(request, s => CallHistory(request)));
             Post("parking/services/getvehiclecode", request => Start.Signed(request, s => Reply.Ok(Data["vehicleCodes"])));
             Post("parking/services/create", request => Start.Signed(request, s => AddVehicle(request)));
+            Post("services/book/getVanityTypes", _ => Reply.Ok(Data["vanityTypes"]));
+            Post("hs/getAvailablePrepaidCommunities", request => Start.Signed(request, s => Reply.Ok(Data["communities"]["PREPAID"])));
+            Post("hs/getAvailablePostpaidCommunities", request => Start.Signed(request, s => Reply.Ok(Data["communities"]["POSTPAID"])));
+            Post("bundle/purchase/subscribePrepaidCommunities", request => Start.Signed(request, s =>
+                ChangePlan(s, "PREPAID", p => (string)p["bundleConfigurationName"] == request["bundleConfigurationName"], request["isRecurring"] == "true")));
+            Post("bundle/purchase/subscribePostpaidCommunities", request => Start.Signed(request, s =>
+            {
+                var purchase = request.Body["orderItems"].AsArray().FirstOrDefault(o => (string)o["status"] == "PURCHASE");
+                return ChangePlan(s, "POSTPAID", p => p["id"].ToString() == (string)purchase?["productSerialNumber"], (bool?)purchase?["isRecurring"] == true);
+            }));
         }
 
         Reply Refuse(string name) => Reply.Error(400, (string)Data[name]["errorCode"], (string)Data[name]["description"]);
@@ -62,6 +73,21 @@ namespace SelfcareBackend.Handlers
                 usages.Add(usage);
             }
             return Reply.Ok(new JsonObject { ["usages"] = usages, ["totalCount"] = usages.Count, ["unbilledUsage"] = "0" });
+        }
+
+        /// <summary>The line's base plan becomes the community plan asked for, if the line is of the plan's kind
+        /// (a line moving from prepaid to postpaid may take a postpaid plan).</summary>
+        Reply ChangePlan(JsonObject s, string line, Func<JsonNode, bool> asked, bool recurring)
+        {
+            var type = (string)s["subscriptionType"];
+            if (type != line && !(line == "POSTPAID" && type == "PRE_TO_POST")) return Refuse("wrongLine");
+            var plan = Data["communities"][line].AsArray().SelectMany(c => c["communityPlans"].AsArray()).FirstOrDefault(asked);
+            if (plan == null) return Refuse("unknownOffer");
+            s["plan"]["name"] = (string)plan["bundleDisplayNameEn"];
+            s["plan"]["nameAr"] = (string)plan["bundleDisplayNameAr"];
+            s["plan"]["price"] = (double)plan["bundlePrice"];
+            Data["planChanges"].AsArray().Add(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["plan"] = (string)plan["bundleConfigurationName"], ["recurring"] = recurring });
+            return Reply.Ok(string.Format((string)Data["planChangeReceived"], (string)plan["bundleDisplayNameEn"]));
         }
 
         Reply AddVehicle(Request request)

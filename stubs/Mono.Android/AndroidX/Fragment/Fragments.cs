@@ -369,10 +369,12 @@ namespace AndroidX.Fragment.App
                     case Fragment.FState.Initial:
                         f.Host = Host; f.OnAttach(Host); break;
                     case Fragment.FState.Attached:
+                        // As on Android, a dialog fragment added to a container is a page of it, not a dialog.
+                        if (f is DialogFragment d) d.ShowsDialog = f.Id == 0;
                         f.OnCreate(null); break;
                     case Fragment.FState.Created:
                         ViewGroup container = null;
-                        if (f.Id != 0 && !(f is DialogFragment))
+                        if (f.Id != 0)
                         {
                             var root = ParentFragment != null ? ParentFragment.View : Host.Window.DecorView;
                             container = root?.FindViewById(f.Id) as ViewGroup
