@@ -67,6 +67,8 @@ namespace Selfcare.Droid
             (ViewModelLocator.ASPlanOffersView, "Selfcare.Droid.Activities.Plans.ASPlanOffersActivity"),
             (ViewModelLocator.OBRecommendedPlansView, "Selfcare.Droid.Activities.Plans.OBRecommendedPlansActivity"),
             (ViewModelLocator.PreToPostPlansView, "Selfcare.Droid.Activities.Plans.ASPreToPostPlansActivity"),
+            (ViewModelLocator.ASPlanCheckoutView, "Selfcare.Droid.Activities.Plans.ASPlanCheckoutActivity"),
+            (ViewModelLocator.ASFTTHCheckoutView, "Selfcare.Droid.Activities.Plans.ASFTTHCheckoutActivity"),
         };
 
         const string DatabaseName = "selfcare.db3";

@@ -1,6 +1,7 @@
 // Stand-in for the operator's backend, plan catalogue: the plans offered to a new line by its line type
 // (onboarding and number portability), to a signed-in subscriber changing plan, and the plan offers of a signed-in
-// line by line type, and a prepaid line's move to a postpaid plan with its code sent by SMS (data/plans.json).
+// line by line type, the plan a purchase replaces, and a prepaid line's move to a postpaid plan with its code sent by
+// SMS (data/plans.json).
 using System.Linq;
 using System.Text.Json.Nodes;
 
@@ -15,6 +16,8 @@ namespace SelfcareBackend.Handlers
             Post("get/plans", r => Start.Signed(r, s => Catalogue(r["productType"], r["requestType"] == "PRE_TO_POST" ? "POSTPAID" : (string)s["subscriptionType"])));
             Post("digital/products/postlogin/plans", r => Start.Signed(r, s => Offers(r["lineType"])));
             Post("p2p/validate", r => Start.Signed(r, s => ValidateMove(r, s)));
+            // A plan purchase names the line's current plan (its service class) as the one it replaces.
+            Post("user/account/data/plan", r => Start.Signed(r, s => Reply.Ok(new JsonObject { ["planDetails"] = new JsonObject { ["serviceClassId"] = (int)s["plan"]["serviceClassId"] } })));
             // The code goes by SMS to a number of a subscriber; the request carries no session.
             Post("otp/generate", r => !((JsonObject)r.Backend.Data("start"))["subscribers"].AsArray().Any(s => (string)s["msisdn"] == r["msisdn"])
                 ? Reply.Error(404, "404", "This number is not registered.")
