@@ -7,6 +7,8 @@ using GalaSoft.MvvmLight.Helpers;
 using Selfcare.Droid.Activities.Base;
 using Selfcare.Droid.Converters;
 using Selfcare.Droid.CymevikViewHolders.AfterSales;
+using Selfcare.Droid.CymevikWidgets;
+using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.Legacy.DAL.Models;
 using Selfcare.PCL.ViewModels.AfterSales;
 
@@ -39,7 +41,7 @@ namespace Selfcare.Droid.Activities.Plans
         }
 
         /// <summary>The plan's allowances, then its name, one row per cost (plan cost, VAT) and the bill note below.</summary>
-        internal static void ShowSummary(Activity activity, CymevikWidgets.OoPlanAndExtrasView plan, List<PCL.CymevikWidgetsElements.Base.Plan.Matrixx20UnsubscribedPlanItem> allowances, IList<CheckoutPlanItem> costs)
+        internal static void ShowSummary(Activity activity, OoPlanAndExtrasView plan, List<Matrixx20UnsubscribedPlanItem> allowances, IList<CheckoutPlanItem> costs)
         {
             plan.PlanIconsView.SetWidget(allowances);
             activity.LayoutInflater.Inflate(Resource.Layout.as_plan_checkout_summary, plan, true);
