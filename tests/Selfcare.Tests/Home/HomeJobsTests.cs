@@ -59,6 +59,11 @@ namespace Selfcare.Tests.Home
             Assert.Equal(Selfcare.BL.Enum.Language.ARABIC, Language.CurrentAppLanguage);
             LogIn();
             Assert.Contains("TextView #side_menu_item_title \"المساعدة والدعم\"", Screen());
+
+            // And back, as the app's texts stay with a language manager that outlives this test.
+            DeviceHost.Tap(Id("activity_base_change_lang_button"));
+            DeviceHost.Tap(Id("og_primary_button"));
+            Assert.Equal(Selfcare.BL.Enum.Language.ENGLISH, Language.CurrentAppLanguage);
         }
 
         [Fact]

@@ -495,6 +495,7 @@ namespace Android.App
         {
             Run(() => { foreach (var a in stack.AsEnumerable().Reverse().ToList()) Destroy(a); });
             stack.Clear(); receivers.Clear(); pendingResults.Clear();
+            Looper.MainLooper.Restart();
             lock (toasts) toasts.Clear();
             external.Clear(); DeniedPermissions.Clear(); InstalledPackages.Clear();
             ExternalActivity = null; EuiccEnabled = false; application = null; resources = null; ApplicationTheme = 0;

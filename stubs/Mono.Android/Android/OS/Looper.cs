@@ -21,7 +21,7 @@ namespace Android.OS
         readonly List<(long due, long seq, Action work)> queue = new List<(long, long, Action)>();
         readonly Stopwatch clock = Stopwatch.StartNew();
         readonly AutoResetEvent signal = new AutoResetEvent(false);
-        internal readonly LooperSynchronizationContext Context;
+        internal LooperSynchronizationContext Context { get; private set; }
         long seq, skipped;
         int threadId = -1, outstanding;
 
@@ -100,6 +100,14 @@ namespace Android.OS
             }
         }
 
+        /// <summary>Forgets queued work, and drops what the old context's awaited continuations post later (a new
+        /// device run must not receive an earlier run's late answers).</summary>
+        internal void Restart()
+        {
+            lock (gate) { queue.Clear(); Context.Dead = true; Context = new LooperSynchronizationContext(this); }
+            Interlocked.Exchange(ref outstanding, 0);
+        }
+
         /// <summary>Moves the loop's clock forward, so that delayed work falls due.</summary>
         internal void Skip(TimeSpan span) => Interlocked.Add(ref skipped, (long)span.TotalMilliseconds);
     }
@@ -108,10 +116,12 @@ namespace Android.OS
     internal sealed class LooperSynchronizationContext : SynchronizationContext
     {
         readonly Looper looper;
+        internal volatile bool Dead;
         public LooperSynchronizationContext(Looper looper) { this.looper = looper; }
-        public override void Post(SendOrPostCallback d, object state) => looper.Enqueue(() => d(state), 0);
+        public override void Post(SendOrPostCallback d, object state) { if (!Dead) looper.Enqueue(() => d(state), 0); }
         public override void Send(SendOrPostCallback d, object state)
         {
+            if (Dead) return;
             if (looper.IsCurrentThread) { d(state); return; }
             using var done = new ManualResetEventSlim();
             Exception error = null;
@@ -119,8 +129,8 @@ namespace Android.OS
             done.Wait();
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
-        public override void OperationStarted() => looper.OperationStarted();
-        public override void OperationCompleted() => looper.OperationCompleted();
+        public override void OperationStarted() { if (!Dead) looper.OperationStarted(); }
+        public override void OperationCompleted() { if (!Dead) looper.OperationCompleted(); }
         public override SynchronizationContext CreateCopy() => this;
     }
 
