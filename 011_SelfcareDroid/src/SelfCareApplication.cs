@@ -50,6 +50,8 @@ namespace Selfcare.Droid
             (ViewModelLocator.OBCongratulationsView, "Selfcare.Droid.Activities.Onboarding.OBCongratulationsActivity"),
             (ViewModelLocator.OBCreditLimitExceededWarningView, "Selfcare.Droid.Activities.Onboarding.OBCreditLimitExceededWarningActivity"),
             (ViewModelLocator.OBChooseProduct, "Selfcare.Droid.Activities.Onboarding.OBChooseProductActivity"),
+            (ViewModelLocator.OBUserCheckOut, "Selfcare.Droid.Activities.Onboarding.OBUserCheckOutActivity"),
+            (ViewModelLocator.MNPUserCheckoutView, "Selfcare.Droid.Activities.Onboarding.MNPUserCheckoutActivity"),
             (ViewModelLocator.NewLandingPagePostLogin, "Selfcare.Droid.Activities.AllInOneShopActivity"),
             (ViewModelLocator.MNPChooseProductView, "Selfcare.Droid.Activities.AfterSales.MNPChooseProductActivity"),
             (ViewModelLocator.MNPChooseSimView, "Selfcare.Droid.Activities.AfterSales.MNPChooseSimActivity"),

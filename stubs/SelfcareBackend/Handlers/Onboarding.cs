@@ -1,5 +1,6 @@
 // Stand-in for the operator's backend, onboarding of a new line: the products, the checkout price of the chosen plan,
-// add-ons and number, the credit-limit check of a postpaid plan, the order and the sign-up of an account
+// add-ons and number, the credit-limit check of a postpaid plan, the order and the sign-up of an account, the cities,
+// the checkout after the identity scan with its customer and card payment (begun unpaid among the payments' transactions)
 // and the all-in-one shop's promotions (data/onboarding.json; user names of data/start.json are taken too).
 using System;
 using System.Linq;
@@ -17,6 +18,10 @@ namespace SelfcareBackend.Handlers
             Post("onboarding/activateCustomer", ActivateCustomer);
             Post("user/account/register", Register);
             Post("get/shop/promo", _ => Reply.Ok(new JsonObject { ["categories"] = Data["shop"].DeepClone() }));
+            Post("onboarding/cities", _ => Reply.Ok(new JsonObject { ["cities"] = Data["cities"].DeepClone() }));
+            Post("user/bill/digital/EC/onboardingCheckout", UserCheckout);
+            Post("onboarding/digital/EC/createCustomer", CreateCustomer);
+            Post("digital/support/beginPaymentTransaction", BeginPayment);
         }
 
         /// <summary>The plan's monthly price and whether it is prepaid, or null when the plan is not offered.</summary>
@@ -44,6 +49,49 @@ namespace SelfcareBackend.Handlers
                 ["checkoutCost"] = now, ["vatPrice"] = vat, ["totalCheckoutPrice"] = now + vat, ["totalCharges"] = ((bool)plan["prepaid"] ? 0 : price + addons) + now + vat,
                 ["paymentOptions"] = Data["paymentOptions"].DeepClone(), ["isCreditAllowed"] = true,
             });
+        }
+
+        /// <summary>The amounts of the checkout after the identity scan: a prepaid plan, the SIM and a special number are
+        /// paid now with VAT; a postpaid plan is billed monthly.</summary>
+        Reply UserCheckout(Request request)
+        {
+            if (!(Data["plans"][request["selectedPlanId"] ?? ""] is JsonObject plan)) return UnknownPlan();
+            double price = (double)plan["price"], sim = (double?)Data["simCost"][request["simType"] ?? ""] ?? 0, vanity = VanityCost(request);
+            var now = ((bool)plan["prepaid"] ? price : 0) + sim + vanity;
+            var vat = Math.Round(now * (double)Data["vatRate"], 3);
+            return Reply.Ok(new JsonObject
+            {
+                ["plan"] = new JsonObject { ["amount"] = price }, ["recurringCharge"] = price, ["vanityCost"] = vanity, ["securityDeposit"] = 0,
+                ["simCost"] = sim.ToString("0.000", System.Globalization.CultureInfo.InvariantCulture), ["checkoutCost"] = now, ["vatPrice"] = vat,
+                ["paymentAmount"] = now + vat, ["totalCharges"] = now + vat, ["isPaymentRequired"] = now > 0, ["creditLimit"] = (double)Data["creditLimit"], ["countryDialCode"] = "+968",
+            });
+        }
+
+        /// <summary>The customer of the new line, kept with the type and line the app asks for.</summary>
+        Reply CreateCustomer(Request request)
+        {
+            var id = (5001 + Data["customers"].AsArray().Count).ToString();
+            Data["customers"].AsArray().Add(new JsonObject
+            {
+                ["customerId"] = id, ["customerType"] = request["customerType"], ["lineType"] = request["lineType"], ["msisdn"] = request["msisdn"],
+            });
+            return Reply.Ok(new JsonObject { ["customerId"] = id });
+        }
+
+        /// <summary>The card payment of an onboarding order, begun among the payments area's transactions: like every
+        /// payment of this stand-in it stays unpaid (its status answers FAILED).</summary>
+        Reply BeginPayment(Request request)
+        {
+            var payments = (JsonObject)request.Backend.Data("payments");
+            var id = (int)payments["nextTransactionId"];
+            payments["nextTransactionId"] = id + 1;
+            var payment = request.Body["paymentList"]?.AsArray().FirstOrDefault();
+            payments["transactions"].AsArray().Add(new JsonObject
+            {
+                ["id"] = id, ["userId"] = 0, ["msisdn"] = (string)payment?["msisdn"], ["amount"] = (double?)payment?["transactionAmount"] ?? 0,
+                ["transactionType"] = (string)request.Body["transactionType"], ["status"] = "FAILED",
+            });
+            return Reply.Ok(new JsonObject { ["beginPaymentTransactionResult"] = $"{request.Backend.Url}pay/{id}", ["transactionId"] = id });
         }
 
         /// <summary>A deposit is needed when the monthly price of plan and add-ons passes the credit limit.</summary>

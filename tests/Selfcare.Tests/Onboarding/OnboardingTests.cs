@@ -1,6 +1,7 @@
 // Onboarding of a new line on the device against the backend stand-in: the landing page's new-line tiles open the
 // onboarding products; the checkout prices the chosen plan and places the order (then the congratulations); the
-// credit check of a postpaid plan above the credit limit leads to the credit-limit warning.
+// credit check of a postpaid plan above the credit limit leads to the credit-limit warning; the user checkouts after the
+// identity scan (new line, number brought over) show the order, refuse what their checks refuse and take the payment.
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
@@ -9,12 +10,14 @@ using Selfcare.Droid;
 using Selfcare.Droid.Activities;
 using Selfcare.Droid.Activities.Onboarding;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikWidgetsElements;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.XamarinUtils.Interfaces;
+using Android.Views;
 using Xunit;
 
 namespace Selfcare.Tests.Onboarding
@@ -30,6 +33,7 @@ namespace Selfcare.Tests.Onboarding
 
         public override void Dispose()
         {
+            Selfcare.Utils.Globals.IsInMNPOnboarding = false;
             OnBoardingDataManager.Clean();
             OnboardingNavigationManager.Clean();
             base.Dispose();
@@ -128,6 +132,84 @@ namespace Selfcare.Tests.Onboarding
             Assert.Contains("TextView #credit_limit_total_cost_value \"OMR 8.0\"", DeviceHost.Describe()); // 25 + 3 a month, 8 above the limit
             DeviceHost.Tap(Id("credit_limit_proceed_button"));
             Assert.IsType<OBCheckoutActivity>(DeviceHost.CurrentActivity);
+        }
+
+        /// <summary>What the steps before the user checkout leave (product, SIM, plan, number and the scanned identity, as
+        /// the scan's callers set them); then the checkout opens by its page key as they open it.</summary>
+        static void ScannedNewLine(string pageKey, bool mnp = false)
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            Selfcare.Utils.Globals.IsInTheOnboarding = !mnp;
+            Selfcare.Utils.Globals.IsInMNPOnboarding = mnp;
+            var data = OnBoardingDataManager.Instance;
+            data.OBSelectedProductType = new Selfcare.DAL.Models.OBChooseProduct("Prepaid SIM", "", "", "PREPAID", 1, null, null, "DIGITAL");
+            data.OBSelectedSimType = new OBSIMDetails { type = "PHYSICAL_SIM", name = "Physical SIM", price = "1.000", homeDelivery = true, storeDelivery = true };
+            data.MNPSelectedConnection = new Selfcare.PCL.Legacy.DAL.Models.MNP.ConnectionModel { ConnectionKey = "PREPAID" };
+            data.MNPSelectedSimType = new Selfcare.PCL.Legacy.DAL.Models.MNP.MNPSimDetails { type = "PHYSICAL_SIM", name = "Physical SIM", homeDelivery = true, storeDelivery = true };
+            data.MNPValidateOTPResponse = new Selfcare.PCL.Legacy.DAL.Models.MNP.MNPValidateOTPResponse { tempNumber = "79001234" };
+            data.MNPPortOutMisisdn = "95551234";
+            data.SelectedPlanSpecification = new PlanSpecification { planId = "101", planName = "Plan 101", submitCart = new SubmitCart() };
+            data.SelectedPlanType = mnp ? Matrixx20SubscriptionTypeEnum.PREPAID : Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL;
+            data.SelectedNumber = "99123456";
+            data.DigitalUserInformation._Name = new Name { FirstName = "Layla", LastName = "Said" };
+            data.DigitalUserInformation.IdentificationDocument = data.UserInformation.IdentificationDocument = new IdentificationDocument { DocumentId = "12345678", DocumentTypeId = "1" };
+            data.ISOBFlowPassedThroughScan = true;
+            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyNavigationService>().NavigateTo(pageKey));
+        }
+
+        static void Fill(string contactNumber, string email)
+        {
+            DeviceHost.TypeText(DeviceHost.FindView(Id("user_checkout_contact_number")).FindViewById(Id("oo_edit_text_input")), contactNumber);
+            DeviceHost.TypeText(DeviceHost.FindView(Id("user_checkout_email")).FindViewById(Id("oo_edit_text_input")), email);
+        }
+
+        [Theory]
+        [InlineData("OBUserCheckOut", false, "99123456", "PREPAID_DIGITAL_ACTIVATION")]
+        [InlineData("MNPUserCheckoutView", true, "95551234", "MNP_PREPAID_ACTIVATION")]
+        public void The_user_checkout_shows_the_order_and_placing_it_takes_the_payment_that_stays_unpaid(string pageKey, bool mnp, string number, string transactionType)
+        {
+            ScannedNewLine(pageKey, mnp);
+
+            Assert.IsType(mnp ? typeof(MNPUserCheckoutActivity) : typeof(OBUserCheckOutActivity), DeviceHost.CurrentActivity);
+            DeviceHost.Tap(Id("user_checkout_view_order"));
+            var checkout = DeviceHost.Describe();
+            Assert.Contains("\"Layla Said\"", checkout);
+            Assert.Contains("\"Muscat\"", checkout);
+            var summary = (ViewGroup)DeviceHost.FindView(Id("user_checkout_summary"));
+            var rows = Enumerable.Range(0, summary.ChildCount).Select(i => (ViewGroup)summary.GetChildAt(i))
+                .Select(row => $"{((Android.Widget.TextView)row.GetChildAt(0)).Text}: {((Android.Widget.TextView)row.GetChildAt(1)).Text}");
+            // the SIM, the prepaid plan and the number now, with 5% VAT: 1 + 5 + 0.3
+            Assert.Equal(new[] { "Order summary: Items", "Physical SIM: 1.000", "Plan 101: 5", $"Phone number {number}: Free", "VAT (5%): 0.3", "Total OMR: 6.300" }, rows);
+
+            Fill("91234567", "layla@example.com");
+            DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
+            DeviceHost.Tap(Id("checkout_confirm_button"));
+
+            Assert.Single(backend.Data("onboarding")["customers"].AsArray());
+            var payment = backend.Data("payments")["transactions"].AsArray().Last();
+            Assert.Equal((transactionType, 6.3), ((string)payment["transactionType"], (double)payment["amount"]));
+            Assert.IsType<GarteMex.Droid.Services.CymevikDialogs.OoWebDialog>(Assert.Single(DeviceHost.Dialogs));
+            for (int i = 0; i < 100 && DeviceHost.Dialogs.Count > 0; i++) { System.Threading.Thread.Sleep(100); DeviceHost.RunUntilIdle(); }
+            Assert.Empty(DeviceHost.Dialogs);   // the payment's status, unpaid, closed it: no order went in
+            Assert.Empty(backend.Data("onboarding")["orders"].AsArray());
+        }
+
+        [Theory]
+        [InlineData(false, "91234567", "layla@example.com", null)]              // terms not accepted
+        [InlineData(true, "1234", "layla@example.com", "user_checkout_contact_number")]
+        [InlineData(true, "91234567", "layla.example.com", "user_checkout_email")]
+        public void The_user_checkout_refuses_an_order_its_checks_refuse_and_sends_nothing(bool acceptTerms, string contactNumber, string email, string field)
+        {
+            ScannedNewLine("OBUserCheckOut");
+
+            Fill(contactNumber, email);
+            if (acceptTerms) DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
+            DeviceHost.Tap(Id("checkout_confirm_button"));
+
+            if (field != null)
+                Assert.Equal(ViewStates.Visible, DeviceHost.FindView(Id(field)).FindViewById(Id("oo_edit_text_error")).Visibility);
+            Assert.Empty(backend.Data("onboarding")["customers"].AsArray());
+            Assert.Empty(DeviceHost.Dialogs);
         }
 
         /// <summary>The sign-up dialog over the landing page, filled in and sent; what the screen then shows.</summary>

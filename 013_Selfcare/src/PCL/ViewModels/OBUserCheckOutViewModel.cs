@@ -1908,7 +1908,10 @@ namespace Selfcare.PCL.ViewModels
         /// <summary>
         /// Mirrored into the shared contact e-mail and both user information objects. The cart
         /// request reads the digital copy.
+        /// The woven equality check is left out: the weaver took the EMAIL constant for this
+        /// property's field. Set compares.
         /// </summary>
+        [PropertyChanged.DoNotCheckEquality]
         public string Email
         {
             get
