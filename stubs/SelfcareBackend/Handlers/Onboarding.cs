@@ -1,6 +1,7 @@
 // Stand-in for the operator's backend, onboarding of a new line: the products, the checkout price of the chosen plan,
 // add-ons and number, the credit-limit check of a postpaid plan, the order and the sign-up of an account, the cities,
-// the checkout after the identity scan with its customer and card payment (begun unpaid among the payments' transactions)
+// the checkout after the identity scan with its customer, card payment (begun unpaid among the payments' transactions)
+// and cart
 // and the all-in-one shop's promotions (data/onboarding.json; user names of data/start.json are taken too).
 using System;
 using System.Linq;
@@ -22,6 +23,7 @@ namespace SelfcareBackend.Handlers
             Post("user/bill/digital/EC/onboardingCheckout", UserCheckout);
             Post("onboarding/digital/EC/createCustomer", CreateCustomer);
             Post("digital/support/beginPaymentTransaction", BeginPayment);
+            Post("onboarding/digital/EC/submitCart", SubmitCart);
         }
 
         /// <summary>The plan's monthly price and whether it is prepaid, or null when the plan is not offered.</summary>
@@ -76,6 +78,18 @@ namespace SelfcareBackend.Handlers
                 ["customerId"] = id, ["customerType"] = request["customerType"], ["lineType"] = request["lineType"], ["msisdn"] = request["msisdn"],
             });
             return Reply.Ok(new JsonObject { ["customerId"] = id });
+        }
+
+        /// <summary>The order of the new line as its cart says: SIM, payment status and delivery; kept for the next answers.</summary>
+        Reply SubmitCart(Request request)
+        {
+            var orders = Data["orders"].AsArray();
+            orders.Add(new JsonObject
+            {
+                ["simType"] = request["simType"], ["paymentStatus"] = (string)request.Body["paymentInfo"]?["paymentStatus"],
+                ["deliveryType"] = (string)request.Body["deliveryInfo"]?["deliveryType"], ["placed"] = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"),
+            });
+            return Reply.Ok(new JsonObject { ["orderId"] = $"ORD-{orders.Count}", ["status"] = "SUBMITTED" });
         }
 
         /// <summary>The card payment of an onboarding order, begun among the payments area's transactions: like every

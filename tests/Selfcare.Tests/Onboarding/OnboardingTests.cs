@@ -136,20 +136,20 @@ namespace Selfcare.Tests.Onboarding
 
         /// <summary>What the steps before the user checkout leave (product, SIM, plan, number and the scanned identity, as
         /// the scan's callers set them); then the checkout opens by its page key as they open it.</summary>
-        static void ScannedNewLine(string pageKey, bool mnp = false)
+        static void ScannedNewLine(string pageKey, bool mnp = false, string sim = "PHYSICAL_SIM", string planId = "101")
         {
             DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
             Selfcare.Utils.Globals.IsInTheOnboarding = !mnp;
             Selfcare.Utils.Globals.IsInMNPOnboarding = mnp;
             var data = OnBoardingDataManager.Instance;
-            data.OBSelectedProductType = new Selfcare.DAL.Models.OBChooseProduct("Prepaid SIM", "", "", "PREPAID", 1, null, null, "DIGITAL");
-            data.OBSelectedSimType = new OBSIMDetails { type = "PHYSICAL_SIM", name = "Physical SIM", price = "1.000", homeDelivery = true, storeDelivery = true };
+            data.OBSelectedProductType = new Selfcare.DAL.Models.OBChooseProduct("SIM", "", "", planId == "101" ? "PREPAID" : "POSTPAID", 1, null, null, "DIGITAL");
+            data.OBSelectedSimType = new OBSIMDetails { type = sim, name = "Physical SIM", price = "1.000", homeDelivery = true, storeDelivery = true };
             data.MNPSelectedConnection = new Selfcare.PCL.Legacy.DAL.Models.MNP.ConnectionModel { ConnectionKey = "PREPAID" };
             data.MNPSelectedSimType = new Selfcare.PCL.Legacy.DAL.Models.MNP.MNPSimDetails { type = "PHYSICAL_SIM", name = "Physical SIM", homeDelivery = true, storeDelivery = true };
             data.MNPValidateOTPResponse = new Selfcare.PCL.Legacy.DAL.Models.MNP.MNPValidateOTPResponse { tempNumber = "79001234" };
             data.MNPPortOutMisisdn = "95551234";
-            data.SelectedPlanSpecification = new PlanSpecification { planId = "101", planName = "Plan 101", submitCart = new SubmitCart() };
-            data.SelectedPlanType = mnp ? Matrixx20SubscriptionTypeEnum.PREPAID : Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL;
+            data.SelectedPlanSpecification = new PlanSpecification { planId = planId, planName = "Plan " + planId, submitCart = new SubmitCart() };
+            data.SelectedPlanType = mnp ? Matrixx20SubscriptionTypeEnum.PREPAID : planId == "101" ? Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL : Matrixx20SubscriptionTypeEnum.POSTPAID_DIGITAL;
             data.SelectedNumber = "99123456";
             data.DigitalUserInformation._Name = new Name { FirstName = "Layla", LastName = "Said" };
             data.DigitalUserInformation.IdentificationDocument = data.UserInformation.IdentificationDocument = new IdentificationDocument { DocumentId = "12345678", DocumentTypeId = "1" };
@@ -192,6 +192,21 @@ namespace Selfcare.Tests.Onboarding
             for (int i = 0; i < 100 && DeviceHost.Dialogs.Count > 0; i++) { System.Threading.Thread.Sleep(100); DeviceHost.RunUntilIdle(); }
             Assert.Empty(DeviceHost.Dialogs);   // the payment's status, unpaid, closed it: no order went in
             Assert.Empty(backend.Data("onboarding")["orders"].AsArray());
+        }
+
+        [Fact]
+        public void With_nothing_to_pay_now_the_order_goes_in_unpaid_without_a_payment()
+        {
+            ScannedNewLine("OBUserCheckOut", sim: "ESIM", planId: "201"); // a postpaid plan is billed monthly, the eSIM is free
+
+            Fill("91234567", "layla@example.com");
+            DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
+            DeviceHost.Tap(Id("checkout_confirm_button"));
+
+            var order = Assert.Single(backend.Data("onboarding")["orders"].AsArray());
+            Assert.Equal(("ESIM", "UNPAID"), ((string)order["simType"], (string)order["paymentStatus"]));
+            Assert.Empty(backend.Data("payments")["transactions"].AsArray());
+            Assert.Empty(DeviceHost.Dialogs);
         }
 
         [Theory]
