@@ -144,10 +144,11 @@ namespace Selfcare.Droid.Activities.Onboarding
         /// <summary>The city picked at a position of the list (the one chosen stays when it is picked again).</summary>
         public City CityAt(IList<City> cities, int position, City selected) => cities.ElementAtOrDefault(position) is City city && city != selected ? city : selected;
 
-        /// <summary>The summary's rows (title and price) and its total.</summary>
+        /// <summary>The summary's rows (title and price) and its total; none while the view model has no rows.</summary>
         public void ShowSummary(OBOrderSummaryViewModel order)
         {
             summary.RemoveAllViews();
+            if (order.OBOrderSummaryItemList.Count == 0) return;
             AddRow(order.OrderSummaryText, order.ItemsText);
             foreach (var item in order.OBOrderSummaryItemList)
                 AddRow(item.Title, item.Desc);
