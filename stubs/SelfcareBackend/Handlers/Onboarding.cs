@@ -1,7 +1,6 @@
 // Stand-in for the operator's backend, onboarding of a new line: the products, the checkout price of the chosen plan,
 // add-ons and number, the credit-limit check of a postpaid plan, the order and the sign-up of an account, the cities,
-// the checkout after the identity scan with its customer, card payment (begun unpaid among the payments' transactions)
-// and cart
+// the checkout after the identity scan with its customer and cart (its card payment is the payments area's)
 // and the all-in-one shop's promotions (data/onboarding.json; user names of data/start.json are taken too).
 using System;
 using System.Linq;
@@ -22,7 +21,6 @@ namespace SelfcareBackend.Handlers
             Post("onboarding/cities", _ => Reply.Ok(new JsonObject { ["cities"] = Data["cities"].DeepClone() }));
             Post("user/bill/digital/EC/onboardingCheckout", UserCheckout);
             Post("onboarding/digital/EC/createCustomer", CreateCustomer);
-            Post("digital/support/beginPaymentTransaction", BeginPayment);
             Post("onboarding/digital/EC/submitCart", SubmitCart);
         }
 
@@ -90,22 +88,6 @@ namespace SelfcareBackend.Handlers
                 ["deliveryType"] = (string)request.Body["deliveryInfo"]?["deliveryType"], ["placed"] = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"),
             });
             return Reply.Ok(new JsonObject { ["orderId"] = $"ORD-{orders.Count}", ["status"] = "SUBMITTED" });
-        }
-
-        /// <summary>The card payment of an onboarding order, begun among the payments area's transactions: like every
-        /// payment of this stand-in it stays unpaid (its status answers FAILED).</summary>
-        Reply BeginPayment(Request request)
-        {
-            var payments = (JsonObject)request.Backend.Data("payments");
-            var id = (int)payments["nextTransactionId"];
-            payments["nextTransactionId"] = id + 1;
-            var payment = request.Body["paymentList"]?.AsArray().FirstOrDefault();
-            payments["transactions"].AsArray().Add(new JsonObject
-            {
-                ["id"] = id, ["userId"] = 0, ["msisdn"] = (string)payment?["msisdn"], ["amount"] = (double?)payment?["transactionAmount"] ?? 0,
-                ["transactionType"] = (string)request.Body["transactionType"], ["status"] = "FAILED",
-            });
-            return Reply.Ok(new JsonObject { ["beginPaymentTransactionResult"] = $"{request.Backend.Url}pay/{id}", ["transactionId"] = id });
         }
 
         /// <summary>A deposit is needed when the monthly price of plan and add-ons passes the credit limit.</summary>
