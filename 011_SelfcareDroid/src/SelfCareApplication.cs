@@ -60,6 +60,7 @@ namespace Selfcare.Droid
             (ViewModelLocator.SimReplacementIdentityVerificationView, "Selfcare.Droid.Activities.AfterSales.SimReplacementIdentityVerificationActivity"),
             (ViewModelLocator.SimReplacementChooseNumberView, "Selfcare.Droid.Activities.AfterSales.SimReplacementChooseNumberActivity"),
             (ViewModelLocator.SimReplacementConfirmationView, "Selfcare.Droid.Activities.AfterSales.SimReplacementConfirmationActivity"),
+            (ViewModelLocator.IdentityVerificationStepsView, "Selfcare.Droid.Activities.AfterSales.IdentityVerificationStepsActivity"),
             (ViewModelLocator.SpecialOfferDetailsView, "Selfcare.Droid.Activities.AfterSales.SpecialOffersDetailsActivity"),
             (ViewModelLocator.RechargeSuccessView, "Selfcare.Droid.Activities.AfterSales.RechargeSuccessActivity"),
             (ViewModelLocator.VASDonationView, "Selfcare.Droid.Activities.AfterSales.VASDonationActivity"),

@@ -1,6 +1,7 @@
 // Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
 // products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
-// balance check, bought gift cards and SIM replacement options of the signed-in subscriber (data/aftersales.json).
+// balance check, bought gift cards, SIM replacement options of the signed-in subscriber and the identity checks offered
+// for each request (data/aftersales.json).
 using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -32,6 +33,8 @@ namespace SelfcareBackend.Handlers
             Post("journey/select", r => Start.Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
                 ? Reply.Error(400, "400", "Your session for this request has expired. Please start again.") : Reply.Ok(new JsonObject { ["message"] = "" })));
             Post("simreplacement/verifyProfile", r => Start.Signed(r, s => VerifyProfile(r, s)));
+            Post("scan/getOptions", r => Data["scanOptions"][r["requestType"] ?? ""] is JsonNode options
+                ? Reply.Ok(options.DeepClone()) : Reply.Error(400, "400", "Identity checks are not offered for this request."));
             Post("veltezo/getToken", r => Start.Signed(r, s => ScanSession()));
             Post("veltezo/document/recognize", r => Start.Signed(r, s => Recognize(r, s)));
             Post("simreplacement/processFree", r => Start.Signed(r, s => ProcessFree(r, s)));
