@@ -39,6 +39,7 @@ namespace Selfcare.Droid.Activities.AfterSales
             // The flow is read before LoadDataAsync, which asks the backend for this flow's options.
             ViewModel.FlowType = ((AppCompatNavigationService)NavigationService).GetAndRemoveParameter<string>(Intent);
             SetContentView(Resource.Layout.activity_identity_verification_steps);
+            SlideDownAnimationToDisplayToast();
             identity_options_title = FindViewById<TextView>(Resource.Id.identity_options_title);
             identity_options_list = FindViewById<RecyclerView>(Resource.Id.identity_options_list);
             identity_choose_button = FindViewById<OoButton>(Resource.Id.identity_choose_button);
