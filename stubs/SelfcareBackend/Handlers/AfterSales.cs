@@ -1,8 +1,7 @@
 // Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
 // products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
 // balance check, bought gift cards, SIM replacement options of the signed-in subscriber and the identity checks offered
-// for each request, the countries an identity card's nationality is read against and the SIM change orders placed
-// (data/aftersales.json).
+// for each request (data/aftersales.json).
 using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -36,10 +35,8 @@ namespace SelfcareBackend.Handlers
             Post("simreplacement/verifyProfile", r => Start.Signed(r, s => VerifyProfile(r, s)));
             Post("scan/getOptions", r => Data["scanOptions"][r["requestType"] ?? ""] is JsonNode options
                 ? Reply.Ok(options.DeepClone()) : Reply.Error(400, "400", "Identity checks are not offered for this request."));
-            Post("hs/countries", _ => Reply.Ok(new JsonObject { ["countries"] = Data["countries"].DeepClone() }));
             Post("veltezo/getToken", r => Start.Signed(r, s => ScanSession()));
             Post("veltezo/document/recognize", r => Start.Signed(r, s => Recognize(r, s)));
-            Post("digital/cart/EC/submitCart", r => Start.Signed(r, s => SubmitSimChange(r, s)));
             Post("simreplacement/processFree", r => Start.Signed(r, s => ProcessFree(r, s)));
             Post("simreplacement/data", r => Start.Signed(r, s => Reply.Ok(new JsonObject
             {
@@ -96,18 +93,6 @@ namespace SelfcareBackend.Handlers
             if (string.IsNullOrEmpty(request["emailId"])) return Reply.Ok(new JsonObject { ["success"] = false, ["message"] = "We need an email address to send your eSIM to." });
             Data["simOrders"].AsArray().Add(new JsonObject { ["msisdn"] = request["msisdn"], ["email"] = request["emailId"], ["type"] = "ESIM" });
             return Reply.Ok(new JsonObject { ["success"] = true, ["message"] = $"Your eSIM QR code is on its way to {request["emailId"]}." });
-        }
-
-        /// <summary>The SIM change order of a journey: the eSIM reserved for that journey is the new SIM; its activation
-        /// code comes back.</summary>
-        Reply SubmitSimChange(Request request, JsonObject s)
-        {
-            var journey = (string)request.Body?["journey"]?["token"];
-            var esim = request.Backend.Data("payments")["esims"].AsArray().LastOrDefault(e => journey != null && (string)e["journey"] == journey);
-            if (esim == null) return Reply.Error(400, "400", "Your new eSIM was not reserved. Please start again.");
-            var orders = Data["simOrders"].AsArray();
-            orders.Add(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["email"] = (string)esim["email"], ["type"] = "ESIM", ["iccid"] = (string)esim["iccid"] });
-            return Reply.Ok(new JsonObject { ["orderId"] = $"SC-{orders.Count}", ["status"] = "SUBMITTED", ["activationURL"] = $"LPA:1$smdp.operator.example${esim["iccid"]}" });
         }
 
         /// <summary>The civil id given must be the one the number is registered to.</summary>

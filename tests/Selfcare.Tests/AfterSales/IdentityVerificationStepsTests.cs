@@ -1,12 +1,13 @@
 // The SIM replacement's identity step: once the number's codes are checked, the page lists the identity checks the
-// backend offers for the flow; the scan runs the document SDK and a free SIM goes on to its eSIM; Theqa goes to the
-// civil ID page; nothing chosen does nothing; a flow the backend offers no check for shows its refusal.
+// backend offers for the flow; the scan runs the document SDK and the backend's reading of the card becomes the SIM
+// replacement's customer; Theqa goes to the civil ID page; nothing chosen does nothing; a flow the backend offers no
+// check for shows its refusal.
 using System.IO;
 using System.Text.Json.Nodes;
 using Android.App;
 using Android.Content;
 using Java.Interop;
-using Selfcare.Droid;
+using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.Droid.Activities.AfterSales;
 using Selfcare.Droid.Implementations;
 using Xunit;
@@ -39,10 +40,12 @@ namespace Selfcare.Tests.AfterSales
         }
 
         [Fact]
-        public void The_id_scan_chosen_from_the_offered_checks_gets_a_free_sim_its_esim()
+        public void The_id_scan_chosen_from_the_offered_checks_makes_the_card_read_the_sim_replacements_customer()
         {
             JvmStandIn.Answer("io/veltezo/sdk/core/VeltezoBuilder$Enrollment", "build", c => new Intent("io.veltezo.sdk.ENROLLMENT"));
             DeviceHost.ExternalActivity = intent => (Result.Ok, new Intent().PutExtra(BlinkScanService.ResultExtra, "signed-result"));
+            var customer = OnBoardingDataManager.Instance.DigitalUserInformation;
+            (customer._Name, customer.NationalityCode) = (null, null);
             OpenIdentitySteps();
             Assert.Contains("TextView #identity_options_title \"Choose how to prove it is you before we replace your SIM\"", Screen);
 
@@ -50,10 +53,7 @@ namespace Selfcare.Tests.AfterSales
             DeviceHost.Tap(Id("identity_choose_button"));
 
             Assert.Equal("io.veltezo.sdk.ENROLLMENT", Assert.Single(DeviceHost.ExternalIntents).Action);
-            var esim = Assert.Single(backend.Data("payments")["esims"].AsArray());
-            var order = Assert.Single(backend.Data("aftersales")["simOrders"].AsArray());
-            Assert.Equal(("96891234567", "salim@mail.example", (string)esim["iccid"]), ((string)order["msisdn"], (string)order["email"], (string)order["iccid"]));
-            Assert.Contains("no screen for page key GenericSuccessNewView", log.ToString());
+            Assert.Equal(("Salim", "Al Harthy", "OMN"), (customer._Name.FirstName, customer._Name.LastName, customer.NationalityCode));
         }
 
         [Theory]
