@@ -72,6 +72,8 @@ namespace Selfcare.Droid
             (ViewModelLocator.PreToPostPlansView, "Selfcare.Droid.Activities.Plans.ASPreToPostPlansActivity"),
             (ViewModelLocator.ASPlanCheckoutView, "Selfcare.Droid.Activities.Plans.ASPlanCheckoutActivity"),
             (ViewModelLocator.ASFTTHCheckoutView, "Selfcare.Droid.Activities.Plans.ASFTTHCheckoutActivity"),
+            (ViewModelLocator.ASAddonsCheckoutView, "Selfcare.Droid.Activities.Plans.ASAddonsCheckoutActivity"),
+            (ViewModelLocator.B2BPlanOffersCheckoutView, "Selfcare.Droid.Activities.Plans.B2BPlanOffersCheckoutActivity"),
         };
 
         const string DatabaseName = "selfcare.db3";

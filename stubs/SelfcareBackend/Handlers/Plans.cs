@@ -1,7 +1,7 @@
 // Stand-in for the operator's backend, plan catalogue: the plans offered to a new line by its line type
 // (onboarding and number portability), to a signed-in subscriber changing plan, and the plan offers of a signed-in
 // line by line type, the plan a purchase replaces, and a prepaid line's move to a postpaid plan with its code sent by
-// SMS (data/plans.json).
+// SMS, the add-ons a prepaid line may buy by bundle attribute, and the B2B prepaid plan offers (data/plans.json).
 using System.Linq;
 using System.Text.Json.Nodes;
 
@@ -18,6 +18,10 @@ namespace SelfcareBackend.Handlers
             Post("p2p/validate", r => Start.Signed(r, s => ValidateMove(r, s)));
             // A plan purchase names the line's current plan (its service class) as the one it replaces.
             Post("user/account/data/plan", r => Start.Signed(r, s => Reply.Ok(new JsonObject { ["planDetails"] = new JsonObject { ["serviceClassId"] = (int)s["plan"]["serviceClassId"] } })));
+            Post("bundle/purchase/getBundleCategoryPlanPrepaid", r => Start.Signed(r, s => r["msisdn"] != (string)s["msisdn"]
+                ? Reply.Error(403, "403", "This number is not registered to your account.")
+                : Reply.Ok(new JsonArray(Data["addons"].AsArray().Where(a => (string)a["bundleAttributeKey"] == r["bundleAttributeKey"]).Select(a => a.DeepClone()).ToArray()))));
+            Post("bundle/purchase/getAvailableB2BPrepaidPlans", r => Start.Signed(r, s => Reply.Ok(Data["b2bPlans"].DeepClone())));
             // The code goes by SMS to a number of a subscriber; the request carries no session.
             Post("otp/generate", r => !((JsonObject)r.Backend.Data("start"))["subscribers"].AsArray().Any(s => (string)s["msisdn"] == r["msisdn"])
                 ? Reply.Error(404, "404", "This number is not registered.")

@@ -1,0 +1,116 @@
+// The add-ons checkout and the B2B plan offer's checkout: their callers have no screen in this build, so each test
+// sets what the caller sets (the chosen add-ons from the backend's list in the add-ons data manager; the chosen B2B
+// offer as the navigation parameter) and runs the caller's own navigation. Each page shows what it sells with its
+// cost rows and total, and confirm ends in the app's failure screen for the card payment the backend leaves unpaid.
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Android.App;
+using GalaSoft.MvvmLight.Ioc;
+using Selfcare.BL.EntityManager;
+using Selfcare.BL.Enum;
+using Selfcare.Droid.Activities.Plans;
+using Selfcare.PCL.B2B.DAL.Models;
+using Selfcare.PCL.CymevikCore.Managers.AfterSales;
+using Selfcare.PCL;
+using Selfcare.PCL.CymevikData.Matrixx20.Managers;
+using Selfcare.PCL.ViewModels.AfterSales;
+using Selfcare.PCL.ViewModels.B2B.B2BPrepaid;
+using Selfcare.Tests.AfterSales;
+using Selfcare.Utils;
+using Xunit;
+
+namespace Selfcare.Tests.Plans
+{
+    [Collection("AndroidDevice")]
+    public class AddonsAndB2BCheckoutTests : AfterSalesDevice
+    {
+        System.Text.Json.Nodes.JsonNode LastPayment => backend.Data("payments")["transactions"].AsArray().Last();
+
+        static void WaitFor(string text)
+        {
+            for (int i = 0; i < 100 && !Screen.Contains(text); i++)
+            {
+                Thread.Sleep(100);
+                DeviceHost.RunUntilIdle();
+            }
+        }
+
+        /// <summary>The data add-ons the backend offers the line, chosen as the add-on list saves them, then continue.</summary>
+        static void CheckoutAddons()
+        {
+            var number = UserManager.Instance.ActiveUser.GetSelectedNumber();
+            var offered = Matrixx20AddonManager.Instance.Matrixx20GetAvailableBundles(number.Msisdn, Matrixx20AddonTypeEnum.dataAddonPlans, number.SubscriptionType, "dataAddonPlans").GetAwaiter().GetResult();
+            ASAddonsDataManager.Instance.Addons = offered.Result;
+            DeviceHost.Run(() => _ = SimpleIoc.Default.GetInstance<DealOfTheDayAddonsViewModel>().DoNavigation());
+        }
+
+        static void CheckoutB2BOffer(int index)
+        {
+            var offers = Matrixx20PlanManager.Instance.GetAvailableB2BPrepaidPlans().GetAwaiter().GetResult().Result;
+            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<B2BPlanOffersViewModel>().PlanSelectCommandExecute.Execute(offers[index]));
+        }
+
+        /// <summary>The VAT label comes with the login's settings; this backend sends none, a real one does.</summary>
+        readonly string vatLabel = Globals.VAT_WITHOUT_PLUS_TEXT;
+
+        public override void Dispose()
+        {
+            Globals.VAT_WITHOUT_PLUS_TEXT = vatLabel;
+            base.Dispose();
+        }
+
+        /// <summary>The add-ons are charged with their VAT when the login gave a VAT label, else at their pre-tax total.</summary>
+        [Theory]
+        [InlineData("", 3.0)]
+        [InlineData("VAT", 3.15)]
+        public void Chosen_addons_are_priced_with_their_vat_and_their_unpaid_card_payment_ends_in_the_failure_screen(string vat, double charged)
+        {
+            Globals.VAT_WITHOUT_PLUS_TEXT = vat;
+            CheckoutAddons();
+            Assert.IsType<ASAddonsCheckoutActivity>(DeviceHost.CurrentActivity);
+            Assert.Contains("TextView #as_checkout_plan_name \"Add-ons (2)\"", Screen);
+            Assert.Contains("TextView #tv_name \"Data 3 GB\"\n                TextView #tv_value \"OMR 2.0\"", Screen);
+            Assert.Contains("TextView #tv_name \"Data 1 GB\"", Screen);
+            Assert.Contains($"TextView #as_checkout_bill_description \"{(vat + " OMR 0.150").Trim()}\"", Screen);
+            Assert.Contains("TextView #checkout_total_value \"OMR 3.150\"", Screen);
+
+            DeviceHost.Tap(Id("checkout_confirm_button"));
+            WaitFor("#og_title");
+            Assert.Equal(("ADDON_PURCHASE", charged), ((string)LastPayment["transactionType"], (double)LastPayment["amount"]));
+            Assert.Contains("#og_title \"Something went wrong\"", Screen);
+        }
+
+        [Fact]
+        public void A_business_lines_chosen_b2b_offer_shows_its_inclusions_and_cost_and_its_unpaid_card_payment_ends_in_the_failure_screen()
+        {
+            Globals.VAT_WITHOUT_PLUS_TEXT = "VAT";
+            UserManager.Instance.ActiveUser.Type = UserType.ENTERPRISE;
+            CheckoutB2BOffer(0);
+            Assert.IsType<B2BPlanOffersCheckoutActivity>(DeviceHost.CurrentActivity);
+            Assert.Contains("TextView #b2b_checkout_plan_name \"Business Prepaid 5\"", Screen);
+            Assert.Contains("TextView #b2b_checkout_data_value \"10\"\n            TextView #b2b_checkout_data_unit \"GB\"", Screen);
+            Assert.Contains("TextView #b2b_checkout_plan_cost \"OMR 5\"", Screen);
+            Assert.Contains("TextView #b2b_checkout_vat \"OMR 0.250\"", Screen);
+            Assert.Contains("TextView #checkout_total_value \"OMR 5.250\"", Screen);
+
+            DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
+            DeviceHost.Tap(Id("checkout_confirm_button"));
+            WaitFor("#og_title");
+            Assert.Equal(5.25, (double)LastPayment["amount"]);
+            Assert.Contains("#og_title \"Something went wrong\"", Screen);
+        }
+
+        /// <summary>A closed user group quota of 3000 minutes or more reads Unlimited; world roaming (international
+        /// plus anynet minutes) shows only when there are some.</summary>
+        [Theory]
+        [InlineData(0, "Unlimited", "")]
+        [InlineData(1, "500", " [gone]")]
+        public void A_b2b_offers_voice_quota_and_roaming_read_as_the_offer_gives_them(int offer, string voice, string roaming)
+        {
+            CheckoutB2BOffer(offer);
+            Assert.Contains($"TextView #b2b_checkout_voice_value \"{voice}\"", Screen);
+            Assert.Contains($"LinearLayout #b2b_checkout_roaming_section{roaming}\n", Screen);
+        }
+    }
+}
