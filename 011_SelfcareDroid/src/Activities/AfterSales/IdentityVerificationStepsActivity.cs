@@ -107,26 +107,6 @@ namespace Selfcare.Droid.Activities.AfterSales
             Messenger.Default.Unregister<Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations>>(this, Matrixx20BaseNavigationViewModel.VeltezoTokenSuccessfullKey.VeltezoTokenSuccessfull, StartIdentityScan);
         }
 
-        /// <summary>
-        /// The scan session the view model opened starts the document SDK's enrollment flow; its signed result goes
-        /// to the view model, which has the backend read it and hands the card to VeltezoCallBackCommand.
-        /// </summary>
-        void StartIdentityScan(Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations> session)
-        {
-            var enrollment = new IO.Veltezo.Sdk.Core.VeltezoBuilder.Enrollment();
-            enrollment.SetToken(session.Item1.Result.AccessToken);
-            enrollment.EnableLookup(IO.Veltezo.Sdk.Core.Domain.Model.DocumentType.OmnId);
-            var intent = enrollment.Build(this);
-            if (intent == null)
-                return;
-            Implementations.ActivityResultFragment.Start(this, intent, async (result, data) =>
-            {
-                var jwt = result == Result.Ok ? data?.GetStringExtra(Implementations.BlinkScanService.ResultExtra) : null;
-                if (jwt != null)
-                    await ViewModel.VeltezoScanCompleted(jwt);
-            });
-        }
-
         void SubmitCart(int transactionID)
         {
             try

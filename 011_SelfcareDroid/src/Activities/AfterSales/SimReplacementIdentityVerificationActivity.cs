@@ -127,26 +127,6 @@ namespace Selfcare.Droid.Activities.AfterSales
             Messenger.Default.Unregister<int>(this, "PaymentSuccess", SubmitCart);
             Messenger.Default.Unregister<Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations>>(this, Matrixx20BaseNavigationViewModel.VeltezoTokenSuccessfullKey.VeltezoTokenSuccessfull, StartIdentityScan);
         }
-
-        /// <summary>
-        /// The scan session the view model opened starts the document SDK's enrollment flow on an Omani ID card; the
-        /// signed result the flow hands back goes to the view model, which has the backend read it.
-        /// </summary>
-        private void StartIdentityScan(Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations> session)
-        {
-            var enrollment = new IO.Veltezo.Sdk.Core.VeltezoBuilder.Enrollment();
-            enrollment.SetToken(session.Item1.Result.AccessToken);
-            enrollment.EnableLookup(IO.Veltezo.Sdk.Core.Domain.Model.DocumentType.OmnId);
-            var intent = enrollment.Build(this);
-            if (intent == null)
-                return;
-            Implementations.ActivityResultFragment.Start(this, intent, async (result, data) =>
-            {
-                var jwt = result == Result.Ok ? data?.GetStringExtra(Implementations.BlinkScanService.ResultExtra) : null;
-                if (jwt != null)
-                    await ViewModel.VeltezoScanCompleted(jwt);
-            });
-        }
         
         /// <summary>
         /// Receives the transaction ID from the payment sheet and completes the order; any

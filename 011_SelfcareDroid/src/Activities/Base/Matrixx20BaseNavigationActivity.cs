@@ -1,3 +1,5 @@
+using System;
+using Android.App;
 using Android.Views;
 using Android.Widget;
 using GalaSoft.MvvmLight.Helpers;
@@ -5,6 +7,8 @@ using GalaSoft.MvvmLight.Ioc;
 using Selfcare.Droid.Converters;
 using Selfcare.Droid.CymevikWidgets;
 using Selfcare.PCL;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
+using Selfcare.PCL.Models;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils.Interfaces;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
@@ -124,5 +128,26 @@ namespace Selfcare.Droid.Activities.Base
         }
 
         #endregion
+
+        /// <summary>
+        /// The scan session the view model opened (its VeltezoTokenSuccessfull message) starts the document SDK's
+        /// enrollment flow on an Omani ID card; the signed result the flow hands back goes to the view model, which has
+        /// the backend read it.
+        /// </summary>
+        protected void StartIdentityScan(Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations> session)
+        {
+            var enrollment = new IO.Veltezo.Sdk.Core.VeltezoBuilder.Enrollment();
+            enrollment.SetToken(session.Item1.Result.AccessToken);
+            enrollment.EnableLookup(IO.Veltezo.Sdk.Core.Domain.Model.DocumentType.OmnId);
+            var intent = enrollment.Build(this);
+            if (intent == null)
+                return;
+            Implementations.ActivityResultFragment.Start(this, intent, async (result, data) =>
+            {
+                var jwt = result == Result.Ok ? data?.GetStringExtra(Implementations.BlinkScanService.ResultExtra) : null;
+                if (jwt != null)
+                    await ViewModel.VeltezoScanCompleted(jwt);
+            });
+        }
     }
 }
