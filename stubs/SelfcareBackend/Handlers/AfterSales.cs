@@ -1,7 +1,7 @@
 // Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
 // products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
-// balance check, bought gift cards, SIM replacement options of the signed-in subscriber and the identity checks offered
-// for each request (data/aftersales.json).
+// balance check, bought gift cards, SIM replacement options of the signed-in subscriber, the identity checks offered
+// for each request, the countries and the SIM replacement's order (data/aftersales.json).
 using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -38,6 +38,9 @@ namespace SelfcareBackend.Handlers
             Post("veltezo/getToken", r => Start.Signed(r, s => ScanSession()));
             Post("veltezo/document/recognize", r => Start.Signed(r, s => Recognize(r, s)));
             Post("simreplacement/processFree", r => Start.Signed(r, s => ProcessFree(r, s)));
+            Post("hs/countries", _ => Reply.Ok(new JsonObject { ["countries"] = Data["countries"].DeepClone() }));
+            Post("digital/cart/EC/submitCart", r => Start.Signed(r, s => (string)r.Body?["orderGroupType"] == "simChange"
+                ? SimOrder(r, s) : Reply.Error(404, "404", "No service at POST digital/cart/EC/submitCart.")));
             Post("simreplacement/data", r => Start.Signed(r, s => Reply.Ok(new JsonObject
             {
                 ["simDetails"] = Data["simReplacement"][(string)s["userName"]].DeepClone(),
@@ -93,6 +96,24 @@ namespace SelfcareBackend.Handlers
             if (string.IsNullOrEmpty(request["emailId"])) return Reply.Ok(new JsonObject { ["success"] = false, ["message"] = "We need an email address to send your eSIM to." });
             Data["simOrders"].AsArray().Add(new JsonObject { ["msisdn"] = request["msisdn"], ["email"] = request["emailId"], ["type"] = "ESIM" });
             return Reply.Ok(new JsonObject { ["success"] = true, ["message"] = $"Your eSIM QR code is on its way to {request["emailId"]}." });
+        }
+
+        /// <summary>The new SIM of one of the subscriber's replacement options: a priced one only once its payment went
+        /// through; the order is kept with its payment status and its eSIM's activation code is answered.</summary>
+        Reply SimOrder(Request request, JsonObject s)
+        {
+            var option = Data["simReplacement"][(string)s["userName"]].AsArray().FirstOrDefault(o => o["id"].ToString() == (string)request.Body["bundleId"]);
+            if (option == null) return Reply.Error(400, "400", "This SIM is no longer offered for your number.");
+            var status = (string)request.Body["paymentInfo"]?["paymentStatus"];
+            var payment = request.Backend.Data("payments")["transactions"].AsArray().FirstOrDefault(t => t["id"].ToString() == (string)request.Body["transactionId"]);
+            if (!(bool)option["isFree"] && (status != "PAID" || (string)payment?["status"] != "PROCESSED"))
+                return Reply.Error(402, "402", "Your payment for the new SIM did not go through.");
+            var info = request.Body["orderItems"]?[0]?["productOffering"]?[0]?["product"]?[0]?["productSpecification"]?["additionalInformation"]?.AsArray();
+            var iccid = (string)info?.FirstOrDefault(i => (string)i["name"] == "ICCID")?["value"];
+            var orders = Data["simOrders"].AsArray();
+            orders.Add(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["email"] = (string)request.Body["billingAccountInfo"]?["email"],
+                ["type"] = option["type"].DeepClone(), ["bundleId"] = option["id"].DeepClone(), ["iccid"] = iccid, ["paymentStatus"] = status, ["transactionId"] = (string)request.Body["transactionId"] });
+            return Reply.Ok(new JsonObject { ["orderId"] = $"SIM-{orders.Count}", ["status"] = "SUBMITTED", ["activationURL"] = $"LPA:1$smdp.operator.example${iccid}" });
         }
 
         /// <summary>The civil id given must be the one the number is registered to.</summary>

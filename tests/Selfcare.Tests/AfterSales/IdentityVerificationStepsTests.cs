@@ -1,7 +1,8 @@
 // The SIM replacement's identity step: once the number's codes are checked, the page lists the identity checks the
-// backend offers for the flow; the scan runs the document SDK and the backend's reading of the card becomes the SIM
-// replacement's customer; Theqa goes to the civil ID page; nothing chosen does nothing; a flow the backend offers no
-// check for shows its refusal.
+// backend offers for the flow; the scan runs the document SDK, the backend's reading of the card becomes the SIM
+// replacement's customer and a free SIM gets its eSIM's QR code and its order, unpaid, with no payment; an order the
+// backend refuses ends on the app's result page with nothing ordered; Theqa goes to the civil ID page; nothing chosen
+// does nothing; a flow the backend offers no check for shows its refusal.
 using System.IO;
 using System.Text.Json.Nodes;
 using Android.App;
@@ -39,11 +40,19 @@ namespace Selfcare.Tests.AfterSales
             Assert.IsType<IdentityVerificationStepsActivity>(DeviceHost.CurrentActivity);
         }
 
-        [Fact]
-        public void The_id_scan_chosen_from_the_offered_checks_makes_the_card_read_the_sim_replacements_customer()
+        JsonArray Orders => backend.Data("aftersales")["simOrders"].AsArray();
+        JsonArray Esims => backend.Data("payments")["esims"].AsArray();
+
+        void AnswerScan()
         {
             JvmStandIn.Answer("io/veltezo/sdk/core/VeltezoBuilder$Enrollment", "build", c => new Intent("io.veltezo.sdk.ENROLLMENT"));
             DeviceHost.ExternalActivity = intent => (Result.Ok, new Intent().PutExtra(BlinkScanService.ResultExtra, "signed-result"));
+        }
+
+        [Fact]
+        public void The_id_scan_makes_the_card_read_the_sim_replacements_customer_and_orders_the_free_sim()
+        {
+            AnswerScan();
             var customer = OnBoardingDataManager.Instance.DigitalUserInformation;
             (customer._Name, customer.NationalityCode) = (null, null);
             OpenIdentitySteps();
@@ -54,6 +63,26 @@ namespace Selfcare.Tests.AfterSales
 
             Assert.Equal("io.veltezo.sdk.ENROLLMENT", Assert.Single(DeviceHost.ExternalIntents).Action);
             Assert.Equal(("Salim", "Al Harthy", "OMN"), (customer._Name.FirstName, customer._Name.LastName, customer.NationalityCode));
+            var order = Assert.Single(Orders);
+            Assert.Equal(("96891234567", "salim@mail.example", "PHYSICAL_SIM", "UNPAID", (string)Assert.Single(Esims)["iccid"]),
+                ((string)order["msisdn"], (string)order["email"], (string)order["type"], (string)order["paymentStatus"], (string)order["iccid"]));
+            Assert.Empty(backend.Data("payments")["transactions"].AsArray());
+            Assert.Contains("no screen for page key GenericSuccessNewView", log.ToString());
+        }
+
+        [Fact]
+        public void An_order_the_backend_refuses_ends_on_the_apps_result_with_nothing_ordered()
+        {
+            AnswerScan();
+            OpenIdentitySteps();
+            backend.Data("aftersales")["simReplacement"]["salim"].AsArray().Clear();
+
+            DeviceHost.Tap(Id("identity_selection_title"));
+            DeviceHost.Tap(Id("identity_choose_button"));
+
+            Assert.Single(Esims);
+            Assert.Empty(Orders);
+            Assert.Contains("no screen for page key GenericSuccessNewView", log.ToString());
         }
 
         [Theory]

@@ -1,7 +1,8 @@
-// The paid SIM replacement's payment, as the identity step joins it: after the scan, a priced SIM lists the line's
-// saved cards in the generic payment cards sheet (after the popup the backend may flag) and the chosen card starts the
-// journey's payment, which the backend leaves unpaid (the app's failed result) unless the test settles it (the eSIM's
-// QR code is then generated); with no saved card the new-card payment starts at once; a free SIM goes to the QR code.
+// The paid SIM replacement's payment, as the codes page hands the chosen SIM to the identity step: after the scan, a
+// priced SIM lists the line's saved cards in the generic payment cards sheet (after the popup the backend may flag) and
+// the chosen card starts the journey's payment, which the backend leaves unpaid (the app's failed result, no eSIM, no
+// order) unless the test settles it (the eSIM's QR code is generated and the paid order placed); with no saved card
+// the new-card payment starts at once.
 using System;
 using System.IO;
 using System.Linq;
@@ -39,6 +40,7 @@ namespace Selfcare.Tests.Payments
 
         JsonArray Payments => backend.Data("payments")["transactions"].AsArray();
         JsonArray Esims => backend.Data("payments")["esims"].AsArray();
+        JsonArray Orders => backend.Data("aftersales")["simOrders"].AsArray();
 
         /// <summary>Signs in, chooses the line's SIM option and passes the identity scan on the document SDK's stand-in.</summary>
         void VerifyIdentity(string user, string password)
@@ -48,8 +50,10 @@ namespace Selfcare.Tests.Payments
             DeviceHost.ExternalActivity = intent => (Result.Ok, new Intent().PutExtra(BlinkScanService.ResultExtra, "signed-result"));
             DeviceHost.Start(typeof(SimReplacementChooseNumberActivity));
             DeviceHost.Tap(Id("footer_button"));
-            DeviceHost.Start(typeof(SimReplacementIdentityVerificationActivity));
-            DeviceHost.Tap(Id("footer_button"));
+            ((SimReplacementChooseNumberActivity)DeviceHost.CurrentActivity).ViewModel.LaunchVeltezoCommand.Execute(null);
+            DeviceHost.RunUntilIdle();
+            DeviceHost.Tap(Id("identity_selection_title"));
+            DeviceHost.Tap(Id("identity_choose_button"));
         }
 
         /// <summary>Lets the payment status poll (it asks after five seconds) and what follows it run.</summary>
@@ -82,13 +86,15 @@ namespace Selfcare.Tests.Payments
             Assert.Contains($"WebView #oo_web_view [{backend.Url}pay/{payment["id"]}]", DeviceHost.Describe());
             if (paid) backend.SetPaymentPaid((int)payment["id"]);
 
-            WaitFor(() => log.ToString().Contains("GenericSuccessNewView") || Esims.Count > 0);
-            if (paid) Assert.Equal(("96892345678", "maryam@mail.example"), ((string)Esims.Single()["msisdn"], (string)Esims.Single()["email"]));
-            else
+            WaitFor(() => log.ToString().Contains("GenericSuccessNewView"));
+            Assert.Contains("no screen for page key GenericSuccessNewView", log.ToString());
+            if (paid)
             {
-                Assert.Empty(Esims);
-                Assert.Contains("no screen for page key GenericSuccessNewView", log.ToString());
+                var order = Orders.Single();
+                Assert.Equal(("96892345678", "maryam@mail.example", "ESIM", "PAID", payment["id"].ToString(), (string)Esims.Single()["iccid"]),
+                    ((string)order["msisdn"], (string)order["email"], (string)order["type"], (string)order["paymentStatus"], (string)order["transactionId"], (string)order["iccid"]));
             }
+            else Assert.Empty(Esims.Concat(Orders));
         }
 
         [Fact]
@@ -114,15 +120,6 @@ namespace Selfcare.Tests.Payments
 
             Assert.Contains("TextView #row_title \"**** 0002\"", DeviceHost.Describe());
             Assert.Empty(Payments);
-        }
-
-        [Fact]
-        public void A_free_sim_goes_to_the_qr_code_without_a_payment()
-        {
-            VerifyIdentity("salim", "Salim#2024");
-
-            Assert.Empty(Payments);
-            Assert.Equal("salim@mail.example", (string)Esims.Single()["email"]);
         }
     }
 }
