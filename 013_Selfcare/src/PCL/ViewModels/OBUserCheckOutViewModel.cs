@@ -31,7 +31,7 @@ using Action = System.Action;
 
 namespace Selfcare.PCL.ViewModels
 {
-    public class OBUserCheckOutViewModel : BaseCheckoutViewModel
+    public class OBUserCheckOutViewModel : BaseCheckoutViewModel, IUserCheckoutViewModel
     {
         public string DocumentImageString;
         private IGetDocumentFromGallery GetDocument;

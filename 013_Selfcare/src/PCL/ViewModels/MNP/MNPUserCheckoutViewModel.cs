@@ -34,7 +34,7 @@ using Selfcare.DAL.Models;
 
 namespace Selfcare.PCL.ViewModels.MNP;
 
-public class MNPUserCheckoutViewModel : BaseCheckoutViewModel
+public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutViewModel
 {
     public string DocumentImageString;
     IGetDocumentFromGallery GetDocument;
