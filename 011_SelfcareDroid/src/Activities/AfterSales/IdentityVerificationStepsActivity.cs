@@ -96,26 +96,13 @@ namespace Selfcare.Droid.Activities.AfterSales
         protected override void RegistMessenger()
         {
             base.RegistMessenger();
-            Messenger.Default.Register<int>(this, "PaymentSuccess", SubmitCart);
             Messenger.Default.Register<Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations>>(this, Matrixx20BaseNavigationViewModel.VeltezoTokenSuccessfullKey.VeltezoTokenSuccessfull, StartIdentityScan);
         }
 
         protected override void UnregistMessenger()
         {
             base.UnregistMessenger();
-            Messenger.Default.Unregister<int>(this, "PaymentSuccess", SubmitCart);
             Messenger.Default.Unregister<Tuple<Matrixx20Response<Matrixx20GetTokenFromVeltezoResponse>, VeltezoConfigurations>>(this, Matrixx20BaseNavigationViewModel.VeltezoTokenSuccessfullKey.VeltezoTokenSuccessfull, StartIdentityScan);
-        }
-
-        void SubmitCart(int transactionID)
-        {
-            try
-            {
-                ViewModel.PaymentSuccessCallbackCommand.Execute(transactionID);
-            }
-            catch (Exception)
-            {
-            }
         }
     }
 }
