@@ -31,6 +31,17 @@ namespace Selfcare.Tests
             backend.Dispose();
         }
 
+        /// <summary>Lets the UI loop run what the payment status poll (it asks after five seconds) and what follows it
+        /// post, until <paramref name="done"/> (at most <paramref name="tries"/> tenths of a second).</summary>
+        protected static void WaitFor(Func<bool> done, int tries = 100)
+        {
+            for (int i = 0; i < tries && !done(); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                DeviceHost.RunUntilIdle();
+            }
+        }
+
         protected static int Id(string name) => DeviceHost.Application.Resources.GetIdentifier(name, "id", null);
 
         /// <summary>Starts the app and signs in from the landing page, as the user does.</summary>

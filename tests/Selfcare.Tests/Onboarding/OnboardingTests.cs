@@ -189,7 +189,7 @@ namespace Selfcare.Tests.Onboarding
             var payment = backend.Data("payments")["transactions"].AsArray().Last();
             Assert.Equal((transactionType, 6.3), ((string)payment["transactionType"], (double)payment["amount"]));
             Assert.IsType<GarteMex.Droid.Services.CymevikDialogs.OoWebDialog>(Assert.Single(DeviceHost.Dialogs));
-            for (int i = 0; i < 100 && DeviceHost.Dialogs.Count > 0; i++) { System.Threading.Thread.Sleep(100); DeviceHost.RunUntilIdle(); }
+            WaitFor(() => DeviceHost.Dialogs.Count == 0);
             Assert.Empty(DeviceHost.Dialogs);   // the payment's status, unpaid, closed it: no order went in
             Assert.Empty(backend.Data("onboarding")["orders"].AsArray());
         }

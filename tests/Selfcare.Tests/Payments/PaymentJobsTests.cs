@@ -1,7 +1,6 @@
 // The payment jobs as a signed-in subscriber runs them on the device against the backend stand-in: credit transfer
 // at home and abroad (the sender's balance changes in the backend), the quick payment's number check, a card
 // payment that the backend leaves unpaid (or a test settles as paid), direct debit cards and the payment history.
-using System.Threading;
 using Android.App;
 using Selfcare.Droid;
 using Selfcare.Droid.Sections.Common.DirectDebit;
@@ -21,11 +20,7 @@ namespace Selfcare.Tests.Payments
         /// <summary>Waits for the payment status poll (it asks after five seconds) and runs what it posted.</summary>
         static string ScreenAfterPoll()
         {
-            for (int i = 0; i < 100 && !DeviceHost.Describe().Contains("feedback_title"); i++)
-            {
-                Thread.Sleep(100);
-                DeviceHost.RunUntilIdle();
-            }
+            WaitFor(() => DeviceHost.Describe().Contains("feedback_title"));
             return DeviceHost.Describe();
         }
 

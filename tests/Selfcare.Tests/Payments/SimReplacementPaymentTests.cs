@@ -7,7 +7,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
-using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.Views;
@@ -56,16 +55,6 @@ namespace Selfcare.Tests.Payments
             DeviceHost.Tap(Id("identity_choose_button"));
         }
 
-        /// <summary>Lets the payment status poll (it asks after five seconds) and what follows it run.</summary>
-        void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 150 && !done(); i++)
-            {
-                Thread.Sleep(100);
-                DeviceHost.RunUntilIdle();
-            }
-        }
-
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -86,7 +75,7 @@ namespace Selfcare.Tests.Payments
             Assert.Contains($"WebView #oo_web_view [{backend.Url}pay/{payment["id"]}]", DeviceHost.Describe());
             if (paid) backend.SetPaymentPaid((int)payment["id"]);
 
-            WaitFor(() => log.ToString().Contains("GenericSuccessNewView"));
+            WaitFor(() => log.ToString().Contains("GenericSuccessNewView"), 150);
             Assert.Contains("no screen for page key GenericSuccessNewView", log.ToString());
             if (paid)
             {

@@ -4,7 +4,6 @@
 // cost rows and total, and confirm ends in the app's failure screen for the card payment the backend leaves unpaid.
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Android.App;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.BL.EntityManager;
@@ -26,15 +25,6 @@ namespace Selfcare.Tests.Plans
     public class AddonsAndB2BCheckoutTests : AfterSalesDevice
     {
         System.Text.Json.Nodes.JsonNode LastPayment => backend.Data("payments")["transactions"].AsArray().Last();
-
-        static void WaitFor(string text)
-        {
-            for (int i = 0; i < 100 && !Screen.Contains(text); i++)
-            {
-                Thread.Sleep(100);
-                DeviceHost.RunUntilIdle();
-            }
-        }
 
         /// <summary>The data add-ons the backend offers the line, chosen as the add-on list saves them, then continue.</summary>
         static void CheckoutAddons()
@@ -76,7 +66,7 @@ namespace Selfcare.Tests.Plans
             Assert.Contains("TextView #checkout_total_value \"OMR 3.150\"", Screen);
 
             DeviceHost.Tap(Id("checkout_confirm_button"));
-            WaitFor("#og_title");
+            WaitFor(() => Screen.Contains("#og_title"));
             Assert.Equal(("ADDON_PURCHASE", charged), ((string)LastPayment["transactionType"], (double)LastPayment["amount"]));
             Assert.Contains("#og_title \"Something went wrong\"", Screen);
         }
@@ -96,7 +86,7 @@ namespace Selfcare.Tests.Plans
 
             DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
             DeviceHost.Tap(Id("checkout_confirm_button"));
-            WaitFor("#og_title");
+            WaitFor(() => Screen.Contains("#og_title"));
             Assert.Equal(5.25, (double)LastPayment["amount"]);
             Assert.Contains("#og_title \"Something went wrong\"", Screen);
         }

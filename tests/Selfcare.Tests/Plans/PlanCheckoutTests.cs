@@ -3,7 +3,6 @@
 // unpaid ends in the app's failure screen. A fixed line's chosen offer opens the fixed-line checkout.
 using System.Linq;
 using System.Text.Json.Nodes;
-using System.Threading;
 using Android.App;
 using Selfcare.BL.EntityManager;
 using Selfcare.PCL.CymevikCore.Managers;
@@ -38,11 +37,7 @@ namespace Selfcare.Tests.Plans
 
             DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
             DeviceHost.Tap(Id("checkout_confirm_button"));
-            for (int i = 0; i < 100 && !Screen.Contains("#og_title"); i++)
-            {
-                Thread.Sleep(100);
-                DeviceHost.RunUntilIdle();
-            }
+            WaitFor(() => Screen.Contains("#og_title"));
             var payment = Transactions.Last();
             Assert.Equal(("PLAN_PURCHASE", 10.0), ((string)payment["transactionType"], (double)payment["amount"]));
             Assert.Contains("WebView #oo_web_view", Screen);
