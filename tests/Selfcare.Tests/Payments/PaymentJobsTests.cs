@@ -127,7 +127,7 @@ namespace Selfcare.Tests.Payments
         }
 
         [Fact]
-        public void Direct_debit_lists_the_cards_and_removes_one()
+        public void Direct_debit_lists_the_cards_removes_one_and_adding_one_goes_through_the_card_page_to_its_result()
         {
             DeviceHost.Start<DirectDebitActivity>();
             var screen = DeviceHost.Describe();
@@ -144,6 +144,9 @@ namespace Selfcare.Tests.Payments
             Assert.DoesNotContain("1111", screen);
             Assert.Contains("•••• •••• •••• 0004", screen);
             Assert.Single(backend.Data("payments")["directDebit"]["96891234567"]["cards"].AsArray());
+
+            DeviceHost.Tap(DeviceHost.FindView(Id("text_add_card"), 1));
+            Assert.Contains("Payment failed", ScreenAfterPoll());
         }
 
         [Fact]

@@ -367,7 +367,7 @@ namespace AndroidX.Fragment.App
                 switch (f.State)
                 {
                     case Fragment.FState.Initial:
-                        f.Host = Host; f.OnAttach(Host); break;
+                        f.Host = Host; f.OnAttach((Context)Host); break;
                     case Fragment.FState.Attached:
                         // As on Android, a dialog fragment added to a container is a page of it, not a dialog.
                         if (f is DialogFragment d) d.ShowsDialog = f.Id == 0;
