@@ -92,7 +92,7 @@ namespace Selfcare.Tests.Payments
         }
 
         [Fact]
-        public void An_international_number_that_is_too_short_is_not_looked_up()
+        public void An_international_number_that_is_too_short_is_not_looked_up_and_its_error_goes_once_a_valid_one_is_typed()
         {
             DeviceHost.Start<InternationalCreditTransferActivity>();
             DeviceHost.TypeText(Id("phone_number"), "9198");
@@ -100,6 +100,8 @@ namespace Selfcare.Tests.Payments
             var screen = DeviceHost.Describe();
             Assert.Contains("LinearLayout #country_operator_section [gone]", screen);
             Assert.Equal("Enter a valid number", ((Android.Widget.TextView)DeviceHost.FindView(Id("phone_number"))).Error);
+            DeviceHost.TypeText(Id("phone_number"), "919876543210");
+            Assert.Null(((Android.Widget.TextView)DeviceHost.FindView(Id("phone_number"))).Error);
         }
 
         [Theory]

@@ -430,8 +430,8 @@ namespace Android.App
             var field = view as TextView ?? throw new ArgumentException(view + " is not a text view");
             if (!field.Enabled) return;
             if (field.RequestFocus() && field is EditText) InputMethodManager.Shown = true;
-            if (field.Text.Length > 0) field.Text = "";
-            foreach (var c in text ?? "") field.Text += c;
+            if (field.Text.Length > 0) field.Type("");
+            foreach (var c in text ?? "") field.Type(field.Text + c);
         });
 
         public static void EditorAction(View view, Android.Views.InputMethods.ImeAction action) => Run(() => ((TextView)view).OnEditorAction(action));

@@ -104,7 +104,12 @@ namespace Android.Widget
             textChanged?.Invoke(this, new TextChangedEventArgs(value, 0, old.Length, value.Length));
             foreach (var w in watchers.ToList()) w.AfterTextChanged(editable);
             afterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(editable));
+            if (!errorWasChanged) error = null;
         }
+
+        /// <summary>A key the user types: as on Android, the text it changes takes the error down, unless a text
+        /// listener set the error during that change.</summary>
+        internal void Type(string value) { errorWasChanged = false; Text = value; }
 
         EventHandler<TextChangedEventArgs> textChanged, beforeTextChanged;
         EventHandler<AfterTextChangedEventArgs> afterTextChanged;
@@ -116,7 +121,9 @@ namespace Android.Widget
         public int SelectionEnd { get; internal set; }
 
         public string Hint { get => hint; set => hint = value; }
-        public string Error { get; set; }
+        public string Error { get => error; set { error = value; errorWasChanged = true; } }
+        string error;
+        bool errorWasChanged = true;
         public void SetError(string error, Drawable icon) => Error = error;
 
         // ---- appearance
