@@ -76,10 +76,11 @@ namespace GalaSoft.MvvmLight.Helpers
             return this;
         }
 
-        /// <summary>Runs <paramref name="callback"/> each time the source reports a change.</summary>
+        /// <summary>Runs <paramref name="callback"/> now, as MVVM Light does, and each time the source reports a change.</summary>
         public Binding<TSource, TTarget> WhenSourceChanges(Action callback)
         {
             _whenSourceChanges.Add(callback);
+            callback();
             return this;
         }
 

@@ -71,6 +71,8 @@ namespace Selfcare.Tests.Home
         {
             SignIn();
             Assert.Contains("RecyclerView #home_plans_list [2 items]", Screen());
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 0);
+            Assert.Contains("RecyclerView #home_plans_list [2 items]", Screen());
         }
 
         [Fact]
