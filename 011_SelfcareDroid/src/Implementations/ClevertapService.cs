@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.Util;
 using Com.Evvador.Android.Sdk;
+using Selfcare.BL.EntityManager;
 using Selfcare.PCL;
 using Selfcare.PCL.Common.BL;
 using Selfcare.PCL.CymevikCore.Managers;
@@ -60,7 +61,7 @@ namespace Selfcare.Droid.Implementations
 
         public void PushUserProperties()
         {
-            var msisdn = SettingsManager.Msisdn;
+            var msisdn = UserManager.Instance.ActiveUser.Msisdn;
             if (string.IsNullOrEmpty(msisdn)) { Log.Info(Tag, "no MSISDN yet, user login not pushed"); return; }
             if (Api == null) { Log.Info(Tag, "analytics not configured, user login not pushed"); return; }
             Api.OnUserLogin(Map(("Identity", msisdn), ("Phone", msisdn), ("Language", SettingsManager.Locale)));
