@@ -226,6 +226,7 @@ namespace Selfcare.Tests.Home
         [Theory]
         [InlineData("Your OTP is: 1234", "1234")]
         [InlineData("Your code is 1234", null)]
+        [InlineData(null, "timeout")]
         public void The_SMS_receiver_hands_the_code_of_a_retrieved_SMS_to_its_listener(string message, string code)
         {
             var heard = new List<string>();
