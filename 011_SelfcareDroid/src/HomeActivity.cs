@@ -59,6 +59,16 @@ namespace Selfcare.Droid
         }
 
         /// <summary>
+        /// Each opening loads the signed-in line's home with HomeViewModel's own LoadDataAsync (it returns Task&lt;bool&gt;
+        /// and hides the base's). The plan bars are made again after it: HasPlans stays true from one line to another.
+        /// </summary>
+        protected override async System.Threading.Tasks.Task LoadDataAsync()
+        {
+            await ViewModel.LoadDataAsync();
+            ShowPlans();
+        }
+
+        /// <summary>
         /// The balances of the line's plan as circular progress bars, one per balance.
         /// </summary>
         private void ShowPlans()

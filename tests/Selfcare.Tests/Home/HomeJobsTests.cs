@@ -67,6 +67,27 @@ namespace Selfcare.Tests.Home
         }
 
         [Fact]
+        public void After_the_language_switch_the_next_user_sees_her_own_home()
+        {
+            SignIn();
+            DeviceHost.Tap(Id("activity_base_change_lang_button"));
+            DeviceHost.Tap(Id("og_primary_button"));
+            LogIn("maryam", "Maryam#2024");
+
+            // Words only: Language keeps the language manager of the first test's container, so whether they are
+            // Arabic here depends on the order the tests run in.
+            string Text(string id) => ((Android.Widget.TextView)DeviceHost.FindView(Id(id))).Text;
+            Assert.EndsWith(" Maryam Al Said", Text("home_welcome_message"));
+            Assert.Contains("12.300", Text("home_balance_value"));
+            var bars = new[] { 0, 1 }.Select(n => ((Selfcare.Droid.ComponentsUI.CircularProgressView)DeviceHost.FindView(Id("circularProgressBar"), n)).Amount);
+            Assert.Equal(new[] { 10240.0, 600.0 }, bars);
+
+            // And back, as in the language switch's test.
+            DeviceHost.Tap(Id("activity_base_change_lang_button"));
+            DeviceHost.Tap(Id("og_primary_button"));
+        }
+
+        [Fact]
         public void Home_shows_one_progress_bar_per_balance_of_the_lines_plan()
         {
             SignIn();

@@ -36,8 +36,14 @@ namespace Selfcare.Droid.Activities.Base
             AddFormFields();
             SetBindings();
             SetCommands();
-            await ViewModel.LoadDataAsync();
+            await LoadDataAsync();
         }
+
+        /// <summary>
+        /// Loads the view model's data. A screen whose view model declares its own LoadDataAsync (one that hides the
+        /// base's instead of overriding it) calls that one here.
+        /// </summary>
+        protected virtual System.Threading.Tasks.Task LoadDataAsync() => ViewModel.LoadDataAsync();
 
         protected override void OnResume()
         {
