@@ -2,6 +2,7 @@
 // typed commands (one a line, from the keyboard or a piped file) on the app's UI loop.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -14,7 +15,7 @@ namespace AndroidHost
 {
     public static class Program
     {
-        const string Commands = "screen, tap <id> [n], type <id> <text>, select <id> <index> (<id> may be outer/inner), back, start <ActivityClass>, quit";
+        const string Commands = "screen, tap <id> [n], longtap <id> [n], refresh <id>, type <id> <text>, select <id> <index> (<id> may be outer/inner), back, start <ActivityClass>, quit";
 
         /// <summary>The app's package: the assembly that holds its screens and manifest attributes.</summary>
         static Assembly App => typeof(Selfcare.Droid.Resource).Assembly;
@@ -68,6 +69,9 @@ namespace AndroidHost
                 case "back" when words.Length == 1: Guard(output, DeviceHost.Back); break;
                 case "tap" when words.Length == 2: OnView(words[1], output, DeviceHost.Tap); break;
                 case "tap" when words.Length == 3 && int.TryParse(words[2], out index): OnView(words[1], output, DeviceHost.Tap, index); break;
+                case "longtap" when words.Length == 2: LongTap(words[1], 0, output); break;
+                case "longtap" when words.Length == 3 && int.TryParse(words[2], out index): LongTap(words[1], index, output); break;
+                case "refresh" when words.Length == 2: OnView(words[1], output, Refresh); break;
                 case "type" when words.Length >= 2: OnView(words[1], output, v => DeviceHost.TypeText(v, words.Length == 3 ? words[2] : "")); break;
                 case "select" when words.Length == 3 && int.TryParse(words[2], out index): OnView(words[1], output, v => DeviceHost.Select(v, index)); break;
                 case "start" when words.Length == 2:
@@ -91,6 +95,37 @@ namespace AndroidHost
             if (view != null && names.Length == 2) view = view.FindViewById(DeviceHost.Application.Resources.GetIdentifier(names[1], "id", null));
             if (view == null) output.WriteLine($"no view with id {idName} on the screen");
             else Guard(output, () => input(view));
+        }
+
+        /// <summary>A long tap on the nth (from 0) of the views with that id. A view that takes no long tap, nor any view
+        /// above it, stands for the views inside it that do: on a bar, the nth of its tabs.</summary>
+        static void LongTap(string idName, int nth, TextWriter output)
+        {
+            int id = DeviceHost.Application.Resources.GetIdentifier(idName, "id", null);
+            var targets = new List<Android.Views.View>();
+            for (int k = 0; id != 0; k++)
+            {
+                Android.Views.View view;
+                try { view = DeviceHost.FindView(id, k); }
+                catch (ArgumentException) { break; }
+                targets.AddRange(TakesLongTap(view) ? new[] { view } : LongTappableInside(view));
+            }
+            if (nth >= targets.Count) output.WriteLine($"no view {nth} with id {idName} that takes a long tap on the screen");
+            else Guard(output, () => DeviceHost.LongTap(targets[nth]));
+        }
+
+        static bool TakesLongTap(Android.Views.View view) => view != null && (view.LongClickable || TakesLongTap(view.Parent as Android.Views.View));
+
+        static IEnumerable<Android.Views.View> LongTappableInside(Android.Views.View view) => view is Android.Views.ViewGroup group
+            ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).SelectMany(child => child.LongClickable ? new[] { child } : LongTappableInside(child))
+            : Enumerable.Empty<Android.Views.View>();
+
+        /// <summary>A pull to refresh on the swipe refresh layout with that id (or the one around that view).</summary>
+        static void Refresh(Android.Views.View view)
+        {
+            for (var v = view; v != null; v = v.Parent as Android.Views.View)
+                if (v is AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout layout) { DeviceHost.PullToRefresh(layout); return; }
+            throw new ArgumentException(view + " is in no swipe refresh layout");
         }
 
         /// <summary>An activity class of the app (or of any loaded assembly on the platform), by name or full name.</summary>
