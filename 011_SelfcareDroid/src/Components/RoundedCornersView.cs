@@ -12,7 +12,8 @@ namespace Selfcare.Droid.Components
 {
     /// <summary>
     /// Corner shapes of the rounded views: each corner is straight (square), smooth (4 dp) or
-    /// rounded (10 dp). The view's background colour is redrawn with those corners; in Arabic the
+    /// rounded (10 dp). A shape background (a &lt;shape&gt; drawable) takes those corners, a colour
+    /// background is redrawn with them; a picture or no background is left as it is. In Arabic the
     /// corners are mirrored left to right.
     /// </summary>
     public static class RoundedCornersView
@@ -33,17 +34,25 @@ namespace Selfcare.Droid.Components
                 (bottomLeft, bottomRight) = (bottomRight, bottomLeft);
             }
             var radii = new[] { Radius(view, topLeft), Radius(view, topRight), Radius(view, bottomRight), Radius(view, bottomLeft) };
+            var cornerRadii = new[] { radii[0], radii[0], radii[1], radii[1], radii[2], radii[2], radii[3], radii[3] };
+
+            if (view.Background is GradientDrawable shape)
+            {
+                // Mutated first: the views drawn from the same resource share its state.
+                ((GradientDrawable)shape.Mutate()).SetCornerRadii(cornerRadii);
+                return;
+            }
 
             Color color;
-            if (view.Background is PaintDrawable paintDrawable)
-                color = paintDrawable.Paint.Color;
+            if (view.Background is ShapeDrawable shapeDrawable)
+                color = shapeDrawable.Paint.Color;
             else if (view.Background is ColorDrawable colorDrawable)
                 color = colorDrawable.Color;
             else
-                throw new Java.Lang.Exception(view.GetType().Name + " must have a background color");
+                return;
 
             var corners = new PaintDrawable(color);
-            corners.SetCornerRadii(new[] { radii[0], radii[0], radii[1], radii[1], radii[2], radii[2], radii[3], radii[3] });
+            corners.SetCornerRadii(cornerRadii);
             view.Background = corners;
         }
 

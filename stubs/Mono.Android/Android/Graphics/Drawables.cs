@@ -21,6 +21,7 @@ namespace Android.Graphics.Drawables
         public virtual int IntrinsicWidth => -1;
         public virtual int IntrinsicHeight => -1;
         public virtual void Draw(Canvas canvas) { }
+        public virtual Drawable Mutate() => this;
     }
 
     public partial class BitmapDrawable : Drawable

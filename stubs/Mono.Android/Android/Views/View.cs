@@ -70,7 +70,8 @@ namespace Android.Views
         {
             var r = Resources.Resolve(v);
             if (r.StartsWith("#", StringComparison.Ordinal)) return new ColorDrawable(new Color(Resources.ParseColor(r))) { Source = v };
-            return new BitmapDrawable() { Source = v };
+            int id = r.StartsWith("@drawable/", StringComparison.Ordinal) ? ResourceTable.GetId("drawable", r.Substring(10)) : 0;
+            return id != 0 ? Resources.DrawableOf(id) : new BitmapDrawable() { Source = v };
         }
 
         static Java.Lang.Object TagOf(string s) => new TagString(s);

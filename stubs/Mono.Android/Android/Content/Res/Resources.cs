@@ -150,12 +150,22 @@ namespace Android.Content.Res
         public virtual Drawable GetDrawable(int id) => DrawableOf(id);
         public virtual Drawable GetDrawable(int id, Theme theme) => DrawableOf(id);
 
-        /// <summary>A placeholder drawable for a drawable, mipmap or colour resource: it remembers the resource.</summary>
+        /// <summary>A placeholder drawable for a drawable, mipmap or colour resource: it remembers the resource. A
+        /// &lt;shape&gt; drawable inflates to a GradientDrawable of its solid colour, as on Android.</summary>
         internal Drawable DrawableOf(int id)
         {
             var (type, name) = NameOf(id);
             if (type == "color") return new ColorDrawable(new Color(ColorValue(id))) { Source = "@color/" + name };
             if (type != "drawable" && type != "mipmap") throw new NotFoundException($"Resource ID #0x{id:x} is a {type}");
+            var shape = type == "drawable" ? ResourceTable.OpenFile(type, name, Language)?.Root : null;
+            if (shape?.Name.LocalName == "shape")
+            {
+                var gradient = new GradientDrawable();
+                var solid = (string)shape.Element("solid")?.Attribute(ResourceTable.AndroidNs + "color");
+                if (solid != null) gradient.SetColor(ParseColor(Resolve(solid)));
+                gradient.Source = "@drawable/" + name;
+                return gradient;
+            }
             return new BitmapDrawable() { Source = "@" + type + "/" + name };
         }
 
