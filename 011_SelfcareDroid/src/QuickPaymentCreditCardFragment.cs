@@ -50,6 +50,7 @@ namespace Selfcare.Droid
             recentLabel = rootView.FindViewById<TextView>(Resource.Id.quick_payment_recent_label);
             recentList = rootView.FindViewById<RecyclerView>(Resource.Id.quick_payment_recent_list);
             proceedButton = rootView.FindViewById<RoundedCornersButton>(Resource.Id.quick_payment_proceed_button);
+            ViewModel.AddFormField(QuickPaymentViewModel.QuickPaymentViewModelFieldKey.MSISDNAccountNo, numberEditText);
 
             recentList.SetLayoutManager(new LinearLayoutManager(Activity));
             recentList.SetAdapter(ViewModel.QPRecentReceipientsList.GetRecyclerAdapter<QPRecentReceipients, CachingViewHolder>(BindRecentViewHolder, CreateRecentViewHolder));

@@ -7,6 +7,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Selfcare.PCL.CymevikCore.Managers;
+using Selfcare.PCL.Utils.Interfaces;
 
 namespace Selfcare.Droid.Components
 {
@@ -89,7 +90,7 @@ namespace Selfcare.Droid.Components
         }
     }
 
-    public class RoundedCornersEditText : EditText
+    public class RoundedCornersEditText : EditText, IFormField
     {
         public RoundedCornersEditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public RoundedCornersEditText(Context context) : base(context) { }
@@ -97,5 +98,9 @@ namespace Selfcare.Droid.Components
         public RoundedCornersEditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
 
         public void showError(int messageId) => Error = Context.GetString(messageId);
+
+        public void ShowError(string error) => Error = error;
+
+        public void HideError() => Error = null;
     }
 }

@@ -103,16 +103,14 @@ namespace Selfcare.Tests.Payments
         }
 
         [Theory]
-        [InlineData("123", null)]
+        [InlineData("123", "#quick_payment_number \"123\" (error \"Enter a valid Cymevik mobile number.\")")]
         [InlineData("95555555", "The number 95555555 is not registered with us.")]
-        public void The_quick_payment_checks_the_number_before_and_at_the_backend(string number, string refusal)
+        public void The_quick_payment_checks_the_number_before_and_at_the_backend(string number, string message)
         {
             DeviceHost.Start<QuickPaymentBalanceActivity>();
             DeviceHost.TypeText(Id("quick_payment_number"), number);
             DeviceHost.Tap(Id("quick_payment_proceed_button"));
-            var screen = DeviceHost.Describe();
-            if (refusal == null) Assert.DoesNotContain("og_title", screen);
-            else Assert.Contains(refusal, screen);
+            Assert.Contains(message, DeviceHost.Describe());
             Assert.IsType<QuickPaymentBalanceActivity>(DeviceHost.CurrentActivity);
         }
 
