@@ -13,6 +13,7 @@ namespace SelfcareBackend.Handlers
             Post("sideMenuLists", _ => Reply.Ok(Menu()));
             Post("landing", _ => Reply.Ok(Data["landing"]));
             Post("user/account/loginWithDataNew", Login);
+            Post("user/account/logout", Logout);
             Post("user/account/home/data", request => Signed(request, s => Home(request, s)));
             Post("digital/user/account/home/data", request => Signed(request, s => Home(request, s)));
             Post("user/account/bannerOffers", request => Signed(request, _ => Reply.Ok(Data["bannerOffers"])));
@@ -97,6 +98,14 @@ namespace SelfcareBackend.Handlers
                 ["lastModified"] = null, ["sideMenuModifiedDate"] = (string)Data["menuModified"], ["vatInfoStr"] = "", ["vatInfo1Str"] = "", ["vatInfo2Str"] = "",
             });
         }
+
+        /// <summary>Sign-out ends the session of the request's token (SC_SSO_TOKEN): a later request with that token
+        /// is refused as expired.</summary>
+        Reply Logout(Request request) => Signed(request, _ =>
+        {
+            Data["sessions"].AsObject().Remove(request.Headers["SC_SSO_TOKEN"]);
+            return Reply.Ok(null);
+        });
 
         /// <summary>The home data of a prepaid line: its account (balance, tariff plan, expiry) and its plan and add-on
         /// bundles with what is left of each.</summary>

@@ -5,8 +5,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 using Android.App;
+using Selfcare.BL.EntityManager;
+using Selfcare.BL.Models;
+using Selfcare.DAL.Base;
+using Selfcare.DAL.Brokerage;
 using Selfcare.Droid;
+using Selfcare.Droid.Activities;
 using Selfcare.PCL.CymevikCore.Managers;
+using Selfcare.Utils;
 using SelfcareBackend;
 using Xunit;
 
@@ -46,6 +52,22 @@ namespace Selfcare.Tests.Home
             DeviceHost.Select(Id("activity_base_side_menu_list"), 2);
             Assert.Equal(shown, Screen().Contains("\"Call history\""));
             Assert.Contains("\"FAQ\"", Screen());
+        }
+
+        [Fact]
+        public void Sign_out_in_the_side_menu_ends_the_session_and_opens_the_landing_page_to_sign_in_again()
+        {
+            SignIn();
+            var token = Globals.NetworkHeader.SC_SSO_TOKEN;
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 5);
+
+            Assert.IsType<NewLandingPageActivity>(Assert.Single(DeviceHost.Activities));
+            Assert.False(UserManager.Instance.HasActiveUser);
+            Globals.NetworkHeader.SC_SSO_TOKEN = token;
+            RequestError refusal = null;
+            WaitFor(() => (refusal = Record.ExceptionAsync(() => new UserBroker().GetPromotion(new BaseData())).GetAwaiter().GetResult() as RequestError) != null);
+            Assert.Equal("Your session has expired. Please sign in again.", refusal?.Message);
+            LogIn();
         }
 
         [Fact]

@@ -4,12 +4,16 @@ using Android.Views;
 using Android.Widget;
 using GalaSoft.MvvmLight.Helpers;
 using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Messaging;
 using Selfcare.Droid.Converters;
 using Selfcare.Droid.CymevikWidgets;
+using Selfcare.BL.EntityManager;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Models;
+using Selfcare.PCL.ViewModels;
 using Selfcare.PCL.ViewModels.Base;
+using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.XamarinUtils.Interfaces;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
@@ -111,11 +115,20 @@ namespace Selfcare.Droid.Activities.Base
         #region Navigation
 
         /// <summary>
-        /// Opens the screen of the page key.
+        /// Opens the screen of the page key; SignOut signs out as the view models' Close does: the view models cleaned,
+        /// the landing page as the only screen, then the active user removed (the backend's sign-out, the stored user
+        /// and tokens).
         /// </summary>
         protected void NavigateTo(string pageKey)
         {
-            NavigationService?.NavigateTo(pageKey);
+            if (pageKey != ViewModelLocator.SignOut)
+            {
+                NavigationService?.NavigateTo(pageKey);
+                return;
+            }
+            Messenger.Default.Send(BaseViewModel.CleanViewModelMessengerKey);
+            ViewModel.NavigateTo(ViewModelLocator.NewLandingPage, NavigationStackMode.CLEAR_STACK);
+            UserManager.Instance.RemoveActiveUser();
         }
 
         /// <summary>
