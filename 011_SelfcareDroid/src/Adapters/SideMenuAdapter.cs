@@ -5,6 +5,7 @@ using Android.Views;
 using Android.Widget;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.Legacy.BL.App.Menu;
+using Selfcare.PCL.Legacy.BL.Enum;
 
 namespace Selfcare.Droid
 {
@@ -83,6 +84,8 @@ namespace Selfcare.Droid
             return view;
         }
 
-        private static string Title(MenuItem item) => SettingsManager.IsLTR ? item.NameEn ?? item.Name : item.NameAr ?? item.Name;
+        /// <summary>The item's name in the app's language; the version row shows the app's version.</summary>
+        private string Title(MenuItem item) => item.Type == MenuItemType.Version ? _context.PackageManager.GetPackageInfo(_context.PackageName, 0).VersionName
+            : SettingsManager.IsLTR ? item.NameEn ?? item.Name : item.NameAr ?? item.Name;
     }
 }

@@ -71,6 +71,13 @@ namespace Selfcare.Tests.Home
         }
 
         [Fact]
+        public void The_side_menus_last_row_shows_the_apps_version_from_its_manifest()
+        {
+            SignIn();
+            Assert.Contains("TextView #side_menu_item_title \"1.0\"", Screen());
+        }
+
+        [Fact]
         public void The_language_switch_restarts_the_app_with_the_arabic_texts()
         {
             SignIn();

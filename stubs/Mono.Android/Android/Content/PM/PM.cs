@@ -1,5 +1,5 @@
 // Stand-in for Android.Content.PM (Mono.Android): ApplicationInfo, PackageManager (the packages the host says are
-// installed), permission results, manifest enums.
+// installed, the app's own package info from its manifest), permission results, manifest enums.
 using System;
 using Android.Runtime;
 
@@ -28,7 +28,28 @@ namespace Android.Content.PM
         public virtual Intent GetLaunchIntentForPackage(string packageName) =>
             Android.App.DeviceHost.InstalledPackages.Contains(packageName) ? new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).SetPackage(packageName) : null;
 
+        /// <summary>The app's own package as its manifest declares it (name, android:versionName); Android knows no
+        /// other package's details here.</summary>
+        public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) =>
+            packageName == Android.App.DeviceHost.PackageName ? new PackageInfo { PackageName = packageName, VersionName = Android.Content.Res.ResourceTable.VersionName } : throw new NameNotFoundException(packageName);
+
+        public partial class NameNotFoundException : Java.Lang.Exception
+        {
+            public NameNotFoundException(string name) : base(name) { }
+        }
+
     }
+
+    public partial class PackageInfo : Java.Lang.Object
+    {
+        public PackageInfo() { }
+        protected PackageInfo(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public string PackageName { get; set; }
+        public string VersionName { get; set; }
+    }
+
+    [Flags]
+    public enum PackageInfoFlags { }
 
     public enum Permission { Denied = -1, Granted = 0 }
 

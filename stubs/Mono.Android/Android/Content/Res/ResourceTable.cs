@@ -169,6 +169,17 @@ namespace Android.Content.Res
             }
         }
 
+        /// <summary>The version name in the app's manifest (android:versionName), or null.</summary>
+        internal static string VersionName
+        {
+            get
+            {
+                Load();
+                using var s = designer?.GetManifestResourceStream("AndroidManifest.xml");
+                return s == null ? null : (string)XDocument.Load(s).Root.Attribute(AndroidNs + "versionName");
+            }
+        }
+
         /// <summary>The element of a value resource (string, color, dimen, style, ...) for the language.</summary>
         internal static XElement GetValue(string type, string name, string language)
         {
