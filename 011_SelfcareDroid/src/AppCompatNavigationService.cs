@@ -19,7 +19,8 @@ namespace Selfcare.Droid
     /// The app's navigation service: a page key opens the activity configured for it, carrying the key and, when
     /// given, the parameter (kept here until the opened screen takes it with GetAndRemoveParameter). CLEAR_STACK opens
     /// the screen as the only one (a root screen, see NativeNavigationManager); NORMAL and PRESENT open it over the
-    /// current one. A key with no screen in this app is logged and nothing opens. It keeps the app's activities (as
+    /// current one. A page the app shows as a dialog (configured with the action that shows it) opens that dialog over
+    /// the current screen. A key with no screen in this app is logged and nothing opens. It keeps the app's activities (as
     /// the application's lifecycle callbacks) to go back, and handles the view models' navigation messages.
     /// </summary>
     public class AppCompatNavigationService : Java.Lang.Object, IMyNavigationService, Application.IActivityLifecycleCallbacks
@@ -29,6 +30,7 @@ namespace Selfcare.Droid
         const string Tag = "Navigation";
 
         private readonly Dictionary<string, Type> _pages = new Dictionary<string, Type>();
+        private readonly Dictionary<string, Action> _dialogs = new Dictionary<string, Action>();
         private readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
         private readonly List<Activity> _activities = new List<Activity>();
 
@@ -46,6 +48,14 @@ namespace Selfcare.Droid
         public void Configure(string pageKey, Type activityType)
         {
             _pages[pageKey] = activityType;
+        }
+
+        /// <summary>
+        /// The dialog that shows the page of the key.
+        /// </summary>
+        public void Configure(string pageKey, Action showDialog)
+        {
+            _dialogs[pageKey] = showDialog;
         }
 
         public object Parameter { get; private set; }
@@ -76,6 +86,11 @@ namespace Selfcare.Droid
 
         private void Open(string pageKey, object parameter, NavigationStackMode mode)
         {
+            if (pageKey != null && _dialogs.TryGetValue(pageKey, out var showDialog))
+            {
+                showDialog();
+                return;
+            }
             if (!MVVMLightNavigationExists(pageKey))
             {
                 Log.Info(Tag, $"no screen for page key {pageKey}; staying on {CurrentPageKey}");

@@ -100,6 +100,8 @@ namespace Selfcare.Droid
                 if (activity != null)
                     navigationService.Configure(screen.PageKey, activity);
             }
+            // The sign-up page is 012's dialog, shown by the dialog service.
+            navigationService.Configure(ViewModelLocator.SignUp, () => ((AppCompatDialogService)SimpleIoc.Default.GetInstance<IMyDialogService>()).ShowSignUpDialog());
             RegisterActivityLifecycleCallbacks(navigationService);
 
             SimpleIoc.Default.Register<IMyNavigationService>(() => navigationService);

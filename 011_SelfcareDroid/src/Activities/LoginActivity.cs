@@ -22,7 +22,7 @@ namespace Selfcare.Droid.Activities
     /// <summary>
     /// Sign-in with user name and password. The view model checks the fields (their errors show under them) and signs
     /// in; this screen decides what follows: a completed account opens home once the side menu is up to date, a
-    /// refusal shows the backend's message in the app's error dialog.
+    /// refusal shows the backend's message in the app's error dialog. The sign-up button opens the sign-up page.
     /// </summary>
     [Activity(Theme = "@style/Selfcare", ScreenOrientation = ScreenOrientation.Portrait)]
     public class LoginActivity : Matrixx20BaseNavigationActivity<LoginViewModel>
@@ -32,6 +32,7 @@ namespace Selfcare.Droid.Activities
         private OoEditText _username;
         private OoEditText _password;
         private Button _loginButton;
+        private Button _signUpButton;
 
         protected override void BaseBindingSetContentViewAndLayout()
         {
@@ -41,6 +42,7 @@ namespace Selfcare.Droid.Activities
             _username = FindViewById<OoEditText>(Resource.Id.login_username);
             _password = FindViewById<OoEditText>(Resource.Id.login_password);
             _loginButton = FindViewById<Button>(Resource.Id.login_button);
+            _signUpButton = FindViewById<Button>(Resource.Id.login_sign_up_button);
             _username.CustomEditText.Id = Resource.Id.login_username_input;
             _password.CustomEditText.Id = Resource.Id.login_password_input;
             _password.SetWidget(InputTypes.ClassText, true, false, string.Empty, false, string.Empty);
@@ -62,12 +64,14 @@ namespace Selfcare.Droid.Activities
             _bindings.Add(this.SetBinding(() => ViewModel.Username, _username.CustomEditText, () => _username.CustomEditText.Text, BindingMode.TwoWay));
             _bindings.Add(this.SetBinding(() => ViewModel.Password, _password.CustomEditText, () => _password.CustomEditText.Text, BindingMode.TwoWay));
             _bindings.Add(this.SetBinding(() => ViewModel.LoginButtonLabel, () => _loginButton.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.SignUpButtonLabel, () => _signUpButton.Text));
         }
 
         protected override void SetCommands()
         {
             base.SetCommands();
             _loginButton.SetCommand(CLICK_EVENT, ViewModel.LoginCommand);
+            _signUpButton.SetCommand(CLICK_EVENT, ViewModel.GoToSignUpCommand);
         }
 
         protected override void RegistMessenger()
