@@ -9,7 +9,8 @@ namespace GarteMex.Droid.Services.CymevikDialogs
 {
     /// <summary>
     /// Pop-up with a header (title and close icon), the subclass's layout as its content, and a
-    /// footer with up to two buttons; a button with no title is hidden. The left button runs its
+    /// footer with up to two buttons; a button with neither title nor command is hidden (one with a command and no
+    /// title yet takes its text from the subclass). The left button runs its
     /// command, if any, and closes the pop-up; the right one runs its command and closes only when
     /// closeOnButtonClick is true. The close icon runs closeCommand, if any, and closes.
     /// </summary>
@@ -36,7 +37,7 @@ namespace GarteMex.Droid.Services.CymevikDialogs
 
             SetButton(LeftButton, leftButtonTitle, leftButtonCommand, true);
             SetButton(RightButton, rightButtonTitle, rightButtonCommand, closeOnButtonClick);
-            if (leftButtonTitle == null && rightButtonTitle == null)
+            if (leftButtonTitle == null && leftButtonCommand == null && rightButtonTitle == null && rightButtonCommand == null)
                 FindViewById(Resource.Id.oo_dialog_footer).Visibility = ViewStates.Gone;
 
             FindViewById(Resource.Id.oo_dialog_close_button).Click += (s, e) => RunAndClose(closeCommand);
@@ -44,7 +45,7 @@ namespace GarteMex.Droid.Services.CymevikDialogs
 
         void SetButton(Button button, string title, RelayCommand command, bool closeOnClick)
         {
-            if (title == null)
+            if (title == null && command == null)
                 button.Visibility = ViewStates.Gone;
             else
                 button.Text = title;

@@ -117,6 +117,7 @@ namespace GarteMex.Droid.Services.CymevikDialogs
             _bindings.Add(this.SetBinding(() => ViewModel.RegisterWelcomeMessage, () => RegisterWelcomeMessageTextView.Text));
             _bindings.Add(this.SetBinding(() => ViewModel.RegisterHelperMessage, () => RegisterHelperMessageTextView.Text));
             _bindings.Add(this.SetBinding(() => ViewModel.InsertDetailsLabel, () => InsertFieldsTextView.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.SignUpButtonLabel, () => RightButton.Text));
             _bindings.Add(this.SetBinding(() => ViewModel.PhoneNumber, () => PhoneNumberField.Text, BindingMode.TwoWay));
             _bindings.Add(this.SetBinding(() => ViewModel.Username, () => UsernameField.Text, BindingMode.TwoWay));
             _bindings.Add(this.SetBinding(() => ViewModel.Email, () => EmailField.Text, BindingMode.TwoWay));

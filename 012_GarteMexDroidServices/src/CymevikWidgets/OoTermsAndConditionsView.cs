@@ -17,7 +17,7 @@ namespace GarteMex.Droid.Services.CymevikWidgets
         public OoTermsAndConditionsView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             Orientation = Orientation.Horizontal;
-            CheckboxIcon = new ImageView(context);
+            CheckboxIcon = new ImageView(context) { Id = Resource.Id.terms_and_conditions_checkbox };
             InfoLabel = new OoFormattedTextView(context);
             AddView(CheckboxIcon);
             AddView(InfoLabel);
