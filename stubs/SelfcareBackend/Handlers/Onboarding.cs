@@ -121,7 +121,7 @@ namespace SelfcareBackend.Handlers
             var taken = Backend.Data("start")["subscribers"].AsArray().Concat(Data["accounts"].AsArray())
                 .Any(a => string.Equals((string)a["userName"], userName, StringComparison.OrdinalIgnoreCase));
             if (taken) return Reply.Error(409, (string)Data["userNameTaken"]["errorCode"], (string)Data["userNameTaken"]["description"]);
-            var userId = 1000 + Data["accounts"].AsArray().Count;
+            var userId = 1 + Backend.Data("start")["subscribers"].AsArray().Concat(Data["accounts"].AsArray()).Max(a => (int)a["userId"]);
             Data["accounts"].AsArray().Add(new JsonObject
             {
                 ["userId"] = userId, ["userName"] = userName, ["phoneNumber"] = request["phoneNumber"], ["email"] = request["email"], ["status"] = "WAITING_SECRET_CODE",
