@@ -9,6 +9,7 @@ using Selfcare.Droid.Activities.Base;
 using Selfcare.Droid.Converters;
 using Selfcare.Droid.CymevikViewHolders;
 using Selfcare.Droid.CymevikViewHolders.AfterSales;
+using Selfcare.Droid.Dialogs;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData;
 
@@ -17,12 +18,14 @@ namespace Selfcare.Droid.Activities
     /// <summary>
     /// The shop of a signed-in user (NewLandingPagePostLogin): the shop's categories, each a title and its row of
     /// promotion banners; a banner asks to subscribe to its offer. When the shop service fails its message shows instead.
+    /// An offer paid by card lists the line's saved cards in the generic payment cards sheet.
     /// </summary>
     [Activity(Theme = "@style/Selfcare", ScreenOrientation = ScreenOrientation.Portrait)]
     public class AllInOneShopActivity : BaseSideMenuActivity<NewLandingPagePostLoginViewModel>
     {
         View _mainLayout;
         TextView _errorMessage;
+        GenericPaymentCardsBottomSheet genericPaymentCardsBottomSheet;
 
         protected override void BaseBindingSetContentViewAndLayout()
         {
@@ -32,6 +35,9 @@ namespace Selfcare.Droid.Activities
             var categories = FindViewById<RecyclerView>(Resource.Id.all_in_one_shop_categorys_list);
             categories.SetLayoutManager(new LinearLayoutManager(this));
             categories.SetAdapter(ViewModel.CategorysList.GetRecyclerAdapter<AllInOneCategory, CachingViewHolder>(BindCategory, CreateCategory));
+            // Emptied before the bindings, so the sheet opens only when this visit's offer fills the list.
+            ViewModel.GenericPaymentCardsList.ClearAll();
+            genericPaymentCardsBottomSheet = new GenericPaymentCardsBottomSheet();
         }
 
         protected override void SetBindings()
@@ -40,6 +46,21 @@ namespace Selfcare.Droid.Activities
             _bindings.Add(this.SetBinding(() => ViewModel.IsToShowNewLandingMainLayout, () => _mainLayout.Visibility).ConvertSourceToTarget(VisibilityConverter.ShowIfTrue));
             _bindings.Add(this.SetBinding(() => ViewModel.IsToShowNewLandingErrorMessageView, () => _errorMessage.Visibility).ConvertSourceToTarget(VisibilityConverter.ShowIfTrue));
             _bindings.Add(this.SetBinding(() => ViewModel.NewLandingErrorMessageViewTitleText, () => _errorMessage.Text));
+            _bindings.Add(this.SetBinding(() => ViewModel.GenericPaymentCardsList.Count)
+               .WhenSourceChanges(() =>
+               {
+                   if (ViewModel.GenericPaymentCardsList.Count > 0)
+                   {
+                       // The sheet pays the offer the user said yes to, under the flow the view model asked the cards for.
+                       genericPaymentCardsBottomSheet.ViewModel.PaymentCardsFlowType = ViewModel.CurrentFlowType;
+                       genericPaymentCardsBottomSheet.ViewModel.GenericProductID = ViewModel.BannerPromotion.url;
+                       genericPaymentCardsBottomSheet.ViewModel.BannerPromotion = ViewModel.BannerPromotion;
+                       genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCardsCollection = ViewModel.GenericPaymentCardsList;
+                       genericPaymentCardsBottomSheet.ViewModel.AmountToBePaid = ViewModel.GenericPaymentCardAmountToBePaid;
+                       genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCards = ViewModel.BaseGenericPaymentCardsResponse;
+                       genericPaymentCardsBottomSheet.Show(SupportFragmentManager, genericPaymentCardsBottomSheet.Tag);
+                   }
+               }));
         }
 
         CachingViewHolder CreateCategory(ViewGroup parent, int viewType) =>
