@@ -1,6 +1,7 @@
 // Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
 // products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
-// balance check, bought gift cards, SIM replacement options of the signed-in subscriber, the identity checks offered
+// balance check, gift cards (a group's cards, bought from the balance after the line's gift card PIN or by a settled
+// card payment) and the bought ones, SIM replacement options of the signed-in subscriber, the identity checks offered
 // for each request, the countries and the SIM replacement's order (data/aftersales.json).
 using System.Globalization;
 using System.Linq;
@@ -20,6 +21,10 @@ namespace SelfcareBackend.Handlers
             Post("user/account/giftCardHistory", r => Start.Signed(r, s => r["msisdn"] != (string)s["msisdn"]
                 ? Reply.Error(403, "403", "This number is not registered to your account.")
                 : Reply.Ok(new JsonObject { ["cards"] = (Data["giftCards"][(string)s["userName"]] ?? new JsonArray()).DeepClone() })));
+            Post("user/account/getGiftCardDetails", r => Start.Signed(r, s => GiftCardDetails(r, s)));
+            Post("user/account/requestGiftCardPin", r => Start.Signed(r, s => RequestGiftCardPin(r, s)));
+            Post("user/account/validateGiftCardPin", r => Start.Signed(r, s => BuyGiftCard(r, s, false)));
+            Post("user/account/confirmGiftCardPin", r => Start.Signed(r, s => BuyGiftCard(r, s, true)));
             Post("user/account/vas/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
             Post("user/account/vas/donation/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
             Post("user/account/vas/donation/unsubscribe", r => Start.Signed(r, s => Subscribe(r, s, true)));
@@ -61,6 +66,63 @@ namespace SelfcareBackend.Handlers
             s["balance"] = (balance - price).ToString("0.000", CultureInfo.InvariantCulture);
             taken.Add(new JsonObject { ["planId"] = request["planId"] });
             return Reply.Ok(new JsonObject { ["message"] = $"{offer["name"]} is now active." });
+        }
+
+        JsonNode GiftCardOffer(Request request) => Data["giftCardOffers"].AsArray().FirstOrDefault(o => o["id"].ToString() == request["offerId"]);
+
+        /// <summary>A gift card group's brands and cards.</summary>
+        Reply GiftCardDetails(Request request, JsonObject s)
+        {
+            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
+            var group = Data["vasGroups"]["GIFTCARD"].AsArray().FirstOrDefault(g => g["id"].ToString() == request["groupId"]);
+            if (group == null) return Reply.Error(404, "404", "These gift cards are no longer offered.");
+            JsonArray OfGroup(string list) => new JsonArray(Data[list].AsArray().Where(x => x["groupId"].ToString() == request["groupId"]).Select(x => x.DeepClone()).ToArray());
+            return Reply.Ok(new JsonObject { ["groupName"] = group["name"].DeepClone(), ["groups"] = new JsonArray(group.DeepClone()), ["icons"] = OfGroup("giftCardBrands"), ["vasServices"] = OfGroup("giftCardOffers") });
+        }
+
+        /// <summary>Sends the line's gift card PIN (kept in the data) for a purchase of this card from the balance.</summary>
+        Reply RequestGiftCardPin(Request request, JsonObject s)
+        {
+            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
+            if (GiftCardOffer(request) == null) return Reply.Error(404, "404", "This gift card is no longer offered.");
+            Data["giftCardPinRequests"][(string)s["msisdn"]] = request["offerId"];
+            return Reply.Ok(new JsonObject { ["success"] = true, ["message"] = $"We sent a PIN to {s["msisdn"]}." });
+        }
+
+        /// <summary>A gift card bought: from the balance with the PIN sent for that card (the balance must cover the
+        /// price, which it loses), or by card once the journey's payment was settled. The card joins the bought ones.</summary>
+        Reply BuyGiftCard(Request request, JsonObject s, bool byCard)
+        {
+            var offer = GiftCardOffer(request);
+            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
+            if (offer == null) return Reply.Error(404, "404", "This gift card is no longer offered.");
+            if (byCard)
+            {
+                var journey = (string)request.Body["journey"]?["token"];
+                var payment = request.Backend.Data("payments")["transactions"].AsArray().LastOrDefault(t => journey != null && (string)t["journey"] == journey);
+                if ((string)payment?["status"] != "PROCESSED") return Reply.Error(402, "402", "Your payment for the gift card did not go through.");
+            }
+            else
+            {
+                var pins = Data["giftCardPinRequests"].AsObject();
+                if (!pins.ContainsKey((string)s["msisdn"]) || (string)pins[(string)s["msisdn"]] != request["offerId"]) return Reply.Error(400, "400", "Ask for a PIN for this gift card first.");
+                if ((string)Data["giftCardPins"][(string)s["msisdn"]] != request["transactionAuthCode"]) return Reply.Error(400, "400", "The PIN you entered is incorrect.");
+                var balance = decimal.Parse((string)s["balance"], CultureInfo.InvariantCulture);
+                var price = decimal.Parse((string)offer["price"], CultureInfo.InvariantCulture);
+                if (price > balance) return Reply.Error(402, "402", $"Your balance is too low for {offer["title"]}. Please recharge.");
+                s["balance"] = (balance - price).ToString("0.000", CultureInfo.InvariantCulture);
+                pins.Remove((string)s["msisdn"]);
+            }
+            var bought = (Data["giftCards"][(string)s["userName"]] ??= new JsonArray()).AsArray();
+            var code = System.Guid.NewGuid().ToString("N").ToUpperInvariant();
+            bought.Add(new JsonObject
+            {
+                ["cardName"] = offer["title"].DeepClone(), ["cardImage"] = offer["thumbnail"].DeepClone(), ["amount"] = offer["price"].DeepClone(), ["region"] = offer["region"].DeepClone(),
+                ["serialId"] = $"S-{offer["id"]}-{bought.Count + 1}", ["serialCode"] = $"{code[..4]}-{code[4..8]}-{code[8..12]}",
+                ["orderDate"] = System.DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
+                ["validUpto"] = System.DateTime.Today.AddMonths((int)offer["validMonths"]).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
+            });
+            return Reply.Ok(new JsonObject { ["success"] = true, ["message"] = $"{offer["title"]} is yours. Find its code in your purchase history." });
         }
 
         /// <summary>A journey token for the named journey; journey/select takes only tokens handed out here.</summary>

@@ -1,9 +1,13 @@
 // Gift cards from the signed-in app: the gift card page (from the menu) lists the backend's gift card groups; its
 // purchase history tab lists the cards bought and a card opens its details sheet. The count of purchases is worded
 // for one or none (then the page offers to explore the gift cards again), and with no groups the page offers Reload.
+// A group's card the balance covers is bought with the line's PIN and joins the purchase history; one over the balance
+// is paid by card in the saved-cards sheet: the backend's unpaid payment buys nothing, a settled one buys the card.
+using System.IO;
 using System.Text.Json.Nodes;
 using Android.App;
 using Selfcare.Droid.Activities.AfterSales;
+using SelfcareBackend.Handlers;
 using Xunit;
 
 namespace Selfcare.Tests.AfterSales
@@ -43,6 +47,52 @@ namespace Selfcare.Tests.AfterSales
             DeviceHost.Tap(Id("gift_card_no_data_button"));
             Assert.Contains("Button #gift_card_no_data_button \"Reload\" [gone]", Screen);
             Assert.Contains("TextView #row_title \"App stores\"", Screen);
+        }
+
+        JsonArray Bought => backend.Data("aftersales")["giftCards"]["salim"].AsArray();
+
+        void ChooseCard(int card)
+        {
+            OpenFromMenu("Gift cards");
+            DeviceHost.Select(Id("vas_entertainment_recyclerview"), 0);
+            DeviceHost.Select(Id("vas_gift_card_details_recyclerview"), card);
+            DeviceHost.Tap(Id("vas_gift_card_details_buy_button"));
+        }
+
+        [Fact]
+        public void A_card_the_balance_covers_is_bought_with_the_pin_and_listed_in_the_purchase_history()
+        {
+            ChooseCard(0);
+            Assert.IsType<GiftCardVerifyOTPActivity>(DeviceHost.CurrentActivity);
+            DeviceHost.TypeText(Id("gift_card_otp_pin"), "135790");
+
+            Assert.Equal("2.750", (string)backend.Data("start")["subscribers"][0]["balance"]);
+            DeviceHost.Back();
+            DeviceHost.Back();
+            DeviceHost.Tap(Id("gift_card_history_tab_button"));
+            Assert.Contains("TextView #gift_card_history_count \"3 purchases\"", Screen);
+            Assert.Contains("TextView #row_title \"App Store OMR 2\"", Screen);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void A_card_over_the_balance_is_paid_by_card_and_only_a_settled_payment_buys_it(bool paid)
+        {
+            var log = new StringWriter();
+            DeviceHost.LogEcho = log;
+            ChooseCard(1);
+            Assert.Contains("TextView #generic_payment_amount \"10.000 OMR\"", Screen);
+            DeviceHost.Tap(Id("generic_payment_proceed_button"));
+
+            var payment = Assert.Single(backend.Data("payments")["transactions"].AsArray());
+            Assert.Equal(("GIFTCARD_PREPAID_TRANSACTION", "tok-1001", 10.0), ((string)payment["transactionType"], (string)payment["token"], (double)payment["amount"]));
+            if (paid) backend.SetPaymentPaid((int)payment["id"]);
+            WaitFor(() => log.ToString().Contains("GenericSuccessNewView"));
+            DeviceHost.LogEcho = null;
+            Assert.Contains("no screen for page key GenericSuccessNewView", log.ToString());
+            Assert.Equal(paid ? 3 : 2, Bought.Count);
+            Assert.Equal("4.750", (string)backend.Data("start")["subscribers"][0]["balance"]);
         }
 
         [Fact]
