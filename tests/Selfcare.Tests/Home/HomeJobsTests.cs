@@ -25,8 +25,8 @@ namespace Selfcare.Tests.Home
 
         static string Screen() => DeviceHost.Describe();
 
-        /// <summary>Opens the side menu's Help and support section and its index-th item (live chat, FAQ, store
-        /// locator, call history).</summary>
+        /// <summary>Opens the side menu's Help and support section and its index-th item (live chat, FAQ, call
+        /// history).</summary>
         static void OpenHelpItem(int index)
         {
             DeviceHost.Select(Id("activity_base_side_menu_list"), 2);
@@ -40,7 +40,7 @@ namespace Selfcare.Tests.Home
         [InlineData("ENTERPRISE", false)]
         public void The_side_menu_lists_an_item_only_for_the_user_types_it_is_for(string userType, bool shown)
         {
-            var callHistory = Data(backend, "start")["menu"][2]["subMenuItems"][3];
+            var callHistory = Data(backend, "start")["menu"][2]["subMenuItems"][2];
             callHistory["availableForUserTypes"] = new JsonArray(userType);
             SignIn();
             DeviceHost.Select(Id("activity_base_side_menu_list"), 2);
@@ -146,7 +146,7 @@ namespace Selfcare.Tests.Home
         public void The_call_history_lists_the_usages_of_the_chosen_type(string tab, string shown, string hidden)
         {
             SignIn();
-            OpenHelpItem(3);
+            OpenHelpItem(2);
             DeviceHost.Tap(Id(tab));
             var screen = Screen();
             Assert.Contains(shown, screen);
