@@ -69,7 +69,10 @@ namespace Selfcare.Droid.Activities.AfterSales
                 .SetPrimaryButtonAction((dialog, which) =>
                 {
                     ((ConfirmationDialogFragment)dialog).Dismiss();
-                    Host?.OnSuccess();
+                    // The page put this fragment on its back stack: it leaves it first, so the page's back closes the page.
+                    var host = Host;
+                    ParentFragmentManager.PopBackStackImmediate();
+                    host?.OnSuccess();
                 })
                 .Show(ChildFragmentManager);
         }
