@@ -62,6 +62,7 @@ namespace Selfcare.Droid
             (ViewModelLocator.SimReplacementConfirmationView, "Selfcare.Droid.Activities.AfterSales.SimReplacementConfirmationActivity"),
             (ViewModelLocator.IdentityVerificationStepsView, "Selfcare.Droid.Activities.AfterSales.IdentityVerificationStepsActivity"),
             (ViewModelLocator.SpecialOfferDetailsView, "Selfcare.Droid.Activities.AfterSales.SpecialOffersDetailsActivity"),
+            (ViewModelLocator.SpecialOfferAndBenefitsView, "Selfcare.Droid.Activities.AfterSales.SpecialOfferAndBenefitsActivity"),
             (ViewModelLocator.RechargeSuccessView, "Selfcare.Droid.Activities.AfterSales.RechargeSuccessActivity"),
             (ViewModelLocator.VASDonationView, "Selfcare.Droid.Activities.AfterSales.VASDonationActivity"),
             (ViewModelLocator.VASEntertainment, "Selfcare.Droid.Activities.AfterSales.VASEntertainmentActivity"),

@@ -1,7 +1,8 @@
 // Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
 // products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
-// balance check, bought gift cards, SIM replacement options of the signed-in subscriber, the identity checks offered
-// for each request, the countries and the SIM replacement's order (data/aftersales.json).
+// balance check, the special offers sent to a line and their subscription, bought gift cards, SIM replacement options
+// of the signed-in subscriber, the identity checks offered for each request, the countries and the SIM replacement's
+// order (data/aftersales.json).
 using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -28,6 +29,7 @@ namespace SelfcareBackend.Handlers
                 ["balance"] = double.Parse((string)s["balance"], CultureInfo.InvariantCulture), ["phoneNumber"] = (string)s["msisdn"],
                 ["tariffPlan"] = (string)s["plan"]["name"], ["minimumAmount"] = 0.1, ["maximumAmount"] = 500, ["validityPeriod"] = (int)s["plan"]["validDays"],
             })));
+            Post("flytxt/getOffersByMsisdn", r => Start.Signed(r, s => Reply.Ok(InboxOffers(s))));
             Post("hs/subscribe/specialOfferByPlanId", r => Start.Signed(r, s => SubscribeOffer(r, s)));
             Post("journey/handshake", r => Start.Signed(r, s => Handshake(r)));
             Post("journey/select", r => Start.Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
@@ -46,6 +48,16 @@ namespace SelfcareBackend.Handlers
                 ["simDetails"] = Data["simReplacement"][(string)s["userName"]].DeepClone(),
                 ["linkedNumbersDetails"] = new JsonArray(new JsonObject { ["msisdn"] = (string)s["msisdn"], ["iccid"] = "8996801" + (string)s["msisdn"], ["isEDLine"] = false }),
             })));
+        }
+
+        /// <summary>The special offers sent to the subscriber, each naming its catalogue offer (which may since have been
+        /// withdrawn), but those already taken.</summary>
+        JsonArray InboxOffers(JsonObject s)
+        {
+            var taken = Data["offersTaken"][(string)s["userName"]]?.AsArray() ?? new JsonArray();
+            return new JsonArray((Data["inboxOffers"][(string)s["userName"]]?.AsArray() ?? new JsonArray())
+                .Where(o => !taken.Any(x => (string)x["planId"] == (string)o["additional_params"]["offer_id_preprovisioned"]))
+                .Select(o => o.DeepClone()).ToArray());
         }
 
         /// <summary>A special offer by its plan id: taken once, and paid from the balance, which must cover it.</summary>

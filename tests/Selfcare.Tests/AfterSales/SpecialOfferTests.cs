@@ -1,5 +1,7 @@
-// A special offer's details, opened by its page key with the offer as the special offers list does: its texts in the
-// app's language, and activating it subscribes through the backend (paid from the balance) or shows the refusal.
+// Special offers: the list of the offers the backend sent to the line (My account in the side menu), whose chosen offer's
+// details activate it and OK returns to the list; the details opened by their page key with an offer, as the list
+// does: its texts in the app's language, and activating it subscribes through the backend (paid from the balance) or
+// shows the refusal.
 using Android.App;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.BL.Models;
@@ -17,6 +19,21 @@ namespace Selfcare.Tests.AfterSales
             {
                 Id = planId, Short_message = name, Message = "Valid for 7 days.", Message_lang = "English (UK)", Price = price, Expiry_time = "31/12/2026",
             }));
+
+        [Fact]
+        public void An_offer_chosen_from_the_list_is_activated_and_OK_returns_to_the_list()
+        {
+            OpenFromMenu("Special offers");
+            Assert.Contains("RecyclerView #special_offers_list [3 items]", Screen);
+
+            DeviceHost.Tap(DeviceHost.FindView(Id("txt_title"), 0));
+            DeviceHost.Tap(Id("special_offer_activate_button"));
+            Assert.Contains("Welcome back 1 GB is now active.", Screen);
+            DeviceHost.Tap(Id("primary_button"));
+
+            Assert.IsType<SpecialOfferAndBenefitsActivity>(DeviceHost.CurrentActivity);
+            Assert.Equal("9003", (string)backend.Data("aftersales")["offersTaken"]["salim"][0]["planId"]);
+        }
 
         [Fact]
         public void An_offer_the_balance_covers_is_activated_and_paid_from_the_balance()
