@@ -60,14 +60,11 @@ namespace Selfcare.Droid
 
         /// <summary>
         /// Each opening loads the signed-in line's home with HomeViewModel's own LoadDataAsync (it returns Task&lt;bool&gt;
-        /// and hides the base's). A failed home request reaches this caller (UserManager leaves it to the awaiting one);
-        /// it shows as the view model's failed load. The plan bars are made again after it: HasPlans stays true from one
-        /// line to another.
+        /// and hides the base's). The plan bars are made again after it: HasPlans stays true from one line to another.
         /// </summary>
         protected override async System.Threading.Tasks.Task LoadDataAsync()
         {
-            try { await ViewModel.LoadDataAsync(); }
-            catch (Selfcare.DAL.Base.RequestError) { ViewModel.IsToShowErrorView = true; }
+            await ViewModel.LoadDataAsync();
             ShowPlans();
         }
 

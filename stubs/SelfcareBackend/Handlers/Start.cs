@@ -108,12 +108,13 @@ namespace SelfcareBackend.Handlers
         });
 
         /// <summary>The home data of a prepaid line: its account (balance, tariff plan, expiry) and its plan and add-on
-        /// bundles with what is left of each.</summary>
+        /// bundles with what is left of each; a postpaid line's in the postpaid shape.</summary>
         Reply Home(Request request, JsonObject s)
         {
             if ((string)s["msisdn"] != request["msisdn"]) return Reply.Error(404, "404", $"The number {request["msisdn"]} is not registered to your account.");
 
             var plan = s["plan"];
+            if ((string)s["subscriptionType"] == "POSTPAID") return PostpaidHome(s);
             var expiry = Millis(DateTime.Today.AddDays((int)plan["validDays"]));
             JsonObject Account(bool withServiceClass)
             {
@@ -136,6 +137,50 @@ namespace SelfcareBackend.Handlers
                 ["userHUDInfo"] = new JsonArray(new JsonObject { ["message"] = (string)s["hudMessage"], ["action"] = "VIEW_PLAN", ["barred"] = false }),
                 ["areCymevikSurprisesEnabled"] = false, ["isUserSubscribedToCymevikSurprises"] = false, ["cymevikBannerEnabled"] = false,
                 ["isBarred"] = false, ["barringReason"] = "",
+            });
+        }
+
+        /// <summary>The home data of a postpaid line: its bill (the plan's price, unbilled, due when the plan's period
+        /// ends), its base plan with the voice and SMS of the plan and add-ons as service usages and their data as
+        /// local usage details, each under its bundle's name.</summary>
+        Reply PostpaidHome(JsonObject s)
+        {
+            var plan = s["plan"];
+            var usages = new JsonArray();
+            var data = new JsonArray();
+            foreach (var bundle in s["addons"].AsArray().Prepend(plan))
+            {
+                var end = Millis(DateTime.Today.AddDays((int)bundle["validDays"]));
+                foreach (var item in bundle["items"].AsArray())
+                {
+                    double total = double.Parse((string)item["total"], System.Globalization.CultureInfo.InvariantCulture);
+                    double left = double.Parse((string)item["remaining"], System.Globalization.CultureInfo.InvariantCulture);
+                    if ((string)item["type"] == "DATA")
+                        data.Add(new JsonObject
+                        {
+                            ["bundleType"] = "LOCAL", ["consumedData"] = total - left, ["remainingData"] = left, ["expiryDate"] = end,
+                            ["tariffName"] = (string)bundle["name"], ["tariffNameAr"] = (string)bundle["nameAr"], ["showRenewOrCancel"] = "NONE",
+                        });
+                    else
+                        usages.Add(new JsonObject
+                        {
+                            ["serviceType"] = (string)item["type"], ["tariff"] = (string)bundle["name"], ["consumedAmount"] = (total - left).ToString(System.Globalization.CultureInfo.InvariantCulture),
+                            ["remainingAmount"] = (string)item["remaining"], ["exceededAmount"] = "0", ["fromDate"] = Millis(DateTime.Today), ["toDate"] = end,
+                        });
+                }
+            }
+            var price = (double)plan["price"];
+            var bill = new JsonObject
+            {
+                ["accountNo"] = (string)s["accountNo"], ["msisdn"] = (string)s["msisdn"], ["displayMSISDN"] = (string)s["msisdn"], ["totalOutStanding"] = price,
+                ["unBilledOutStanding"] = price, ["paymentDueDate"] = Millis(DateTime.Today.AddDays((int)plan["validDays"])),
+            };
+            return Reply.Ok(new JsonObject
+            {
+                ["basePricePlan"] = new JsonObject { ["currentBasePricePlanName"] = (string)plan["name"], ["serviceUsages"] = usages },
+                ["planDetails"] = new JsonArray(bill), ["usageDetails"] = data, ["creditLimit"] = null, ["offers"] = new JsonArray(), ["promotions"] = new JsonArray(),
+                ["addOnBalance"] = new JsonArray(), ["latePlanAccounts"] = new JsonArray(), ["customerEngagementPromotions"] = new JsonArray(),
+                ["userHUDInfo"] = new JsonArray(new JsonObject { ["message"] = (string)s["hudMessage"], ["action"] = "VIEW_PLAN", ["barred"] = false }),
             });
         }
 

@@ -117,6 +117,16 @@ namespace Selfcare.Tests.Home
         }
 
         [Fact]
+        public void A_postpaid_lines_home_shows_what_it_owes_and_its_plans_bars()
+        {
+            Data(backend, "start")["subscribers"][1]["subscriptionType"] = "POSTPAID";
+            SignIn("maryam", "Maryam#2024");
+            Assert.Contains("TextView #home_balance_value \"OMR 10.000\"", Screen());
+            var bars = new[] { 0, 1 }.Select(n => ((Selfcare.Droid.ComponentsUI.CircularProgressView)DeviceHost.FindView(Id("circularProgressBar"), n)).Amount);
+            Assert.Equal(new[] { 10240.0, 600.0 }, bars);
+        }
+
+        [Fact]
         public void Home_shows_one_progress_bar_per_balance_of_the_lines_plan()
         {
             SignIn();
