@@ -16,7 +16,8 @@ namespace Selfcare.Utils
         #region Platform and language
         public static readonly OperativeSystem OPERATIVE_SYSTEM = OperativeSystem.Android;
         public const OperativeSystem OS_ANDROID = OperativeSystem.Android;
-        public static Language ActiveLanguage { get; set; } = Language.ENGLISH;
+        /// <summary>The app's language, as SettingsManager keeps it (the language switch sets it).</summary>
+        public static Language ActiveLanguage => Selfcare.PCL.CymevikCore.Managers.SettingsManager.IsLTR ? Language.ENGLISH : Language.ARABIC;
         public static Language BestMatch => ActiveLanguage;
         public const string CultureVariant = "en-US";
         public static readonly CultureInfo AppCultureInfo = new CultureInfo(CultureVariant);

@@ -108,13 +108,15 @@ namespace SelfcareBackend.Handlers
         });
 
         /// <summary>The home data of a prepaid line: its account (balance, tariff plan, expiry) and its plan and add-on
-        /// bundles with what is left of each; a postpaid line's in the postpaid shape.</summary>
+        /// bundles with what is left of each; a postpaid line's in the postpaid shape. The tariff plan is named in the
+        /// client's language (SC_CLIENT_LANGUAGE).</summary>
         Reply Home(Request request, JsonObject s)
         {
             if ((string)s["msisdn"] != request["msisdn"]) return Reply.Error(404, "404", $"The number {request["msisdn"]} is not registered to your account.");
 
             var plan = s["plan"];
-            if ((string)s["subscriptionType"] == "POSTPAID") return PostpaidHome(s);
+            var arabic = request.Headers["SC_CLIENT_LANGUAGE"] == "ARABIC";
+            if ((string)s["subscriptionType"] == "POSTPAID") return PostpaidHome(s, arabic);
             var expiry = Millis(DateTime.Today.AddDays((int)plan["validDays"]));
             JsonObject Account(bool withServiceClass)
             {
@@ -122,7 +124,7 @@ namespace SelfcareBackend.Handlers
                 {
                     ["accountBalance"] = (string)s["balance"], ["accountStatus"] = "ACTIVE", ["accountStatusDescription"] = "Active",
                     ["disconnectionDate"] = Millis(DateTime.Today.AddDays((int)plan["validDays"] + 30)), ["expirationDate"] = expiry,
-                    ["msisdn"] = (string)s["msisdn"], ["productFamily"] = (string)s["productFamily"], ["tariffPlan"] = (string)plan["name"],
+                    ["msisdn"] = (string)s["msisdn"], ["productFamily"] = (string)s["productFamily"], ["tariffPlan"] = (string)plan[arabic ? "nameAr" : "name"],
                 };
                 if (withServiceClass) account["serviceClassId"] = (int)plan["serviceClassId"];
                 return account;
@@ -143,7 +145,7 @@ namespace SelfcareBackend.Handlers
         /// <summary>The home data of a postpaid line: its bill (the plan's price, unbilled, due when the plan's period
         /// ends), its base plan with the voice and SMS of the plan and add-ons as service usages and their data as
         /// local usage details, each under its bundle's name.</summary>
-        Reply PostpaidHome(JsonObject s)
+        Reply PostpaidHome(JsonObject s, bool arabic)
         {
             var plan = s["plan"];
             var usages = new JsonArray();
@@ -164,7 +166,7 @@ namespace SelfcareBackend.Handlers
                     else
                         usages.Add(new JsonObject
                         {
-                            ["serviceType"] = (string)item["type"], ["tariff"] = (string)bundle["name"], ["consumedAmount"] = (total - left).ToString(System.Globalization.CultureInfo.InvariantCulture),
+                            ["serviceType"] = (string)item["type"], ["tariff"] = (string)bundle[arabic ? "nameAr" : "name"], ["consumedAmount"] = (total - left).ToString(System.Globalization.CultureInfo.InvariantCulture),
                             ["remainingAmount"] = (string)item["remaining"], ["exceededAmount"] = "0", ["fromDate"] = Millis(DateTime.Today), ["toDate"] = end,
                         });
                 }
@@ -177,7 +179,7 @@ namespace SelfcareBackend.Handlers
             };
             return Reply.Ok(new JsonObject
             {
-                ["basePricePlan"] = new JsonObject { ["currentBasePricePlanName"] = (string)plan["name"], ["serviceUsages"] = usages },
+                ["basePricePlan"] = new JsonObject { ["currentBasePricePlanName"] = (string)plan[arabic ? "nameAr" : "name"], ["serviceUsages"] = usages },
                 ["planDetails"] = new JsonArray(bill), ["usageDetails"] = data, ["creditLimit"] = null, ["offers"] = new JsonArray(), ["promotions"] = new JsonArray(),
                 ["addOnBalance"] = new JsonArray(), ["latePlanAccounts"] = new JsonArray(), ["customerEngagementPromotions"] = new JsonArray(),
                 ["userHUDInfo"] = new JsonArray(new JsonObject { ["message"] = (string)s["hudMessage"], ["action"] = "VIEW_PLAN", ["barred"] = false }),

@@ -88,6 +88,9 @@ namespace Selfcare.Tests.Home
             Assert.Equal(Selfcare.BL.Enum.Language.ARABIC, Language.CurrentAppLanguage);
             LogIn();
             Assert.Contains("TextView #side_menu_item_title \"المساعدة والدعم\"", Screen());
+            OpenHelpItem(1);
+            Assert.Contains("TextView \"الفواتير والمدفوعات\"", Screen());
+            DeviceHost.Back();
 
             // And back, as the app's texts stay with a language manager that outlives this test.
             DeviceHost.Tap(Id("activity_base_change_lang_button"));
@@ -108,8 +111,9 @@ namespace Selfcare.Tests.Home
             string Text(string id) => ((Android.Widget.TextView)DeviceHost.FindView(Id(id))).Text;
             Assert.EndsWith(" Maryam Al Said", Text("home_welcome_message"));
             Assert.Contains("12.300", Text("home_balance_value"));
-            var bars = new[] { 0, 1 }.Select(n => ((Selfcare.Droid.ComponentsUI.CircularProgressView)DeviceHost.FindView(Id("circularProgressBar"), n)).Amount);
-            Assert.Equal(new[] { 10240.0, 600.0 }, bars);
+            var bars = new[] { 0, 1 }.Select(n => (Selfcare.Droid.ComponentsUI.CircularProgressView)DeviceHost.FindView(Id("circularProgressBar"), n)).ToList();
+            Assert.Equal(new[] { 10240.0, 600.0 }, bars.Select(b => b.Amount));
+            Assert.Equal("سمارت 10", bars[0].BalanceName);
 
             // And back, as in the language switch's test.
             DeviceHost.Tap(Id("activity_base_change_lang_button"));
