@@ -93,11 +93,11 @@ namespace AndroidHost
             try { if (id != 0) view = DeviceHost.FindView(id, nth); }
             catch (ArgumentException) { }
             if (view != null && names.Length == 2) view = view.FindViewById(DeviceHost.Application.Resources.GetIdentifier(names[1], "id", null));
-            if (view == null) output.WriteLine($"no view with id {idName} on the screen");
+            if (view?.IsShown != true) output.WriteLine($"no view with id {idName} on the screen");
             else Guard(output, () => input(view));
         }
 
-        /// <summary>A long tap on the nth (from 0) of the views with that id. A view that takes no long tap, nor any view
+        /// <summary>A long tap on the nth (from 0) of the shown views with that id. A view that takes no long tap, nor any view
         /// above it, stands for the views inside it that do: on a bar, the nth of its tabs.</summary>
         static void LongTap(string idName, int nth, TextWriter output)
         {
@@ -117,7 +117,7 @@ namespace AndroidHost
         static bool TakesLongTap(Android.Views.View view) => view != null && (view.LongClickable || TakesLongTap(view.Parent as Android.Views.View));
 
         static IEnumerable<Android.Views.View> LongTappableInside(Android.Views.View view) => view is Android.Views.ViewGroup group
-            ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).SelectMany(child => child.LongClickable ? new[] { child } : LongTappableInside(child))
+            ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).Where(child => child.IsShown).SelectMany(child => child.LongClickable ? new[] { child } : LongTappableInside(child))
             : Enumerable.Empty<Android.Views.View>();
 
         /// <summary>A pull to refresh on the swipe refresh layout with that id (or the one around that view).</summary>

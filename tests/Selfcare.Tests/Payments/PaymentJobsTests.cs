@@ -145,7 +145,7 @@ namespace Selfcare.Tests.Payments
             Assert.Contains("•••• •••• •••• 0004", screen);
             Assert.Single(backend.Data("payments")["directDebit"]["96891234567"]["cards"].AsArray());
 
-            DeviceHost.Tap(DeviceHost.FindView(Id("text_add_card"), 1));
+            DeviceHost.Tap(Id("text_add_card"));
             Assert.Contains("Payment failed", ScreenAfterPoll());
         }
 

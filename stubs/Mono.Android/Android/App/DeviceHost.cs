@@ -7,7 +7,7 @@
 //   CurrentActivity, Activities, Dialogs     the activity on top, the back stack (bottom first), its showing dialogs
 //                            (dialog fragments and bottom sheets show as dialogs); FindView(id) looks in the top window
 //   Tap(view|id), LongTap, TypeText(view|id, text), EditorAction(view, action), Select(view|id, index),
-//   SelectMenuItem(id), PullToRefresh(view), Back()   input delivered to the top window, as a user would
+//   SelectMenuItem(id), PullToRefresh(view), Back()   input delivered to the top window's shown views, as a user would
 //   WebNavigate(webView, url), WebChooseFile(webView)  what a web page does: a link followed, a file input
 //   SendBroadcast(intent)    delivers a broadcast to the receivers that take it; SmsRetrieved(text) is Play services'
 //                            SMS retriever broadcasting an SMS (null: its timeout)
@@ -392,17 +392,21 @@ namespace Android.App
 
         public static View FindView(int id) => TopWindow?.FindViewById(id) ?? throw new ArgumentException($"no view with id 0x{id:x} ({IdName(id)}) on the screen");
 
-        public static void Tap(int id) => Tap(FindView(id));
+        public static void Tap(int id) => Tap(FindView(id, 0));
 
-        /// <summary>The nth view (from 0, in tree order) with that id on the screen, e.g. a row's view in the second row.</summary>
-        public static View FindView(int id, int nth) => TopWindow?.Walk().Where(v => v.Id == id).ElementAtOrDefault(nth)
+        /// <summary>The nth view (from 0, in tree order) with that id shown on the screen (it and the views above it
+        /// visible), e.g. a row's view in the second row; a user sees and reaches no other.</summary>
+        public static View FindView(int id, int nth) => TopWindow?.Walk().Where(v => v.Id == id && v.IsShown).ElementAtOrDefault(nth)
             ?? throw new ArgumentException($"no view {nth} with id 0x{id:x} ({IdName(id)}) on the screen");
+
+        /// <summary>The view a user's input goes to: input to a view not shown fails as to an id not on the screen.</summary>
+        static T Shown<T>(T view) where T : View => view?.IsShown == false ? throw new ArgumentException($"no view with id 0x{view.Id:x} ({IdName(view.Id)}) on the screen") : view;
 
         /// <summary>A tap on a view: the first view from it upwards that takes clicks gets them (a list item gets an
         /// item click); a focusable view takes the focus first.</summary>
         public static void Tap(View view) => Run(() =>
         {
-            for (View v = view; v != null; v = v.Parent as View)
+            for (View v = Shown(view); v != null; v = v.Parent as View)
             {
                 if (v is TextView link && !link.HasOnClickListeners && link.ClickLink()) return;
                 if (v.Clickable || v.HasOnClickListeners || v.Focusable && v is EditText)
@@ -418,16 +422,16 @@ namespace Android.App
 
         public static void LongTap(View view) => Run(() =>
         {
-            for (View v = view; v != null; v = v.Parent as View)
+            for (View v = Shown(view); v != null; v = v.Parent as View)
                 if (v.LongClickable) { if (v.Enabled) v.PerformLongClick(); return; }
         });
 
-        public static void TypeText(int id, string text) => TypeText(FindView(id), text);
+        public static void TypeText(int id, string text) => TypeText(FindView(id, 0), text);
 
         /// <summary>Typing into a text field: it takes the focus, its text is cleared and the text typed key by key.</summary>
         public static void TypeText(View view, string text) => Run(() =>
         {
-            var field = view as TextView ?? throw new ArgumentException(view + " is not a text view");
+            var field = Shown(view) as TextView ?? throw new ArgumentException(view + " is not a text view");
             if (!field.Enabled) return;
             if (field.RequestFocus() && field is EditText) InputMethodManager.Shown = true;
             if (field.Text.Length > 0) field.Type("");
@@ -436,14 +440,14 @@ namespace Android.App
 
         public static void EditorAction(View view, Android.Views.InputMethods.ImeAction action) => Run(() => ((TextView)view).OnEditorAction(action));
 
-        public static void Select(int id, int index) => Select(FindView(id), index);
+        public static void Select(int id, int index) => Select(FindView(id, 0), index);
 
         /// <summary>Picks the index-th entry of a spinner, list, pager, radio group or recycler view.</summary>
         public static void Select(View view, int index)
         {
             Run(() =>
             {
-                switch (view)
+                switch (Shown(view))
                 {
                     case AbsSpinner spinner: spinner.SetSelection(index); break;
                     case AdapterView list: list.PerformItemClick(list.ItemViewAt(index)); break;
@@ -474,7 +478,7 @@ namespace Android.App
         }
 
         /// <summary>A pull-to-refresh on a swipe refresh layout.</summary>
-        public static void PullToRefresh(AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout view) => Run(view.Pull);
+        public static void PullToRefresh(AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout view) => Run(Shown(view).Pull);
 
         public static void SelectMenuItem(int id) => Run(() =>
         {
