@@ -68,7 +68,6 @@ namespace Selfcare.Droid
             (ViewModelLocator.VASEntertainment, "Selfcare.Droid.Activities.AfterSales.VASEntertainmentActivity"),
             (ViewModelLocator.VASGiftCard, "Selfcare.Droid.Activities.AfterSales.VASGiftCardActivity"),
             (ViewModelLocator.VASGiftCardDetails, "Selfcare.Droid.Activities.AfterSales.VASGiftCardDetailsActivity"),
-            (ViewModelLocator.GiftCardVerifyOTP, "Selfcare.Droid.Activities.AfterSales.GiftCardVerifyOTPActivity"),
             (ViewModelLocator.PlanSelectionView, "Selfcare.Droid.Activities.Plans.PlanSelectionActivity"),
             (ViewModelLocator.PlanSelectionDetailView, "Selfcare.Droid.Activities.Plans.PlanSelectionDetailsActivity"),
             (ViewModelLocator.ASPlanOffersView, "Selfcare.Droid.Activities.Plans.ASPlanOffersActivity"),

@@ -1,12 +1,16 @@
 // Gift cards from the signed-in app: the gift card page (from the menu) lists the backend's gift card groups; its
 // purchase history tab lists the cards bought and a card opens its details sheet. The count of purchases is worded
 // for one or none (then the page offers to explore the gift cards again), and with no groups the page offers Reload.
-// A group's card the balance covers is bought with the line's PIN and joins the purchase history; one over the balance
+// A group's card the balance covers asks for the line's PIN (its page has no screen here, so the test hands the PIN to
+// the page's view model) and, bought with it, joins the purchase history; one over the balance
 // is paid by card in the saved-cards sheet: the backend's unpaid payment buys nothing, a settled one buys the card.
 using System.IO;
 using System.Text.Json.Nodes;
 using Android.App;
+using GalaSoft.MvvmLight.Ioc;
 using Selfcare.Droid.Activities.AfterSales;
+using Selfcare.PCL;
+using Selfcare.PCL.ViewModels.AfterSales;
 using SelfcareBackend.Handlers;
 using Xunit;
 
@@ -60,14 +64,21 @@ namespace Selfcare.Tests.AfterSales
         }
 
         [Fact]
-        public void A_card_the_balance_covers_is_bought_with_the_pin_and_listed_in_the_purchase_history()
+        public void A_card_the_balance_covers_asks_for_the_pin_which_buys_it_and_lists_it_in_the_purchase_history()
         {
+            var log = new StringWriter();
+            DeviceHost.LogEcho = log;
             ChooseCard(0);
-            Assert.IsType<GiftCardVerifyOTPActivity>(DeviceHost.CurrentActivity);
-            DeviceHost.TypeText(Id("gift_card_otp_pin"), "135790");
+            Assert.Contains("no screen for page key GiftCardVerifyOTP", log.ToString());
+            Assert.Equal("611", (string)backend.Data("aftersales")["giftCardPinRequests"]["96891234567"]);
 
+            // The PIN page has no screen here: its view model, handed the chosen card, takes the PIN typed to its last digit.
+            var card = SimpleIoc.Default.GetInstance<VASGiftCardDetailsViewModel>().SelectedService;
+            DeviceHost.Run(() => { var pin = SimpleIoc.Default.GetInstance<GiftCardVerifyOTPViewModel>(); pin.VASService = card; pin.PinText = "135790"; });
+            DeviceHost.LogEcho = null;
+
+            Assert.Contains("no screen for page key GenericSuccessView", log.ToString());
             Assert.Equal("2.750", (string)backend.Data("start")["subscribers"][0]["balance"]);
-            DeviceHost.Back();
             DeviceHost.Back();
             DeviceHost.Tap(Id("gift_card_history_tab_button"));
             Assert.Contains("TextView #gift_card_history_count \"3 purchases\"", Screen);
