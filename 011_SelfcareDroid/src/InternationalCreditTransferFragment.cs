@@ -131,8 +131,8 @@ namespace Selfcare.Droid
         }
 
         /// <summary>
-        /// The request is started before the overlay is shown, so a very fast callback can reach
-        /// Dismiss before Show.
+        /// The request is started before the overlay is shown; its callback runs on a later turn of
+        /// the UI loop, after Show.
         /// </summary>
         void getPinCode(string pinCode)
         {

@@ -242,6 +242,10 @@ namespace Selfcare.DAL.Brokerage.Base
             {
                 try
                 {
+                    // The answer comes on a later turn of the caller's loop, as one from the network does, never within
+                    // the call that sends the request (a quick local answer would otherwise finish it inline): callers
+                    // start a request and then show their loading overlay or keep what its callbacks use.
+                    await Task.Yield();
                     return await Client.SendAsync(request, HttpCompletionOption.ResponseContentRead, timeout.Token);
                 }
                 catch (OperationCanceledException ex)
