@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
+using Android.App;
 using GalaSoft.MvvmLight.Ioc;
 using Newtonsoft.Json.Linq;
 using SQLite;
@@ -14,6 +14,7 @@ using Selfcare.DAL.Models;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.AfterSales;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
+using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.Tests.Core013;
@@ -51,7 +52,7 @@ namespace Selfcare.Tests.Managers013
         [Theory]
         [InlineData(200, "{\"status\":\"OK\",\"data\":null}", 0)]
         [InlineData(500, "", 2)]
-        public async Task Postpaid_cart_sends_each_bundle_and_top_up_and_keeps_the_refused(int status, string answer, int refused)
+        public void Postpaid_cart_sends_each_bundle_and_top_up_and_keeps_the_refused(int status, string answer, int refused)
         {
             backend.Status = status;
             backend.Answer = answer;
@@ -59,7 +60,10 @@ namespace Selfcare.Tests.Managers013
             var topUp = new Matrixx20UnsubscribedAddon { Id = "77", Name = "Top-up 1GB", TopUpTariffId = 9 };
             ASAddonsDataManager.Instance.Addons = new List<Matrixx20UnsubscribedAddon> { bundle, topUp };
 
-            var result = await Matrixx20ASCheckoutManager.Instance.SubscribeBundlesAsync(new Matrixx20ASCheckout { Addons = ASAddonsDataManager.Instance.Addons });
+            // On the UI loop, as the checkout's view model calls it: each bundle's answer then updates the cart and the
+            // refused list there, one at a time.
+            Matrixx20Response<List<string>> result = null;
+            DeviceHost.Run(async () => result = await Matrixx20ASCheckoutManager.Instance.SubscribeBundlesAsync(new Matrixx20ASCheckout { Addons = ASAddonsDataManager.Instance.Addons }));
 
             Assert.Equal(refused, result.Result.Count);
             Assert.Equal(refused, ASAddonsDataManager.Instance.Addons.Count);
