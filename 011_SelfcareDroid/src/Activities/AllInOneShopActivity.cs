@@ -25,7 +25,6 @@ namespace Selfcare.Droid.Activities
     {
         View _mainLayout;
         TextView _errorMessage;
-        GenericPaymentCardsBottomSheet genericPaymentCardsBottomSheet;
 
         protected override void BaseBindingSetContentViewAndLayout()
         {
@@ -37,7 +36,6 @@ namespace Selfcare.Droid.Activities
             categories.SetAdapter(ViewModel.CategorysList.GetRecyclerAdapter<AllInOneCategory, CachingViewHolder>(BindCategory, CreateCategory));
             // Emptied before the bindings, so the sheet opens only when this visit's offer fills the list.
             ViewModel.GenericPaymentCardsList.ClearAll();
-            genericPaymentCardsBottomSheet = new GenericPaymentCardsBottomSheet();
         }
 
         protected override void SetBindings()
@@ -46,21 +44,12 @@ namespace Selfcare.Droid.Activities
             _bindings.Add(this.SetBinding(() => ViewModel.IsToShowNewLandingMainLayout, () => _mainLayout.Visibility).ConvertSourceToTarget(VisibilityConverter.ShowIfTrue));
             _bindings.Add(this.SetBinding(() => ViewModel.IsToShowNewLandingErrorMessageView, () => _errorMessage.Visibility).ConvertSourceToTarget(VisibilityConverter.ShowIfTrue));
             _bindings.Add(this.SetBinding(() => ViewModel.NewLandingErrorMessageViewTitleText, () => _errorMessage.Text));
-            _bindings.Add(this.SetBinding(() => ViewModel.GenericPaymentCardsList.Count)
-               .WhenSourceChanges(() =>
-               {
-                   if (ViewModel.GenericPaymentCardsList.Count > 0)
-                   {
-                       // The sheet pays the offer the user said yes to, under the flow the view model asked the cards for.
-                       genericPaymentCardsBottomSheet.ViewModel.PaymentCardsFlowType = ViewModel.CurrentFlowType;
-                       genericPaymentCardsBottomSheet.ViewModel.GenericProductID = ViewModel.BannerPromotion.url;
-                       genericPaymentCardsBottomSheet.ViewModel.BannerPromotion = ViewModel.BannerPromotion;
-                       genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCardsCollection = ViewModel.GenericPaymentCardsList;
-                       genericPaymentCardsBottomSheet.ViewModel.AmountToBePaid = ViewModel.GenericPaymentCardAmountToBePaid;
-                       genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCards = ViewModel.BaseGenericPaymentCardsResponse;
-                       genericPaymentCardsBottomSheet.Show(SupportFragmentManager, genericPaymentCardsBottomSheet.Tag);
-                   }
-               }));
+            // The sheet pays the offer the user said yes to, under the flow the view model asked the cards for.
+            _bindings.Add(ShowPaymentCardsWhenFilled(() => ViewModel.CurrentFlowType, sheet =>
+            {
+                sheet.GenericProductID = ViewModel.BannerPromotion.url;
+                sheet.BannerPromotion = ViewModel.BannerPromotion;
+            }));
         }
 
         CachingViewHolder CreateCategory(ViewGroup parent, int viewType) =>

@@ -31,7 +31,6 @@ namespace Selfcare.Droid.Activities.AfterSales
         TextView identity_options_title;
         RecyclerView identity_options_list;
         OoButton identity_choose_button;
-        GenericPaymentCardsBottomSheet genericPaymentCardsBottomSheet;
 
         protected override void BaseBindingSetContentViewAndLayout()
         {
@@ -50,7 +49,6 @@ namespace Selfcare.Droid.Activities.AfterSales
             identity_options_list.SetLayoutManager(new LinearLayoutManager(this, LinearLayoutManager.Vertical, false));
             identity_options_list.SetAdapter(optionsAdapter);
             ViewModel.GenericPaymentCardsList.ClearAll();
-            genericPaymentCardsBottomSheet = new GenericPaymentCardsBottomSheet();
         }
 
         /// <summary>Only the chosen row is checked; a tap on the row or its radio button chooses it.</summary>
@@ -75,16 +73,7 @@ namespace Selfcare.Droid.Activities.AfterSales
             _bindings.Add(this.SetBinding(() => ViewModel.IdentitySelectionOptionsTitleText, () => identity_options_title.Text));
             _bindings.Add(this.SetBinding(() => ViewModel.VerifyButtonTitle, () => identity_choose_button.Text));
             // A priced SIM replacement fills the saved cards after the scan; they are offered in the payment sheet.
-            _bindings.Add(this.SetBinding(() => ViewModel.GenericPaymentCardsList.Count).WhenSourceChanges(() =>
-            {
-                if (ViewModel.GenericPaymentCardsList.Count == 0)
-                    return;
-                genericPaymentCardsBottomSheet.ViewModel.PaymentCardsFlowType = "ESIM_REPLACEMENT";
-                genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCardsCollection = ViewModel.GenericPaymentCardsList;
-                genericPaymentCardsBottomSheet.ViewModel.AmountToBePaid = ViewModel.GenericPaymentCardAmountToBePaid;
-                genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCards = ViewModel.BaseGenericPaymentCardsResponse;
-                genericPaymentCardsBottomSheet.Show(SupportFragmentManager, genericPaymentCardsBottomSheet.Tag);
-            }));
+            _bindings.Add(ShowPaymentCardsWhenFilled(() => "ESIM_REPLACEMENT"));
         }
 
         protected override void SetCommands()

@@ -19,7 +19,6 @@ namespace Selfcare.Droid.Activities.AfterSales
     public class SpecialOfferAndBenefitsActivity : Matrixx20BaseNavigationActivity<SpecialOfferAndBenefitsViewModel>
     {
         RecyclerView special_offers_list;
-        GenericPaymentCardsBottomSheet genericPaymentCardsBottomSheet;
 
         protected override void BaseBindingSetContentViewAndLayout()
         {
@@ -30,7 +29,6 @@ namespace Selfcare.Droid.Activities.AfterSales
             special_offers_list.SetAdapter(ViewModel.InboxPromotionsList.GetRecyclerAdapter(BindOffer,
                 (parent, viewType) => new SpecialOffersItemViewHolder(LayoutInflater.Inflate(Resource.Layout.view_special_offers_item, parent, false))));
             ViewModel.GenericPaymentCardsList.ClearAll();
-            genericPaymentCardsBottomSheet = new GenericPaymentCardsBottomSheet();
         }
 
         void BindOffer(SpecialOffersItemViewHolder row, OneInboxPromotion offer, int position)
@@ -45,16 +43,7 @@ namespace Selfcare.Droid.Activities.AfterSales
         protected override void SetBindings()
         {
             base.SetBindings();
-            _bindings.Add(this.SetBinding(() => ViewModel.GenericPaymentCardsList.Count).WhenSourceChanges(() =>
-            {
-                if (ViewModel.GenericPaymentCardsList.Count == 0)
-                    return;
-                genericPaymentCardsBottomSheet.ViewModel.PaymentCardsFlowType = "CVM_OFFERS";
-                genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCardsCollection = ViewModel.GenericPaymentCardsList;
-                genericPaymentCardsBottomSheet.ViewModel.AmountToBePaid = ViewModel.GenericPaymentCardAmountToBePaid;
-                genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCards = ViewModel.BaseGenericPaymentCardsResponse;
-                genericPaymentCardsBottomSheet.Show(SupportFragmentManager, genericPaymentCardsBottomSheet.Tag);
-            }));
+            _bindings.Add(ShowPaymentCardsWhenFilled(() => "CVM_OFFERS"));
         }
     }
 }

@@ -28,7 +28,6 @@ namespace Selfcare.Droid.Activities.AfterSales
     {
         TextView errorMessage;
         Button buyButton;
-        GenericPaymentCardsBottomSheet genericPaymentCardsBottomSheet;
 
         protected override void BaseBindingSetContentViewAndLayout()
         {
@@ -38,7 +37,6 @@ namespace Selfcare.Droid.Activities.AfterSales
             ViewModel.SelectedService = null;
             // Emptied before the bindings, so the sheet opens only when this visit's purchase fills the list.
             ViewModel.GenericPaymentCardsList.ClearAll();
-            genericPaymentCardsBottomSheet = new GenericPaymentCardsBottomSheet();
             errorMessage = FindViewById<TextView>(Resource.Id.vas_gift_card_details_error_message);
             buyButton = FindViewById<Button>(Resource.Id.vas_gift_card_details_buy_button);
 
@@ -65,20 +63,8 @@ namespace Selfcare.Droid.Activities.AfterSales
             _bindings.Add(this.SetBinding(() => ViewModel.ErrorMessageViewTitleText, () => errorMessage.Text));
             // Buy waits for a card to be chosen.
             _bindings.Add(this.SetBinding(() => ViewModel.SelectedService, () => buyButton.Enabled).ConvertSourceToTarget(card => card != null));
-            _bindings.Add(this.SetBinding(() => ViewModel.GenericPaymentCardsList.Count)
-               .WhenSourceChanges(() =>
-               {
-                   if (ViewModel.GenericPaymentCardsList.Count > 0)
-                   {
-                       // The sheet pays the chosen card under the flow the view model asked the saved cards for.
-                       genericPaymentCardsBottomSheet.ViewModel.PaymentCardsFlowType = ViewModel.CurrentFlowType;
-                       genericPaymentCardsBottomSheet.ViewModel.GenericProductID = ViewModel.SelectedService.id.ToString();
-                       genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCardsCollection = ViewModel.GenericPaymentCardsList;
-                       genericPaymentCardsBottomSheet.ViewModel.AmountToBePaid = ViewModel.GenericPaymentCardAmountToBePaid;
-                       genericPaymentCardsBottomSheet.ViewModel.GenericPaymentCards = ViewModel.BaseGenericPaymentCardsResponse;
-                       genericPaymentCardsBottomSheet.Show(SupportFragmentManager, genericPaymentCardsBottomSheet.Tag);
-                   }
-               }));
+            // The sheet pays the chosen card under the flow the view model asked the saved cards for.
+            _bindings.Add(ShowPaymentCardsWhenFilled(() => ViewModel.CurrentFlowType, sheet => sheet.GenericProductID = ViewModel.SelectedService.id.ToString()));
         }
 
         protected override void RegistMessenger()

@@ -12,6 +12,7 @@ using Selfcare.PCL;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Models;
 using Selfcare.PCL.ViewModels;
+using Selfcare.PCL.ViewModels.AfterSales;
 using Selfcare.PCL.ViewModels.Base;
 using Selfcare.PCL.XamarinUtils;
 using Selfcare.PCL.XamarinUtils.Interfaces;
@@ -160,6 +161,26 @@ namespace Selfcare.Droid.Activities.Base
                 var jwt = result == Result.Ok ? data?.GetStringExtra(Implementations.BlinkScanService.ResultExtra) : null;
                 if (jwt != null)
                     await ViewModel.VeltezoScanCompleted(jwt);
+            });
+        }
+
+        /// <summary>
+        /// When the view model fills its saved cards, the generic payment sheet offers them for the payment of the flow;
+        /// <paramref name="prepare"/> hands the sheet what else that flow pays for (its product).
+        /// </summary>
+        protected Binding ShowPaymentCardsWhenFilled(Func<string> flowType, Action<GenericPaymentCardsViewModel> prepare = null)
+        {
+            var sheet = new Dialogs.GenericPaymentCardsBottomSheet();
+            return this.SetBinding(() => ViewModel.GenericPaymentCardsList.Count).WhenSourceChanges(() =>
+            {
+                if (ViewModel.GenericPaymentCardsList.Count == 0)
+                    return;
+                sheet.ViewModel.PaymentCardsFlowType = flowType();
+                prepare?.Invoke(sheet.ViewModel);
+                sheet.ViewModel.GenericPaymentCardsCollection = ViewModel.GenericPaymentCardsList;
+                sheet.ViewModel.AmountToBePaid = ViewModel.GenericPaymentCardAmountToBePaid;
+                sheet.ViewModel.GenericPaymentCards = ViewModel.BaseGenericPaymentCardsResponse;
+                sheet.Show(SupportFragmentManager, sheet.Tag);
             });
         }
     }
