@@ -9,7 +9,6 @@ using Selfcare.Droid.Activities.Base;
 using Selfcare.Droid.Converters;
 using Selfcare.Droid.CymevikViewHolders;
 using Selfcare.Droid.CymevikViewHolders.AfterSales;
-using Selfcare.Droid.Dialogs;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData;
 
@@ -34,8 +33,6 @@ namespace Selfcare.Droid.Activities
             var categories = FindViewById<RecyclerView>(Resource.Id.all_in_one_shop_categorys_list);
             categories.SetLayoutManager(new LinearLayoutManager(this));
             categories.SetAdapter(ViewModel.CategorysList.GetRecyclerAdapter<AllInOneCategory, CachingViewHolder>(BindCategory, CreateCategory));
-            // Emptied before the bindings, so the sheet opens only when this visit's offer fills the list.
-            ViewModel.GenericPaymentCardsList.ClearAll();
         }
 
         protected override void SetBindings()

@@ -9,7 +9,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Selfcare.Droid.Activities.Base;
 using Selfcare.Droid.CymevikViewHolders.AfterSales;
 using Selfcare.Droid.CymevikWidgets;
-using Selfcare.Droid.Dialogs;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.Models;
@@ -48,7 +47,6 @@ namespace Selfcare.Droid.Activities.AfterSales
                 (parent, viewType) => new IdentitySelectionOptionsHolder(LayoutInflater.Inflate(Resource.Layout.view_identity_selection_option_item, parent, false)));
             identity_options_list.SetLayoutManager(new LinearLayoutManager(this, LinearLayoutManager.Vertical, false));
             identity_options_list.SetAdapter(optionsAdapter);
-            ViewModel.GenericPaymentCardsList.ClearAll();
         }
 
         /// <summary>Only the chosen row is checked; a tap on the row or its radio button chooses it.</summary>

@@ -5,7 +5,6 @@ using GalaSoft.MvvmLight.Helpers;
 using Selfcare.BL.Models;
 using Selfcare.Droid.Activities.Base;
 using Selfcare.Droid.CymevikViewHolders.AfterSales;
-using Selfcare.Droid.Dialogs;
 using Selfcare.PCL.ViewModels.AfterSales;
 
 namespace Selfcare.Droid.Activities.AfterSales
@@ -28,7 +27,6 @@ namespace Selfcare.Droid.Activities.AfterSales
             special_offers_list.SetLayoutManager(new LinearLayoutManager(this, LinearLayoutManager.Vertical, false));
             special_offers_list.SetAdapter(ViewModel.InboxPromotionsList.GetRecyclerAdapter(BindOffer,
                 (parent, viewType) => new SpecialOffersItemViewHolder(LayoutInflater.Inflate(Resource.Layout.view_special_offers_item, parent, false))));
-            ViewModel.GenericPaymentCardsList.ClearAll();
         }
 
         void BindOffer(SpecialOffersItemViewHolder row, OneInboxPromotion offer, int position)

@@ -10,7 +10,6 @@ using Selfcare.Droid.Activities.Base;
 using Selfcare.Droid.Converters;
 using Selfcare.Droid.CymevikViewHolders;
 using Selfcare.Droid.CymevikViewHolders.AfterSales;
-using Selfcare.Droid.Dialogs;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels;
 using Selfcare.PCL.ViewModels.AfterSales;
@@ -35,8 +34,6 @@ namespace Selfcare.Droid.Activities.AfterSales
             SetContentView(Resource.Layout.vas_gift_card_details_activity);
             ViewModel.Title = ViewModel.VASGroupsList.name;
             ViewModel.SelectedService = null;
-            // Emptied before the bindings, so the sheet opens only when this visit's purchase fills the list.
-            ViewModel.GenericPaymentCardsList.ClearAll();
             errorMessage = FindViewById<TextView>(Resource.Id.vas_gift_card_details_error_message);
             buyButton = FindViewById<Button>(Resource.Id.vas_gift_card_details_buy_button);
 

@@ -166,11 +166,13 @@ namespace Selfcare.Droid.Activities.Base
 
         /// <summary>
         /// When the view model fills its saved cards, the generic payment sheet offers them for the payment of the flow;
-        /// <paramref name="prepare"/> hands the sheet what else that flow pays for (its product).
+        /// <paramref name="prepare"/> hands the sheet what else that flow pays for (its product). The list is emptied
+        /// first, so the sheet opens only when this visit's payment fills it.
         /// </summary>
         protected Binding ShowPaymentCardsWhenFilled(Func<string> flowType, Action<GenericPaymentCardsViewModel> prepare = null)
         {
             var sheet = new Dialogs.GenericPaymentCardsBottomSheet();
+            ViewModel.GenericPaymentCardsList.ClearAll();
             return this.SetBinding(() => ViewModel.GenericPaymentCardsList.Count).WhenSourceChanges(() =>
             {
                 if (ViewModel.GenericPaymentCardsList.Count == 0)
