@@ -19,13 +19,11 @@ namespace SelfcareBackend.Handlers
             Post("mnp/operators", _ => Reply.Ok(Products()));
             Post("mnp/simdetails", SimDetails);
             Post("user/account/vas/services", r => Start.Signed(r, s => Services(r, s)));
-            Post("user/account/giftCardHistory", r => Start.Signed(r, s => r["msisdn"] != (string)s["msisdn"]
-                ? Reply.Error(403, "403", "This number is not registered to your account.")
-                : Reply.Ok(new JsonObject { ["cards"] = (Data["giftCards"][(string)s["userName"]] ?? new JsonArray()).DeepClone() })));
-            Post("user/account/getGiftCardDetails", r => Start.Signed(r, s => GiftCardDetails(r, s)));
-            Post("user/account/requestGiftCardPin", r => Start.Signed(r, s => RequestGiftCardPin(r, s)));
-            Post("user/account/validateGiftCardPin", r => Start.Signed(r, s => BuyGiftCard(r, s, false)));
-            Post("user/account/confirmGiftCardPin", r => Start.Signed(r, s => BuyGiftCard(r, s, true)));
+            Post("user/account/giftCardHistory", r => Start.SignedFor(r, s => Reply.Ok(new JsonObject { ["cards"] = (Data["giftCards"][(string)s["userName"]] ?? new JsonArray()).DeepClone() })));
+            Post("user/account/getGiftCardDetails", r => Start.SignedFor(r, s => GiftCardDetails(r, s)));
+            Post("user/account/requestGiftCardPin", r => Start.SignedFor(r, s => RequestGiftCardPin(r, s)));
+            Post("user/account/validateGiftCardPin", r => Start.SignedFor(r, s => BuyGiftCard(r, s, false)));
+            Post("user/account/confirmGiftCardPin", r => Start.SignedFor(r, s => BuyGiftCard(r, s, true)));
             Post("user/account/vas/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
             Post("user/account/vas/donation/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
             Post("user/account/vas/donation/unsubscribe", r => Start.Signed(r, s => Subscribe(r, s, true)));
@@ -39,7 +37,7 @@ namespace SelfcareBackend.Handlers
             Post("journey/handshake", r => Start.Signed(r, s => Handshake(r)));
             Post("journey/select", r => Start.Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
                 ? Reply.Error(400, "400", "Your session for this request has expired. Please start again.") : Reply.Ok(new JsonObject { ["message"] = "" })));
-            Post("simreplacement/verifyProfile", r => Start.Signed(r, s => VerifyProfile(r, s)));
+            Post("simreplacement/verifyProfile", r => Start.SignedFor(r, s => VerifyProfile(r, s)));
             Post("scan/getOptions", r => Data["scanOptions"][r["requestType"] ?? ""] is JsonNode options
                 ? Reply.Ok(options.DeepClone()) : Reply.Error(400, "400", "Identity checks are not offered for this request."));
             Post("veltezo/getToken", r => Start.Signed(r, s => ScanSession()));
@@ -85,7 +83,6 @@ namespace SelfcareBackend.Handlers
         /// <summary>A gift card group's brands and cards.</summary>
         Reply GiftCardDetails(Request request, JsonObject s)
         {
-            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
             var group = Data["vasGroups"]["GIFTCARD"].AsArray().FirstOrDefault(g => g["id"].ToString() == request["groupId"]);
             if (group == null) return Reply.Error(404, "404", "These gift cards are no longer offered.");
             JsonArray OfGroup(string list) => new JsonArray(Data[list].AsArray().Where(x => x["groupId"].ToString() == request["groupId"]).Select(x => x.DeepClone()).ToArray());
@@ -95,7 +92,6 @@ namespace SelfcareBackend.Handlers
         /// <summary>Sends the line's gift card PIN (kept in the data) for a purchase of this card from the balance.</summary>
         Reply RequestGiftCardPin(Request request, JsonObject s)
         {
-            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
             if (GiftCardOffer(request) == null) return Reply.Error(404, "404", "This gift card is no longer offered.");
             Data["giftCardPinRequests"][(string)s["msisdn"]] = request["offerId"];
             return Reply.Ok(new JsonObject { ["success"] = true, ["message"] = $"We sent a PIN to {s["msisdn"]}." });
@@ -106,7 +102,6 @@ namespace SelfcareBackend.Handlers
         Reply BuyGiftCard(Request request, JsonObject s, bool byCard)
         {
             var offer = GiftCardOffer(request);
-            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
             if (offer == null) return Reply.Error(404, "404", "This gift card is no longer offered.");
             if (byCard)
             {
@@ -193,7 +188,6 @@ namespace SelfcareBackend.Handlers
         /// <summary>The civil id given must be the one the number is registered to.</summary>
         Reply VerifyProfile(Request request, JsonObject s)
         {
-            if (request["msisdn"] != (string)s["msisdn"]) return Reply.Error(403, "403", "This number is not registered to your account.");
             var valid = request["civilId"] == (string)s["civilId"];
             return Reply.Ok(new JsonObject { ["valid"] = valid, ["message"] = valid ? "" : "The ID number does not match the one this number is registered to." });
         }

@@ -45,6 +45,10 @@ namespace SelfcareBackend.Handlers
             return Reply.Error(401, (string)expired["errorCode"], (string)expired["description"]);
         }
 
+        /// <summary>The answer for a request about the signed-in subscriber's own number; another number is refused.</summary>
+        internal static Reply SignedFor(Request request, Func<JsonObject, Reply> answer) => Signed(request, s => request["msisdn"] != (string)s["msisdn"]
+            ? Reply.Error(403, "403", "This number is not registered to your account.") : answer(s));
+
         static long Millis(DateTime time) => new DateTimeOffset(time).ToUnixTimeMilliseconds();
 
         Reply Login(Request request)
