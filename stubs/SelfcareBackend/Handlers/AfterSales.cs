@@ -1,9 +1,9 @@
 // Stand-in for the operator's backend, after-sales: billing cycle offsets and their change, number portability's
 // products and SIM types, value-added services (donations, entertainment) with their subscriptions, a prepaid line's
-// balance check, the special offers sent to a line and their subscription, gift cards (a group's cards, bought from
-// the balance after the line's gift card PIN or by a settled card payment) and the bought ones, SIM replacement options
-// of the signed-in subscriber, the identity checks offered for each request, the countries and the SIM replacement's
-// order (data/aftersales.json).
+// balance check, the special offers sent to a line and their subscription, the subscriber's benefits, gift cards (a
+// group's cards, bought from the balance after the line's gift card PIN or by a settled card payment) and the bought
+// ones, SIM replacement options of the signed-in subscriber, the identity checks offered for each request, the
+// countries and the SIM replacement's order (data/aftersales.json).
 using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -34,6 +34,10 @@ namespace SelfcareBackend.Handlers
             })));
             Post("flytxt/getOffersByMsisdn", r => Start.Signed(r, s => Reply.Ok(InboxOffers(s))));
             Post("hs/subscribe/specialOfferByPlanId", r => Start.Signed(r, s => SubscribeOffer(r, s)));
+            // With no benefits, the message the page shows instead.
+            Post("digital/products/shahry/benefits", r => Start.Signed(r, s => Data["benefits"][(string)s["userName"]] is JsonNode benefits
+                ? Reply.Ok(new JsonObject { ["benefits"] = benefits.DeepClone(), ["message"] = "" })
+                : Reply.Ok(new JsonObject { ["benefits"] = new JsonArray(), ["message"] = (string)Data["noBenefits"] })));
             Post("journey/handshake", r => Start.Signed(r, s => Handshake(r)));
             Post("journey/select", r => Start.Signed(r, s => Data["journeys"][(string)r.Body?["journey"]?["token"] ?? ""] == null
                 ? Reply.Error(400, "400", "Your session for this request has expired. Please start again.") : Reply.Ok(new JsonObject { ["message"] = "" })));

@@ -1,12 +1,14 @@
 // Special offers: the list of the offers the backend sent to the line (My account in the side menu), whose chosen offer's
 // details activate it and OK returns to the list; the details opened by their page key with an offer, as the list
 // does: its texts in the app's language, and activating it subscribes through the backend (paid from the balance) or
-// shows the refusal.
+// shows the refusal. The page's benefits tab lists the line's benefits, and a gift card one opens the gift cards page
+// with that gift.
 using Android.App;
 using GalaSoft.MvvmLight.Ioc;
 using Selfcare.BL.Models;
 using Selfcare.Droid.Activities.AfterSales;
 using Selfcare.PCL.XamarinUtils.Interfaces;
+using Selfcare.Utils;
 using Xunit;
 
 namespace Selfcare.Tests.AfterSales
@@ -33,6 +35,20 @@ namespace Selfcare.Tests.AfterSales
 
             Assert.IsType<SpecialOfferAndBenefitsActivity>(DeviceHost.CurrentActivity);
             Assert.Equal("9003", (string)backend.Data("aftersales")["offersTaken"]["salim"][0]["planId"]);
+        }
+
+        [Fact]
+        public void The_benefits_tab_lists_the_benefits_and_a_gift_card_one_opens_the_gift_cards_page()
+        {
+            OpenFromMenu("Special offers");
+            DeviceHost.Tap(DeviceHost.FindView(Id("plan_selection_tab"), 1));
+            Assert.Contains("RecyclerView #benefits_list [3 items]", Screen);
+            Assert.Contains("TextView #action \"Claim your gift card\"", Screen);
+
+            DeviceHost.Tap(DeviceHost.FindView(Id("benefit_title"), 0));
+
+            Assert.IsType<VASGiftCardActivity>(DeviceHost.CurrentActivity);
+            Assert.Equal("App Store 2", Globals.ShahryGiftName);
         }
 
         [Fact]

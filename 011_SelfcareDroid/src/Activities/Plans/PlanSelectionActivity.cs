@@ -76,8 +76,8 @@ namespace Selfcare.Droid.Activities.Plans
             ViewModel.NavigateTo(ViewModelLocator.PlanSelectionDetailView);
         }
 
-        /// <summary>One tab per element the view model built from the catalogue; a tapped tab lists its plans.</summary>
-        internal static void ShowTabs(Activity activity, OoGenericTabLayout tabs, List<OoTabLayoutElement> elements, int selected)
+        /// <summary>One tab per element the view model built (here from the catalogue); a tapped tab becomes the selected one.</summary>
+        internal static void ShowTabs(Activity activity, OoTabLayout tabs, List<OoTabLayoutElement> elements, int selected)
         {
             tabs.RemoveAllViews();
             foreach (var element in elements)

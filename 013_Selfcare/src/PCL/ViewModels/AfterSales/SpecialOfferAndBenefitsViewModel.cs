@@ -250,6 +250,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             get => _showOffers;
             set => Set((() => ShowOffers), ref _showOffers, value);
         }
+        [PropertyChanged.DoNotCheckEquality]
         public int SelectedTabLayoutElementIndex
         {
             get => _selectedTabLayoutElementIndex;
