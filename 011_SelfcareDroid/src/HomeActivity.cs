@@ -55,7 +55,7 @@ namespace Selfcare.Droid
             _bindings.Add(this.SetBinding(() => ViewModel.WelcomeMessageSubLabel, () => _welcomeSubMessage.Text));
             _bindings.Add(this.SetBinding(() => ViewModel.BalanceType, () => _balanceType.Text));
             _bindings.Add(this.SetBinding(() => ViewModel.BalanceValueLabel, () => _balanceValue.Text));
-            _bindings.Add(this.SetBinding(() => ViewModel.HasPlans).WhenSourceChanges(ShowPlans));
+            _bindings.Add(this.SetBinding(() => ViewModel.IsLoading).WhenSourceChanges(() => { if (!ViewModel.IsLoading) ShowPlans(); }));
         }
 
         /// <summary>
@@ -69,7 +69,8 @@ namespace Selfcare.Droid
         }
 
         /// <summary>
-        /// The balances of the line's plan as circular progress bars, one per balance.
+        /// The balances of the line's plan as circular progress bars, one per balance; made again whenever a load of
+        /// the view model ends (another number picked on the home page reloads it).
         /// </summary>
         private void ShowPlans()
         {

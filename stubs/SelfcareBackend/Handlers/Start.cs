@@ -1,6 +1,8 @@
 // Stand-in for the operator's backend, start path: the side menu, the landing page, sign-in with user name and
-// password, and the home screen's account, balance, plans and offers of the signed-in subscriber (data/start.json).
+// password, and the home screen's account, balance, plans and offers of the signed-in subscriber's lines, and the splash
+// offers sent to a subscriber (data/start.json).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 
@@ -17,7 +19,7 @@ namespace SelfcareBackend.Handlers
             Post("user/account/home/data", request => Signed(request, s => Home(request, s)));
             Post("digital/user/account/home/data", request => Signed(request, s => Home(request, s)));
             Post("user/account/bannerOffers", request => Signed(request, _ => Reply.Ok(Data["bannerOffers"])));
-            Post("user/account/splashOffer", request => Signed(request, _ => Reply.Ok(Data["splashOffers"])));
+            Post("user/account/splashOffer", request => Signed(request, s => Reply.Ok(Data["splashOffers"][(string)s["userName"]] ?? new JsonArray())));
         }
 
         /// <summary>The subscriber whose session token (SC_SSO_TOKEN) the request carries, or null.</summary>
@@ -51,6 +53,10 @@ namespace SelfcareBackend.Handlers
 
         static long Millis(DateTime time) => new DateTimeOffset(time).ToUnixTimeMilliseconds();
 
+        /// <summary>The subscriber's lines: its own (the primary one) and its other lines (otherLines), each with its
+        /// number, account, type, balance, plan and add-ons.</summary>
+        static IEnumerable<JsonObject> Lines(JsonObject s) => s["otherLines"]?.AsArray().OfType<JsonObject>().Prepend(s) ?? new[] { s };
+
         Reply Login(Request request)
         {
             var refusal = Data["refusal"];
@@ -68,12 +74,12 @@ namespace SelfcareBackend.Handlers
                 ["CategoryType"] = "VOICE_AND_DATA", ["Msisdn"] = (string)s["msisdn"], ["ProductFamily"] = (string)s["productFamily"],
                 ["SubscriptionType"] = (string)s["subscriptionType"], ["isFTTH"] = false, ["isEtiya"] = false, ["isECUser"] = false,
             };
-            var number = new JsonObject
+            JsonObject Number(JsonObject line) => new JsonObject
             {
-                ["SubscriptionID"] = (int)s["subscriptionId"], ["AccountNo"] = (string)s["accountNo"], ["Balance"] = (string)s["balance"],
-                ["CategoryType"] = "VOICE_AND_DATA", ["IsLTE"] = false, ["Msisdn"] = (string)s["msisdn"], ["MsisdnDisplay"] = (string)s["msisdn"],
-                ["ProductFamily"] = (string)s["productFamily"], ["ProductName"] = (string)s["plan"]["name"], ["RegisterationStatus"] = "REGISTERED",
-                ["StatusDesc"] = "Active", ["subscrptionType"] = (string)s["subscriptionType"], ["CustomerSegment"] = (string)s["customerSegment"],
+                ["SubscriptionID"] = (int)line["subscriptionId"], ["AccountNo"] = (string)line["accountNo"], ["Balance"] = (string)line["balance"],
+                ["CategoryType"] = "VOICE_AND_DATA", ["IsLTE"] = false, ["Msisdn"] = (string)line["msisdn"], ["MsisdnDisplay"] = (string)line["msisdn"],
+                ["ProductFamily"] = (string)line["productFamily"], ["ProductName"] = (string)line["plan"]["name"], ["RegisterationStatus"] = "REGISTERED",
+                ["StatusDesc"] = "Active", ["subscrptionType"] = (string)line["subscriptionType"], ["CustomerSegment"] = (string)s["customerSegment"],
                 ["CountryName"] = (string)s["countryName"], ["isEDLine"] = false, ["IsYouthPromoEnabled"] = false, ["isBestDealEnabled"] = false,
             };
             return Reply.Ok(new JsonObject
@@ -96,7 +102,7 @@ namespace SelfcareBackend.Handlers
                     ["Msisdn"] = (string)s["msisdn"], ["CustomerID"] = (string)s["accountNo"], ["IdTypeID"] = (int)s["idTypeId"],
                     ["IdExpiryDate"] = Millis(DateTime.Today.AddYears(2)), ["IdExpired"] = false, ["isEmailVerified"] = true, ["PreferedLanguage"] = "en",
                 },
-                ["registeredNumbers"] = new JsonArray(number), ["pointsBalance"] = new JsonArray(), ["redeemedPoints"] = new JsonArray(),
+                ["registeredNumbers"] = new JsonArray(Lines(s).Select(Number).ToArray()), ["pointsBalance"] = new JsonArray(), ["redeemedPoints"] = new JsonArray(),
                 ["eliteDetails"] = new JsonObject { ["eliteMType"] = "LOYALTY", ["eStatus"] = (string)s["eliteStatus"], ["expiryDate"] = Millis(DateTime.Today.AddYears(1)) },
                 ["primarySubscriptionServiceClassId"] = (int)s["plan"]["serviceClassId"], ["digitalStatus"] = null, ["uifrp"] = Guid.NewGuid().ToString("N"),
                 ["lastModified"] = null, ["sideMenuModifiedDate"] = (string)Data["menuModified"], ["vatInfoStr"] = "", ["vatInfo1Str"] = "", ["vatInfo2Str"] = "",
@@ -111,12 +117,13 @@ namespace SelfcareBackend.Handlers
             return Reply.Ok(null);
         });
 
-        /// <summary>The home data of a prepaid line: its account (balance, tariff plan, expiry) and its plan and add-on
-        /// bundles with what is left of each; a postpaid line's in the postpaid shape. The tariff plan is named in the
-        /// client's language (SC_CLIENT_LANGUAGE).</summary>
+        /// <summary>The home data of the subscriber's line asked for (msisdn): a prepaid line's account (balance, tariff
+        /// plan, expiry) and its plan and add-on bundles with what is left of each; a postpaid line's in the postpaid
+        /// shape. The tariff plan is named in the client's language (SC_CLIENT_LANGUAGE).</summary>
         Reply Home(Request request, JsonObject s)
         {
-            if ((string)s["msisdn"] != request["msisdn"]) return Reply.Error(404, "404", $"The number {request["msisdn"]} is not registered to your account.");
+            s = Lines(s).FirstOrDefault(line => (string)line["msisdn"] == request["msisdn"]);
+            if (s == null) return Reply.Error(404, "404", $"The number {request["msisdn"]} is not registered to your account.");
 
             var plan = s["plan"];
             var arabic = request.Headers["SC_CLIENT_LANGUAGE"] == "ARABIC";

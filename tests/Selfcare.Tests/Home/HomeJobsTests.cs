@@ -105,6 +105,7 @@ namespace Selfcare.Tests.Home
             DeviceHost.Tap(Id("activity_base_change_lang_button"));
             DeviceHost.Tap(Id("og_primary_button"));
             LogIn("maryam", "Maryam#2024");
+            DeviceHost.Tap(Id("sim_closed_button"));
 
             // Words only: Language keeps the language manager of the first test's container, so whether they are
             // Arabic here depends on the order the tests run in.
@@ -125,6 +126,7 @@ namespace Selfcare.Tests.Home
         {
             Data(backend, "start")["subscribers"][1]["subscriptionType"] = "POSTPAID";
             SignIn("maryam", "Maryam#2024");
+            DeviceHost.Tap(Id("sim_closed_button"));
             Assert.Contains("TextView #home_balance_value \"OMR 10.000\"", Screen());
             var bars = new[] { 0, 1 }.Select(n => ((Selfcare.Droid.ComponentsUI.CircularProgressView)DeviceHost.FindView(Id("circularProgressBar"), n)).Amount);
             Assert.Equal(new[] { 10240.0, 600.0 }, bars);
@@ -137,6 +139,31 @@ namespace Selfcare.Tests.Home
             Assert.Contains("RecyclerView #home_plans_list [2 items]", Screen());
             DeviceHost.Select(Id("activity_base_side_menu_list"), 0);
             Assert.Contains("RecyclerView #home_plans_list [2 items]", Screen());
+        }
+
+        [Fact]
+        public void Another_number_picked_on_home_shows_its_balance_and_plan_bars()
+        {
+            SignIn();
+            DeviceHost.Select(Id("home_numbers_spinner"), 1);
+            Assert.Contains("TextView #home_balance_value \"OMR 8.000\"", Screen());
+            Assert.Contains("RecyclerView #home_plans_list [3 items]", Screen());
+            DeviceHost.Select(Id("home_numbers_spinner"), 0);
+            Assert.Contains("TextView #home_balance_value \"OMR 4.750\"", Screen());
+            Assert.Contains("RecyclerView #home_plans_list [2 items]", Screen());
+        }
+
+        [Fact]
+        public void A_splash_offer_subscribes_from_its_overlay_and_a_second_time_shows_the_refusal()
+        {
+            SignIn("maryam", "Maryam#2024");
+            DeviceHost.Tap(Id("overlay_deal_subscribe_button"));
+            Assert.Contains("TextView #success_purchase_message \"Weekend 10 GB is now active.\"", Screen());
+            DeviceHost.Tap(Id("success_purchase_button"));
+
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 0);
+            DeviceHost.Tap(Id("overlay_deal_subscribe_button"));
+            Assert.Contains("\"You already have Weekend 10 GB.\"", Screen());
         }
 
         [Fact]

@@ -131,6 +131,7 @@ namespace Selfcare.Droid.Sections.Home
             splashOffersOverlay = OverlayDealsDialogFragment.NewInstance();
             splashOffersOverlay.SetSplashOffers(splashOffers);
             splashOffersOverlay.SetCloseButtonListener(this);
+            splashOffersOverlay.SetSubscribeButtonListener(this);
             splashOffersOverlay.Show(ChildFragmentManager);
         }
 
@@ -189,14 +190,15 @@ namespace Selfcare.Droid.Sections.Home
         }
 
         /// <summary>
-        /// Another number picked in the spinner becomes the selected one and the page reloads.
+        /// Another number picked in the spinner becomes home's selected number (HomeViewModel stores it
+        /// and reloads the balance and plans) and the banners reload.
         /// </summary>
         public void OnItemSelected(AdapterView parent, View view, int position, long id)
         {
             var user = UserManager.Instance.ActiveUser;
             if (position < 0 || position >= numbers.Count || numbers[position].Msisdn == user.GetSelectedNumber()?.Msisdn)
                 return;
-            user.SetSelectedNumber(numbers[position]);
+            ((HomeActivity)Activity).ViewModel.SelectedNumber = numbers[position];
             LoadPromotions();
         }
 

@@ -114,6 +114,10 @@ namespace Selfcare.Droid.Sections.DataPlan.MyBestDeals
 			this.closeButtonClickListener = closeButtonClickListener;
 		}
 
+		public void SetSubscribeButtonListener(SubscribeMBDButtonClickListener buttonClickListener) {
+			this.buttonClickListener = buttonClickListener;
+		}
+
         void SetSplashOffersLayout() {
             int startingPosition = 0;
             if (Language.BestMatch == Selfcare.BL.Enum.Language.ARABIC) {
