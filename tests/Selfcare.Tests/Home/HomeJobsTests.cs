@@ -164,6 +164,12 @@ namespace Selfcare.Tests.Home
             DeviceHost.Select(Id("activity_base_side_menu_list"), 0);
             DeviceHost.Tap(Id("overlay_deal_subscribe_button"));
             Assert.Contains("\"You already have Weekend 10 GB.\"", Screen());
+
+            // A page's own close closes the overlay too.
+            DeviceHost.Tap(Id("primary_button"));
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 0);
+            DeviceHost.Tap(Id("overlay_deal_close_button"));
+            Assert.DoesNotContain("OverlayDealsDialogFragment", Screen());
         }
 
         [Fact]

@@ -11,8 +11,8 @@ namespace Selfcare.Droid.Sections.DataPlan.MyBestDeals
 {
     /// <summary>
     /// The pages of the offers overlay, one per offer: its picture, name and description, the
-    /// subscribe button (reported to the subscribe listener) and the close button (reported to the
-    /// close listener with all the offers).
+    /// subscribe button (reported to the subscribe listener) and the close button (which closes the
+    /// overlay, as its own close does, and is reported to the close listener with all the offers).
     /// </summary>
     public class OverlayDealsAdapter : FragmentStatePagerAdapter
     {
@@ -62,7 +62,11 @@ namespace Selfcare.Droid.Sections.DataPlan.MyBestDeals
                     OfferCalogID = offer.offerId,
                     ShowSubscribeButton = true
                 });
-                view.FindViewById<ImageView>(Resource.Id.overlay_deal_close_button).Click += (sender, e) => _adapter._closeListener?.OnOverlayCloseClicked(_adapter._offers);
+                view.FindViewById<ImageView>(Resource.Id.overlay_deal_close_button).Click += (sender, e) =>
+                {
+                    ((OverlayDealsDialogFragment)ParentFragment).DismissPopUp();
+                    _adapter._closeListener?.OnOverlayCloseClicked(_adapter._offers);
+                };
                 return view;
             }
         }
