@@ -60,13 +60,9 @@ namespace Selfcare.Droid
 
         /// <summary>
         /// Each opening loads the signed-in line's home with HomeViewModel's own LoadDataAsync (it returns Task&lt;bool&gt;
-        /// and hides the base's). The plan bars are made again after it: HasPlans stays true from one line to another.
+        /// and hides the base's); the plan bars are made when the load ends (IsLoading).
         /// </summary>
-        protected override async System.Threading.Tasks.Task LoadDataAsync()
-        {
-            await ViewModel.LoadDataAsync();
-            ShowPlans();
-        }
+        protected override System.Threading.Tasks.Task LoadDataAsync() => ViewModel.LoadDataAsync();
 
         /// <summary>
         /// The balances of the line's plan as circular progress bars, one per balance; made again whenever a load of
