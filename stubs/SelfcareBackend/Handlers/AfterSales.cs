@@ -21,17 +21,17 @@ namespace SelfcareBackend.Handlers
             Post("user/account/vas/services", r => Start.Signed(r, s => Services(r, s)));
             Post("user/account/giftCardHistory", r => Start.SignedFor(r, s => Reply.Ok(new JsonObject { ["cards"] = (Data["giftCards"][(string)s["userName"]] ?? new JsonArray()).DeepClone() })));
             Post("user/account/getGiftCardDetails", r => Start.SignedFor(r, s => GiftCardDetails(r, s)));
-            Post("user/account/requestGiftCardPin", r => Start.SignedFor(r, s => RequestGiftCardPin(r, s)));
-            Post("user/account/validateGiftCardPin", r => Start.SignedFor(r, s => BuyGiftCard(r, s, false)));
-            Post("user/account/confirmGiftCardPin", r => Start.SignedFor(r, s => BuyGiftCard(r, s, true)));
+            Post("user/account/requestGiftCardPin", r => Start.SignedFor(r, (s, line) => RequestGiftCardPin(r, line)));
+            Post("user/account/validateGiftCardPin", r => Start.SignedFor(r, (s, line) => BuyGiftCard(r, s, line, false)));
+            Post("user/account/confirmGiftCardPin", r => Start.SignedFor(r, (s, line) => BuyGiftCard(r, s, line, true)));
             Post("user/account/vas/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
             Post("user/account/vas/donation/subscribe", r => Start.Signed(r, s => Subscribe(r, s, false)));
             Post("user/account/vas/donation/unsubscribe", r => Start.Signed(r, s => Subscribe(r, s, true)));
-            Post("payment/prepaid/number/details", r => Start.Signed(r, s => Reply.Ok(new JsonObject
+            Post("payment/prepaid/number/details", r => Start.SignedFor(r, (_, s) => Reply.Ok(new JsonObject
             {
                 ["balance"] = double.Parse((string)s["balance"], CultureInfo.InvariantCulture), ["phoneNumber"] = (string)s["msisdn"],
                 ["tariffPlan"] = (string)s["plan"]["name"], ["minimumAmount"] = 0.1, ["maximumAmount"] = 500, ["validityPeriod"] = (int)s["plan"]["validDays"],
-            })));
+            }), "phoneNumber"));
             Post("flytxt/getOffersByMsisdn", r => Start.Signed(r, s => Reply.Ok(InboxOffers(s))));
             Post("hs/subscribe/specialOfferByPlanId", r => Start.Signed(r, s => SubscribeOffer(r, s)));
             // With no benefits, the message the page shows instead.
@@ -103,7 +103,7 @@ namespace SelfcareBackend.Handlers
 
         /// <summary>A gift card bought: from the balance with the PIN sent for that card (the balance must cover the
         /// price, which it loses), or by card once the journey's payment was settled. The card joins the bought ones.</summary>
-        Reply BuyGiftCard(Request request, JsonObject s, bool byCard)
+        Reply BuyGiftCard(Request request, JsonObject s, JsonObject line, bool byCard)
         {
             var offer = GiftCardOffer(request);
             if (offer == null) return Reply.Error(404, "404", "This gift card is no longer offered.");
@@ -116,13 +116,13 @@ namespace SelfcareBackend.Handlers
             else
             {
                 var pins = Data["giftCardPinRequests"].AsObject();
-                if (!pins.ContainsKey((string)s["msisdn"]) || (string)pins[(string)s["msisdn"]] != request["offerId"]) return Reply.Error(400, "400", "Ask for a PIN for this gift card first.");
-                if ((string)Data["giftCardPins"][(string)s["msisdn"]] != request["transactionAuthCode"]) return Reply.Error(400, "400", "The PIN you entered is incorrect.");
-                var balance = decimal.Parse((string)s["balance"], CultureInfo.InvariantCulture);
+                if (!pins.ContainsKey((string)line["msisdn"]) || (string)pins[(string)line["msisdn"]] != request["offerId"]) return Reply.Error(400, "400", "Ask for a PIN for this gift card first.");
+                if ((string)Data["giftCardPins"][(string)line["msisdn"]] != request["transactionAuthCode"]) return Reply.Error(400, "400", "The PIN you entered is incorrect.");
+                var balance = decimal.Parse((string)line["balance"], CultureInfo.InvariantCulture);
                 var price = decimal.Parse((string)offer["price"], CultureInfo.InvariantCulture);
                 if (price > balance) return Reply.Error(402, "402", $"Your balance is too low for {offer["title"]}. Please recharge.");
-                s["balance"] = (balance - price).ToString("0.000", CultureInfo.InvariantCulture);
-                pins.Remove((string)s["msisdn"]);
+                line["balance"] = (balance - price).ToString("0.000", CultureInfo.InvariantCulture);
+                pins.Remove((string)line["msisdn"]);
             }
             var bought = (Data["giftCards"][(string)s["userName"]] ??= new JsonArray()).AsArray();
             var code = System.Guid.NewGuid().ToString("N").ToUpperInvariant();

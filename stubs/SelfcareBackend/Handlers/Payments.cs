@@ -51,8 +51,9 @@ namespace SelfcareBackend.Handlers
             return digits.Length == 8 ? "968" + digits : digits;
         }
 
+        /// <summary>The subscriber's line of this number (any line of any subscriber), or null.</summary>
         static JsonObject SubscriberOf(Request request, string msisdn) =>
-            request.Backend.Data("start")["subscribers"].AsArray().OfType<JsonObject>().FirstOrDefault(s => (string)s["msisdn"] == msisdn);
+            request.Backend.Data("start")["subscribers"].AsArray().OfType<JsonObject>().SelectMany(Start.Lines).FirstOrDefault(s => (string)s["msisdn"] == msisdn);
 
         static double Balance(JsonObject subscriber) => double.Parse((string)subscriber["balance"], Invariant);
 
@@ -86,7 +87,7 @@ namespace SelfcareBackend.Handlers
         Reply LocalTransfer(Request request) => Start.Signed(request, s =>
         {
             var donor = SubscriberOf(request, Msisdn(request["donor"]));
-            if (donor == null || donor != s) return Refusal("unknownNumber", request["donor"]);
+            if (donor == null || !Start.Lines(s).Contains(donor)) return Refusal("unknownNumber", request["donor"]);
             var acceptor = Msisdn(request["acceptor"]);
             if (acceptor == (string)donor["msisdn"]) return Refusal("ownNumber");
             if (SubscriberOf(request, acceptor) == null && !Data["numbers"].AsArray().Any(n => (string)n["msisdn"] == acceptor)) return Refusal("unknownNumber", request["acceptor"]);
@@ -124,9 +125,9 @@ namespace SelfcareBackend.Handlers
             });
         }
 
-        /// <summary>Sends one of the destination's offers abroad: its retail price leaves the sender's balance; the
-        /// PIN is the sender's transfer PIN.</summary>
-        Reply InternationalTransfer(Request request) => Start.Signed(request, s =>
+        /// <summary>Sends one of the destination's offers abroad from the subscriber's line (msisdn): its retail price
+        /// leaves that line's balance; the PIN is that line's transfer PIN.</summary>
+        Reply InternationalTransfer(Request request) => Start.SignedFor(request, (_, s) =>
         {
             var destination = DestinationOf(request["destinationMsisdn"]);
             if (destination == null) return Refusal("unknownDestination", request["destinationMsisdn"]);

@@ -15,7 +15,7 @@ namespace SelfcareBackend.Handlers
             // A prepaid line moving to postpaid is offered the postpaid plans; a plan change those of its own line type.
             Post("get/plans", r => Start.Signed(r, s => Catalogue(r["productType"], r["requestType"] == "PRE_TO_POST" ? "POSTPAID" : (string)s["subscriptionType"])));
             Post("digital/products/postlogin/plans", r => Start.Signed(r, s => Offers(r["lineType"])));
-            Post("p2p/validate", r => Start.SignedFor(r, s => ValidateMove(r, s)));
+            Post("p2p/validate", r => Start.SignedFor(r, (s, line) => ValidateMove(r, s, line)));
             // A plan purchase names the line's current plan (its service class) as the one it replaces.
             Post("user/account/data/plan", r => Start.Signed(r, s => Reply.Ok(new JsonObject { ["planDetails"] = new JsonObject { ["serviceClassId"] = (int)s["plan"]["serviceClassId"] } })));
             Post("bundle/purchase/getBundleCategoryPlanPrepaid", r => Start.SignedFor(r, s => Reply.Ok(new JsonArray(Data["addons"].AsArray().Where(a => (string)a["bundleAttributeKey"] == r["bundleAttributeKey"]).Select(a => a.DeepClone()).ToArray()))));
@@ -27,10 +27,10 @@ namespace SelfcareBackend.Handlers
         }
 
         /// <summary>A prepaid number of the subscriber may move to an offered postpaid plan; any other number or plan is refused.</summary>
-        Reply ValidateMove(Request request, JsonObject s)
+        Reply ValidateMove(Request request, JsonObject s, JsonObject line)
         {
             var offered = Data["catalogue"].AsArray().Where(c => (string)c["lineType"] == "POSTPAID").SelectMany(c => c["planDetails"].AsArray()).Any(p => (string)p["planId"] == request["planId"]);
-            var prepaid = (string)s["subscriptionType"] == "PREPAID";
+            var prepaid = (string)line["subscriptionType"] == "PREPAID";
             return Reply.Ok(new JsonObject
             {
                 ["validationStatus"] = offered && prepaid, ["barredStatus"] = false, ["requirePayment"] = false, ["requiredPayableAmount"] = "0.000",

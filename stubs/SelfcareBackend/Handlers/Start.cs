@@ -47,15 +47,20 @@ namespace SelfcareBackend.Handlers
             return Reply.Error(401, (string)expired["errorCode"], (string)expired["description"]);
         }
 
-        /// <summary>The answer for a request about the signed-in subscriber's own number; another number is refused.</summary>
-        internal static Reply SignedFor(Request request, Func<JsonObject, Reply> answer) => Signed(request, s => request["msisdn"] != (string)s["msisdn"]
-            ? Reply.Error(403, "403", "This number is not registered to your account.") : answer(s));
+        /// <summary>The answer for a request about one of the signed-in subscriber's lines (msisdn); another number is refused.</summary>
+        internal static Reply SignedFor(Request request, Func<JsonObject, Reply> answer) => SignedFor(request, (s, _) => answer(s));
+
+        /// <summary>The answer for a request about one of the signed-in subscriber's lines (its member, msisdn unless
+        /// named), handed the subscriber (account-wide data) and that line (its own figures); another number is refused.</summary>
+        internal static Reply SignedFor(Request request, Func<JsonObject, JsonObject, Reply> answer, string member = "msisdn") => Signed(request, s =>
+            Lines(s).FirstOrDefault(line => (string)line["msisdn"] == request[member]) is JsonObject line
+                ? answer(s, line) : Reply.Error(403, "403", "This number is not registered to your account."));
 
         static long Millis(DateTime time) => new DateTimeOffset(time).ToUnixTimeMilliseconds();
 
         /// <summary>The subscriber's lines: its own (the primary one) and its other lines (otherLines), each with its
         /// number, account, type, balance, plan and add-ons.</summary>
-        static IEnumerable<JsonObject> Lines(JsonObject s) => s["otherLines"]?.AsArray().OfType<JsonObject>().Prepend(s) ?? new[] { s };
+        internal static IEnumerable<JsonObject> Lines(JsonObject s) => s["otherLines"]?.AsArray().OfType<JsonObject>().Prepend(s) ?? new[] { s };
 
         Reply Login(Request request)
         {

@@ -154,6 +154,24 @@ namespace Selfcare.Tests.Home
         }
 
         [Fact]
+        public void After_the_line_switch_the_pages_opened_next_answer_for_the_second_line()
+        {
+            SignIn();
+            DeviceHost.Select(Id("home_numbers_spinner"), 1);
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 4);
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 11);
+            DeviceHost.Select(Id("vas_entertainment_recyclerview"), 0);
+            Assert.Contains("TextView #row_title \"App Store OMR 2\"", Screen());
+
+            DeviceHost.Back();
+            DeviceHost.Back();
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 1);
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 3);
+            Assert.Contains("TextView #credit_transfer_balance \"Available credit: 0 OMR\"", Screen());
+            Assert.DoesNotContain("ErrorDialogFragment", Screen());
+        }
+
+        [Fact]
         public void A_splash_offer_subscribes_from_its_overlay_and_a_second_time_shows_the_refusal()
         {
             SignIn("maryam", "Maryam#2024");
