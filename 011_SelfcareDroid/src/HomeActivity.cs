@@ -60,9 +60,14 @@ namespace Selfcare.Droid
 
         /// <summary>
         /// Each opening loads the signed-in line's home with HomeViewModel's own LoadDataAsync (it returns Task&lt;bool&gt;
-        /// and hides the base's); the plan bars are made when the load ends (IsLoading).
+        /// and hides the base's); the plan bars are made when the load ends (IsLoading). A failed home request reaches
+        /// this caller (UserManager leaves it to the awaiting one); it shows as the view model's failed load.
         /// </summary>
-        protected override System.Threading.Tasks.Task LoadDataAsync() => ViewModel.LoadDataAsync();
+        protected override async System.Threading.Tasks.Task LoadDataAsync()
+        {
+            try { await ViewModel.LoadDataAsync(); }
+            catch (Selfcare.DAL.Base.RequestError) { ViewModel.IsToShowErrorView = true; }
+        }
 
         /// <summary>
         /// The balances of the line's plan as circular progress bars, one per balance; made again whenever a load of

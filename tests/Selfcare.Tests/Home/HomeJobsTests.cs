@@ -172,6 +172,15 @@ namespace Selfcare.Tests.Home
         }
 
         [Fact]
+        public void A_failed_home_request_on_opening_home_shows_the_refusal_instead_of_escaping()
+        {
+            SignIn();
+            Data(backend, "start")["sessions"].AsObject().Clear();
+            DeviceHost.Select(Id("activity_base_side_menu_list"), 0);
+            Assert.Contains("\"Your session has expired. Please sign in again.\"", Screen());
+        }
+
+        [Fact]
         public void A_splash_offer_subscribes_from_its_overlay_and_a_second_time_shows_the_refusal()
         {
             SignIn("maryam", "Maryam#2024");
