@@ -149,12 +149,12 @@ namespace Com.Evvador.Android.Sdk.Inapp {
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evvador.android.sdk.inapp']/class[@name='InAppController.InAppState']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lcom/evvador/android/sdk/inapp/InAppController$InAppState;", "")]
 			public static unsafe global::Java.Lang.Enum? ValueOf (string? value)
 			{
-				// The Java valueOf returns the erased Enum type, so callers must cast to
+				// The binding exposes the result as the Enum type, so callers must cast to
 				// InAppState; a name that matches no constant makes Java throw.
-				const string __id = "valueOf.(Ljava/lang/String;)Ljava/lang/Enum;";
+				const string __id = "valueOf.(Ljava/lang/String;)Lcom/evvador/android/sdk/inapp/InAppController$InAppState;";
 				var native_value = global::Android.Runtime.JNIEnv.NewString (value);
 				try {
 					var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
