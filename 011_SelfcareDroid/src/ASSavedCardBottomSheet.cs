@@ -164,11 +164,11 @@ namespace Selfcare.Droid
             if (!item.Select_RadioButton_Saved_Card.HasOnClickListeners)
                 item.Select_RadioButton_Saved_Card.Click += (sender, e) =>
                 {
-                    mSelectedItem = position;
-                    if (position != 0 && mSelectedItem != 0)
+                    mSelectedItem = holder.AdapterPosition;
+                    if (mSelectedItem != RecyclerView.NoPosition)
                     {
-                        ViewModel.SelectedPaymentTokenData = ViewModel.SavedCardsList[position].idField;
-                        onViewClick(ViewModel.SavedCardsList[position]);
+                        ViewModel.SelectedPaymentTokenData = ViewModel.SavedCardsList[mSelectedItem].idField;
+                        onViewClick(ViewModel.SavedCardsList[mSelectedItem]);
                     }
                     // Rebinds all rows so each radio button is re-checked against mSelectedItem.
                     ObservableRecycler.NotifyDataSetChanged();
@@ -179,7 +179,7 @@ namespace Selfcare.Droid
                     // Reads AdapterPosition at click time rather than the bound position, because
                     // the holder may since have been rebound to another row.
                     mSelectedItem = holder.AdapterPosition;
-                    if (holder.AdapterPosition != 0 && mSelectedItem != 0)
+                    if (mSelectedItem != RecyclerView.NoPosition)
                     {
                         ViewModel.SelectedPaymentTokenData = ViewModel.SavedCardsList[holder.AdapterPosition].idField;
                         onViewClick(ViewModel.SavedCardsList[holder.AdapterPosition]);
@@ -204,6 +204,7 @@ namespace Selfcare.Droid
                 // Enables the pay button now that a token is chosen; the button starts disabled in
                 // OnCreateView.
                 onViewClick(ViewModel.SavedCardsList[position]);
+                mSelectedItem = position;
                 ISAvaliableCardSelected = true;
             }
             else
