@@ -80,8 +80,8 @@ namespace Selfcare.Droid.Activities.AfterSales
                 // system state.
                 viewHolder.SetHolder(holder, mNPSimDetails, position, this.CheckEsimSupport());
 
-                // Rows with null or empty details get no inner adapter. A recycled holder may then
-                // still show the details of the row it showed before.
+                // Rows with null or empty details get no inner adapter, and any adapter left on a
+                // recycled holder is cleared.
                 if (mNPSimDetails.textDetails != null && mNPSimDetails.textDetails.Count > 0)
                 {
                     // The details are copied into a new collection, so later changes to
@@ -92,6 +92,10 @@ namespace Selfcare.Droid.Activities.AfterSales
                     viewHolder.mnp_choose_sim_item_recyclerview.SetLayoutManager(layoutManager);
                     viewHolder.mnp_choose_sim_item_recyclerview.HasFixedSize = false;
                     viewHolder.mnp_choose_sim_item_recyclerview.SetAdapter(SimDetailsTextObservableRecycler);
+                }
+                else
+                {
+                    viewHolder.mnp_choose_sim_item_recyclerview.SetAdapter(null);
                 }
 
                 // The handler is attached once per recycled view and reads AdapterPosition on
@@ -158,15 +162,15 @@ namespace Selfcare.Droid.Activities.AfterSales
         }
 
         /// <summary>
-        /// Returns true when the eUICC service is missing (null) and when it is enabled. It returns
-        /// false only when the manager reports it is disabled or the lookup throws.
+        /// Returns true when the eUICC service is present and enabled. It returns false when the
+        /// service is missing (null), reports it is disabled, or the lookup throws.
         /// </summary>
         public bool CheckEsimSupport()
         {
             try
             {
                 var euiccManager = (EuiccManager)GetSystemService(global::Android.Content.Context.EuiccService);
-                if (euiccManager != null && !euiccManager.IsEnabled)
+                if (euiccManager == null || !euiccManager.IsEnabled)
                 {
                     return false;
                 }
