@@ -130,8 +130,7 @@ namespace Selfcare.Droid.Activities.AfterSales
         
         /// <summary>
         /// Receives the transaction ID from the payment sheet and completes the order; any
-        /// exception the command throws is swallowed, so a failure here does not surface on this
-        /// screen.
+        /// exception the command throws is written to the log and not rethrown.
         /// </summary>
         private void SubmitCart(int transactionID)
         {
@@ -139,9 +138,9 @@ namespace Selfcare.Droid.Activities.AfterSales
             {
                 ViewModel.PaymentSuccessCallbackCommand.Execute(transactionID);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Log.Error(nameof(SimReplacementIdentityVerificationActivity), $"Order completion failed after payment, transaction {transactionID}: {ex}");
             }
         }
     }
