@@ -6,6 +6,7 @@ using Selfcare.Droid.Activities.Base;
 using Selfcare.PCL.ViewModels.AfterSales;
 using GarteMex.Droid.Services;
 using System;
+using System.Linq;
 using Xamarin.Essentials;
 
 namespace Selfcare.Droid.Activities.AfterSales
@@ -25,9 +26,15 @@ namespace Selfcare.Droid.Activities.AfterSales
             if (Intent != null)
             {
                 // The parameter is removed as it is read, so only the first read per navigation
-                // returns it; specialOffer stays null when Intent is null and the language check
-                // below then throws.
+                // returns it; specialOffer stays null when Intent is null and the screen is then
+                // closed.
                 specialOffer = ((AppCompatNavigationService)NavigationService).GetAndRemoveParameter<OneInboxPromotion>(Intent);
+            }
+
+            if (specialOffer == null)
+            {
+                Finish();
+                return;
             }
 
             SetContentView(Resource.Layout.activity_Fragment_container);
@@ -43,7 +50,7 @@ namespace Selfcare.Droid.Activities.AfterSales
                 }
                 else
                 {
-                    shortMsg = specialOffer.AdditionalMessages != null ? specialOffer.AdditionalMessages.AdditionalMessage[0].ShortMessage : "";
+                    shortMsg = specialOffer.AdditionalMessages?.AdditionalMessage?.FirstOrDefault()?.ShortMessage ?? "";
                 }
             }
             else
@@ -54,7 +61,7 @@ namespace Selfcare.Droid.Activities.AfterSales
                 }
                 else
                 {
-                    shortMsg = specialOffer.AdditionalMessages != null ? specialOffer.AdditionalMessages.AdditionalMessage[0].ShortMessage : "";
+                    shortMsg = specialOffer.AdditionalMessages?.AdditionalMessage?.FirstOrDefault()?.ShortMessage ?? "";
                 }
             }
                // Added to the back stack, so pressing back removes the fragment before the
