@@ -381,9 +381,9 @@ namespace Selfcare.Droid.Activities.Base
         {
             base.SetCommands();
 
-            // Only the first and third buttons get commands here. The second button is shown and
-            // labelled through its bindings but gets no command in this method.
+            // Each button is wired to its matching view model command.
             FirstButton.SetCommand(CLICK_EVENT, ViewModel.FirstButtonCommand);
+            SecondButton.SetCommand(CLICK_EVENT, ViewModel.SecondButtonCommand);
             ThirdButton.SetCommand(CLICK_EVENT, ViewModel.ThirdButtonCommand);
         }
 
