@@ -49,7 +49,8 @@ namespace Selfcare.Droid.Activities.Onboarding
                 .ConvertSourceToTarget(VisibilityConverter.ShowIfTrue));
 
                 _bindings.Add(this
-                    .SetBinding(() => ViewModel.IsToHideSmartSimCardTitle, () => SmartSimCard.IsToShowTitle));
+                    .SetBinding(() => ViewModel.IsToHideSmartSimCardTitle, () => SmartSimCard.IsToShowTitle)
+                    .ConvertSourceToTarget(isToHide => !isToHide));
 
                 _bindings.Add(this
                     .SetBinding(() => ViewModel.IsToHideSmartSimCardDetails, () => SmartSimCard.DetailsLayoutHidden));
