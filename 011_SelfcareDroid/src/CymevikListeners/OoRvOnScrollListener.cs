@@ -89,8 +89,8 @@ namespace Selfcare.Droid.CymevikListeners
         {
             base.OnScrollStateChanged(recyclerView, newState);
             IsScrolling = (newState == RecyclerView.ScrollStateDragging) ? true : false;
-            // Starting a drag also sets this flag, even away from the end.
-            IsBottomOfScrollView = (newState == RecyclerView.ScrollStateDragging) ? true : false;
+            // Starting a drag keeps this flag as it was; OnScrolled sets it when the end is shown.
+            IsBottomOfScrollView = (newState == RecyclerView.ScrollStateDragging) ? IsBottomOfScrollView : false;
         }
     }
 }
