@@ -26,6 +26,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
     {
         public TextView item_title;
         public ImageView item_image;
+        private string current_guid;
 
         public OBPlanBenefitsItemHolder(View itemView) : base(itemView)
         {
@@ -40,6 +41,8 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
                 item_title.Text = benefit.Description;
                 // A row without a GUID hides its image, so a recycled row does not keep the
                 // previous benefit's picture.
+                current_guid = benefit.Guid;
+                item_image.Visibility = ViewStates.Gone;
                 if (!string.IsNullOrEmpty(benefit.Guid))
                 {
                     await GetImage(benefit.Guid);
@@ -96,7 +99,14 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
                     }
                     catch (Exception ex)
                     {
-                        item_image.Visibility = ViewStates.Gone;
+                        imageFile.Delete();
+                        if (guid == current_guid)
+                            item_image.Visibility = ViewStates.Gone;
+                    }
+
+                    if (guid != current_guid)
+                    {
+                        return;
                     }
 
                     Bitmap myBitmap = BitmapFactory.DecodeFile(imageFile.AbsolutePath);
