@@ -101,10 +101,10 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
                         var bits = await Selfcare.Utils.ImageUtils.DownloadImageByGUID(promotionBanner.imageGuid);
                         Bitmap bitmap = ImageUtils.bytesToBitmap(bits);
                         MemoryStream ms = new MemoryStream();
-                        FileOutputStream fileOutput = new FileOutputStream(imageFile);
                         // The bitmap is re-encoded as PNG at quality 100 before being written, so
                         // the stored file is always PNG whatever format was downloaded.
                         bitmap.Compress(Bitmap.CompressFormat.Png, 100, ms);
+                        FileOutputStream fileOutput = new FileOutputStream(imageFile);
                         fileOutput.Write(ms.ToArray());
                         fileOutput.Close();
                     }
@@ -115,6 +115,10 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
 
                 // Runs even after a failed download; with no file to decode, the drawable is built
                 // from whatever the decode returns.
+                if (!ReferenceEquals(CategoryItem, promotionBanner))
+                {
+                    return;
+                }
                 Bitmap myBitmap = BitmapFactory.DecodeFile(imageFile.AbsolutePath);
                 var bitmapDrawable = new BitmapDrawable(imageView.Context.Resources, myBitmap);
                 imageView.SetBackgroundDrawable(bitmapDrawable);
