@@ -185,8 +185,10 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
            
 
             // Roaming minutes are the sum of international and any-network minutes, for example
-            // "60" + "40" shows 100. int.Parse throws if either value is null or not an integer.
-            value_world_roaming.PriceValueText = (int.Parse(plans.Inclusions?.InternationalMins) + int.Parse(plans.Inclusions?.AnynetMinutes)).ToString();
+            // "60" + "40" shows 100. A value that is missing or not an integer counts as 0.
+            int.TryParse(plans.Inclusions?.InternationalMins, out int internationalMins);
+            int.TryParse(plans.Inclusions?.AnynetMinutes, out int anynetMinutes);
+            value_world_roaming.PriceValueText = (internationalMins + anynetMinutes).ToString();
             value_world_roaming.PricePeriodText = _languageManager.Language.Unit.Min;
             value_cug_local_voice.PriceValue.SetTextColor(ColorConverter.Convert("#99CC00"));
             value_cug_local_voice.PricePeriod.SetTextColor(ColorConverter.Convert("#99CC00"));
