@@ -61,8 +61,8 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
         }
 
         /// <summary>
-        /// This is async void, so a caller cannot await the image. A recycled holder may get the
-        /// image of an earlier benefit if its download finishes later.
+        /// This is async void, so a caller cannot await the image. An image that arrives after the
+        /// holder was bound to another benefit is not shown.
         /// </summary>
         public async void SetHolder(CachingViewHolder holder, BenefitsItem benefit)
         {
@@ -71,10 +71,15 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
             benefit_title.Text = benefit.Name;
             benefit_desc.Text = benefit.Description;
             action_text.Text = benefit.ButtonLabel;
-            // Without a GUID the image view keeps whatever state it had from the last bind.
+            // Without a GUID the image view is cleared and hidden.
             if (!string.IsNullOrEmpty(benefit.ImageGUID))
             {
                 await GetImage(benefit.ImageGUID);
+            }
+            else
+            {
+                benefit_image.SetImageDrawable(null);
+                benefit_image.Visibility = ViewStates.Gone;
             }
         }
 
@@ -123,14 +128,19 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
                     }
                     catch (Exception)
                     {
-                        benefit_image.Visibility = ViewStates.Gone;
+                        imageFile.Delete();
                     }
 
-                    // A partially written file can exist yet decode to null. The drawable is then
-                    // built from a null bitmap.
+                    if (item?.ImageGUID != guid)
+                    {
+                        return;
+                    }
+
+                    // A partially written file can exist yet decode to null. The file is then
+                    // removed and the image hidden.
                     Bitmap myBitmap = BitmapFactory.DecodeFile(imageFile.AbsolutePath);
 
-                    if (imageFile.Exists())
+                    if (myBitmap != null)
                     {
                         Drawable vasProductDrawable = new BitmapDrawable(benefit_image.Context.Resources, myBitmap);
                         benefit_image.SetImageDrawable(vasProductDrawable);
@@ -138,6 +148,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
                     }
                     else
                     {
+                        imageFile.Delete();
                         benefit_image.Visibility = ViewStates.Gone;
                     }
                 }
