@@ -121,8 +121,7 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
             Title.Text = messageText;
             Message.Text = titleText;
 
-            // Visibility is only ever set to Gone here, never back to Visible. A recycled row that
-            // once hid its expiry stays hidden.
+            // Visibility is set to Visible when an expiry note is shown and to Gone when it is not.
             string messageExpiry = "";
             try {
                 if (promotion.Expiry_time != null && promotion.Expiry_time != "")
@@ -135,6 +134,8 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
                     // gives 1 and uses the last-day text, and an expiry less than 24 hours away
                     // gives 0 and hides the note.
                     int remainingDays = (expiryDate - today).Days;
+                    MessageExpiry.Visibility = ViewStates.Visible;
+                    MessageExpiryLayout.Visibility = ViewStates.Visible;
                     if (remainingDays > 1)
                     {
                         messageExpiry = string.Format(holder.ItemView.Context?.GetString(Resource.String.expiry_message),
