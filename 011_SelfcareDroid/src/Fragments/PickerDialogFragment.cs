@@ -35,10 +35,20 @@ namespace Selfcare.Droid.Fragments
         private ImageView SearchIcon;
 
 
+        public PickerDialogFragment()
+        {
+        }
+
         public override void OnCreate(Bundle savedInstanceState)
         {
 
             base.OnCreate(savedInstanceState);
+            if (CollectionCities == null)
+            {
+                // Recreated by the system without its cities or listener, so it closes itself.
+                CollectionCities = new FastObservableCollection<City>();
+                DismissAllowingStateLoss();
+            }
         }
         public PickerDialogFragment(FastObservableCollection<City> _collectionCities, ISelectionListner _selectionListner, int _width, int _height)
         {
