@@ -233,6 +233,11 @@ namespace Selfcare.Droid
                 operatorValue.Text = response.operatorName;
 
                 destinationMsisdnResponse = response;
+
+                creditOfferProduct = null;
+                creditOfferSpinner.Text = GetString(Resource.String.credit_offer);
+                proceedButton.Alpha = 0.6f;
+                proceedButton.Enabled = false;
             }
             loadingOverlay.Dismiss();
         }
@@ -241,6 +246,7 @@ namespace Selfcare.Droid
 		{
 			loadingOverlay.Dismiss();
 			ErrorDialogFragment.NewInstance(error.Message).Show(ChildFragmentManager);
+			destinationMsisdnResponse = null;
 			// The button is disabled again, but creditOfferProduct keeps the earlier choice.
 			proceedButton.Alpha = 0.6f;
             proceedButton.Enabled = false;
