@@ -25,13 +25,24 @@ namespace Selfcare.Droid
         public InternationalCreditTransferResponse transferResponse;
         EventHandler<Button> primaryButtonHandler;
 
+        public InternationalCreditTransferPinBasedConfirmation()
+        {
+        }
+
         /// <summary>
-        /// The response is passed through the constructor, not a Bundle, so a dialog recreated by
-        /// the framework has no transferResponse.
+        /// The response is passed through the constructor and the values shown are also kept in the
+        /// arguments Bundle, so a dialog recreated by the framework can still show them.
         /// </summary>
         public InternationalCreditTransferPinBasedConfirmation(InternationalCreditTransferResponse data)
         {
             transferResponse = data;
+            var args = new Bundle();
+            args.PutString("pinOption1", data?.pinOption1);
+            args.PutString("pinOption2", data?.pinOption2);
+            args.PutString("pinCode", data?.pinCode);
+            args.PutString("pinIvr", data?.pinIvr);
+            args.PutString("pinValidity", data?.pinValidity);
+            Arguments = args;
 		}
 
 		public static InternationalCreditTransferPinBasedConfirmation NewInstance(InternationalCreditTransferResponse data)
@@ -70,8 +81,9 @@ namespace Selfcare.Droid
 
 			// Description lines come first and subtitles after, so the order of these two calls
 			// sets the order on screen.
-			generateDescription(transferResponse.pinOption1, transferResponse.pinOption2, subtitleSection);
-            generateSubtitleList(transferResponse.pinCode, transferResponse.pinIvr, transferResponse.pinValidity, subtitleSection);
+			Bundle args = Arguments ?? new Bundle();
+			generateDescription(args.GetString("pinOption1"), args.GetString("pinOption2"), subtitleSection);
+            generateSubtitleList(args.GetString("pinCode"), args.GetString("pinIvr"), args.GetString("pinValidity"), subtitleSection);
 
 			RoundedCornersButton primaryButton = rootView.FindViewById<RoundedCornersButton>(Resource.Id.primary_button);
 			primaryButton.SetOnClickListener(this);
