@@ -94,11 +94,12 @@ namespace Selfcare.Droid
                 itemViewHolder.forwardAmount.Text = invoicesItems[itemPosition].PaidAmount;
                 itemViewHolder.dueTotal.Text = invoicesItems[itemPosition].DueAmount;
             }
-            // Recycled holders are reused across rows, so hiding the forwarded amount here only
-            // stays correct if rows with a nonzero amount are never bound into a holder where it
-            // was hidden earlier.
+            // Recycled holders are reused across rows, so the forwarded amount is hidden or shown
+            // again on every bind; paid rows keep it hidden.
             if (invoicesItems[itemPosition].paidAmount == 0.00)
                 itemViewHolder.forwardAmount.Visibility = ViewStates.Gone;
+            else if (itemViewHolder.ItemViewType != (int)RowTypes.PAID)
+                itemViewHolder.forwardAmount.Visibility = ViewStates.Visible;
 
             var rowType = itemViewHolder.ItemViewType;
             // The holder's view type is the one GetItemViewType returned for this position, so it
@@ -139,10 +140,6 @@ namespace Selfcare.Droid
                         itemViewHolder.dueMonth.SetTextColor(ContextCompat.GetColorStateList(context, Resource.Color.black));
                     break;
             }
-
-            // This adds another handler on every bind, alongside the one added in the holder
-            // constructor.
-            itemViewHolder.icon.Click += (sender, e) => onIconClicked(itemViewHolder.ItemView, null);
         }
 
         /// <summary>
