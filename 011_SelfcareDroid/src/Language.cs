@@ -126,9 +126,9 @@ namespace Selfcare.Droid
                 {
                     Type type = typeof(SplashActivity);
                     var intent = new Intent(thisContext, type);
-                    // ClearTop, NewTask and Finish restart the app from the splash screen, so no
+                    // ClearTop, ClearTask, NewTask and Finish restart the app from the splash screen, so no
                     // screen keeps the old language or layout direction.
-                    intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
+                    intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.ClearTask | ActivityFlags.NewTask);
                     thisContext.StartActivity(intent);
                     thisContext.Finish();
                 }
