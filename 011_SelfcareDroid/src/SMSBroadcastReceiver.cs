@@ -10,7 +10,7 @@ namespace Selfcare.Droid
     /// Handles SMS Retriever broadcasts from Play services. Results are dropped until Init has set
     /// a listener.
     /// </summary>
-    [BroadcastReceiver(Enabled = true, Exported = true)]
+    [BroadcastReceiver(Enabled = true, Exported = true, Permission = "com.google.android.gms.auth.api.phone.permission.SEND")]
     [IntentFilter(new[] { "com.google.android.gms.auth.api.phone.SMS_RETRIEVED" })]
     public class SMSBroadcastReceiver : BroadcastReceiver
     {
