@@ -68,6 +68,7 @@ namespace Selfcare.Droid.Sections.Common.DirectDebit
 			var arguments = new Bundle();
 			arguments.PutInt(RECHARGE_OPTION_KEY, 11);
 			arguments.PutString(MSISDN_KEY, msisdn);
+			arguments.PutString(ACCOUNT_NO, accountNo);
 			arguments.PutInt(TRANSACTION_TYPE_KEY, (int)transactionType);
 			arguments.PutDouble(AMOUNT_KEY, amount);
 			arguments.PutBoolean(IS_TOTAL_OUTSTANDING_KEY, false);
