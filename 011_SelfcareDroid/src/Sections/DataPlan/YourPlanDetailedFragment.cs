@@ -80,9 +80,9 @@ namespace Selfcare.Droid.Sections.DataPlan
             // stored value.
             hasHalreadyPlan = (Arguments != null && Arguments.ContainsKey(HAS_ALREADY_PLAN));
             if (!hasHalreadyPlan) {
-            // isFromLegacy is true whenever the key exists, even if false was stored, because
-            // NewInstance(bool, bool) always writes IS_FROM_LEGACY.
-            isFromLegacy = (Arguments != null && Arguments.ContainsKey(IS_FROM_LEGACY));
+            // isFromLegacy follows the value stored by NewInstance(bool, bool), and is false
+            // when no arguments were given.
+            isFromLegacy = (Arguments != null && Arguments.GetBoolean(IS_FROM_LEGACY, false));
                 if (isFromLegacy) {
                     // Plan is taken from a static on the community list fragment, so that list
                     // must have set MatrixxBasePlan before this fragment's view is created.
