@@ -135,6 +135,10 @@ namespace  Selfcare.Droid.Sections.Home
                     if (response != null)
                     {
                         loadingOverlay.Dismiss();
+                        if (Activity == null)
+                        {
+                            return;
+                        }
                         LanguageManager _languageManager = null;
                         // If LanguageManager is not registered, _languageManager stays null and
                         // the next line throws.
@@ -151,6 +155,10 @@ namespace  Selfcare.Droid.Sections.Home
                     loadingOverlay.Dismiss();
                     // The error dialog goes on the activity's fragment manager, not the child
                     // manager used for the overlay.
+                    if (Activity == null)
+                    {
+                        return;
+                    }
                     ErrorDialogFragment.NewInstance(error.Message, false).Show(Activity.SupportFragmentManager);
                     ((HomeActivity)Activity).myClevertapService?.PushBannerPromotionSubscription(CleverTapConstants.ActionEventName.BANNERSUBSCRIPTION, PromotionBanner?.offerName, Convert.ToDouble(PromotionBanner.psnValue), PromotionBanner.psnName, PromotionBanner?.promotionServiceType.ToString(), 
                         CleverTapConstants.FailureName.FAILURE, error.Message);
