@@ -405,13 +405,13 @@ namespace GarteMex.Droid.Services
         }
 
         /// <summary>
-        /// Forwards to ShowWebDialog with null for the command, the service callback, the trigger
+        /// Forwards to ShowWebDialog with null for the service callback, the trigger
         /// URL and the close command. A non-null rightButtonTitle still selects the
         /// button-and-service constructor.
         /// </summary>
         public void showEShopWebviewBrowser(string title, string rightButtonTitle, RelayCommand rightButtonCommand, string url)
         {
-            ShowWebDialog(title, rightButtonTitle, null, url, null, null,null);
+            ShowWebDialog(title, rightButtonTitle, rightButtonCommand, url, null, null,null);
         }
 
         public void ErrorShowWarningDialog(string icon, string desc, string button1, RelayCommand buttonCommand, string message)
