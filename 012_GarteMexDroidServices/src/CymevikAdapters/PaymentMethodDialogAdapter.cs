@@ -64,6 +64,10 @@ namespace GarteMex.Droid.Services.CymevikAdapters
                 itemHolder.Code.Visibility = ViewStates.Visible;
                 itemHolder.Code.Hint = _voucherHintText;
             }
+            else
+            {
+                itemHolder.Code.Visibility = ViewStates.Gone;
+            }
 
             // The code field is editable only on the selected row.
             if (paymentOptions[position].IsSelected)
