@@ -129,9 +129,9 @@ namespace Selfcare.B2B.DAL.Brokerage
 
         public async Task<CompanySaveResponse> SaveDocument(DocUploadModel model, string fileName, int doctype, string format)
         {
-            // Query values are concatenated without escaping, so a file name containing '&', '?'
-            // or spaces changes the query string.
-            string url = "user/company/save?fileName=" + fileName + "&docType=" + doctype.ToString() + "&format=" + format;
+            // Query values are escaped before concatenation, so a file name containing '&', '?'
+            // or spaces keeps the query string intact.
+            string url = "user/company/save?fileName=" + System.Uri.EscapeDataString(fileName) + "&docType=" + doctype.ToString() + "&format=" + System.Uri.EscapeDataString(format);
             return await PostWithJSON<DocUploadModel, CompanySaveResponse>(url, model, false);
         }
 
@@ -149,7 +149,7 @@ namespace Selfcare.B2B.DAL.Brokerage
 
         public async Task<CompanyCreateResponse> ReSubmitCompanyRegistration(string orderNumber, string crn)
         {
-            // Same unescaped concatenation as SaveDocument applies to orderNumber and crn.
+            // orderNumber and crn are concatenated without escaping.
             string url = "user/company/reSubmitOrder?orderNumber=" + orderNumber + "&crn=" + crn;
             return await PostWithJSON<object, CompanyCreateResponse>(url, new object(), false);
         }
