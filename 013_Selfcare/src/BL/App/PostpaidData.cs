@@ -100,9 +100,9 @@ namespace Selfcare.BL.App
             this.LocalPlanDetails = new DataplanDetailsObject();
             this.RoamingPlanDetails = new DataplanDetailsObject();
             // A limit of exactly 0 hides the credit limit and leaves CreditLimit null. ToString()
-            // uses the current culture, while CreditLimitAmount parses with the invariant culture.
+            // uses the invariant culture, matching how CreditLimitAmount parses it.
             ShowsCreditLimit = (creditLimit != 0.0D);
-            if (ShowsCreditLimit) { CreditLimit = creditLimit.ToString(); }
+            if (ShowsCreditLimit) { CreditLimit = creditLimit.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             is5GCustomer = basePricePlan.Is5GCustomer;
             LocalPlanDetails.PlanName = basePricePlan.CurrentBasePricePlanName;
             RoamingPlanDetails.PlanName = basePricePlan.CurrentBasePricePlanName;
