@@ -57,7 +57,7 @@ namespace Selfcare.BL.App
                 {
                     // The plan name may match in either language. With no base plan name, both
                     // comparisons are false and no voice bar is set.
-                    var voiceItem = filteredData.Where(arg => arg.PlanName.Equals(this.LocalPlanDetails.PlanName) || arg.PlanNameAr.Equals(this.LocalPlanDetails.PlanName)).FirstOrDefault();
+                    var voiceItem = filteredData.Where(arg => (arg.PlanName != null && arg.PlanName.Equals(this.LocalPlanDetails.PlanName)) || (arg.PlanNameAr != null && arg.PlanNameAr.Equals(this.LocalPlanDetails.PlanName))).FirstOrDefault();
                     if (voiceItem != null)
                         this.LocalPlanDetails.VoiceBarInfo = getConsumptionData(voiceItem);
                 }
@@ -66,7 +66,7 @@ namespace Selfcare.BL.App
                 var smsFilteredData = basePricePlan.ServiceUsages.Where(v => v.serviceType == ServiceType.SMS || v.serviceType == ServiceType.VOICE_AND_SMS);
                 if (smsFilteredData != null && smsFilteredData.Count() > 0)
                 {
-                    var smsItem = smsFilteredData.Where(arg => arg.PlanName.Equals(this.LocalPlanDetails.PlanName) || arg.PlanNameAr.Equals(this.LocalPlanDetails.PlanName)).FirstOrDefault();
+                    var smsItem = smsFilteredData.Where(arg => (arg.PlanName != null && arg.PlanName.Equals(this.LocalPlanDetails.PlanName)) || (arg.PlanNameAr != null && arg.PlanNameAr.Equals(this.LocalPlanDetails.PlanName))).FirstOrDefault();
                     if (smsItem != null)
                         this.LocalPlanDetails.SMSBarInfo = getConsumptionData(smsItem);
                 }
