@@ -10,7 +10,7 @@ namespace Selfcare.BL.App
         /// </summary>
         public static string UnderScoredName(this ThemeStyle themeStyle)
         {
-            Regex pascalCaseRegex = new Regex(@"((?<=.)[A-Z][a-zA-Z]*)|((?<=[a-zA-Z])\d+)", RegexOptions.Multiline);
+            Regex pascalCaseRegex = new Regex(@"((?<=.)[A-Z][a-z]*)|((?<=[a-zA-Z])\d+)", RegexOptions.Multiline);
             var replaceWith = @"_$1$2";
             var name = pascalCaseRegex.Replace(themeStyle.ToString(), replaceWith).ToLower();
             return name;
