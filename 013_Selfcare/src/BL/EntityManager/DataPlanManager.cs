@@ -154,9 +154,9 @@ namespace Selfcare.BL.EntityManager
             try
             {
                 var getReq = new SuccessScreenDetailsRequest(offerscreen, status);
-                // The response is fetched but never passed on. On success, requestHandler is not
-                // called.
+                // The response is fetched and passed on to requestHandler.
                 var responseModel = await new DataPlanBroker().GetSuccessScreenDetails(getReq);
+                requestHandler.ExecuteSuccessDelegate(new List<SuccessScreenDetailsResponse> { responseModel });
 
             }
             catch (RequestError ex)
@@ -446,8 +446,8 @@ namespace Selfcare.BL.EntityManager
             try
             {
                 // Numbers flagged isECUser go through the digital unsubscribe call, which takes
-                // the selected number's msisdn rather than model's msisdn. Only the other branch
-                // reports success to requestHandler.
+                // the selected number's msisdn rather than model's msisdn. Both branches report
+                // success to requestHandler.
                 if (UserManager.Instance.ActiveUser.GetSelectedNumber().isECUser)
                 {
                     DigitalAddonSubscriptionRequestModel digitalAddonSubscriptionRequestModel;
@@ -462,7 +462,8 @@ namespace Selfcare.BL.EntityManager
                     {
                         digitalAddonSubscriptionRequestModel = new DigitalAddonSubscriptionRequestModel(UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn, model.bundleCategory, false);
                     }
-                    await new DataPlanBroker().DigitalPerformUnsubscribeBundleManagerPlan(digitalAddonSubscriptionRequestModel);
+                    var resultDigital = await new DataPlanBroker().DigitalPerformUnsubscribeBundleManagerPlan(digitalAddonSubscriptionRequestModel);
+                    requestHandler.ExecuteSuccessDelegate(resultDigital);
                 }
                 else
                 {
