@@ -250,15 +250,15 @@ namespace Selfcare.BL.EntityManager
                     // takes the first part and other languages take the last part. For example,
                     // "VAT|AR" gives "VAT" in English and "AR" otherwise. A string with no '|'
                     // gives the whole string both ways.
-                    if (response.vatInfoStr.Contains("|") || response.vatInfo1Str.Contains("|") || response.vatInfo2Str.Contains("|"))
+                    if ((response.vatInfoStr ?? "").Contains("|") || (response.vatInfo1Str ?? "").Contains("|") || (response.vatInfo2Str ?? "").Contains("|"))
                     {
-                        var vatPlusStr = response.vatInfoStr.Split('|').ToList();
+                        var vatPlusStr = (response.vatInfoStr ?? "").Split('|').ToList();
                         Utils.Globals.VAT_PLUS_TEXT = Utils.Globals.ActiveLanguage == BL.Enum.Language.ENGLISH ? vatPlusStr.FirstOrDefault() : vatPlusStr.LastOrDefault();
 
-                        var vatwithoutPlusStr = response.vatInfo2Str.Split('|').ToList();
+                        var vatwithoutPlusStr = (response.vatInfo2Str ?? "").Split('|').ToList();
                         Utils.Globals.VAT_WITHOUT_PLUS_TEXT = Utils.Globals.ActiveLanguage == BL.Enum.Language.ENGLISH ? vatwithoutPlusStr.FirstOrDefault() : vatwithoutPlusStr.LastOrDefault();
 
-                        var inclVatStr = response.vatInfo1Str.Split('|').ToList();
+                        var inclVatStr = (response.vatInfo1Str ?? "").Split('|').ToList();
                         Utils.Globals.INCL_VAT_TEXT = Utils.Globals.ActiveLanguage == BL.Enum.Language.ENGLISH ? inclVatStr.FirstOrDefault() : inclVatStr.LastOrDefault();
                     }
                 }
@@ -561,21 +561,22 @@ namespace Selfcare.BL.EntityManager
                     newUserModel.nationality = loginResponse.profileDetails.Nationality;
                     newUserModel.nationalityId = loginResponse.profileDetails.NationalityId;
                     newUserModel.LastMenuUpdateDate = loginResponse.sideMenuModifiedDate;
+                    newUserModel.CustomerId = loginResponse.profileDetails?.CustomerID;
                     newUserModel.DigitalCustomerId = loginResponse.profileDetails.DigitalCustomerID;
                     newUserModel.BirthDate = loginResponse.profileDetails.Dob;
                     newUserModel.isVIPCustomer = loginResponse.profileDetails.isVIPCustomer;
                     newUserModel.IsEmailVerified = loginResponse.profileDetails != null ? loginResponse.profileDetails.isEmailVerified : false;
                     if (!string.IsNullOrEmpty(loginResponse.vatInfoStr) && !string.IsNullOrEmpty(loginResponse.vatInfo1Str) || !string.IsNullOrEmpty(loginResponse.vatInfo2Str))
                     {
-                        if (loginResponse.vatInfoStr.Contains("|") || loginResponse.vatInfo1Str.Contains("|") || loginResponse.vatInfo2Str.Contains("|"))
+                        if ((loginResponse.vatInfoStr ?? "").Contains("|") || (loginResponse.vatInfo1Str ?? "").Contains("|") || (loginResponse.vatInfo2Str ?? "").Contains("|"))
                         {
-                            var vatPlusStr = loginResponse.vatInfoStr.Split('|').ToList();
+                            var vatPlusStr = (loginResponse.vatInfoStr ?? "").Split('|').ToList();
                             Utils.Globals.VAT_PLUS_TEXT = Utils.Globals.ActiveLanguage == BL.Enum.Language.ENGLISH ? vatPlusStr.FirstOrDefault() : vatPlusStr.LastOrDefault();
 
-                            var vatwithoutPlusStr = loginResponse.vatInfo2Str.Split('|').ToList();
+                            var vatwithoutPlusStr = (loginResponse.vatInfo2Str ?? "").Split('|').ToList();
                             Utils.Globals.VAT_WITHOUT_PLUS_TEXT = Utils.Globals.ActiveLanguage == BL.Enum.Language.ENGLISH ? vatwithoutPlusStr.FirstOrDefault() : vatwithoutPlusStr.LastOrDefault();
 
-                            var inclVatStr = loginResponse.vatInfo1Str.Split('|').ToList();
+                            var inclVatStr = (loginResponse.vatInfo1Str ?? "").Split('|').ToList();
                             Utils.Globals.INCL_VAT_TEXT = Utils.Globals.ActiveLanguage == BL.Enum.Language.ENGLISH ? inclVatStr.FirstOrDefault() : inclVatStr.LastOrDefault();
                         }
                     }
@@ -651,8 +652,7 @@ namespace Selfcare.BL.EntityManager
                     }
 
                     // The user-properties cache is filled before the registered numbers and points
-                    // are attached. CustomerId is never assigned in this method, so the cache gets
-                    // the default value.
+                    // are attached.
                     Selfcare.PCL.CymevikData.CleverTapUserProperties updateCache = new Selfcare.PCL.CymevikData.CleverTapUserProperties();
                     updateCache.customerID = newUserModel.CustomerId;
                     updateCache.dob = loginResponse.profileDetails.Dob;
@@ -688,9 +688,9 @@ namespace Selfcare.BL.EntityManager
                     DatabaseEntity<DAL.Models.PointsBalance>.GetInstance(Selfcare.DAL.StorageManager.Instance.DBConnection).DeleteRecords();
                     foreach (var pointsBalanceObject in pointsBalances)
                     {
-                        // Unlike Login, AccountNo and AccountNumber are compared without null
-                        // defaults.
-                        var targetNumber = registeredNumbers.Where(item => item.AccountNo.Equals(pointsBalanceObject.AccountNumber)).FirstOrDefault();
+                        // As in Login, AccountNo and AccountNumber are compared with null treated
+                        // as "".
+                        var targetNumber = registeredNumbers.Where(item => (item?.AccountNo ?? "").Equals(pointsBalanceObject?.AccountNumber ?? "")).FirstOrDefault();
                         if (targetNumber != null)
                             targetNumber.PointsBalance = pointsBalanceObject;
                     }
