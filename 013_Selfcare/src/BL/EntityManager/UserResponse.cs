@@ -55,6 +55,12 @@ namespace Selfcare.BL.EntityManager
         public string subscriptionType;
         public bool isFTTH;
 
+        /// <summary>
+        /// Parameterless constructor kept for deserialisation.
+        /// </summary>
+        public TelcoUserPrimarySubscription()
+        {
+        }
 
         public TelcoUserPrimarySubscription(Selfcare.BL.Models.Subscription subs)
         {
@@ -83,6 +89,12 @@ namespace Selfcare.BL.EntityManager
         public string userName;
         public string userType;
 
+        /// <summary>
+        /// Parameterless constructor kept for deserialisation.
+        /// </summary>
+        public TelcoUserInfo()
+        {
+        }
 
         /// <summary>
         /// Security question, answer and number are always blanked, so this snapshot never carries
