@@ -14,6 +14,7 @@ namespace Selfcare.BL.Models
         public string nameAr { get; set; }
         public string description { get; set; }
         public string descriptionAr { get; set; }
+        [JsonProperty]
         public string imagesBlobbed { get; private set; }
         public string localPhone { get; set; }
         public string internationalPhone { get; set; }
