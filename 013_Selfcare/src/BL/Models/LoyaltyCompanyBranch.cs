@@ -86,7 +86,7 @@ namespace Selfcare.BL.Models
             canBeShownOnMap = double.TryParse(companyBranch.mapLatitude, NumberStyles.Any, CultureInfo.InvariantCulture, out latitude);
             Latitude = latitude;
             double longitude = 0;
-            canBeShownOnMap = double.TryParse(companyBranch.mapLongitude, NumberStyles.Any, CultureInfo.InvariantCulture, out longitude);
+            canBeShownOnMap &= double.TryParse(companyBranch.mapLongitude, NumberStyles.Any, CultureInfo.InvariantCulture, out longitude);
             Longitude = longitude;
             // Marks the item as a branch among the other store locator types.
             Type = StoreLocatorType.COMPANY_BRANCH;
@@ -114,7 +114,7 @@ namespace Selfcare.BL.Models
             canBeShownOnMap = double.TryParse(mapLatitude, NumberStyles.Any, CultureInfo.InvariantCulture, out latitude);
             Latitude = latitude;
             double longitude = 0;
-            canBeShownOnMap = double.TryParse(mapLongitude, NumberStyles.Any, CultureInfo.InvariantCulture, out longitude);
+            canBeShownOnMap &= double.TryParse(mapLongitude, NumberStyles.Any, CultureInfo.InvariantCulture, out longitude);
             Longitude = longitude;
             Type = StoreLocatorType.COMPANY_BRANCH;
             this.CanBeShownOnMap = canBeShownOnMap;
