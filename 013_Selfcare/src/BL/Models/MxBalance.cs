@@ -122,8 +122,7 @@ namespace Selfcare.BL.Models
             {
                 if (ItemType == Type.VOICE || ClassName.Contains("Voice") || ClassName.Contains(Globals.AddonClassNameType.ADDON_DATA_ROAMING))
                     return false;
-                // Because the name checks call ToLower on name without a null check, a balance
-                // with no name throws here unless an earlier operand already returned true.
+                // A balance with no name is treated as having an empty name in the name checks.
                 return AvailableAmount == "infinity" ||
                         ThresholdLimit == "infinity" ||
                         CreditLimit == "infinity" ||
@@ -132,8 +131,8 @@ namespace Selfcare.BL.Models
                         CreditLimit == Globals.MatrixxPassportRoamingAddonsStringHammer ||
                         (!(string.IsNullOrEmpty(iconType)) && iconType.ToLower().Contains(Globals.UNLIMITED) ||
                         ThresholdLimit == "99999.0" ||
-                        name.ToLower().Contains(Globals.EndlessHammer.ToLower())) ||
-                        name.ToLower().Contains(Globals.UNLIMITED.ToLower());
+                        (name ?? "").ToLower().Contains(Globals.EndlessHammer.ToLower())) ||
+                        (name ?? "").ToLower().Contains(Globals.UNLIMITED.ToLower());
             }
         }
 
@@ -143,8 +142,8 @@ namespace Selfcare.BL.Models
             {
                 // The named bundles count as not expired while their end time has not passed,
                 // regardless of amounts.
-                if ((name.Contains(Globals.SawalifHammer) || name.Contains(Globals.SawalifArHammer) || name.Contains(Globals.Ar_SawalifArHammer)
-                    || name.ToLower().Contains(Globals.MousbakHammer) || name.ToLower().Contains(Globals.MousbakArHammer)) && !DateUtils.HasDatetimePassed(endTime))
+                if (((name ?? "").Contains(Globals.SawalifHammer) || (name ?? "").Contains(Globals.SawalifArHammer) || (name ?? "").Contains(Globals.Ar_SawalifArHammer)
+                    || (name ?? "").ToLower().Contains(Globals.MousbakHammer) || (name ?? "").ToLower().Contains(Globals.MousbakArHammer)) && !DateUtils.HasDatetimePassed(endTime))
                     return false;
                 // Otherwise a balance counts as expired only when it is not an application,
                 // WhatsApp or roaming add-on and both used and max amounts are zero.
