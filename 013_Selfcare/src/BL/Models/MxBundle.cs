@@ -252,7 +252,7 @@ namespace Selfcare.BL.Models
                 }
                 return isRecurring
                        && showRenewOrCancel != null
-                       && !showRenewOrCancel.Equals(ShowRenewOrCancelEnum.BOTH);
+                       && !ShowRenewOrCancel.Equals(ShowRenewOrCancelEnum.BOTH);
             }
         }
 
