@@ -144,14 +144,13 @@ namespace Selfcare.BL.Models
 
             WorkHours = new WorkHours(normalTime, lunchTime, holidays, nationalHolidays);
 
-            // Each TryParse overwrites the flag, so only the longitude result decides
-            // CanBeShownOnMap. A bad latitude still leaves the store on the map at latitude 0.
+            // Both TryParse results must succeed for CanBeShownOnMap. A failed parse leaves 0.
             var latlongParseSuccess = true;
             var latitude = 0.0;
             latlongParseSuccess = double.TryParse(latitudeStr, NumberStyles.Any, CultureInfo.InvariantCulture, out latitude);
             Latitude = latitude;
             var longitude = 0.0;
-            latlongParseSuccess = double.TryParse(longitudeStr, NumberStyles.Any, CultureInfo.InvariantCulture, out longitude);
+            latlongParseSuccess &= double.TryParse(longitudeStr, NumberStyles.Any, CultureInfo.InvariantCulture, out longitude);
             Longitude = longitude;
 
             Type = StoreLocatorType.STORE;
@@ -236,14 +235,14 @@ namespace Selfcare.BL.Models
             AddressAr = addressAr;
             ExternalAppointmentId = externalAppointmentId;
 
-            // As in the other constructor, the longitude parse alone sets CanBeShownOnMap, and a
+            // As in the other constructor, both parses must succeed for CanBeShownOnMap, and a
             // failed parse leaves 0.
             var latlongParseSuccess = true;
             var latitude = 0.0;
             latlongParseSuccess = double.TryParse(latitudeStr, NumberStyles.Any, CultureInfo.InvariantCulture, out latitude);
             Latitude = latitude;
             var longitude = 0.0;
-            latlongParseSuccess = double.TryParse(longitudeStr, NumberStyles.Any, CultureInfo.InvariantCulture, out longitude);
+            latlongParseSuccess &= double.TryParse(longitudeStr, NumberStyles.Any, CultureInfo.InvariantCulture, out longitude);
             Longitude = longitude;
 
             Type = StoreLocatorType.STORE;
