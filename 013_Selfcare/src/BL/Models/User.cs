@@ -483,6 +483,13 @@ namespace Selfcare.BL.Models
                         errorMessage);
                     requestHandler.ExecuteErrorDelegate(error);
                 }
+                catch (Exception e)
+                {
+                    var error = new RequestError(Selfcare.DAL.Brokerage.Base.BrokerEntity.User,
+                        CustomRequestError.GeneralPurposeException,
+                        e.Message);
+                    requestHandler.ExecuteErrorDelegate(error);
+                }
             });
         }
 
@@ -566,7 +573,8 @@ namespace Selfcare.BL.Models
                 {
                     var primaryNumber = generateUserRegisteredNumberFromPrimarySubscription();
                     registeredPhoneNumbers = new List<UserRegisteredNumber>();
-                    registeredPhoneNumbers.Add(primaryNumber);
+                    if (primaryNumber != null)
+                        registeredPhoneNumbers.Add(primaryNumber);
                 }
             }
             return registeredPhoneNumbers;
@@ -674,7 +682,7 @@ namespace Selfcare.BL.Models
         /// </summary>
         public void SetSelectedNumber(string msisdn)
         {
-            var selectedNumber = registeredPhoneNumbers.FirstOrDefault(arg => arg.Msisdn.Equals(msisdn));
+            var selectedNumber = registeredPhoneNumbers?.FirstOrDefault(arg => arg.Msisdn.Equals(msisdn));
             if (selectedNumber != null) SetSelectedNumber(selectedNumber);
         }
 
