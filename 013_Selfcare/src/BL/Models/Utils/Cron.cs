@@ -71,8 +71,8 @@ namespace Selfcare.BL.Models.Utils
         }
 
         /// <summary>
-        /// Current time is UTC truncated to the minute; for a single weekday, only the time of day
-        /// within the first-to-last window is compared, not the weekday.
+        /// Current time is UTC truncated to the minute; for a single weekday, the weekday and the
+        /// time of day within the first-to-last window are compared.
         /// </summary>
         public bool IsRunning
         {
@@ -111,7 +111,7 @@ namespace Selfcare.BL.Models.Utils
             var start = new TimeSpan(startTime.Hour, startTime.Minute, 0);
             var end = new TimeSpan(endTime.Hour, endTime.Minute, 0);
             var current = new TimeSpan(currentTime.Hour, currentTime.Minute, 0);
-            return start <= current && end >= current;
+            return startTime.DayOfWeek == currentTime.DayOfWeek && start <= current && end >= current;
         }
 
         /// <summary>
