@@ -151,7 +151,7 @@ namespace Selfcare.DAL.Base
                 lock (dbConnection)
                 {
                     // Deletes by primary key value against table T.
-                    return dbConnection.Delete(objId);
+                    return dbConnection.Delete<T>(objId);
                 }
             }
             catch (Exception ex)
