@@ -265,6 +265,7 @@ namespace Selfcare.DAL.Brokerage
             // than joined to the base URL.
             var httpClient = new HttpClient() { Timeout = TimeSpan.FromSeconds(100) };
             var response = await httpClient.GetAsync(url);
+            response.EnsureSuccessStatusCode();
             var content = await response.Content.ReadAsByteArrayAsync();
             // The upload happens before the bytes are returned, so an upload failure surfaces as a
             // RequestError and the caller gets no bytes.
