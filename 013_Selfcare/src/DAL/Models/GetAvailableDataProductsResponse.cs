@@ -22,15 +22,14 @@ namespace Selfcare.DAL.Models
         public bool? IsAutoRenew { get; set; }
         public bool? IsSwitchAllow { get; set; }
         /// <summary>
-        /// Reads IsSwitchAllow, not IsAutoRenew. If IsAutoRenew is set but IsSwitchAllow is null,
-        /// the cast throws InvalidOperationException.
+        /// Returns IsAutoRenew, or false when it is null.
         /// </summary>
         public bool IsAutoRenewOrOneTime
         {
             get
             {
                 if (IsAutoRenew != null)
-                    return (bool)IsSwitchAllow;
+                    return (bool)IsAutoRenew;
                 return false;
             }
         }
