@@ -36,12 +36,11 @@ namespace Selfcare.DAL.Models
         public bool IsVatIncluded { get; set; }
 
         /// <summary>
-        /// Tests IsAutoRenew for null but returns IsSwitchAllow. Casting a null IsSwitchAllow
-        /// throws InvalidOperationException.
+        /// Returns IsAutoRenew, or false when it is null.
         /// </summary>
         public bool IsAutoRenewOrOneTime
         {
-            get { return IsAutoRenew != null ? (bool)IsSwitchAllow : false; }
+            get { return IsAutoRenew != null ? (bool)IsAutoRenew : false; }
         }
 
         public string TermsAndConditions { get; set; }
@@ -54,11 +53,10 @@ namespace Selfcare.DAL.Models
         public string _TermsAndConditions {
             get
             {
-                // Calling Equals on bundleCategory or planConfName throws NullReferenceException
-                // when terms are empty and either field is null.
+                // bundleCategory or planConfName may be null when terms are empty.
                 if (string.IsNullOrEmpty( TermsAndConditions) 
-                    && bundleCategory.Equals(Globals.STREAM_ON_PRODUCT_NAME_FIELD)
-                    && planConfName.Equals(Globals.STREAM_ON_PRODUCT_NAME_FIELD))
+                    && string.Equals(bundleCategory, Globals.STREAM_ON_PRODUCT_NAME_FIELD)
+                    && string.Equals(planConfName, Globals.STREAM_ON_PRODUCT_NAME_FIELD))
                 {
                     if (Globals.ActiveLanguage == Language.ARABIC)
                     {
@@ -67,8 +65,8 @@ namespace Selfcare.DAL.Models
                     return Globals.STREAM_ON_PREPAID_TERMS_EN;
                 }
                 if (string.IsNullOrEmpty(TermsAndConditions)
-                    && bundleCategory.Equals(Globals.DAILY_STREAM_ON_PREPAID_BUNDLE_CATEGORY) 
-                    && planConfName.Equals(Globals.DAILY_STREAM_ON_PREPAID_PLAN_CONF_NAME))
+                    && string.Equals(bundleCategory, Globals.DAILY_STREAM_ON_PREPAID_BUNDLE_CATEGORY) 
+                    && string.Equals(planConfName, Globals.DAILY_STREAM_ON_PREPAID_PLAN_CONF_NAME))
                 {
                     if (Globals.ActiveLanguage == Language.ARABIC)
                     {
