@@ -41,10 +41,10 @@ namespace Selfcare.DAL.Models
 		public string _TermsAndConditions => termsAndConditions;
 
         /// <summary>
-        /// Is false when IsAutoRenew is null; otherwise the result comes from IsSwitchAllow.
-        /// Non-null IsAutoRenew with null IsSwitchAllow throws.
+        /// Is false when IsAutoRenew is null; otherwise the result comes from IsAutoRenew.
+        /// IsSwitchAllow does not affect the result.
         /// </summary>
-        public bool IsAutoRenewOrOneTime => IsAutoRenew == null ? false : IsSwitchAllow.Value;
+        public bool IsAutoRenewOrOneTime => IsAutoRenew == null ? false : IsAutoRenew.Value;
 
 		[JsonConstructor]
 		public GetPostpaidAvailableDataTopUpsListResponse(float otcCharge, string topUpName, int topUpProductID, int topUpTariffID, string termsAndConditions)
