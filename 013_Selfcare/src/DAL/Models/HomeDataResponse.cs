@@ -101,6 +101,7 @@ namespace Selfcare.DAL.Models
         /// <summary>
         /// Gets a value indicating whether YouthPromo check is enabled for this sim
         /// </summary>
+        [JsonProperty]
         public bool isYouthPromoEnabled { get; private set; }
         /// <summary>
         /// Gets the Current Recharge Offer
