@@ -22,7 +22,7 @@ namespace Selfcare.Matrixx.BL
             ID = idType?.Id ?? 0;
             TextAr = idType?.TextAr;
             TextEn = idType?.Text;
-            TypeEnum = (IdTypeEnum)idType?.Id;
+            TypeEnum = (IdTypeEnum)(idType?.Id ?? 0);
             ItemName = Globals.ActiveLanguage == Language.ARABIC ? TextAr : TextEn;
         }
 
