@@ -54,13 +54,13 @@ namespace Selfcare.Matrixx.BL
 
                 var unit = $"{ValidityAmount} {ValidityUnit}";
 
-                // int.Parse throws when ValidityAmount is not a whole number, e.g. "30.0", so the
-                // backend value must be an integer string.
-                if (int.Parse(ValidityAmount) == 30 && ValidityUnit.ToLower() == "days")
+                // ValidityAmount may arrive in decimal form, e.g. "30.0", so it is compared as a
+                // number.
+                if (ValidityAmount.ToDouble() == 30 && ValidityUnit.ToLower() == "days")
                 {
                     unit = "month";
                 }
-                else if (int.Parse(ValidityAmount) == 7 && ValidityUnit.ToLower() == "days")
+                else if (ValidityAmount.ToDouble() == 7 && ValidityUnit.ToLower() == "days")
                 {
                     unit = "week";
                 }
