@@ -27,9 +27,8 @@ namespace Selfcare.Matrixx.BL
             ID = vanityType?.Id ?? 0;
             TextAr = vanityType?.TextAr;
             TextEn = vanityType?.Text;
-            // Unlike ID, a null lookup is not defaulted here; casting a null Id to the enum
-            // throws.
-            TypeEnum = (VanityTypeEnum)vanityType?.Id;
+            // Like ID, a null lookup defaults to 0 here.
+            TypeEnum = (VanityTypeEnum)(vanityType?.Id ?? 0);
         }
     }
 }
