@@ -408,7 +408,7 @@ namespace Selfcare.PCL.B2B.BL.Manager
                 }
             }
 
-            return response.QuoteId;
+            return response?.QuoteId;
         }
 
         public async static Task<string> AddBYOPToCart(string planId, string cartId, AddBYOPToCartRequest request = null)
@@ -455,7 +455,7 @@ namespace Selfcare.PCL.B2B.BL.Manager
                 }
             }
 
-            return response.QuoteId;
+            return response?.QuoteId;
         }
 
         public async static Task<bool> DeleteCartItem(string itemId, string cartId)
