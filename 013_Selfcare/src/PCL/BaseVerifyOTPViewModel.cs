@@ -206,8 +206,8 @@ namespace Selfcare.PCL
             }
 
 
-            // The pin is sent as typed here. The other validators reverse it for Arabic on iOS.
-            Matrixx20Response<bool> result = await Matrixx20UserManager.Instance.ValidateOTP(usedNumber, PinText, false);
+            // As in the other validators, the pin is reversed for Arabic on iOS.
+            Matrixx20Response<bool> result = await Matrixx20UserManager.Instance.ValidateOTP(usedNumber, (Globals.ActiveLanguage == Language.ARABIC && Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS) ? ReverseString(PinText) : PinText, false);
             this.OTPSentText = "";
             if (result.HasSuccess)
             {
@@ -305,16 +305,16 @@ namespace Selfcare.PCL
         {
             IsLoading = true;
 
-            // The eSIM check sits inside the logged-in branch here, unlike in ValidateOTPAsync, so
-            // a guest digital user in the eSIM flow still takes this branch.
-            if (
+            // The eSIM check applies to both branches, as in ValidateOTPAsync.
+            if ((
                 (!UserManager.Instance.HasActiveUser &&
                 Globals.IsTrackOrderBeloreLogin &&
                 OnBoardingDataManager.Instance.SelectedPlanType == Matrixx20SubscriptionTypeEnum.PREPAID_DIGITAL)
                 ||
                 (UserManager.Instance.HasActiveUser &&
-                !Globals.IsTrackOrderBeloreLogin && (UserManager.Instance.ActiveUser.IsDigitalUser || UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid)
-                && !Globals.IsFromESIMFlow)
+                !Globals.IsTrackOrderBeloreLogin && (UserManager.Instance.ActiveUser.IsDigitalUser || UserManager.Instance.ActiveUser.IsLTEDigitalPrePaid))
+                )
+                && !Globals.IsFromESIMFlow
                 )
             {
                 var result = await Matrixx20UserManager.Instance.GenerateOTP(Globals.DigitalTrackOrderSearchedNumber, false);
