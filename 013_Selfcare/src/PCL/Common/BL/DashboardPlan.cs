@@ -354,7 +354,7 @@ namespace Selfcare.PCL.Common.BL
                             // Entries here carry the icon type but no localized bundle display
                             // name.
                             string nameSelected = Globals.ActiveLanguage == Language.ENGLISH ? nameSplitList.FirstOrDefault() : nameSplitList.LastOrDefault();
-                            planBalances.Add(new DashBalance(balance.MaxAmount, balance.UsedAmount, GetType(balance), balance.IsUnlimited, nameSelected, balance.IsExpired, 0, balance.iconType));
+                            planBalances.Add(new DashBalance(balance.MaxAmount, balance.UsedAmount, GetType(balance), balance.IsUnlimited, nameSelected, balance.IsExpired, 0, iconType: balance.iconType));
                         }
                     }
                     else
