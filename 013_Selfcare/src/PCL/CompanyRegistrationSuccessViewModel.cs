@@ -170,8 +170,8 @@ namespace Selfcare.PCL
 
         private RelayCommand GoToNextPage()
         {
-            // Any exception thrown while preparing the login is caught here, so the loading flag
-            // set below stays on with no callback to clear it.
+            // Any exception thrown while preparing the login is caught here, which clears the
+            // loading flag set below and shows an alert.
             return new RelayCommand(() =>
             {
                 try
@@ -193,6 +193,9 @@ namespace Selfcare.PCL
                 }
                 catch(Exception e)
                 {
+                    IsLoading = false;
+                    IsBusy = false;
+                    UIUtils.Instance.ShowAlert(_languageManager.Language.Error.Oops, _languageManager.Language.BtnLabel.Ok, null, e.Message);
 
                 }
 
