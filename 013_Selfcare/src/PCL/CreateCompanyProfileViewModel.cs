@@ -31,6 +31,8 @@ namespace Selfcare.PCL
 
         private bool dataLoaded;
 
+        private bool rulesAdded;
+
         private string _title;
 
         private string _requiredLabel;
@@ -393,14 +395,16 @@ namespace Selfcare.PCL
             // copy IndustryTypeHolderText and CompanyClassHolderText. Before that point those
             // values are still null.
             LoadLabels();
-            AddValidationRules();
+            if (!rulesAdded)
+                AddValidationRules();
+            rulesAdded = true;
             IndustryTypes = new FastObservableCollection<Matrixx20PickerItem>();
             CompanyClasses = new FastObservableCollection<Matrixx20PickerItem>();
             Segments = new FastObservableCollection<Matrixx20PickerItem>();
 
             // This placeholder item sits at index 0 of the industry list, ahead of the lookup
-            // entries. Its ItemName is the placeholder text, so it is not empty. It therefore
-            // passes the SelectedIndustry rule if it is picked, and its Id is left unset.
+            // entries. Its ItemName is the placeholder text, so it is not empty, and its Id is
+            // left unset. The SelectedIndustry rule rejects it if it is picked.
             IndustryTypes.Insert(0, new Matrixx20PickerItem
             {
                 ItemName = IndustryTypeHolderText
@@ -460,6 +464,9 @@ namespace Selfcare.PCL
                 // SelectedSegment rule then fails validation.
                 SelectedSegment = Segments.LastOrDefault();
                 RaisePropertyChanged(() => SelectedSegment);
+                // dataLoaded is set only after the lookups load, so a failed lookup is tried again
+                // on the next call.
+                dataLoaded = true;
 
 
             }
@@ -479,10 +486,6 @@ namespace Selfcare.PCL
                 RaisePropertyChanged(() => CompanyClasses);
                 RaisePropertyChanged(() => Segments);
                 IsLoading = false;
-                // dataLoaded is set in finally, so a failed lookup still counts as loaded. Later
-                // calls return early and leave only the placeholder items until Cleanup or Clean
-                // resets the flag.
-                dataLoaded = true;
                 RaisePropertyChanged(() => TotalNoOfSteps);
                 RaisePropertyChanged(() => CurrentStep);
 
@@ -550,13 +553,13 @@ namespace Selfcare.PCL
                 Validator.AddRule(() => CRNExpiryDate,
                     () => RuleResult.Assert(ValidateFields.DateIsGreaterThanToday(CRNExpiryDate), _languageManager.Language.Error.ValidationInvalidCRNExpiryDate));
 
-                // The selection rules test only that the chosen item has a non-empty name. Id is
-                // not checked, so the placeholder entries also pass.
+                // The selection rules test that the chosen item has a non-empty name and, for
+                // industry and company class, that it is not the placeholder at index 0.
                 Validator.AddRule(() => SelectedIndustry,
-                    () => RuleResult.Assert(ValidateFields.IsEmpty(SelectedIndustry?.ItemName) == false, _languageManager.Language.Error.ValidationInvalidIndustryType));
+                    () => RuleResult.Assert(ValidateFields.IsEmpty(SelectedIndustry?.ItemName) == false && !ReferenceEquals(SelectedIndustry, IndustryTypes?.FirstOrDefault()), _languageManager.Language.Error.ValidationInvalidIndustryType));
 
                 Validator.AddRule(() => SelectedCompanyClass,
-                    () => RuleResult.Assert(ValidateFields.IsEmpty(SelectedCompanyClass?.ItemName) == false, _languageManager.Language.Error.ValidationInvalidCompanyClass));
+                    () => RuleResult.Assert(ValidateFields.IsEmpty(SelectedCompanyClass?.ItemName) == false && !ReferenceEquals(SelectedCompanyClass, CompanyClasses?.FirstOrDefault()), _languageManager.Language.Error.ValidationInvalidCompanyClass));
 
                 Validator.AddRule(() => SelectedSegment,
                     () => RuleResult.Assert(ValidateFields.IsEmpty(SelectedSegment?.ItemName) == false, _languageManager.Language.Error.ValidationInvalidSegment));
@@ -587,6 +590,7 @@ namespace Selfcare.PCL
             CompanyName = String.Empty;
             CompanyRegistrationNumber = String.Empty;
             dataLoaded = false;
+            rulesAdded = false;
         }
 
         /// <summary>
@@ -606,6 +610,7 @@ namespace Selfcare.PCL
             CompanyName = String.Empty;
             CompanyRegistrationNumber = String.Empty;
             dataLoaded = false;
+            rulesAdded = false;
         }
 
 
