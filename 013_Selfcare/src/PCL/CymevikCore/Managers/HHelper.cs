@@ -177,10 +177,8 @@ namespace Selfcare.PCL.CymevikCore.Managers
             // OrderBy builds a new list, so the caller's list keeps its order and is not the
             // instance returned.
             var sortedList = plans.OrderBy(plan => plan.StartTime).ToList();
-            // The predicate assigns IsLatestPlan = true as a side effect and always returns true.
-            // The flag comes from evaluating the predicate; the element LastOrDefault returns is
-            // thrown away.
-            sortedList.LastOrDefault(plan => plan.IsLatestPlan = true);
+            // Only the last element, the one with the latest start time, gets IsLatestPlan = true.
+            if (sortedList.Count > 0) sortedList[sortedList.Count - 1].IsLatestPlan = true;
             sortedList.Reverse();
             return sortedList;
         }
@@ -188,7 +186,7 @@ namespace Selfcare.PCL.CymevikCore.Managers
         List<Selfcare.BL.Models.MxBundle> SetLatestPlan(List<Selfcare.BL.Models.MxBundle> plans)
         {
             var sortedList = plans.OrderBy(plan => plan.StartTime).ToList();
-            sortedList.LastOrDefault(plan => plan.IsLatestPlan = true);
+            if (sortedList.Count > 0) sortedList[sortedList.Count - 1].IsLatestPlan = true;
             sortedList.Reverse();
             return sortedList;
         }
@@ -289,10 +287,10 @@ namespace Selfcare.PCL.CymevikCore.Managers
         {
             var DateText =  expirtDate.DatetimeFormatter(DateUtils.DateFormats.DAY2_MONTH_YEAR, "/");
             string timeText = DateUtils.GetTimeFromDate(expirtDate);
-            // Drops the last two characters of the time text. The text must be at least two
-            // characters long, or Substring throws. A text of exactly two characters becomes
-            // empty, and then only the date is shown.
-            timeText = timeText.Substring(0, timeText.Length - 2);
+            // Drops the last two characters of the time text. Shorter text is left as it is.
+            // A text of exactly two characters becomes empty, and then only the date is shown.
+            if (timeText.Length >= 2)
+                timeText = timeText.Substring(0, timeText.Length - 2);
 
             if (isRecurring)
                 return $"{string.Format(_languageManager.Language.Label.RenewsInDate, timeText == string.Empty ? DateText : DateText + PclConstants.COMMA + timeText)}";
