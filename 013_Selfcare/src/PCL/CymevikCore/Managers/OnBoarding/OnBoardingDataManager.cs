@@ -305,7 +305,7 @@ namespace Selfcare.PCL.CymevikCore.Managers.OnBoarding
 
         public void ClearSelectedOnboardingProducts(bool idFromPlan)
         {
-            // The index still advances after RemoveAt, so the item that shifts into slot i is not
+            // The index steps back after RemoveAt, so the item that shifts into slot i is also
             // checked in this pass.
             for (int i = 0; i < SelectProducts.Count; i++)
             {
@@ -315,6 +315,7 @@ namespace Selfcare.PCL.CymevikCore.Managers.OnBoarding
                     if (SelectProducts[i].ItemType == "basePlan".ToUpper())
                     {
                         SelectProducts.RemoveAt(i);
+                        i--;
                     }
                 }
                 else
@@ -322,6 +323,7 @@ namespace Selfcare.PCL.CymevikCore.Managers.OnBoarding
                     if (SelectProducts[i].ItemType == "MSISDN".ToUpper())
                     {
                         SelectProducts.RemoveAt(i);
+                        i--;
                     }
                 }
             }
