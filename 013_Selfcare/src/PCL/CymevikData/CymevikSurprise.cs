@@ -58,6 +58,6 @@ namespace Selfcare.PCL.CymevikData
             }
             return eidParams;
         }
-        private bool IsSurprisePushValid() => CymevikSurprisesManager.ExtractSurpriseParametersByType(this) != new Dictionary<string, string>();
+        private bool IsSurprisePushValid() => CymevikSurprisesManager.ExtractSurpriseParametersByType(this)?.Count > 0;
     }
 }
