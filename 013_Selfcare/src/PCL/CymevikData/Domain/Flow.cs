@@ -26,9 +26,11 @@ namespace Selfcare.PCL.CymevikData.Domain
         public Block GetNextBlock(string pageKey)
         {
             var block =  GetBlock(pageKey);
-            // For an unknown key, IndexOf(null) is -1, so this returns Blocks[0]. For the last
-            // block the index runs past the end and the list throws ArgumentOutOfRangeException.
-            return Blocks[Blocks.IndexOf(block) + 1];
+            // For an unknown key, IndexOf(null) is -1, so this returns Blocks[0]. The last block
+            // has no next block and returns null.
+            var index = Blocks.IndexOf(block);
+            if (index + 1 >= Blocks.Count) return null;
+            return Blocks[index + 1];
         }
 
     }
