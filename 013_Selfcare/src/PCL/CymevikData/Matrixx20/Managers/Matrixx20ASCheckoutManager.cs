@@ -223,8 +223,8 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                         var basePlanDetails = await GetBasePlanId();
                         
                         // The request must carry at least two order items; the second gets the
-                        // base plan resource id from the lookup above.
-                        request.OrderItems[1].ResourceID = basePlanDetails.Result.ResourceId;
+                        // base plan resource id, or null when the lookup failed or found no plan.
+                        request.OrderItems[1].ResourceID = basePlanDetails?.Result == null ? null : basePlanDetails?.Result.ResourceId;
 
                         var postpaidDigitalSubsError = await Matrixx20PlanBroker.Instance.Matrixx20SubscribePostpaidDigitalCommunityPlan(request);
 
