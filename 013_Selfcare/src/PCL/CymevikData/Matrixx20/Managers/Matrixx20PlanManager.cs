@@ -981,7 +981,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
             }
             // The main plan's data is looked up in UsageDetails by the base plan name and added as
             // a DATA item when found.
-            var mainPlan =
+            var mainPlan = postpaidData.UsageDetails == null ? null :
                 HHelper.Instance.GetPostPaidLegacyMainPlanItem(postpaidData.UsageDetails,
                     postpaidData.BasePricePlan.CurrentBasePricePlanName);
             if (mainPlan != null)
@@ -1000,6 +1000,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
             }
             dataModel.Plans.Add(postpaidLegacyPlan);
 
+            if (postpaidData.UsageDetails != null)
             HHelper.Instance.FilterPostPaidAddons(postpaidData.UsageDetails, postpaidData.BasePricePlan.CurrentBasePricePlanName);
 
             var addons = new List<Matrixx20SubscribedAddon>();
@@ -1010,6 +1011,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                 HHelper.Instance.FindPostpaidMainBundleAndRemoveFromList(postpaidData.UsageDetails, postpaidData.BasePricePlan.CurrentBasePricePlanName);
             }
 
+            if (postpaidData.UsageDetails != null)
             foreach (var postpaidDetail in postpaidData.UsageDetails)
             {
                 var matrixxAddonPlan = new Matrixx20SubscribedAddon(
@@ -1376,7 +1378,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                                 unsub.Details = !SettingsManager.IsLTR
                                     ? communityItem.MatrixxData?.DescriptionAr?.Replace("\\n", "\n")
                                     : communityItem.MatrixxData?.DescriptionEn?.Replace("\\n", "\n");
-                                if (response.FirstOrDefault().CommunityPlans.FirstOrDefault().applicationLists != null && response.FirstOrDefault().CommunityPlans.FirstOrDefault().applicationLists.Count > 0)
+                                if (communityItem.applicationLists != null && communityItem.applicationLists.Count > 0)
                                 {
                                     unsub.PlanItems = HHelper.Instance.GetPlanItems(
                                         communityItem.MatrixxData.BundleAttr, communityItem.applicationLists);
