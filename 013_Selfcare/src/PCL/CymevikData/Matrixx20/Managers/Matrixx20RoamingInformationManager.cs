@@ -77,8 +77,11 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                         // rather than the bundle quota plans, so the bundleType filter is not
                         // applied here.
                         var mxPostpaidResponse = await GetMxPostpaidHomeScreenDataForRoamingInformationScreen();
-                        // A failed or empty inner response adds nothing, and the outer call still
-                        // reports success with whatever list it has built.
+                        // A failed inner response is returned as it is; an empty one adds nothing.
+                        if (!mxPostpaidResponse.HasSuccess)
+                        {
+                            return mxPostpaidResponse;
+                        }
                         if (mxPostpaidResponse.HasSuccess && mxPostpaidResponse.Result != null)
                         {
                             bundlesResponse.AddRange(mxPostpaidResponse.Result);
@@ -88,6 +91,10 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Managers
                     case SubscriptionType.PREPAID:
                     case SubscriptionType.PREPAID_DIGITAL:
                         var mxPrepaidResponse = await GetMxPrepaidHomeScreenDataForRoamingInformationScreen();
+                        if (!mxPrepaidResponse.HasSuccess)
+                        {
+                            return mxPrepaidResponse;
+                        }
                         if (mxPrepaidResponse.HasSuccess && mxPrepaidResponse.Result != null)
                         {
                             bundlesResponse.AddRange(mxPrepaidResponse.Result);
