@@ -166,8 +166,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
 
         /// <summary>
         /// For postpaid digital the date comes from the first balance, not the bundle. The result
-        /// is 0 when Balances is empty. A null Balances list throws, because ?. only guards the
-        /// element.
+        /// is 0 when Balances is empty or null.
         /// </summary>
         public long ExpiryOrRenewalDate
         {
@@ -175,7 +174,7 @@ namespace Selfcare.PCL.CymevikData.Matrixx20.Models.ResponseModels
             {
                 if (UserManager.Instance.ActiveUser.GetSelectedNumber().SubscriptionType ==  SubscriptionType.POSTPAID_DIGITAL)
                 {
-                    return Balances.FirstOrDefault()?.EndTime ?? 0;
+                    return Balances?.FirstOrDefault()?.EndTime ?? 0;
                 }
                 else
                 {
