@@ -161,6 +161,7 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Base
                 case ServiceType.DIGITAL:
                 case ServiceType.ENDLESS_GAMING:
                 case ServiceType.UNLIMITED_NIGHT_DATA:
+                case ServiceType.ENDLESS_WHATSAPP:
 
                     // Data-like types pass the raw value to the readable data-grant formatter with
                     // two decimals. Every other type prints the double as it is, in the current
@@ -183,8 +184,8 @@ namespace Selfcare.PCL.CymevikWidgetsElements.Base
                 case ServiceType.ENDLESS_GAMING:
                 case ServiceType.UNLIMITED_NIGHT_DATA:
                 case ServiceType.ENDLESS_WHATSAPP:
-                    // ENDLESS_WHATSAPP gets a data unit here but is not listed in GetRoundedValue,
-                    // so its number is not scaled there.
+                    // ENDLESS_WHATSAPP gets a data unit here and is also listed in GetRoundedValue,
+                    // so its number is scaled there to match.
                     return GeneralUtils.ToReadableDataGrantUnit(value.ToString()).ToUpper();
                 case ServiceType.VOICENATIONAL:
                 case ServiceType.VOICEINTERNATIONAL:
