@@ -335,9 +335,10 @@ namespace Selfcare.PCL.DigitalCRM
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    IsLoading = false;
+                    ErrorShowWarningMessage(ex.Message, null);
                 }
             });
         }
