@@ -2175,7 +2175,7 @@ namespace Selfcare.PCL
         /// <summary>
         /// Replaces all five lists with what the server has stored. Each server entry is marked as
         /// uploaded, has no local path and no bytes, so a later save skips it. If the request fails
-        /// the lists stay empty and no alert is shown.
+        /// the lists are left as they were and an alert is shown.
         /// </summary>
         async Task GetSubmittedDocuments()
         {
@@ -2183,12 +2183,12 @@ namespace Selfcare.PCL
             {
                 IsLoading = true;
 
+                var docs = await B2BServiceManager.GetSubmittedDocuments();
                 CompanyRegDocs = new FastObservableCollection<AttachmentViewModel>();
                 ChamberOfCommerceDocs = new FastObservableCollection<AttachmentViewModel>();
                 MunicipalityDocs = new FastObservableCollection<AttachmentViewModel>();
                 IdCopyDocs = new FastObservableCollection<AttachmentViewModel>();
                 AuthSignDocs = new FastObservableCollection<AttachmentViewModel>();
-                var docs = await B2BServiceManager.GetSubmittedDocuments();
                 FileFormat format = FileFormat.JPEG;
                 if (docs != null && docs.SavedDocInfoList != null)
                 {
@@ -2243,10 +2243,12 @@ namespace Selfcare.PCL
             catch (RequestError ex)
             {
                 IsLoading = false;
+                djv.ShowAlert(_languageManager.Language.Error.Oops, _languageManager.Language.BtnLabel.Ok, null, ex.Message);
             }
             catch (Exception ex)
             {
                 IsLoading = false;
+                djv.ShowAlert(_languageManager.Language.Error.Oops, _languageManager.Language.BtnLabel.Ok, null, _languageManager.Language.Error.SomethingWentWrong);
             }
             finally
             {
