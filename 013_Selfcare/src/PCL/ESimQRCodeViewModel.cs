@@ -180,6 +180,8 @@ namespace Selfcare.PCL
                 ESimBuyMoreText = "Buy more eSIM activations";
                 FooterButtonText = "EMAIL QR CODE";
                 EmailQRCodeCommand = CreateEmailQRCodeCommand();
+                GoCancelCommand = CreateCancelCommandCommand();
+                OKCommand = CreateOKCommand();
 
             }
             catch (System.Exception ex)
@@ -327,11 +329,10 @@ namespace Selfcare.PCL
                         // The first linked number becomes the default selection. Its setter also
                         // fills NumberLabelText and marks the field as selected.
                         SelectedNumber = SimReplacementLinkedNumbers.FirstOrDefault();
+                        await GetSimReplacementDetailsAsync(SelectedNumber.msisdn);
                     }
-                    // If the linked list comes back empty, SelectedNumber stays null and this
-                    // dereference throws. The empty catch then swallows it, so no profile is
-                    // loaded.
-                    await GetSimReplacementDetailsAsync(SelectedNumber.msisdn);
+                    // If the linked list comes back empty, SelectedNumber stays null and no
+                    // profile is loaded.
                 }
             }
             catch (Exception ex)
@@ -382,11 +383,11 @@ namespace Selfcare.PCL
             if (result.HasSuccess)
             {
                 // The number details and QR profile are fetched only when the email is verified,
-                // and the QR code is shown only after that fetch returns.
+                // and the QR code is shown only when that fetch loaded a profile.
                 if (result.Result.isEmailVerified)
                 {
                     await GetSimReplacementNumberDetails();
-                    IsToShowQRCode = true;
+                    IsToShowQRCode = Matrixx20SimProfile != null;
                 }
                 else
                 {
@@ -395,8 +396,8 @@ namespace Selfcare.PCL
                     // sentence.
                     var formatText = new OoFormattedText(string.Format(_languageManager.Language.Label.ESIMVerifyEmailText, UserManager.Instance.ActiveUser.Email), UserManager.Instance.ActiveUser.Email, "#221E20", false, true, false, fontStyle: FontStyleEnum.RubikSemiBold);
                     IsToShowQRCode = false;
-                    // GoCancelCommand and OKCommand are never assigned in the constructor, so the
-                    // dialog receives null for both.
+                    // GoCancelCommand and OKCommand are assigned in the constructor and passed to
+                    // the dialog.
                     djv.ShowEmailVerificationDialog("ic_emailsuccess", formatText, "Send Email", OKCommand, _languageManager.Language.BtnLabel.Cancel, GoCancelCommand, _languageManager.Language.BtnLabel.Change, _languageManager.Language.Label.SimEmailAddressUnAvilable);
                 }
             }
