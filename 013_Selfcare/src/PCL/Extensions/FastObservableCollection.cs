@@ -46,6 +46,9 @@ namespace Selfcare.PCL.Extensions
         public void ClearAll()
         {
             this.Items.Clear();
+            OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
     }
 }
