@@ -32,7 +32,7 @@ namespace Selfcare.PCL.Extensions
         /// </summary>
         public static string ToCamelCase(this string str)
         {
-            return string.Join(" ", str.Split().Select(i => char.ToUpper(i[0]) + i.Substring(1).ToLower()));
+            return string.Join(" ", str.Split().Select(i => i.Length == 0 ? i : char.ToUpper(i[0]) + i.Substring(1).ToLower()));
         }
 
         /// <summary>
