@@ -197,7 +197,7 @@ namespace Selfcare.PCL
             }
             catch (Exception ex)
             {
-
+                IsLoading = false;
             }
         }
 
