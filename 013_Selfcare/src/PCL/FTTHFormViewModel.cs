@@ -79,7 +79,8 @@ namespace Selfcare.PCL
             get => _phoneNumber;
             set
             {
-                Set(() => PhoneNumber, ref _phoneNumber, value);
+                if (Set(() => PhoneNumber, ref _phoneNumber, value))
+                    IsPhoneVerified = IsOTPVerified = false;
                 VerifyButtonCommand?.Execute(null);
                 ConfirmButtonEnabled = CheckIfConfirmButtonIsEnabled();
                 ManualScanButtonEnabled = CheckIfConfirmButtonIsEnabled();
@@ -842,7 +843,13 @@ namespace Selfcare.PCL
 
 
 
-                FiberOnboardingManager.Instance.FixedRequestData.personalInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
+                var nationality = OnBoardingDataManager.Instance.Countries?.Find(c => c.ISO == VeltezoData.Nationality);
+                if (nationality == null)
+                {
+                    ShowWarningMessage(_languageManager.Language.Error.BlinkInvalidScan);
+                    return;
+                }
+                FiberOnboardingManager.Instance.FixedRequestData.personalInformation.NationalityId = nationality.Id;
 
                 FiberOnboardingManager.Instance.FixedRequestData.personalInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.Nationality;
