@@ -307,6 +307,14 @@ namespace Selfcare.PCL
             }
             catch (Exception)
             {
+                HeaderIcon = Resources.PclImages.FiveGFailure;
+                HeaderFiveGText = _languageManager.Language.Error.Oops;
+                EshopUpgradeButtonText = _languageManager.Language.BtnLabel.VisitEshop;
+                HomeButtonText = _languageManager.Language.BtnLabel.OpenHome.ToUpper();
+                ShowEShopButton = true;
+                ShowHomeButton = true;
+                FiveGStatus = FiveGStatusEnum.NotCompatible;
+                loadFormattedText(_languageManager.Language.Label.FiveGDevicenotCompatible);
             }
 
             IsLoading = false;
@@ -335,8 +343,8 @@ namespace Selfcare.PCL
         }
 
         /// <summary>
-        /// async void, so callers cannot await it. Exceptions are swallowed here, and IsLoading
-        /// stays true if one is thrown, because the reset below is skipped.
+        /// async void, so callers cannot await it. Exceptions are caught here, where IsLoading
+        /// is cleared and an error message is shown.
         /// </summary>
         private async void Subscribe5G()
         {
@@ -370,6 +378,8 @@ namespace Selfcare.PCL
             }
             catch (Exception)
             {
+                IsLoading = false;
+                ShowErrorMessage(_languageManager.Language.Error.Oops);
             }
         }
 
