@@ -275,13 +275,14 @@ namespace Selfcare.PCL
                 }
                 else
                 {
-                    // LoadLabels runs only on an unsuccessful response; a RequestError skips it
-                    // and leaves the screen empty.
+                    // LoadLabels runs on an unsuccessful response, and also when the request
+                    // fails with a RequestError.
                     LoadLabels();
                 }
             }
             catch (RequestError e)
             {
+                LoadLabels();
             }
 
         }
