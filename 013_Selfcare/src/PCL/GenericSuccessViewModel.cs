@@ -182,7 +182,7 @@ namespace Selfcare.PCL
             }
             catch (RequestError e)
             {
-
+                LoadLabels();
             }
         }
 
@@ -210,7 +210,7 @@ namespace Selfcare.PCL
             }
             catch (RequestError e)
             {
-
+                LoadLabels();
             }
 
         }
