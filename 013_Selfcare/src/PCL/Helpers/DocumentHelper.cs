@@ -155,7 +155,9 @@ namespace Selfcare.PCL.Helpers
                             return null; //user cancelled file picking
                         }
 
-                        if (DocNamesHelper.GetFileFormat(downloadedFile.FilePath) == FileFormat.NONE)
+                        if (DocNamesHelper.GetFileFormat(
+                            downloadedFile.FileName.ToLower().EndsWith("pdf", StringComparison.Ordinal) ?
+                            downloadedFile.FileName : Path.GetFileName(downloadedFile.FilePath)) == FileFormat.NONE)
                         {
                             downloadedFile = null;
                             var dialogService = GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.GetInstance<IMyDialogService>();
