@@ -46,9 +46,10 @@ namespace Selfcare.PCL.Legacy.BL.App.Menu
 				{
 					// The name must match a public parameterless method of MenuUtil that returns
 					// bool, such as GetIdExpirydate. If no method matches, the lookup yields null
-					// and the call below throws.
+					// and the state stays false.
 					MethodInfo replaceMethod = MenuUtil.Instance.GetType().GetRuntimeMethod(StatusSupportFunction, new Type[0]);
-					state = (bool)replaceMethod.Invoke(MenuUtil.Instance, null);
+					if (replaceMethod != null)
+						state = (bool)replaceMethod.Invoke(MenuUtil.Instance, null);
 				}
 
 				return state;
@@ -87,12 +88,13 @@ namespace Selfcare.PCL.Legacy.BL.App.Menu
 
 		/// <summary>
 		/// Calls the MenuUtil method named by value, for example GetInboxSecondaryValue, and
-		/// returns its string. A blank name gives an empty string.
+		/// returns its string. A blank name gives an empty string, and a name that matches no
+		/// method gives null.
 		/// </summary>
 		private static string ExractNameandMSISDN(string value)
 		{
 			if (!string.IsNullOrWhiteSpace(value))
-				return (string)MenuUtil.Instance.GetType().GetRuntimeMethod(value, new Type[0]).Invoke(MenuUtil.Instance, null);
+				return (string)MenuUtil.Instance.GetType().GetRuntimeMethod(value, new Type[0])?.Invoke(MenuUtil.Instance, null);
 			else
 				return string.Empty;
 
