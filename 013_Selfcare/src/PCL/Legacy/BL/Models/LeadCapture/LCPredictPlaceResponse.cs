@@ -21,9 +21,11 @@ namespace Selfcare.PCL.Legacy.BL.Models.LeadCapture
         public LCPredictPlaceResponse RequestException { get; set; }
 
         [JsonProperty("description")]
+        [JsonConverter(typeof(ObjectOrSkipConverter))]
         public LCPredictPlaceResponse Description { get; set; }
 
         [JsonProperty("errorCode")]
+        [JsonConverter(typeof(ObjectOrSkipConverter))]
         public LCPredictPlaceResponse ErrorCode { get; set; }
 
         [JsonProperty("error")]
@@ -37,6 +39,28 @@ namespace Selfcare.PCL.Legacy.BL.Models.LeadCapture
 
         [JsonProperty("responseCode")]
         public int ResponseCode { get; set; }
+
+        internal class ObjectOrSkipConverter : JsonConverter
+        {
+            public override bool CanWrite => false;
+
+            public override bool CanConvert(System.Type objectType) => objectType == typeof(LCPredictPlaceResponse);
+
+            public override object ReadJson(JsonReader reader, System.Type objectType, object existingValue, JsonSerializer serializer)
+            {
+                if (reader.TokenType != JsonToken.StartObject)
+                {
+                    reader.Skip();
+                    return null;
+                }
+                return serializer.Deserialize(reader, objectType);
+            }
+
+            public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+            {
+                serializer.Serialize(writer, value);
+            }
+        }
 
 
     }
