@@ -54,9 +54,9 @@ namespace Selfcare.PCL.Legacy.DAL.Models.CXResponseModels
                 // then fills both language fields.
                 this.str_dropdowns = Globals.ActiveLanguage == Language.ENGLISH ? questionEn : questionAr;
                 this.dropdownValues = new List<string>();
-                // Parsing is skipped for null, empty or the literal "(null)", which leaves an
-                // empty choice list.
-                if (this.str_dropdowns != null && this.str_dropdowns != "" && this.str_dropdowns != string.Empty && this.str_dropdowns != "(null)")
+                // Parsing is skipped for null, empty, the literal "(null)" or text with no '(',
+                // which leaves an empty choice list.
+                if (this.str_dropdowns != null && this.str_dropdowns != "" && this.str_dropdowns != string.Empty && this.str_dropdowns != "(null)" && this.str_dropdowns.IndexOf('(') >= 0)
                 {
                     // Example: "Size (S,M,L)" splits into "Size ", "S,M,L" and "". The label keeps
                     // its trailing space. Text with no '(' has no index 1, so it must contain one.
