@@ -48,7 +48,7 @@ namespace Selfcare.PCL
         }
         /// <summary>
         /// Copies a plaintext database into a new encrypted file through sqlcipher_export; any
-        /// failure is swallowed and the method returns without any sign of it.
+        /// failure is passed on to the caller.
         /// </summary>
         public static void MigrateDatabaseToSQLCipher(string plainTextDatabasePath, string sqlcipherDatabasePath, string databasePassword,string licenseCode)
         {
@@ -79,7 +79,7 @@ namespace Selfcare.PCL
             }
             catch (Exception exception)
             {
-              
+                throw;
             }
         }
 
