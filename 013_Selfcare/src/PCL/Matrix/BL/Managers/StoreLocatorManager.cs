@@ -28,7 +28,7 @@ namespace Selfcare.PCL.Matrix.BL.Managers
 			sb.Append("https://maps.googleapis.com/maps/api/distancematrix/json?origins=");
 			// Invariant culture makes the decimal separator a dot, for example 23.58 rather than
 			// 23,58, which the query string needs. The destination coordinates below are appended
-			// without it.
+			// with it too.
 			sb.Append(latitude.ToString(CultureInfo.InvariantCulture));
 			sb.Append(",");
 			sb.Append(longitude.ToString(CultureInfo.InvariantCulture));
@@ -36,9 +36,9 @@ namespace Selfcare.PCL.Matrix.BL.Managers
 			sb.Append("destinations=");
 			for (var i = 0; i < markersDestination.Count; i++)
 			{
-				sb.Append(markersDestination[i].Latitude);
+				sb.Append(markersDestination[i].Latitude.ToString(CultureInfo.InvariantCulture));
 				sb.Append(",");
-				sb.Append(markersDestination[i].Longitude);
+				sb.Append(markersDestination[i].Longitude.ToString(CultureInfo.InvariantCulture));
 				// Destinations are joined by pipes, for example "1,2|3,4"; no separator follows
 				// the last one.
 				if (i < markersDestination.Count - 1)
