@@ -64,6 +64,7 @@ namespace Selfcare.PCL
 				GoToSearchNumberViewCommand = CreateGoToSearchNumberViewCommand();
 				ProceedCommand = CreateProceedCommand();
 				GoToAppSettingsCommand = CreateGoToAppSettingsCommand();
+				GoCancelCommand = CreateGoCancelCommand();
 				VeltezoCallBackCommand = CreateVeltezoCallBackCommand();
 				GoToScanYourIdCommand = CreateGoToScanYourIdCommand();
 				GoToManualUploadCommand = CreateGoToManualUploadCommand();
@@ -454,6 +455,10 @@ namespace Selfcare.PCL
 		{
 			try
 			{
+				if (OnBoardingDataManager.Instance.Countries == null)
+				{
+					await GetCountries();
+				}
 				UpdateuserInformation();
 				OnBoardingDataManager.Instance.UqodoData = new Veltezo()
 				{
@@ -512,7 +517,11 @@ namespace Selfcare.PCL
 				{
 					await GetCountries();
 				}
-				OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
+				var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality);
+				if (country != null)
+				{
+					OnBoardingDataManager.Instance.UserInformation.NationalityId = country.Id;
+				}
 				OnBoardingDataManager.Instance.UserInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
 
 				OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new IdentificationDocument()
@@ -550,9 +559,13 @@ namespace Selfcare.PCL
 				{
 					await GetCountries();
 				}
-				// Find returns null when no country matches the scanned ISO code, and reading Id
-				// then throws into the empty catch, which skips the document fields below.
-				OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
+				// Find returns null when no country matches the scanned ISO code, and the
+				// nationality id is then left unset while the document fields below are filled.
+				var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality);
+				if (country != null)
+				{
+					OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = country.Id;
+				}
 				OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.Nationality;
 
 				// Document type IDs arrive as strings, so they are compared with the enum's
