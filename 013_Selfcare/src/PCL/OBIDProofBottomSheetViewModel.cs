@@ -259,10 +259,16 @@ namespace Selfcare.PCL
         {
             OnBoardingDataManager.Instance.UserInformation._Name = GetNameFromBlinkData(blinkData);
             OnBoardingDataManager.Instance.UserInformation.Gender = blinkData.Gender;
-            // Find returns null when no country matches the scanned nationality code, so reading
-            // Id then throws.
-            OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.
-                              Find(c => c.ISO == blinkData.Nationality).Id;
+            // Find returns null when no country matches the scanned nationality code, and the scan
+            // is then reported as invalid.
+            var country = OnBoardingDataManager.Instance.Countries.
+                              Find(c => c.ISO == blinkData.Nationality);
+            if (country == null)
+            {
+                ScanError();
+                return;
+            }
+            OnBoardingDataManager.Instance.UserInformation.NationalityId = country.Id;
             OnBoardingDataManager.Instance.UserInformation.BirthDate = DateUtils.GetUnixTimestamp(blinkData.BirthDate);
             OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new IdentificationDocument
             {
