@@ -328,7 +328,7 @@ namespace Selfcare.PCL
                 unsubscribedPlan.isVatIncluded = OnBoardingDataManager.Instance.OBPlanDetails.IsVatIncluded;
                 unsubscribedPlan.TotalCheckoutPriceValue = OnBoardingDataManager.Instance.OBPlanDetails.TotalCheckoutPrice;
                 // VatPrice is read with .Value, so a plan without a VAT price throws here and the
-                // catch below leaves SelectedPlanSubscription unchanged.
+                // catch below clears SelectedPlanSubscription.
                 unsubscribedPlan.VatPriceValue = OnBoardingDataManager.Instance.OBPlanDetails.VatPrice.Value;
                 unsubscribedPlan.PlanName = OnBoardingDataManager.Instance.OBPlanDetails.PlanName;
                 OnBoardingDataManager.Instance.SelectedPlanSubscription = new Matrixx20PlanSubscription()
@@ -338,7 +338,7 @@ namespace Selfcare.PCL
             }
             catch (Exception ex)
             {
-
+                OnBoardingDataManager.Instance.SelectedPlanSubscription = null;
             }
         }
 
@@ -397,7 +397,8 @@ namespace Selfcare.PCL
             }
             catch (Exception ex)
             {
-
+                OnBoardingDataManager.Instance.ClearSelectedOnboardingProducts(true);
+                throw;
             }
         }
 
@@ -528,10 +529,11 @@ namespace Selfcare.PCL
                     await GetCountries();
                 }
 
-                // Find returns null when no country matches the ISO code, and .Id then throws. The
-                // fields set before this line stay filled, but the document fields and
-                // UpdateMatrixUserInformation are skipped.
-                OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode).Id;
+                // Find returns null when no country matches the ISO code, and the nationality id
+                // is then left unset while the fields below are filled.
+                var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode);
+                if (country != null)
+                    OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.NationalityCode;
 
                 // Document type ids are compared as strings: "1" and "6" have their own codes, and
@@ -569,7 +571,7 @@ namespace Selfcare.PCL
             }
             catch (Exception e)
             {
-                //ignore
+                throw;
             }
         }
         private async Task UpdateMatrixUserInformation()
@@ -593,7 +595,9 @@ namespace Selfcare.PCL
                     await GetCountries();
                 }
 
-                OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode).Id;
+                var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode);
+                if (country != null)
+                    OnBoardingDataManager.Instance.UserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.UserInformation.NationalityCode = VeltezoData.NationalityCode;
 
                 OnBoardingDataManager.Instance.UserInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
