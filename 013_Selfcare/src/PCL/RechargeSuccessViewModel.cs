@@ -210,7 +210,7 @@ namespace Selfcare.PCL
 
         /// <summary>
         /// Fills the labels from the callback model and the language resources. The gift
-        /// description text is chosen by flow, in order: 5G, then fiber, then default.
+        /// description text is chosen by flow, in order: direct debit, 5G, then fiber, then default.
         /// </summary>
         private void LoadLabels()
         {
@@ -223,16 +223,14 @@ namespace Selfcare.PCL
             WinDataAndLocalMinsTextLabel = _languageManager.Language.Label.WinDataAndLocalMinsTextLabel;
             SuccessStatusImage = successCallbackModel.ImageName;
 
-            // The direct debit text set here is overwritten a few lines below. Only
-            // GiftDescriptionImage from this block survives if the later branches change it.
+            GiftDescriptionTextLabel = _languageManager.Language.Label.GiftDescriptionLabel;
+            // The direct debit text and image set here take precedence over the later branches.
             if (UserManager.Instance.HasActiveUser && successCallbackModel.IsDirectDebitFlow)
             {
                 GiftDescriptionImage = Resources.PclImages.RechargeSuccess.DirectDebitSuccessImage;
                 GiftDescriptionTextLabel = _languageManager.Language.Label.AutoPaymentMessage;
             }
-
-            GiftDescriptionTextLabel = _languageManager.Language.Label.GiftDescriptionLabel;
-            if (UserManager.Instance.HasActiveUser && successCallbackModel.Is5GFlow)
+            else if (UserManager.Instance.HasActiveUser && successCallbackModel.Is5GFlow)
             {
                 GiftDescriptionImage = Resources.PclImages.RechargeSuccess.FiveGSuccessImage;
                 GiftDescriptionTextLabel = _languageManager.Language.Label.FiveGSMSActivationMsg;
@@ -245,7 +243,7 @@ namespace Selfcare.PCL
             else
             {
                 GiftDescriptionImage = Resources.PclImages.RechargeSuccess.GiftDescriptionImage;
-                GiftDescriptionTextLabel = _languageManager.Language.Label.FiveGSMSActivationMsg;
+                GiftDescriptionTextLabel = _languageManager.Language.Label.GiftDescriptionLabel;
             }
             // Runs after the earlier plain assignment so a null ImageName falls back to the
             // default success icon.
