@@ -699,7 +699,7 @@ namespace Selfcare.PCL
                     Language = SettingsManager.Locale == ENGLISH ? "ENGLISH" : "ARABIC",
                     MobileNumber = MobileNumber,
                     Password = Password,
-                    Title = Title
+                    Title = SelectedTitle.ItemName
                 };
 
                 IsLoading = true;
