@@ -79,10 +79,9 @@ namespace Selfcare.PCL.Resources.PclColors
             public const string Transparent = "#00FFFFFF";
             public const string Green = "#99CC00";
             /// <summary>
-            /// Trailing "D9" is not alpha in #AARRGGBB order; whether it is read as alpha depends
-            /// on the parser used.
+            /// #AARRGGBB form, alpha D9 is about 85% opacity over "#221E20".
             /// </summary>
-            public const string TransparentPage = "#221E20D9";
+            public const string TransparentPage = "#D9221E20";
             public const string TildeBackground = "#CCCCCC";
             public const string HeaderGray = "#EEEEEE";
             public const string LightBlue = "#E4F1F4";
