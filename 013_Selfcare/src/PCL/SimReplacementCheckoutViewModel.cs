@@ -219,7 +219,7 @@ namespace Selfcare.PCL
                                 }
                                 else
                                 {
-                                    _popUpService.ShowGenericConfirmationDialog("header_image", responseFree.Result.message, string.Empty,
+                                    _popUpService.ShowGenericConfirmationDialog("header_image", responseFree.Result?.message ?? _languageManager.Language.Error.SomethingWentWrong, string.Empty,
                                                   _languageManager.Language.BtnLabel.Ok,GoCancelCommand);
                                 }
 
@@ -248,8 +248,8 @@ namespace Selfcare.PCL
         public RelayCommand<int> PaymentSuccessCallbackCommand { get; private set; }
         private RelayCommand<int> CreatePaymentSuccessCallbackCommand()
         {
-            // Exceptions from the submit are swallowed, so a failure here leaves the screen with
-            // no message.
+            // Exceptions that escape the submit are swallowed here; the submit shows its own
+            // error message.
             return new RelayCommand<int>(async (transactionId) =>
             {
                 try
@@ -325,7 +325,7 @@ namespace Selfcare.PCL
         /// <summary>
         /// Builds the SIM-change cart from the data kept by the shared data managers, submits it,
         /// and then routes to the success or failure screen. Every exception is caught here, and
-        /// the only recovery is hiding the loader.
+        /// the recovery is hiding the loader and showing a generic error message.
         /// </summary>
         private async Task SubmitESIMOrder(bool isBeforePayment, int transactionId = 0)
         {
@@ -500,6 +500,10 @@ namespace Selfcare.PCL
             catch (Exception ex)
             {
                 IsLoading = false;
+                RunOnMainThread(() =>
+                {
+                    ShowRetryMessageWithCloseCommand(_languageManager.Language.Error.SomethingWentWrong, BackCommand);
+                });
             }
         }
 
@@ -588,7 +592,7 @@ namespace Selfcare.PCL
 
                         // The status is compared with the enum name as text, so the server must
                         // return exactly "SUCCESS" or "FAILED" for the loop to stop.
-                        if (responseOtpVerification.Result.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
+                        if (responseOtpVerification?.Result?.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
                         {
                             IsLoading = false;
                             shouldCheckTransactionStatus = false;
@@ -609,7 +613,7 @@ namespace Selfcare.PCL
                                 Messenger.Default.Send<Matrixx20ESimReservationResponse>(responseOtpVerification.Result, "InstallESim");
                             }
                         }
-                        else if (responseOtpVerification.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
+                        else if (responseOtpVerification?.Result?.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                         {
                             shouldCheckTransactionStatus = false;
                             ESIMCancellationTokenSource.Cancel();
