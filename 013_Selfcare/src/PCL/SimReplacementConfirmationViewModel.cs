@@ -495,6 +495,8 @@ namespace Selfcare.PCL
             ESIMCancellationToken = ESIMCancellationTokenSource.Token;
             Task.Factory.StartNew(async () =>
             {
+                try
+                {
                 while (shouldCheckTransactionStatus)
                 {
                     // The token is checked only at the top of each pass. A cancel issued during
@@ -549,6 +551,16 @@ namespace Selfcare.PCL
                     {
                         break;
                     }
+                }
+                }
+                catch (Exception)
+                {
+                    RunOnMainThread(() =>
+                    {
+                        IsLoading = false;
+                        var failedModel = new GenericSuccessDataManager("ESIM_ACTIVATION_STATUS", "FAILED");
+                        NavigateTo("GenericSuccessView", failedModel);
+                    });
                 }
             }, ESIMCancellationToken);
         }
