@@ -140,14 +140,11 @@ namespace Selfcare.PCL
                 var response = await Matrixx20PlanManager.Instance.SubscribeToDonationServices(api, serviceId, amount, subscriptionType);
                 if(response.HasSuccess)
                 {
-                    // Double.Parse uses the current culture and throws FormatException on an empty
-                    // or non-numeric amount; only RequestError is caught below, so a bad price
-                    // escapes this method after the call has already run.
-                    _clevertapService?.PushViewEventWithGenericProperties(CleverTapConstants.ActionEventName.DONATION, VASService.name, Double.Parse(amount), CleverTapConstants.SuccessName.SUCCESS, "UnSubscribe", "");
+                    _clevertapService?.PushViewEventWithGenericProperties(CleverTapConstants.ActionEventName.DONATION, VASService.name, ParseAmount(amount), CleverTapConstants.SuccessName.SUCCESS, "UnSubscribe", "");
                 }
                 else
                 {
-                    _clevertapService?.PushViewEventWithGenericProperties(CleverTapConstants.ActionEventName.DONATION, VASService.name, Double.Parse(amount), CleverTapConstants.FailureName.FAILURE, response.ErrorMessage, "");
+                    _clevertapService?.PushViewEventWithGenericProperties(CleverTapConstants.ActionEventName.DONATION, VASService.name, ParseAmount(amount), CleverTapConstants.FailureName.FAILURE, response.ErrorMessage, "");
                 }
                 // The response is sent under this key whether it succeeded or failed, so receivers
                 // must check HasSuccess themselves.
@@ -206,11 +203,11 @@ namespace Selfcare.PCL
                 var response = await Matrixx20PlanManager.Instance.SubscribeToDonationServices(VASService.api, VASService.id.ToString(), amount, subscriptionType);
                 if (response.HasSuccess)
                 {
-                    _clevertapService?.PushViewEventWithGenericProperties(CleverTapConstants.ActionEventName.DONATION, VASService.name, Double.Parse(amount), CleverTapConstants.SuccessName.SUCCESS, "Subscribe", "");
+                    _clevertapService?.PushViewEventWithGenericProperties(CleverTapConstants.ActionEventName.DONATION, VASService.name, ParseAmount(amount), CleverTapConstants.SuccessName.SUCCESS, "Subscribe", "");
                 }
                 else
                 {
-                    _clevertapService?.PushViewEventWithGenericProperties(CleverTapConstants.ActionEventName.DONATION, VASService.name, Double.Parse(amount), CleverTapConstants.FailureName.FAILURE, response.ErrorMessage, "");
+                    _clevertapService?.PushViewEventWithGenericProperties(CleverTapConstants.ActionEventName.DONATION, VASService.name, ParseAmount(amount), CleverTapConstants.FailureName.FAILURE, response.ErrorMessage, "");
                 }
                 // Subscription results use a different key from unsubscription results, so a view
                 // listening for one never receives the other. Failures are sent here too.
@@ -221,6 +218,15 @@ namespace Selfcare.PCL
             {
                 ShowRetryMessageWithCloseCommand(x.Message, BackCommand);
             }
+        }
+
+        private static double ParseAmount(string amount)
+        {
+            double value;
+            if (double.TryParse(amount, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out value))
+                return value;
+            double.TryParse(amount, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value);
+            return value;
         }
 
         protected async Task GetDonationList()
