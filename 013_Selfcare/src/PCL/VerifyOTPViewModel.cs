@@ -328,6 +328,11 @@ namespace Selfcare.PCL
                         IsLoading = false;
                         OnBMCValidateOTPSuccessful(trackTicketResponse);
                     }
+                    else
+                    {
+                        djv.ShowGenericConfirmationDialog("header_image", _languageManager.Language.Error.PinCodeVerificationFailed, "", _languageManager.Language.BtnLabel.Ok, GoCancelCommand, false, null, null);
+                        IsLoading = false;
+                    }
                 }
                 catch (Exception ex)
                 {
