@@ -533,6 +533,11 @@ namespace Selfcare.PCL.ViewModels
             }
             // Reset after the store handling, so the service must be picked again on every load.
             StoreServiceHasBeenSelected = false;
+            Set(() => SelectedStoreService, ref _selectedStoreService, null);
+            SelectedAppointmentTime = null;
+            SelectedAppointmentDate = null;
+            AppointmentTimeHasBeenSelected = false;
+            AppointmentDateHasBeenSelected = false;
             IsLoading = false;
         }
 
