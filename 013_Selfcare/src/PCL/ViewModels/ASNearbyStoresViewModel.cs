@@ -455,7 +455,10 @@ namespace Selfcare.PCL.ViewModels
 
                 // Re-applies the current type filter so StoreItems shows the list with updated
                 // distances.
-                FilterStores(SelectedStoreType);
+                if (SelectedStoreType != null && !IsToShowReceivedStores)
+                {
+                    FilterStores(SelectedStoreType);
+                }
             }
         }
 
