@@ -159,6 +159,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         {
             return new RelayCommand(async () =>
             {
+                bool ownsLoading = false;
                 try
                 {
                     var addonsItems = string.Join(" | ",
@@ -173,6 +174,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     if (!IsLoading)
                     {
                         IsLoading = true;
+                        ownsLoading = true;
                         // CheckOutAmount is reset to null in LoadDataAsync, so it is rebuilt here
                         // once per screen load. With VAT text configured it is the VAT-inclusive
                         // total, for example 1.500 + 0.075 = "1.575"; otherwise it is the pre-tax
@@ -240,7 +242,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 }
                 finally
                 {
-                    if (IsLoading)
+                    if (ownsLoading && IsLoading)
                     {
                         IsLoading = false;
                     }
