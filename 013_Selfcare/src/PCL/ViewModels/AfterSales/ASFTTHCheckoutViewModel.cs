@@ -444,6 +444,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception)
             {
+                IsLoading = false;
+                ShowPlanDialogFailure();
             }
 
         }
@@ -842,7 +844,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     // request.PaymentInfo.PaymentItem. It must therefore run after PaymentInfo is
                     // assigned above and before SubmitCart sends the request. Only the pre-to-post
                     // order gets these customer, contact and deposit fields.
-                    SubmitECRequest(request, true, isFromPreToPost);
+                    SubmitECRequest(request, isFromCreditBalancePaid, isFromPreToPost);
                 }
 
                 var response = await Matrixx20OnBoardingManager.SubmitCart(request);
@@ -903,6 +905,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception)
             {
+                IsLoading = false;
+                ShowPlanDialogFailure();
             }
 
         }
@@ -1029,6 +1033,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
