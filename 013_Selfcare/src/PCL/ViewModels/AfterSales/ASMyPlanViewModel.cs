@@ -1094,9 +1094,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             Matrixx20Response<MyPlansDataModel> response = await Matrixx20PlanManager.Instance.GetMatrixx20Plan(CurrentUser.Id, SelectedNumber);
             // The screen content is filled when the plan request succeeded for a prepaid or
             // postpaid number. It is also filled for LTE digital prepaid, digital or EC users even
-            // when the request failed. In that case response.Result may be null, and the body
-            // below reads it without a check.
-            if (((response.Result != null && (response.HasSuccess && (SelectedNumber.IsLegacyOrDigitalPrepaid || SelectedNumber.IsLegacyOrDigitalPostpaid))) || (user.IsLTEDigitalPrePaid || user.IsDigitalUser) || user.GetSelectedNumber().isECUser))
+            // when the request failed, as long as response.Result is present.
+            if (response.Result != null && ((response.HasSuccess && (SelectedNumber.IsLegacyOrDigitalPrepaid || SelectedNumber.IsLegacyOrDigitalPostpaid)) || (user.IsLTEDigitalPrePaid || user.IsDigitalUser) || user.GetSelectedNumber().isECUser))
             {
                 ShowErrorView = false;
                 _myPlansDataModel = response.Result;
@@ -1184,7 +1183,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             // Reports the same condition that chose between content and the error view, so
             // listeners get true exactly when ShowErrorView was set to false.
-            ServiceEventHandler?.Invoke(null, ((response.Result != null && (response.HasSuccess && (SelectedNumber.IsLegacyOrDigitalPrepaid || SelectedNumber.IsLegacyOrDigitalPostpaid))) || (user.IsLTEDigitalPrePaid || user.IsDigitalUser) || user.GetSelectedNumber().isECUser));
+            ServiceEventHandler?.Invoke(null, response.Result != null && ((response.HasSuccess && (SelectedNumber.IsLegacyOrDigitalPrepaid || SelectedNumber.IsLegacyOrDigitalPostpaid)) || (user.IsLTEDigitalPrePaid || user.IsDigitalUser) || user.GetSelectedNumber().isECUser));
         }
 
         private void FilterPlans(FastObservableCollection<Matrixx20SubscribedPlan> plans)
@@ -2065,10 +2064,9 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             {
 
                 this._dialogService.DismissOGGenericDialog();
-                // The requested direction comes from DigitalSwitchStatus, which only
-                // DigitalSwitchOnOffUpdate sets, and not from IsLTEVoiceSwitchEnabled. A
-                // confirmation reached through ShowVoiceAdditionDialog therefore sends whatever
-                // DigitalSwitchStatus last held.
+                // The requested direction comes from DigitalSwitchStatus, which
+                // DigitalSwitchOnOffUpdate and ShowVoiceAdditionDialog set before asking for
+                // confirmation.
                 EntityManager.DataPlanManager.DigitalToggleVoiceAddition(DigitalSwitchStatus ? "FIXED_PREPAID_VOICE_ACTIVATION" : "FIXED_PREPAID_VOICE_DEACTIVATION"
                     , Selfcare.BL.EntityManager.UserManager.Instance.ActiveUser.GetSelectedNumber().Msisdn, new RequestHandler<String>(
                         response =>
@@ -2080,18 +2078,20 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                             if (Boolean.Parse(response))
                             {
                                 // CurrentSwitchStatus is updated before IsLTEVoiceSwitchEnabled in
-                                // this chained assignment. By the time the setter calls
+                                // these assignments. By the time the setter calls
                                 // UpdateLTEVoiceAddition, the two values already match, so no new
                                 // confirmation dialog opens for a result the service has just
                                 // returned.
-                                CurrentSwitchStatus = IsLTEVoiceSwitchEnabled = true;
+                                CurrentSwitchStatus = true;
+                                IsLTEVoiceSwitchEnabled = true;
                                 // ShowLTEVoiceDialog is set back to true so the next change the
                                 // user makes by hand asks for confirmation again, after the cancel
                                 // path cleared it.
                                 this.ShowLTEVoiceDialog = true;
                             }
                             else {
-                                CurrentSwitchStatus = IsLTEVoiceSwitchEnabled = false;
+                                CurrentSwitchStatus = false;
+                                IsLTEVoiceSwitchEnabled = false;
                                 this.ShowLTEVoiceDialog = true;
                             }
 
@@ -2100,9 +2100,10 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                         {
                             Messenger.Default.Send<bool>(false, ASMyPlanViewMessengerKeys.DigitalLTESwitchStatus);
                             // Any error from the service leaves both the switch and the confirmed
-                            // state off, whatever the user asked for. Setting them together keeps
-                            // the setter from reopening the dialog.
-                            CurrentSwitchStatus = IsLTEVoiceSwitchEnabled = false;
+                            // state off, whatever the user asked for. Setting CurrentSwitchStatus
+                            // first keeps the setter from reopening the dialog.
+                            CurrentSwitchStatus = false;
+                            IsLTEVoiceSwitchEnabled = false;
                             this.ShowLTEVoiceDialog = true;
                         }));
             });
@@ -2184,6 +2185,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
 
         private void ShowVoiceAdditionDialog(bool status)
         {
+            this.DigitalSwitchStatus = status;
             string title = status ? this._languageManager.Language.Title.activate_voice_service_confirmation : this._languageManager.Language.Title.deactivate_voice_service_confirmation;
             this._dialogService.ShowGenericConfirmationDialog(PclImages.Digital_LTE_Voice_Confirmation,"", title, this._languageManager.Language.BtnLabel.Ok, DigitalLTEToggleCommand, true, this._languageManager.Language.BtnLabel.Cancel, DigitalToggleCancelCommand);
             
