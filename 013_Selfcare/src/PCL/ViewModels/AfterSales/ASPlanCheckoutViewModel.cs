@@ -566,7 +566,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception ex)
             {
-
+                IsLoading = false;
+                ShowErrorMessage(_languageManager.Language.Label.FailureDescriptionLabel);
             }
         }
 
@@ -782,7 +783,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 productCatalog.Status = "CANCEL";
                 // This needs GetPlanProductItmes to return at least one order item whose first
                 // offering exists. An empty list throws here, and the outer catch then ends the
-                // submit without any success or failure screen.
+                // submit with an error message.
                 createCartRequest.OrderItems[0].ProductOffering[0].Product.Add(productCatalog);
 
                 // PaymentStatus is the unpaid status on every path, including the one that arrives
@@ -802,16 +803,16 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 };
                 // SubmitECRequest below writes request.PaymentInfo.PaymentItem, so PaymentInfo
                 // must be assigned before that call. If the order is swapped, the assignment
-                // throws inside SubmitECRequest's own catch, and the cart is submitted without the
-                // customer, contact and deposit details.
+                // throws inside SubmitECRequest, and the submit ends with an error message.
                 createCartRequest.PaymentInfo = paymentInfoObj;
                 createCartRequest.SubmitQuote = submitQuoteValue;
 
                 if (isFromPreToPost)
                 {
-                    // This runs only in the prepaid-to-postpaid flow. Passing true for
-                    // IsPaymentLater sends IS_DEPOSIT_AMOUNT_PAID as false.
-                    SubmitECRequest(createCartRequest, true, isFromPreToPost);
+                    // This runs only in the prepaid-to-postpaid flow. IsPaymentLater is true when
+                    // no card payment came with the call, which sends IS_DEPOSIT_AMOUNT_PAID as
+                    // false.
+                    SubmitECRequest(createCartRequest, transactionId == 0, isFromPreToPost);
                 }
                 Matrixx20Response<CreateCartResponse> commerceResponse = await Matrixx20OnBoardingManager.SubmitCart(createCartRequest);
                 IsLoading = false;
@@ -860,7 +861,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception ex)
             {
-
+                IsLoading = false;
+                ShowErrorMessage(_languageManager.Language.Label.FailureDescriptionLabel);
             }
         }
 
@@ -994,7 +996,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
