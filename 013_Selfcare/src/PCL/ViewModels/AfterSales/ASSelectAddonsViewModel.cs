@@ -132,9 +132,9 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     var tab = new OoAddonsTabLayoutElement { Title = obj.Value, Index = i, FilterType = obj.Key };
                     TabLayoutElements.Add(tab);
 
-                    // This assignment runs only when the key is Unknown, so it always writes
-                    // false. _hasRoaming is never set true here.
-                    if (obj.Key == Matrixx20AddonTypeEnum.Unknown)
+                    // This assignment runs only when the key is Passport, so it marks that a
+                    // roaming tab is present.
+                    if (obj.Key == Matrixx20AddonTypeEnum.Passport)
                     {
                         _hasRoaming = obj.Key == Matrixx20AddonTypeEnum.Passport;
                     }
