@@ -334,13 +334,15 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     ShowRetryMessage(response.ErrorMessage);
                 }
 
-                // Reached only when no exception is thrown. After an exception, IsLoading stays
-                // true.
+                // Reached only when no exception is thrown. After an exception, the catch below
+                // clears IsLoading.
                 IsLoading = false;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                IsLoading = false;
+                ShowRetryMessage(ex.Message);
             }
         }
         #endregion
