@@ -187,6 +187,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 }
                 catch (Exception)
                 {
+                    IsLoading = false;
+                    djv.ShowGenericBottomSheetConfirmationDialog(PclImages.Warning_Icon, _languageManager.Language.Error.GenericError, _languageManager.Language.Error.GenericError, _languageManager.Language.BtnLabel.Cancel, null, false, "", null);
                 }
             }, false);
 
@@ -338,7 +340,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                             // The wait comes before the query, so the first status check happens
                             // about 5 seconds after the dialog opens, and later checks follow
                             // every 5 seconds plus the request time.
-                            await Task.Delay(5000);
+                            await Task.Delay(5000, PaymentToken);
                             // This mirrors the mapping in GetIdentitySelectionOptionsAsync, but
                             // here an unmatched FlowType falls back to "ONBOARD" instead of
                             // leaving the type unset. FlowType and CivilNumber are re-read on
@@ -433,12 +435,18 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
             {
                 Messenger.Default.Send("dismiss", IdentityCivilIdMessengerKey.DismissWebView);
+                RunOnMainThread(async () =>
+                {
+                    _navigationService.GoBack();
+                });
             }
             else
             {
                 RunOnMainThread(async () =>
                 {
                     await base.djv.CloseCurrentDialog();
+                    // Navigation back runs on the main thread once the dialog has closed.
+                    _navigationService.GoBack();
 
                     if (FlowType == "UPDATE_ID_CARD")
                     {
@@ -446,9 +454,6 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     }
                 });
             }
-            // This runs straight after the close is queued and does not wait for the main-thread
-            // work to finish, so navigation back may come before the dialog has closed.
-            _navigationService.GoBack();
         }
 
         /// <summary>
