@@ -54,12 +54,15 @@ namespace Selfcare.PCL.ViewModels.AfterSales
         public override async Task LoadDataAsync()
         {
             // The sections are read with no null check, so detailedSummary and its section list
-            // must be present. Tariff is optional: when it is null, the collection keeps its
-            // previous items.
+            // must be present. Tariff is optional: when it is null, the collection is emptied.
             CoreServicesCollection.Reset(SelectedPlanSpecificationObj.detailedSummary.section);
             if (SelectedPlanSpecificationObj.detailedSummary.tariff != null)
             {
                 TariffRatesCollection.Reset(SelectedPlanSpecificationObj.detailedSummary.tariff);
+            }
+            else
+            {
+                TariffRatesCollection.Clear();
             }
             await base.LoadDataAsync();
         }
