@@ -234,12 +234,15 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     _clevertapService?.PushFailedEventWithProperties(CleverTapConstants.FailureName.VERIFICATION_EMAIL_FAILURE);
                 }
 
-                // Not reset if the call throws, because the catch is empty.
+                // Also reset in the catch if the call throws.
                 IsLoading = false;
 
             }
             catch (Exception ex)
             {
+                IsLoading = false;
+                djv.DismissOGOTPVerificationDialog();
+                djv.ShowGenericConfirmationDialog("header_image", "Try again later", "", _languageManager.Language.BtnLabel.Ok, GoCancelCommand);
             }
         }
         public RelayCommand GoDismissOGOTPCommand { get; private set; }
