@@ -161,6 +161,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 }
                 catch (Exception e)
                 {
+                    IsLoading = false;
+                    ShowRetryMessageWithCloseCommand(_languageManager.Language.Error.SomethingWentWrong, BackCommand);
                 }
             });
         }
@@ -390,6 +392,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception ex)
             {
+                IsLoading = false;
+                ShowRetryMessageWithCloseCommand(_languageManager.Language.Error.SomethingWentWrong, BackCommand);
             }
         }
 
@@ -595,7 +599,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             catch (Exception ex)
             {
                 IsLoading = false;
-
+                ShowRetryMessageWithCloseCommand(_languageManager.Language.Error.SomethingWentWrong, BackCommand);
             }
 
         }
@@ -617,7 +621,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 OnBoardingDataManager.Instance.DigitalUserInformation.ExpiryDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfExpiry);
 
                 // Countries are loaded once and reused; if that request fails the list stays null
-                // and the lookup below throws, which the surrounding catch swallows, skipping the
+                // and the lookup below throws, which the surrounding catch passes on, skipping the
                 // rest of this update.
                 if (OnBoardingDataManager.Instance.Countries == null)
                 {
@@ -668,6 +672,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         private async Task UpdateMatrixUserInformation()
