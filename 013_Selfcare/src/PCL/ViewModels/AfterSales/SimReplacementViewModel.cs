@@ -222,6 +222,10 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception)
             {
+                IsLoading = false;
+                djv.ShowGenericConfirmationDialog("header_image",
+                    _languageManager.Language.Msg.emailVerification,
+                    _languageManager.Language.Error.SomethingWentWrong, _languageManager.Language.BtnLabel.Ok, GoCancelCommand, false, null, null);
             }
         }
 
