@@ -198,7 +198,8 @@ namespace Selfcare.PCL.ViewModels.AfterSales
             }
             catch (Exception e)
             {
-
+                IsLoading = false;
+                ServiceEventHandler?.Invoke(null, true);
             }
         }
 
@@ -581,6 +582,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                         // Only the gift card sets a discount. For streaming, the discount keeps
                         // the 0 set in LoadDataAsync.
                         Globals.ShahryGiftDiscount = benefitsItem.DiscountAmount;
+                        Globals.ShahryClaimFlow = true;
                         if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
                         {
                             // On iOS the claim flag is passed as the navigation parameter.
@@ -594,6 +596,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                         break;
                     case "STARZPLAY":
                         Globals.STARZPLAY_Free = benefitsItem.RedirectUrl;
+                        Globals.ShahryClaimFlow = true;
                         Globals.ShahryGiftName = benefitsItem.Name;
                         Globals.ShahryGiftId = benefitsItem.Id.ToString();
                         if (Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS)
@@ -703,6 +706,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     // than stopping.
                     double.TryParse(_selectedpromotion.psnValue, out psnValue);
                     await GetGenericSavedCardDetails(psnValue, _selectedpromotion.url, "DIRECT_SUBSCRIPTION", GeneralUtils.SupportApplePay);
+                    IsLoading = false;
                 }
                 else
                 {
