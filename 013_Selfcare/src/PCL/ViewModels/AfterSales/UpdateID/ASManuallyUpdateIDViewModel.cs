@@ -807,7 +807,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales.UpdateID
             {
                 DocumentId = DocumentIdOnEditText,
                 DocumentTypeId = ((int) SelectedIdType.TypeEnum).ToString(),
-                DocumentContent = !string.IsNullOrEmpty(DocumentImageString)?DocumentImageString:Convert.ToBase64String(blinkData.FrontImage, 0, blinkData.FrontImage.Length),
+                DocumentContent = !string.IsNullOrEmpty(DocumentImageString)?DocumentImageString:(blinkData?.FrontImage != null ? Convert.ToBase64String(blinkData.FrontImage, 0, blinkData.FrontImage.Length) : null),
                 DocumentExtension = PclConstants.JPEG,
                 ExpiryDate = DocumentExpiryDate
             };
