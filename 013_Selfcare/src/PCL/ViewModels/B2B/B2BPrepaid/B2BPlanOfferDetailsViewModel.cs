@@ -78,8 +78,8 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
 
         public string TextVoiceLocalGCC
         {
-            get => _textEezeeDatLocalGCCC;
-            set => Set(() => TextEezeeDataLocalGCC, ref _textEezeeDatLocalGCCC, value);
+            get => _textVoiceLocalGCCC;
+            set => Set(() => TextVoiceLocalGCC, ref _textVoiceLocalGCCC, value);
         }
 
         public string TextVoiceDescription
@@ -239,9 +239,9 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
             TitleView = Globals.ActiveLanguage.Equals(Language.ARABIC) ? planSelectedModel.PlanNameAr : planSelectedModel.PlanNameEn;
 
             // The minutes shown here are the anynet minutes plus the international minutes. For
-            // example, "300" and "100" show as "400". Both fields must be integer strings for
-            // int.Parse to succeed.
-            AnynetMinutes = (int.Parse(planSelectedModel.Inclusions?.AnynetMinutes) + int.Parse(planSelectedModel.Inclusions?.InternationalMins)).ToString();
+            // example, "300" and "100" show as "400". The anynet field must be an integer string;
+            // empty international minutes count as zero.
+            AnynetMinutes = (int.Parse(planSelectedModel.Inclusions?.AnynetMinutes) + (string.IsNullOrEmpty(planSelectedModel.Inclusions?.InternationalMins) ? 0 : int.Parse(planSelectedModel.Inclusions?.InternationalMins))).ToString();
 
             UnitMinit = _languageManager.Language.Unit.Min;
             UnitData = _languageManager.Language.Unit.GB;
