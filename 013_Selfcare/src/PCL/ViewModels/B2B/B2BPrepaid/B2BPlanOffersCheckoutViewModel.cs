@@ -332,7 +332,7 @@ namespace Selfcare.PCL.ViewModels.B2B.B2BPrepaid
             }
             else
             {
-                CUGVoiceValueText = planSelectedModel.Inclusions.CugVoiceQuota.ToString();
+                CUGVoiceValueText = planSelectedModel.Inclusions.CugVoiceQuota?.ToString();
             }
             // A second notification for CUGVoiceValueText on top of the one its setter raises. It
             // fires even when the text is unchanged.
