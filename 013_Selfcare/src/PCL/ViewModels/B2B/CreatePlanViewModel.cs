@@ -431,7 +431,7 @@ namespace Selfcare.PCL.ViewModels.B2B
                 switch (navParams.PageFrom)
                 {
                     case "EShopHomeView":
-                        await savePlan();
+                        await savePlan(isFromNext: DeviceInfo.Platform == DevicePlatform.Android);
                         break;
                     case "BYOPHomeView":
                         // On iOS from the saved-plans home, the save button is labelled Back, so
@@ -459,13 +459,12 @@ namespace Selfcare.PCL.ViewModels.B2B
         {
             if (await ValidateModel())
             {
+                // This guard stops a second tap from starting a parallel save. It sits before
+                // try, so a rejected call leaves IsBusy and IsLoading to the running save.
+                if (IsBusy)
+                    return;
                 try
                 {
-                    // This guard stops a second tap from starting a parallel save. It sits inside
-                    // try, so the finally below also clears IsBusy and IsLoading when a call is
-                    // rejected.
-                    if (IsBusy)
-                        return;
                     IsBusy = true;
                     IsLoading = true;
 
