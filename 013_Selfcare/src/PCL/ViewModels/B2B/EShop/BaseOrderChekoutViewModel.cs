@@ -711,22 +711,27 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
             bool shouldCheckTransactionStatus = true;
 
             PaymentToken = PaymentCancellationSourceToken.Token;
+            var cancellationSource = PaymentCancellationSourceToken;
+            var token = PaymentToken;
+            var transactionId = TransactionId;
             // Polls every 5 seconds until the transaction reports SUCCESS or the token is
             // cancelled; any other status keeps the loop running. The token is passed to StartNew
             // only to skip starting if already cancelled; the loop itself checks
             // IsCancellationRequested before each round. StartNew with an async lambda returns a
-            // Task<Task> that is not awaited, so exceptions from the status call are not observed
-            // here.
+            // Task<Task> that is not awaited, so a failed status call is caught inside the loop
+            // and retried on the next round.
             Task.Factory.StartNew
                 (
                     async () =>
                     {
                         while (shouldCheckTransactionStatus)
                         {
-                            if (!PaymentToken.IsCancellationRequested)
+                            if (!token.IsCancellationRequested)
                             {
-                                await Task.Delay(5000);
-                                var transactionStatusRequest = new Matrixx20TransactionStatusRequest { UserId = UserManager.Instance.ActiveUser.Id, TransactionId = TransactionId };
+                                try
+                                {
+                                await Task.Delay(5000, token);
+                                var transactionStatusRequest = new Matrixx20TransactionStatusRequest { UserId = UserManager.Instance.ActiveUser.Id, TransactionId = transactionId };
                                 var status = await Matrixx20BillingManager.VerifyPaymentTransaction(transactionStatusRequest);
                                 if (status.Result.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
                                 {
@@ -738,9 +743,15 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                                     // Cancelling here also stops any later round, and
                                     // CancelPaymentCommand can still call Cancel on this same
                                     // source afterwards without effect.
-                                    PaymentCancellationSourceToken.Cancel();
+                                    cancellationSource.Cancel();
                                     IsBusy = false;
                                     await PaymentDoneSuccessfulyHandler();
+                                }
+                                }
+                                catch (Exception)
+                                {
+                                    // A failed round is retried on the next pass unless the
+                                    // payment was cancelled.
                                 }
                             }
                             else
