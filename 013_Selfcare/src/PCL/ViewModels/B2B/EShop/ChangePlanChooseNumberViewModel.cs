@@ -8,6 +8,7 @@ using Selfcare.PCL.XamarinUtils;
 using Selfcare.Utils;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -196,7 +197,7 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                         // "5.500".
                         if (!string.IsNullOrWhiteSpace(item.MonthlyRentalCost) && DigitsOnly(item.MonthlyRentalCost))
                         {
-                            float amnt = float.Parse(item.MonthlyRentalCost);
+                            float amnt = float.Parse(item.MonthlyRentalCost, CultureInfo.InvariantCulture);
                             item.MonthlyRentalCost = string.Format(
                                 Globals.OPERATIVE_SYSTEM == OperativeSystem.iOS
                                 ? _languageManager.Language.Unit.OmrSymbolWithValueForiOS
