@@ -222,12 +222,12 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                 InternationalDiscount = string.Format(_languageManager.Language.Label.InternationalCallingDiscountLabel, _eshopManager.SelectedPlan.InternationalDiscount);
 
 
-                // Each flag is true only when the source text is empty. ToString on a number is
+                // Each flag is true only when the source text is not empty. ToString on a number is
                 // never empty, and on an empty nullable it gives "".
-                IsOnNetMinutesValueAvailable = string.IsNullOrEmpty(_eshopManager.SelectedPlan.VoiceValueInMin.ToString());
-                IsGccDataValueAvailable = string.IsNullOrEmpty(_eshopManager.SelectedPlan.RoamingInMin.ToString());
-                IsWorldDataValueAvailable = string.IsNullOrEmpty(_eshopManager.SelectedPlan.WorldDataQuota);
-                IsInternationalMinutesValueAvailable = string.IsNullOrEmpty(_eshopManager.SelectedPlan.InternationalMinutes);
+                IsOnNetMinutesValueAvailable = !string.IsNullOrEmpty(_eshopManager.SelectedPlan.VoiceValueInMin.ToString());
+                IsGccDataValueAvailable = !string.IsNullOrEmpty(_eshopManager.SelectedPlan.RoamingInMin.ToString());
+                IsWorldDataValueAvailable = !string.IsNullOrEmpty(_eshopManager.SelectedPlan.WorldDataQuota);
+                IsInternationalMinutesValueAvailable = !string.IsNullOrEmpty(_eshopManager.SelectedPlan.InternationalMinutes);
 
                 // Called only when everything succeeded. If an error is thrown, the view is not
                 // refreshed.
