@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -284,8 +285,8 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                 // Check if delivery available using lat/lon
                 Latitude = placeDetails.PredictedPlaceDetails.PlaceDetails.Geometry.Location.Latitude;
                 Longitude = placeDetails.PredictedPlaceDetails.PlaceDetails.Geometry.Location.Longitude;
-                double lat = Convert.ToDouble(Latitude);
-                double lon = Convert.ToDouble(Longitude);
+                double lat = Convert.ToDouble(Latitude, CultureInfo.InvariantCulture);
+                double lon = Convert.ToDouble(Longitude, CultureInfo.InvariantCulture);
                 // The lat/lon overload shows its own warnings and clears IsLoading in its finally,
                 // so the loading flag can turn off before this method returns.
                 isDeliveryAvailable = await IsDeliveryAvailabe(lat, lon);
