@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json;
 using Selfcare.PCL.B2B.BL.Enums;
@@ -351,16 +352,23 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
 
         public int TotalVoiceInMin
         {
-            // Each part is converted with Convert.ToInt16, so null counts as 0, text that is not a
-            // number throws, and values over 32767 overflow.
-            get => Convert.ToInt16(AnyNetMinutes) + Convert.ToInt16(OnNetMinutes) + Convert.ToInt16(InternationalMinutes);
+            // Each part is parsed as a number, so null or text that is not a number counts as 0,
+            // and any fraction is dropped.
+            get => toWhole(AnyNetMinutes) + toWhole(OnNetMinutes) + toWhole(InternationalMinutes);
+        }
+
+        private static int toWhole(string value)
+        {
+            if (!double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var number))
+                return 0;
+            return (int)Math.Max(Math.Min(number, int.MaxValue / 3), int.MinValue / 3);
         }
 
         public int TotalDataInGB
         {
             // Same conversion rules as the voice total; the three data quotas are summed as whole
             // units.
-            get => Convert.ToInt16(LocalDataQuota) + Convert.ToInt16(GccDataQuota) + Convert.ToInt16(WorldDataQuota);
+            get => toWhole(LocalDataQuota) + toWhole(GccDataQuota) + toWhole(WorldDataQuota);
         }
 
         public RelayCommand<PhoneNumberViewModel> RemoveSilverPhoneCommand { get; private set; }
