@@ -241,8 +241,12 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                 if (IsEshopFlow)
                 {
                     var orders = await LoadOrders(OrderIdText);
-                    // Throws when no order matched, and IsBusy then stays true, so the button
-                    // stops responding.
+                    // When no order matched, stay on this screen and keep the button usable.
+                    if (orders == null)
+                    {
+                        IsBusy = false;
+                        return;
+                    }
                     orders.IsEshopFlow = true;
                     this.NavigateTo("OrderDetailsView", orders, NavigationStackMode.NORMAL);
                 }
