@@ -395,7 +395,7 @@ namespace Selfcare.PCL.ViewModels.B2B
                 Set(() => SelectedPeriod, ref _selectedPeriod, value);
                 // The picker caption follows the chosen item, and the flag records that a choice
                 // was made, even when that choice is the placeholder.
-                ContractPeriodHolderText = value.ItemName;
+                ContractPeriodHolderText = value?.ItemName ?? ContractPeriodHolderText;
                 ContractPeriodHasBeenSelected = true;
             }
         }
