@@ -214,16 +214,26 @@ namespace Selfcare.PCL.ViewModels.B2B.Order
                                 // The compression runs through RunOnMainThread, so the outer task
                                 // only hands the work over; data is read after the await, once the
                                 // assignment inside has run.
+                                var compressed = new TaskCompletionSource<bool>();
                                 await Task.Factory.StartNew(() =>
                                 {
                                     RunOnMainThread(() =>
                                     {
+                                        try
+                                        {
                                         // The arguments 100000, 800 and 600 are passed as given to
                                         // GetReducedImageAsByte.
                                         data = SimpleIoc.Default.GetInstance<IImageCompressor>().GetReducedImageAsByte(file.FilePath, 100000, 800, 600);
+                                            compressed.SetResult(true);
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            compressed.SetException(ex);
+                                        }
                                     });
 
                                 });
+                                await compressed.Task;
                             }
                         }
 
