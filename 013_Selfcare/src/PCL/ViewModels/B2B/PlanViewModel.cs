@@ -328,19 +328,23 @@ namespace Selfcare.PCL.ViewModels.B2B
             get => _languageManager.Language.Label.InclusionRecommendedLabel;
         }
         /// <summary>
-        /// Convert.ToInt16 treats null as 0 but throws FormatException on non-numeric text and
-        /// OverflowException above 32767; e.g. "100" + null + "50" gives 150.
+        /// Null, empty, non-numeric or out-of-range text counts as 0; e.g. "100" + null + "50"
+        /// gives 150.
         /// </summary>
         public int TotalVoiceInMin
         {
-            get => (System.Convert.ToInt16(AnyNetMinutes) + System.Convert.ToInt16(OnNetMinutes) + System.Convert.ToInt16(InternationalMinutes));
+            get => (ParseQuota(AnyNetMinutes) + ParseQuota(OnNetMinutes) + ParseQuota(InternationalMinutes));
         }
         /// <summary>
         /// Same parsing rules as TotalVoiceInMin; e.g. "10" + "2" + "1" gives 13.
         /// </summary>
         public int TotalDataInGB
         {
-            get => (System.Convert.ToInt16(LocalDataQuota) + System.Convert.ToInt16(GccDataQuota) + System.Convert.ToInt16(WorldDataQuota));
+            get => (ParseQuota(LocalDataQuota) + ParseQuota(GccDataQuota) + ParseQuota(WorldDataQuota));
+        }
+        private static int ParseQuota(string value)
+        {
+            return int.TryParse(value, out var result) ? result : 0;
         }
         #endregion
     }
