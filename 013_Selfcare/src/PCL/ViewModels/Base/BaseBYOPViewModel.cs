@@ -398,14 +398,15 @@ namespace Selfcare.PCL.ViewModels.Base
         }
 
         /// <summary>
-        /// Returns the first allowance whose data and voice grants equal the values at the current
-        /// slider positions, or null when no allowances are loaded. The grants are compared by
+        /// Returns the first allowance whose data grant and, when voice extras exist, voice grant
+        /// equal the values at the current slider positions, or null when no allowances are loaded
+        /// or the voice index lies past the voice list. The grants are compared by
         /// exact equality, so a value that differs only by rounding finds no match.
         /// </summary>
         protected CymevikData.Matrixx20.Models.ResponseModels.Byop.Allowance GetSelectedAllowance()
         {
-            if (Plan.SelectedAllowances != null)
-                return Plan.SelectedAllowances.FirstOrDefault(a => a.DataGrant.Equals(Plan.ByopInternetList[InternetListIndex]) && a.VoiceGrant.Equals(Plan.ByopVoiceList[VoiceListIndex]));
+            if (Plan.SelectedAllowances != null && (Plan.ByopVoiceList.Count == 0 || VoiceListIndex < Plan.ByopVoiceList.Count))
+                return Plan.SelectedAllowances.FirstOrDefault(a => a.DataGrant.Equals(Plan.ByopInternetList[InternetListIndex]) && (Plan.ByopVoiceList.Count == 0 || a.VoiceGrant.Equals(Plan.ByopVoiceList[VoiceListIndex])));
             else
                 return null;
         }
