@@ -79,7 +79,7 @@ namespace Selfcare.PCL.ViewModels.Base
 
         public override async Task LoadDataAsync()
         {
-            base.LoadDataAsync();
+            await base.LoadDataAsync();
             
             SetLanguagesCollection();
             _ignoreLangSet = true;
