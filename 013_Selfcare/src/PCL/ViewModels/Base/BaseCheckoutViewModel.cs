@@ -515,14 +515,17 @@ namespace Selfcare.PCL.ViewModels.Base
         /// </summary>
         private void VerifyPaymentStatus(long userId)
         {
-            PaymentCancellationSourceToken = new CancellationTokenSource();
+            var cancellationSource = new CancellationTokenSource();
+            PaymentCancellationSourceToken = cancellationSource;
             bool shouldCheckTransactionStatus = true;
-            PaymentToken = PaymentCancellationSourceToken.Token;
+            var paymentToken = cancellationSource.Token;
+            PaymentToken = paymentToken;
+            int? transactionId = TransactionId;
             var t = Task.Factory.StartNew(async () =>
             {
                 while (shouldCheckTransactionStatus)
                 {
-                    if (!PaymentToken.IsCancellationRequested)
+                    if (!paymentToken.IsCancellationRequested)
                     {
                         // Any exception, whether from the request, a null Result or a missing
                         // TransactionId, is swallowed. Polling then goes on with the next delay,
@@ -533,7 +536,7 @@ namespace Selfcare.PCL.ViewModels.Base
                             var transactionStatusResponse = await Matrixx20BillingManager.VerifyPaymentTransaction(new Matrixx20TransactionStatusRequest()
                             {
                                 UserId = userId,
-                                TransactionId = TransactionId.Value,
+                                TransactionId = transactionId.Value,
                             });
                             // Status is compared by enum name. For example, the string "SUCCESS"
                             // matches Matrixx20TransactionStatusEnum.SUCCESS.ToString().
@@ -556,8 +559,8 @@ namespace Selfcare.PCL.ViewModels.Base
                                 // starts new work does not race with another poll of this
                                 // transaction.
                                 shouldCheckTransactionStatus = false;
-                                PaymentCancellationSourceToken.Cancel();
-                                PaymentDoneSuccessfulyHandler(transactionStatusResponse.Result, TransactionId.GetValueOrDefault());
+                                cancellationSource.Cancel();
+                                PaymentDoneSuccessfulyHandler(transactionStatusResponse.Result, transactionId.GetValueOrDefault());
                             }
                             else if (transactionStatusResponse.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                             {
@@ -565,7 +568,7 @@ namespace Selfcare.PCL.ViewModels.Base
                                 // analytics are sent on this path.
                                 Messenger.Default.Send("closeIt", BaseCheckoutMessengerKeys.PaymentFailed);
                                 shouldCheckTransactionStatus = false;
-                                PaymentCancellationSourceToken.Cancel();
+                                cancellationSource.Cancel();
                                 PaymentFailedHandler(transactionStatusResponse.Result);
                             }
                         }
@@ -578,7 +581,7 @@ namespace Selfcare.PCL.ViewModels.Base
                         shouldCheckTransactionStatus = false;
                     }
                 }
-            }, this.PaymentToken);
+            }, paymentToken);
         }
 
         /// <summary>
