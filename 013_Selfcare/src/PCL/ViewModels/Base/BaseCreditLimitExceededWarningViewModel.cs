@@ -201,12 +201,12 @@ namespace Selfcare.PCL.ViewModels.Base
 
         /// <summary>
         /// Keeps at least one and at most three decimals, rounding the rest: 12 becomes "12.0" and
-        /// 12.34567 becomes "12.346". The culture is not fixed here, so on a comma-decimal culture
-        /// the text may not parse in GetSecurityDepositAsDouble.
+        /// 12.34567 becomes "12.346". The invariant culture is used, so the text always parses in
+        /// GetSecurityDepositAsDouble.
         /// </summary>
         protected string GetCreditValue(double value)
         {
-            return value.ToString("#0.0##");
+            return value.ToString("#0.0##", CultureInfo.InvariantCulture);
         }
 
         #region Commands
