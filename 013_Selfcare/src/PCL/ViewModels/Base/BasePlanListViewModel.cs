@@ -640,7 +640,7 @@ namespace Selfcare.PCL.ViewModels.Base
             // The existing collection instances are cleared rather than replaced, so views bound
             // to them stay attached.
             Plans.Clear();
-            AllPlans.Clear();
+            AllPlans?.Clear();
         }
 
         /// <summary>
