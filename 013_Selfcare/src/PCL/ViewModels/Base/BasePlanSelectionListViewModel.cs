@@ -702,8 +702,10 @@ namespace Selfcare.PCL.ViewModels.Base
                 }
                 IsLoading = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                IsLoading = false;
+                ShowErrorMessage(ex.Message);
             }
         }
         static void AddDigitalPlanSelection()
@@ -1052,12 +1054,11 @@ GoCancelCommand);
             }
             else
             {
-                // Validation below always uses PreToPostSelectedLinkedNumbers, so a linked number
-                // must be selected even on the CVM path. On that path the stored msisdn is the
-                // active user's number instead.
+                // Validation below uses the stored msisdn. On the CVM path it is the active
+                // user's number instead.
                 ASPlanDataManager.Instance.PreToPostMsisdn = PreToPostSelectedLinkedNumbers.ItemName;
             }
-            await PreToPostValidateUserAsync(PreToPostSelectedLinkedNumbers.ItemName, plan.planId.ToString(), plan.submitCart.Price);
+            await PreToPostValidateUserAsync(ASPlanDataManager.Instance.PreToPostMsisdn, plan.planId.ToString(), plan.submitCart.Price);
 
 
         }
@@ -1114,7 +1115,7 @@ GoCancelCommand);
             try
             {
                 // The user information is updated before the scan data is stored. The flags below
-                // are set even if that update swallowed an error.
+                // are not set if that update fails.
                 await UpdateuserInformation();
                 OnBoardingDataManager.Instance.UqodoData = new Veltezo()
                 {
@@ -1178,8 +1179,8 @@ GoCancelCommand);
                 }
 
                 // Find returns null when no country has this ISO code, and then .Id throws. The
-                // catch then skips every field below it, including the document fields and
-                // UpdateMatrixUserInformation. The same happens when GetCountries fails and
+                // catch then passes the error on, so the caller does not mark the user
+                // information as complete. The same happens when GetCountries fails and
                 // Countries stays null.
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode).Id;
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.NationalityCode;
@@ -1223,6 +1224,7 @@ GoCancelCommand);
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
