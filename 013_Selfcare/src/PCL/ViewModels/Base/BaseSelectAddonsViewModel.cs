@@ -576,7 +576,9 @@ namespace Selfcare.PCL.ViewModels.Base
             }
             catch (Exception e)
             {
-
+                IsLoading = false;
+                RefreshAddons();
+                SelectedTabLayoutElementIndex = SelectedTabLayoutElement?.Index ?? 0;
             }
         }
         
@@ -597,7 +599,8 @@ namespace Selfcare.PCL.ViewModels.Base
             }
             catch (Exception e)
             {
-
+                IsLoading = false;
+                SetSavedAddonsSelected();
             }
         }
 
