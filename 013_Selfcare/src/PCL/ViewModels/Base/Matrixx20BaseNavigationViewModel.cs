@@ -59,6 +59,7 @@ namespace Selfcare.PCL.ViewModels.Base
         public RelayCommand<ValueTuple<Matrixx20GetJWTResultFromVeltezoResponse, string>> VeltezoCallbackCommand;
         protected string VeltezoRequestType;
         protected bool isPostLogin;
+        private VeltezoConfigurations VeltezoScannerConfigurations;
         public RelayCommand<int> SimReplacementPaymentSuccessCallbackCommand { get; private set; }
         int? TransactionId;
         private CancellationToken PaymentToken;
@@ -624,14 +625,15 @@ namespace Selfcare.PCL.ViewModels.Base
 
         /// <summary>
         /// Stores the callback and flow settings in fields before the request, because the later
-        /// scan result and RetryVeltezoCommand both read them. Any exception is swallowed and sends
-        /// no failure message.
+        /// scan result and RetryVeltezoCommand both read them. Any exception sends the failure
+        /// message and shows the generic error dialog.
         /// </summary>
         protected async Task GetTokenFromVeltezo(bool isFromManualUpload, RelayCommand<ValueTuple<Matrixx20GetJWTResultFromVeltezoResponse, string>> callbackCommand, string requestType = "", bool isPostLogin = false, VeltezoConfigurations veltezoConfigurations = null)
         {
             VeltezoCallbackCommand = callbackCommand;
             VeltezoRequestType = requestType;
             this.isPostLogin = isPostLogin;
+            VeltezoScannerConfigurations = veltezoConfigurations;
             try
             {
                 var result = await Matrixx20OnBoardingManager.GetTokenFromVeltezo();
@@ -673,6 +675,11 @@ namespace Selfcare.PCL.ViewModels.Base
             }
             catch (Exception ex)
             {
+                Messenger.Default.Send<string>("do-it", VeltezoTokenSuccessfullKey.VeltezoTokenFailure);
+                _generalGenericDialogService.ShowGenericConfirmationDialog(PclImages.HeaderImage,
+                  _languageManager.Language.Error.SomethingWentWrong, "",
+                       _languageManager.Language.BtnLabel.Ok,
+                       GoCancelCommand, false, null, null);
             }
         }
 
@@ -739,15 +746,15 @@ namespace Selfcare.PCL.ViewModels.Base
 
         /// <summary>
         /// Retry dismisses the dialog and requests a new token with the stored manual-upload flag
-        /// and callback. The request type and post-login flag go back to their defaults because
-        /// they are not passed on.
+        /// and callback, passing on the stored request type, post-login flag and scanner
+        /// configuration.
         /// </summary>
         private RelayCommand CreateRetryVeltezoCommand() =>
             new RelayCommand(async () =>
             {
                 _generalGenericDialogService.DismissOGGenericDialog();
                 IsLoading = true;
-                await GetTokenFromVeltezo(IsFromManualUpload, VeltezoCallbackCommand);
+                await GetTokenFromVeltezo(IsFromManualUpload, VeltezoCallbackCommand, VeltezoRequestType, isPostLogin, VeltezoScannerConfigurations);
                 IsLoading = false;
             });
 
@@ -1351,8 +1358,9 @@ namespace Selfcare.PCL.ViewModels.Base
                 FiberOnboardingManager.Instance.FixedRequestData.docId = VeltezoData.DocumentTypeID;
                 FiberOnboardingManager.Instance.FixedRequestData.isMobileNumberVerified = true;
                 FiberOnboardingManager.Instance.FixedRequestData.personalInformation.Gender = VeltezoData.Gender;
-                // This Find runs before the Countries null check further down, so it throws when
-                // the list has not been loaded yet.
+                // Countries are loaded here when missing, before this Find runs.
+                if (OnBoardingDataManager.Instance.Countries == null)
+                    await GetCountries();
                 FiberOnboardingManager.Instance.FixedRequestData.personalInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
                 FiberOnboardingManager.Instance.FixedRequestData.personalInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.Nationality;
