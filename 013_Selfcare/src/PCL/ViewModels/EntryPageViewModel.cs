@@ -900,7 +900,7 @@ namespace Selfcare.PCL.ViewModels
                 if (menuShortCutData != null)
                 {
                     var menuShortCut = JsonConvert.DeserializeObject<List<QuickActionElement>>(menuShortCutData.MenuShortCutResponse);
-                    menuShortCut.Where(x => x.scenario == "BOTH" && x.scenario != "POSTLOGIN");
+                    menuShortCut = menuShortCut.Where(x => x.scenario != "POSTLOGIN").ToList();
                     MoreItems.ClearAll();
 
                     foreach (var item in menuShortCut)
