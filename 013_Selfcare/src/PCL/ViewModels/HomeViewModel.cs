@@ -42,8 +42,8 @@ namespace Selfcare.PCL.ViewModels
                 UserManager.Instance.ActiveUser.SetSelectedNumber(value);
                 Set(() => SelectedNumber, ref _selectedNumber, value);
                 // Not awaited: the setter returns at once and the load finishes later. Picking
-                // numbers quickly starts overlapping loads, and whichever ends last fills the
-                // screen.
+                // numbers quickly starts overlapping loads; only the load for the number still
+                // selected fills the screen.
                 LoadDataAsync();
             }
         }
@@ -224,6 +224,9 @@ namespace Selfcare.PCL.ViewModels
         public async Task<bool> LoadDataAsync()
         {
             IsLoading = true;
+            Selfcare.DAL.Models.UserRegisteredNumber loadingNumber = SelectedNumber;
+            try
+            {
 
             Selfcare.BL.Models.User activeUser = UserManager.Instance.ActiveUser;
             
@@ -239,28 +242,56 @@ namespace Selfcare.PCL.ViewModels
             if (SelectedNumber.SubscriptionType == SubscriptionType.PREPAID_DIGITAL)
             {
                 HomeDataModel<MxPrepaidData> response = await UserManager.Matrixx20GetMxPrepaidHomeScreenData();
+                if (loadingNumber != SelectedNumber)
+                {
+                    return false;
+                }
 
                 ResponseVerification(SubscriptionType.PREPAID_DIGITAL, response);
             } 
             else if (SelectedNumber.SubscriptionType == SubscriptionType.PREPAID)
             {
                 HomeDataModel<PrepaidData> response = await UserManager.Matrixx20GetPrePaidHomeScreenData();
+                if (loadingNumber != SelectedNumber)
+                {
+                    return false;
+                }
 
                 ResponseVerification(SubscriptionType.PREPAID, response);
             }
             else
             {
                 HomeDataModel<PostpaidData> response = await UserManager.Matrixx20GetPostPaidHomeScreenData();
+                if (loadingNumber != SelectedNumber)
+                {
+                    return false;
+                }
 
                 ResponseVerification(SubscriptionType.POSTPAID, response);
             }
 
             // Reached on both the success and the error path, because ResponseVerification reports
             // failure through IsToShowErrorView rather than by throwing. An exception in the
-            // awaited calls leaves IsLoading set to true.
+            // awaited calls is caught below and raises the error view.
             IsLoading = false;
 
             return true;
+            }
+            catch (Exception)
+            {
+                if (loadingNumber == SelectedNumber)
+                {
+                    IsToShowErrorView = true;
+                }
+                return false;
+            }
+            finally
+            {
+                if (loadingNumber == SelectedNumber)
+                {
+                    IsLoading = false;
+                }
+            }
         }
 
         private void ResponseVerification(SubscriptionType type, Matrixx20BaseResponse model)
