@@ -265,7 +265,8 @@ namespace Selfcare.PCL.ViewModels.MNP
                             }
                             else
                             {
-                                if (SelectedSubscription != null && SelectedSubscription.ItemName != string.Empty)
+                                if (SelectedSubscription != null && SelectedSubscription.ItemName != string.Empty
+                                    && !ReferenceEquals(SelectedSubscription, MNPSubscriptionCollection.FirstOrDefault()))
                                 {
                                     Messenger.Default.Send<string>("setGrayBackgroud", "ChooseOperatorBackground");
                                     OnBoardingDataManager.Instance.MNPSelectedSubscription = SelectedSubscription;
