@@ -129,10 +129,10 @@ namespace Selfcare.PCL.ViewModels.MNP
                 _clevertapService?.PushClickEventWithProperties(string.Format(CleverTapConstants.ButtonActionName.MNP_CHOOSE_SERVICE_TYPE_SELECTED, MNPSelectedConnection?.ConnectionKey));
                 // Only the exact key "POSTPAID" maps to postpaid; any other key, including a
                 // different casing, becomes prepaid. This line dereferences the selection, unlike
-                // the analytics call above it, so a null selection throws here.
+                // the analytics call above it; the command only runs once a selection exists.
                 OnBoardingDataManager.Instance.SelectedPlanType = MNPSelectedConnection.ConnectionKey == "POSTPAID" ? Matrixx20SubscriptionTypeEnum.POSTPAID : Matrixx20SubscriptionTypeEnum.PREPAID;
                 NavigateTo("MNPChooseSimView", NavigationStackMode.NORMAL);
-            }, false);
+            }, () => MNPSelectedConnection != null, false);
 
         }
         #endregion
@@ -160,7 +160,11 @@ namespace Selfcare.PCL.ViewModels.MNP
         public ConnectionModel MNPSelectedConnection
         {
             get => _MNPSelectedConnection;
-            set => Set(() => MNPSelectedConnection, ref _MNPSelectedConnection, value);
+            set
+            {
+                if (Set(() => MNPSelectedConnection, ref _MNPSelectedConnection, value))
+                    VerifyCommand?.RaiseCanExecuteChanged();
+            }
         }
 
         public string MNPChooseProductTitleText
