@@ -229,6 +229,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
             this.DeliveryOptionCommand = this.CreateDeliveryOptionCommand();
             this.PaymentOptionCommand = this.CreatePaymentOptionCommand();
             this.CancelPaymentCommand = this.CreateCancelPaymentCommand();
+            this.GoCancelCommand = this.CreateGoToCancelCommand();
 
             // IXService stays null when no IService is registered in the container.
             if (SimpleIoc.Default.IsRegistered<IService>())
@@ -788,7 +789,14 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
                 else
                     this.IsLoading = true;
 
-                await this.GetCreateCustomerRequestStatus(false);
+                try
+                {
+                    await this.GetCreateCustomerRequestStatus(false);
+                }
+                catch (Exception)
+                {
+                    this.IsLoading = false;
+                }
             }
             else
             {
@@ -808,7 +816,10 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
             this.LogActionSubmitOrderEvent();
 
             if (!this.ConfirmButtonEnabled)
+            {
+                IsLoading = false;
                 return;
+            }
 
             try
             {
@@ -907,12 +918,14 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
             else
             {
                 IsLoading = false;
+                Messenger.Default.Send<bool>(false, nameof(OBUserCheckOutMessengerKeys.ToggleLoading));
                 this.ShowGenericErrorPopup(result.ErrorMessage);
             }
         }
         catch (Exception)
         {
             IsLoading = false;
+            Messenger.Default.Send<bool>(false, nameof(OBUserCheckOutMessengerKeys.ToggleLoading));
         }
     }
 
@@ -981,6 +994,9 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
                             TransactionId = this.TransactionId.Value
                         });
 
+                        if (result?.Result == null)
+                            continue;
+
                         // Any status other than SUCCESS or FAILED keeps the loop going for another
                         // round.
                         if (result.Result.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
@@ -1031,6 +1047,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
         }
         else
         {
+            this.IsLoading = false;
             this.ShowRetryMessage(result.ErrorMessage);
         }
     }
@@ -1341,8 +1358,8 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
         }
         catch (Exception)
         {
-            // Any exception reports FAILED through the messenger on every platform, mobile
-            // included.
+            // Any exception reports FAILED: mobile navigates to it on the main thread, other
+            // platforms receive it through the messenger.
             GenericSuccessDataManager GenericSuccessModel = new GenericSuccessDataManager(
                   "MNP_ACTIVATION",
                   "FAILED",
@@ -1354,9 +1371,21 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
                   "",
                   "",
                   "");
-            Messenger.Default.Send<GenericSuccessDataManager>(
-             GenericSuccessModel,
-             OBUserCheckOutMessengerKeys.NavigateToGenericSuccessPage);
+            if (Globals.OPERATIVE_SYSTEM == OperativeSystem.Android)
+            {
+                this.RunOnMainThread(() =>
+                {
+                    this.NavigateTo<GenericSuccessDataManager>("GenericSuccessView", GenericSuccessModel, NavigationStackMode.NORMAL);
+                    this.IsLoading = false;
+                });
+            }
+            else
+            {
+                this.IsLoading = false;
+                Messenger.Default.Send<GenericSuccessDataManager>(
+                 GenericSuccessModel,
+                 OBUserCheckOutMessengerKeys.NavigateToGenericSuccessPage);
+            }
         }
     }
 
