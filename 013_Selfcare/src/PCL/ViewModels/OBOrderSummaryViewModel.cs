@@ -39,8 +39,7 @@ namespace Selfcare.PCL.ViewModels
             try
             {
                 // The list is cleared before anything can throw, so any exception later in this
-                // method leaves the screen with an empty list and whatever labels were set on an
-                // earlier run.
+                // method leaves the screen with an empty list and shows the generic warning.
                 OBOrderSummaryItemList.ClearAll();
                 List<OBOrderSummary> itemList = new List<OBOrderSummary>();
                 //Add Sim type
@@ -86,9 +85,8 @@ namespace Selfcare.PCL.ViewModels
                         else
                         {
                             // Unlike the other reads of ValidateCustomerResponse, this one is not
-                            // null-conditional: a null response throws here, the catch swallows
-                            // it, and the list keeps the state ClearAll left, with no summary rows
-                            // shown.
+                            // null-conditional: a null response throws here, and the catch shows
+                            // the generic warning with no summary rows.
                             planSpecificationPrice = ValidateCustomerResponse.totalCharges.ToString();
                         }
 
@@ -144,7 +142,7 @@ namespace Selfcare.PCL.ViewModels
             }
             catch (Exception)
             {
-                // ignored
+                ShowWarningMessage(_languageManager.Language.Error.SomethingWentWrong);
             }
         }
 
@@ -192,7 +190,7 @@ namespace Selfcare.PCL.ViewModels
                         else
                         {
                             // Same as in ReloadSummaryData: a null response throws here and the
-                            // catch hides it.
+                            // catch shows the generic warning.
                             planSpecificationPrice = ValidateCustomerResponse.totalCharges.ToString();
                         }
                         itemList.Add(new OBOrderSummary { Title = planSpecificationName, Desc = planSpecificationPrice });
@@ -233,7 +231,7 @@ namespace Selfcare.PCL.ViewModels
             }
             catch (Exception)
             {
-                // ignored
+                ShowWarningMessage(_languageManager.Language.Error.SomethingWentWrong);
             }
         }
         #endregion
