@@ -204,15 +204,17 @@ namespace Selfcare.PCL.ViewModels
                     }
                 };
                 // BundleId comes back as a string; long.Parse throws on an empty or non-numeric
-                // value, and the catch below swallows that exception. SelectedPlan then keeps a
-                // zero Id while its display fields are already filled.
+                // value, and the catch below then clears SelectedPlan and disables continue.
                 SelectedPlan.Id = long.Parse(response.Result.BundleId);
                 SelectedPlan.PlanNameEnglish = response.Result.EngName;
                 SelectedPlan.PlanNameArabic = response.Result.ArabicName;
                 SelectedPlan.isVatIncluded = response.Result.IsVatIncluded;
+                ContinueButtonEnabled = true;
             }
             catch (Exception ex)
             {
+                SelectedPlan = null;
+                ContinueButtonEnabled = false;
             }
         }
         #endregion
@@ -234,6 +236,8 @@ namespace Selfcare.PCL.ViewModels
 
             return new RelayCommand(async () =>
             {
+                if (SelectedPlan == null)
+                    return;
 
                 IsLoading = true;
 
