@@ -792,11 +792,11 @@ namespace Selfcare.PCL.ViewModels
         {
             return new RelayCommand(async () =>
             {
-                IsLoading = true;
                 LogActionSubmitOrderEvent();
 
                 if (ConfirmButtonEnabled)
                 {
+                    IsLoading = true;
                     try
                     {
                         if (await ValidateModel())
@@ -1034,7 +1034,7 @@ namespace Selfcare.PCL.ViewModels
 
                             var response = await Matrixx20BillingManager.VerifyPaymentTransaction(request);
 
-                            if (response.Result.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
+                            if (response.Result?.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
                             {
                                 // The payment page is closed, the flag cleared and the token
                                 // cancelled before the handler runs, so no further poll starts
@@ -1044,7 +1044,7 @@ namespace Selfcare.PCL.ViewModels
                                 PaymentCancellationSourceToken.Cancel();
                                 PaymentDoneSuccessfulyHandler(response.Result, TransactionId.Value);
                             }
-                            else if (response.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
+                            else if (response.Result?.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                             {
                                 // A failed payment ends polling the same way. No cart is
                                 // submitted; the handler only shows the failed result and records
@@ -1183,8 +1183,8 @@ namespace Selfcare.PCL.ViewModels
                     var packageName = (OnBoardingDataManager.Instance.SelectedPlanSpecification != null) ? OnBoardingDataManager.Instance.SelectedPlanSpecification?.planName : _languageManager.Language.Title.OnBoarding.PayAsYouGoPlan;
                     var ActPackageValue = (OnBoardingDataManager.Instance.SelectedPlanSpecification != null) ? OnBoardingDataManager.Instance.SelectedPlanSpecification?.planId : "435";
                     // Unlike the other events, this one reports the SIM price. double.Parse throws
-                    // on a null or non-numeric price; the catch at the end swallows it, and the
-                    // navigation below does not run.
+                    // on a null or non-numeric price; the catch at the end then shows the failed
+                    // result instead of the navigation below.
                     _clevertapService?.PushViewEventOnBoardingProperties(CleverTapConstants.ActionEventName.ONBOARDING, loginMethod, OnBoardingDataManager.Instance?.OBSelectedProductType?.redirectionKey, OnBoardingDataManager.Instance.OBSelectedSimType.type, packageName, ActPackageValue, double.Parse(OnBoardingDataManager.Instance.OBSelectedSimType.price), CleverTapConstants.FailureName.FAILURE, submitCart.ErrorMessage ?? "", submitCart.ErrorCode ?? "");
                 }
 
@@ -1208,6 +1208,21 @@ namespace Selfcare.PCL.ViewModels
             }
             catch (Exception)
             {
+                var failedModel = new GenericSuccessDataManager("ONBRD_CHECKOUT",
+                                                                "FAILED");
+                if (Globals.OPERATIVE_SYSTEM == 0)
+                {
+                    RunOnMainThread(() =>
+                    {
+                        this.NavigateTo<GenericSuccessDataManager>("GenericSuccessView", failedModel, NavigationStackMode.NORMAL);
+                        IsLoading = false;
+                    });
+                }
+                else
+                {
+                    IsLoading = false;
+                    Messenger.Default.Send<GenericSuccessDataManager>(failedModel, OBUserCheckOutMessengerKeys.NavigateToGenericSuccessPage);
+                }
             }
         }
 
