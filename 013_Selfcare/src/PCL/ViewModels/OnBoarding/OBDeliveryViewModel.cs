@@ -79,6 +79,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                         AddAddressRules();
                         break;
                 }
+                IsFooterEnabled = CheckIfFooterIsEnabled();
             }
         }
 
@@ -731,14 +732,14 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// The rules are built for Delivery. Each message comes from the current language when the
+        /// The rules are built for the address method now selected. Each message comes from the current language when the
         /// rule runs, not when it is added.
         /// </summary>
         void AddAddressRules()
         {
             Errors?.Clear();
             Validator.RemoveAllRules();
-            var deliveryType = DeliveryMethodEnum.Delivery;
+            var deliveryType = SelectedCheckoutType;
             Validator.AddRule(() => StreetLabel,
                 () => GetValidationRule(deliveryType, !ValidateFields.IsEmpty(StreetLabel), _languageManager.Language.Error.ValidationInvalid));
             Validator.AddRule(() => HouseNumberLabel,
@@ -754,14 +755,14 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// The rules are built for Pickup. The contact field accepts either a valid phone number or
+        /// The rules are built for the store method now selected. The contact field accepts either a valid phone number or
         /// a valid email address.
         /// </summary>
         void AddStoreRules()
         {
             Errors?.Clear();
             Validator.RemoveAllRules();
-            var deliveryType = DeliveryMethodEnum.Pickup;
+            var deliveryType = SelectedCheckoutType;
             Validator.AddRule(() => FullNameBookLabel,
                 () => GetValidationRule(deliveryType, !ValidateFields.IsEmpty(FullNameBookLabel), _languageManager.Language.Error.ValidationInvalid));
             Validator.AddRule(() => PhoneEmailLabel,
