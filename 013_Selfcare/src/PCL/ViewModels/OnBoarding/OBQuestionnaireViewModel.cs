@@ -91,8 +91,8 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// Any exception is swallowed, and IsLoading then stays true because the reset line is
-        /// skipped.
+        /// On any exception loading ends, labels are reloaded and the questionnaire is fetched
+        /// again on the next load.
         /// </summary>
         public async override Task LoadDataAsync()
         {
@@ -124,11 +124,11 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                                 SubTitle = question.Body.Mandatory? string.Empty : _languageManager.Language.Label.Optional.ToUpper(),
                             };
 
-                            // Only the first image group is used, and First throws if no object in
-                            // it has a GUID; the outer catch swallows that.
+                            // Only the first image group is used; if no object in it has a GUID
+                            // the icon stays unset.
                             if (question.Body.Images.Count > 0)
                             {
-                                choosePlanQuestion.IconId = question.Body.Images[0].ImageObjects.Where(i => !string.IsNullOrEmpty(i._Guid)).First()._Guid;
+                                choosePlanQuestion.IconId = question.Body.Images[0].ImageObjects.Where(i => !string.IsNullOrEmpty(i._Guid)).FirstOrDefault()?._Guid;
                             }
                             Questionnaire.Add(choosePlanQuestion);
                         }
@@ -144,7 +144,9 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
             }
             catch (Exception)
             {
-
+                _isQuestionnaireEmpty = true;
+                IsLoading = false;
+                LoadLabels();
             }
         }
 
