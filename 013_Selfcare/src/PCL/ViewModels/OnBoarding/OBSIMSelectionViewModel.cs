@@ -248,9 +248,9 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                 }
                 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
+                ShowErrorMessage(ex.Message);
             }
         }
 
