@@ -395,7 +395,14 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                     break;
             }
 
+            var tabIndex = SelectedTabIndex;
             var response = await Matrixx20OnBoardingManager.Matrixx20GetAvailableNumbers(pattern, vanityCategoryId, size, index);
+            if (tabIndex != SelectedTabIndex)
+            {
+                await CallService();
+                return;
+            }
+
             ProcessServiceResponse(response);
         }
 
@@ -408,6 +415,11 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
             if (!response.HasSuccess)
             {
                 ShowRetryMessage(response.ErrorMessage);
+                if (_pageIndex > 1)
+                {
+                    _pageIndex--;
+                }
+
                 return;
             }
 
@@ -436,7 +448,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         /// </summary>
         public async Task VerifyIfShouldGetMoreNumbers(int pos)
         {
-            if (pos == _pageIndex * PAGE_COUNT - 1 && !_thereIsNoMoreNumbersForThisPattern)
+            if (pos == _pageIndex * PAGE_COUNT - 1 && !_thereIsNoMoreNumbersForThisPattern && !_isGettingNumbers)
             {
                 _pageIndex++;
                 await GetNumbers();
@@ -444,12 +456,12 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// Fetches the next page when the item shown is second to last. This check does not look at
-        /// the end-of-results flag.
+        /// Fetches the next page when the item shown is second to last, unless a fetch is running
+        /// or the end of results was reached.
         /// </summary>
         public async Task LoadMoreNumbers(Matrixx20ReservedNumber number)
         {
-            if (Numbers.IndexOf(number) == Numbers.Count - 2)
+            if (Numbers.IndexOf(number) == Numbers.Count - 2 && !_isGettingNumbers && !_thereIsNoMoreNumbersForThisPattern)
             {
                 _pageIndex++;
                 await GetNumbers();
