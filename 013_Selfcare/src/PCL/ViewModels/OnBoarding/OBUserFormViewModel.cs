@@ -707,7 +707,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                 else
                 {
                     // A valid earlier choice is kept, and PreviousSelectedIdType follows it.
-                    if (PreviousSelectedIdType.TypeEnum != SelectedIdType.TypeEnum)
+                    if (PreviousSelectedIdType == null || PreviousSelectedIdType.TypeEnum != SelectedIdType.TypeEnum)
                     {
                         PreviousSelectedIdType = SelectedIdType;
                     }
