@@ -385,7 +385,7 @@ namespace Selfcare.PCL.ViewModels
                             var response = await Matrixx20BillingManager.VerifyPaymentTransaction(request);
                             // Any status other than SUCCESS, a failure included, simply leads to
                             // another check 5 seconds later.
-                            string transactionStatus = response.Result.status;
+                            string transactionStatus = response?.Result?.status;
                             if (transactionStatus == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
                             {
                                 // Listeners registered with this key close the payment dialog; the
