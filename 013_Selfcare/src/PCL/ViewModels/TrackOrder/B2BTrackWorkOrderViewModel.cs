@@ -361,9 +361,9 @@ namespace Selfcare.PCL.ViewModels.TrackOrder
                     () => RuleResult.Assert(!string.IsNullOrEmpty(WorkOrderNumberText), _languageManager.Language.Error.ValidationInvalid));
 
                 // Validation runs the ValidateAllAsync rules; CRN and mobile rules are added only
-                // when this condition holds, so otherwise a guest must fill those fields only to
+                // when this condition holds, so otherwise those fields are needed only to
                 // enable the button, not to pass validation.
-                if (!UserManager.Instance.HasActiveUser && UserManager.Instance.ActiveUser.IsGuest)
+                if (!UserManager.Instance.HasActiveUser || UserManager.Instance.ActiveUser.IsGuest)
                 {
                     Validator.AddRule(() => CRNNumberText,
                    () => RuleResult.Assert(!string.IsNullOrEmpty(CRNNumberText), _languageManager.Language.Error.ValidationInvalid));
