@@ -360,7 +360,7 @@ namespace Selfcare.PCL.ViewModels
         /// </summary>
         public ViewModelLocator()
         {
-            // The empty catch below swallows the first exception thrown here, and every
+            // The catch below rethrows the first exception thrown here, and every
             // registration after it is then skipped. Register early whatever other screens depend
             // on, and make sure a new line cannot throw.
             try
@@ -486,7 +486,7 @@ namespace Selfcare.PCL.ViewModels
                 SimpleIoc.Default.Register<AfterSales.UpdateID.ASManuallyUpdateIDViewModel>();
                 SimpleIoc.Default.Register<TrackTicketBeforeLoginViewModel>();
                 SimpleIoc.Default.Register<TrackRequestViewModel>();
-                // Created eagerly. A failure in its constructor silently stops the rest of this
+                // Created eagerly. A failure in its constructor stops the rest of this
                 // list, including the B2B and onboarding screens.
                 SimpleIoc.Default.Register<AfterSales.QuickPaymentViewModel>(true);
                 SimpleIoc.Default.Register<ScratchCardViewModel>();
@@ -586,7 +586,8 @@ namespace Selfcare.PCL.ViewModels
             }
             catch (System.Exception ex)
             {
-
+                System.Diagnostics.Debug.WriteLine(ex);
+                throw;
             }
         }
 
