@@ -26,7 +26,7 @@ namespace Selfcare.PCL.XamarinUtils.Patterns
 
                         // The constructor is invoked with no arguments, so T needs a parameterless
                         // public or private constructor.
-                        if (constructor.IsPublic || (constructor.IsPrivate && parameters.Count() == 0))
+                        if ((constructor.IsPublic || constructor.IsPrivate) && parameters.Count() == 0)
                             return (T)constructor.Invoke(null);
                     }
                     throw new SingletonConstructorException("Failed to found singleton constructor!");
