@@ -58,8 +58,8 @@ namespace Selfcare.Utils
             DateTimeOffset dateTimeOffset = DateTimeOffset.FromUnixTimeMilliseconds(currentDOB);
             DateTime utcDateTime = dateTimeOffset.UtcDateTime;
             // Keeps month, day and time of the birth date but forces the year to 2023; a 29
-            // February birth date throws here because 2023 is not a leap year.
-            DateTime dateTimeWithFixYear = new DateTime(2023, utcDateTime.Month, utcDateTime.Day, utcDateTime.Hour, utcDateTime.Minute, utcDateTime.Second, DateTimeKind.Utc);
+            // February birth date becomes 28 February because 2023 is not a leap year.
+            DateTime dateTimeWithFixYear = new DateTime(2023, utcDateTime.Month, Math.Min(utcDateTime.Day, DateTime.DaysInMonth(2023, utcDateTime.Month)), utcDateTime.Hour, utcDateTime.Minute, utcDateTime.Second, DateTimeKind.Utc);
             TimeZoneInfo localTimeZone = TimeZoneInfo.Local;
             // Converts back into device local time, so the returned epoch moves by the device's
             // UTC offset and the same input can give different results on different devices.
