@@ -62,7 +62,8 @@ namespace Selfcare.Utils
 			// Scaling by 1000 and truncating shows whether any digit remains past the third
 			// decimal. For example, 1.2345 gives 1234.5, which differs from 1234, so the result is
 			// true.
-			if ((amount * 1000) != (int)(amount * 1000))
+			decimal scaled = (decimal)amount * 1000;
+			if (scaled != decimal.Truncate(scaled))
 			{
 				return true;
 			}
