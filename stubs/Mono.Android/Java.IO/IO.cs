@@ -52,6 +52,14 @@ namespace Java.IO
             return true;
         }
 
+        public bool Delete()
+        {
+            if (System.IO.File.Exists(Path)) System.IO.File.Delete(Path);
+            else if (System.IO.Directory.Exists(Path) && System.IO.Directory.GetFileSystemEntries(Path).Length == 0) System.IO.Directory.Delete(Path);
+            else return false;
+            return true;
+        }
+
         public override string ToString() => Path;
     }
 

@@ -145,6 +145,7 @@ namespace AndroidX.Fragment.App
         }
 
         public virtual void Dismiss() => DismissInternal();
+        public virtual void DismissAllowingStateLoss() => DismissInternal();
 
         void DismissInternal()
         {
