@@ -120,6 +120,8 @@ namespace Selfcare.Droid.Sections.Home
         {
             loadingOverlay.Dismiss();
             swipeRefresh.Refreshing = false;
+            if (Activity == null)
+                return;
             ErrorDialogFragment.NewInstance(error.Message, false).Show(Activity.SupportFragmentManager);
         }
 
