@@ -118,8 +118,8 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
         }
         /// <summary>
         /// Async void: the caller cannot await it, and the image step can finish after the holder
-        /// has been rebound to another row. Any exception, including one from an unregistered
-        /// LanguageManager, is swallowed and leaves the row partly bound.
+        /// has been rebound to another row; that image is then not shown. Any exception, including
+        /// one from an unregistered LanguageManager, is swallowed and leaves the row partly bound.
         /// </summary>
         public async void SetHolder(CachingViewHolder holder, OBPlanDetails plans, Context context, int position)
         {
@@ -251,9 +251,14 @@ namespace Selfcare.Droid.CymevikViewHolders.AfterSales
                     }
                     catch (Exception ex)
                     {
-                        // A failed download or write only hides the banner. The decode below still
-                        // runs and uses the file if it exists.
-                        offer_ribbon.Visibility = ViewStates.Gone;
+                        // A failed download or write removes the partly written file, so the
+                        // banner is hidden below and a later bind downloads it again.
+                        imageFile.Delete();
+                    }
+
+                    if (plans?.Guids != guid)
+                    {
+                        return;
                     }
 
                     bitmap = BitmapFactory.DecodeFile(imageFile.AbsolutePath);
