@@ -92,6 +92,23 @@ namespace Selfcare.Tests.Payments
         }
 
         [Fact]
+        public void An_offer_chosen_for_one_destination_is_dropped_when_another_destination_is_looked_up()
+        {
+            DeviceHost.Start<InternationalCreditTransferActivity>();
+            DeviceHost.TypeText(Id("phone_number"), "919876543210");
+            DeviceHost.Run(() => DeviceHost.FindView(Id("destination_spinner")).RequestFocus());
+            DeviceHost.Tap(Id("destination_spinner"));
+            DeviceHost.Tap(Id("amount_value"));
+            DeviceHost.TypeText(Id("phone_number"), "639171234567");
+            DeviceHost.Run(() => DeviceHost.FindView(Id("destination_spinner")).RequestFocus());
+            Assert.Contains("TextView #country_value \"Philippines\"", DeviceHost.Describe());
+
+            DeviceHost.Tap(Id("credit_transfer_proceed_button"));
+
+            Assert.DoesNotContain("pin_code_value", DeviceHost.Describe());
+        }
+
+        [Fact]
         public void An_international_number_that_is_too_short_is_not_looked_up_and_its_error_goes_once_a_valid_one_is_typed()
         {
             DeviceHost.Start<InternationalCreditTransferActivity>();
