@@ -196,8 +196,8 @@ namespace Selfcare.BL.App
                     {
                         // The current plan name is compared against both the English and the
                         // Arabic bundle names. The first match becomes the main bundle.
-                        mainVoiceBundle = voiceFilter.Where(arg => arg.PlanName.Equals(LocalPlanDetails.PlanName) ||
-                            arg.PlanNameAr.Equals(LocalPlanDetails.PlanName)).FirstOrDefault();
+                        mainVoiceBundle = voiceFilter.Where(arg => (arg.PlanName != null && arg.PlanName.Equals(LocalPlanDetails.PlanName)) ||
+                            (arg.PlanNameAr != null && arg.PlanNameAr.Equals(LocalPlanDetails.PlanName))).FirstOrDefault();
 
                         if (null != mainVoiceBundle)
                         {
@@ -223,7 +223,7 @@ namespace Selfcare.BL.App
                         // month. They must differ from the main bundle in both English and Arabic
                         // name. When no main voice bundle matched, this list is always empty.
                         LocalPlanDetails.VoiceBundles = voiceFilter.Where((obj) => obj.toDate >= fromThisDateMillis && mainVoiceBundle != null
-                        && !obj.PlanName.Equals(mainVoiceBundle.PlanName) && !obj.PlanNameAr.Equals(mainVoiceBundle.PlanNameAr))
+                        && !string.Equals(obj.PlanName, mainVoiceBundle.PlanName) && !string.Equals(obj.PlanNameAr, mainVoiceBundle.PlanNameAr))
                                                                     .Cast<IUsageDetail>().ToList();
                     }
 
@@ -234,8 +234,8 @@ namespace Selfcare.BL.App
 
                     if (null != smsFilter && smsFilter.Count() > 0)
                     {
-                        mainSmsBundle = smsFilter.Where(arg => arg.PlanName.Equals(LocalPlanDetails.PlanName) ||
-                            arg.PlanNameAr.Equals(LocalPlanDetails.PlanName)).FirstOrDefault();
+                        mainSmsBundle = smsFilter.Where(arg => (arg.PlanName != null && arg.PlanName.Equals(LocalPlanDetails.PlanName)) ||
+                            (arg.PlanNameAr != null && arg.PlanNameAr.Equals(LocalPlanDetails.PlanName))).FirstOrDefault();
 
                         if (null != mainSmsBundle)
                         {
@@ -254,7 +254,7 @@ namespace Selfcare.BL.App
                         }
 
                         LocalPlanDetails.SmsBundles = smsFilter.Where((obj) => obj.toDate >= fromThisDateMillis && mainSmsBundle != null
-                        && !obj.PlanName.Equals(mainSmsBundle.PlanName) && !obj.PlanNameAr.Equals(mainSmsBundle.PlanNameAr))
+                        && !string.Equals(obj.PlanName, mainSmsBundle.PlanName) && !string.Equals(obj.PlanNameAr, mainSmsBundle.PlanNameAr))
                                                                     .Cast<IUsageDetail>().ToList();
                     }
                 }
