@@ -19,9 +19,11 @@ namespace Selfcare.PCL.Legacy.BL.Models.LeadCapture
         public LCPredictPlaceResponse RequestException { get; set; }
 
         [JsonProperty("description")]
+        [JsonConverter(typeof(LCPredictPlaceResponseBody.ObjectOrSkipConverter))]
         public LCPredictPlaceResponse Description { get; set; }
 
         [JsonProperty("errorCode")]
+        [JsonConverter(typeof(LCPredictPlaceResponseBody.ObjectOrSkipConverter))]
         public LCPredictPlaceResponse ErrorCode { get; set; }
 
         [JsonProperty("error")]
