@@ -344,9 +344,11 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
 
                 };
                 OnBoardingDataManager.Instance.UserInformation.Gender = VeltezoData.Gender;
-                // Find returns null when no country matches the scanned ISO code, and the Id
-                // access then throws, so everything after this line is skipped.
-                OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
+                // Find returns null when no country matches the scanned ISO code, and the
+                // nationality id is then left unset while the fields below are filled.
+                var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality);
+                if (country != null)
+                    OnBoardingDataManager.Instance.UserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.UserInformation.BirthDate = VeltezoData.DateOfBirth.ConvertStringToLongDateWithFormate("dd/MM/yyyy");
                 OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new IdentificationDocument
                 {
@@ -364,9 +366,9 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// Fills DigitalUserInformation and then UserInformation. A failure before the final call,
-        /// such as an unmatched nationality, also skips the UserInformation update because both
-        /// share this try.
+        /// Fills DigitalUserInformation and then UserInformation. A failure before the final call
+        /// also skips the UserInformation update because both share this try; an unmatched
+        /// nationality only leaves the nationality id unset.
         /// </summary>
         void UpdateDigitalUserInformation()
         {
@@ -378,7 +380,9 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                 OnBoardingDataManager.Instance.DigitalUserInformation.Gender = VeltezoData.Gender;
                 OnBoardingDataManager.Instance.DigitalUserInformation.GenderId = VeltezoData.GenderId;
                 OnBoardingDataManager.Instance.DigitalUserInformation.BirthDate = VeltezoData.DateOfBirth.ConvertStringToLongDate();
-                OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
+                var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality);
+                if (country != null)
+                    OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.Nationality;
                 // Type ids are compared as strings: "1" is the civil ID, "6" is the resident card,
                 // and any other value, including null, is treated as a passport.
