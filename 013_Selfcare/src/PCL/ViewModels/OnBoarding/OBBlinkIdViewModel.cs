@@ -709,8 +709,8 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         {
             try
             {
-                // Runs first and throws if the nationality is not in the country list or VeltezoData
-                // is null; the flags after it are then not set.
+                // Runs first and throws if VeltezoData is null; the flags after it are then not
+                // set.
                 UpdateUserInfoData();
                 OnBoardingDataManager.Instance.HasUserInfo = true;
                 OnBoardingDataManager.Instance.WasCreditInfoUpdated = true;
@@ -766,9 +766,11 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
             OnBoardingDataManager.Instance.UserInformation._Name = name;
 
             OnBoardingDataManager.Instance.UserInformation.Gender = VeltezoData.Gender;
-            // Find returns null when no country matches the ISO code, and reading Id then throws.
-            OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality)
-                                                                                .Id;
+            // Find returns null when no country matches the ISO code, and the nationality id is
+            // then left unset.
+            var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality);
+            if (country != null)
+                OnBoardingDataManager.Instance.UserInformation.NationalityId = country.Id;
 
             OnBoardingDataManager.Instance.UserInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
             OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new IdentificationDocument()
