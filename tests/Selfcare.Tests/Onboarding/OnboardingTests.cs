@@ -292,5 +292,21 @@ namespace Selfcare.Tests.Onboarding
             DeviceHost.Tap(Id("all_in_one_shop_category_image"));
             Assert.Contains("10 GB for 30 days at OMR 3.000", DeviceHost.Describe());
         }
+
+        [Fact]
+        public void The_fibre_form_takes_a_number_changed_after_its_code_as_unverified()
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            var form = new FTTHFormViewModel { EmailText = "layla@example.com", PhoneNumber = "99123456" };
+            WaitFor(() => !form.IsLoading);
+            form.VerifyOTPButtonCommand.Execute(null); // the code dialog's OK
+            Assert.True(form.ConfirmButtonEnabled);
+
+            form.PhoneNumber = "99123457";
+            WaitFor(() => !form.IsLoading);
+
+            Assert.False(form.IsPhoneVerified);
+            Assert.False(form.ConfirmButtonEnabled);
+        }
     }
 }
