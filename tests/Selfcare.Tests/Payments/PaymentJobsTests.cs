@@ -2,9 +2,13 @@
 // at home and abroad (the sender's balance changes in the backend), the quick payment's number check, a card
 // payment that the backend leaves unpaid (or a test settles as paid), direct debit cards and the payment history.
 using Android.App;
+using Android.Content;
+using Newtonsoft.Json;
 using Selfcare.Droid;
+using Selfcare.Droid.Activities.AfterSales;
 using Selfcare.Droid.Sections.Common.DirectDebit;
 using Selfcare.Droid.Sections.Invoices;
+using Selfcare.PCL.CymevikCore.Models.AfterSales.AppRechargeGifts;
 using SelfcareBackend.Handlers;
 using Xunit;
 
@@ -141,6 +145,14 @@ namespace Selfcare.Tests.Payments
             DeviceHost.Start(typeof(CreditCardActivity), null);
             if (paid) backend.SetPaymentPaid(9001);
             Assert.Contains(outcome, ScreenAfterPoll());
+        }
+
+        [Fact]
+        public void A_recharge_of_another_number_that_earned_a_gift_says_the_gift_was_added()
+        {
+            var outcome = new SuccessCallbackModel { Title = "Recharge done", IsSuccess = true, Msisdn = "96892345678", IsGiftAvailable = true };
+            DeviceHost.Start(typeof(RechargeSuccessActivity), new Intent().PutExtra(RechargeSuccessActivity.RECHARGE_CALLBACK_MODEL, JsonConvert.SerializeObject(outcome)));
+            Assert.Contains("TextView #recharge_success_gift_description \"Your gift has been added to your account.\"", DeviceHost.Describe());
         }
 
         [Fact]
