@@ -72,6 +72,15 @@ namespace Selfcare.Tests.Plans
         }
 
         [Fact]
+        public void A_confirmation_that_comes_again_while_the_addons_payment_starts_starts_no_second_payment()
+        {
+            CheckoutAddons();
+            var checkout = ((ASAddonsCheckoutActivity)DeviceHost.CurrentActivity).ViewModel;
+            DeviceHost.Run(() => { for (int i = 0; i < 3; i++) checkout.JourneySuccessCommand.Execute(null); });
+            Assert.Single(backend.Data("payments")["transactions"].AsArray());
+        }
+
+        [Fact]
         public void A_business_lines_chosen_b2b_offer_shows_its_inclusions_and_cost_and_its_unpaid_card_payment_ends_in_the_failure_screen()
         {
             Globals.VAT_WITHOUT_PLUS_TEXT = "VAT";
