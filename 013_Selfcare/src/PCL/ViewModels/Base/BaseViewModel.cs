@@ -1015,6 +1015,9 @@ namespace Selfcare.PCL.ViewModels.Base
             PaymentCancellationSourceToken = new CancellationTokenSource();
             bool shouldCheckTransactionStatus = true;
             PaymentToken = PaymentCancellationSourceToken.Token;
+            var cancellationSource = PaymentCancellationSourceToken;
+            var paymentToken = PaymentToken;
+            var transactionId = TransactionId;
             // Polls the payment status on a background task until it sees SUCCESS or FAILED or
             // until PaymentToken is cancelled. Any other status, or a null response, means another
             // pass. The cancel check comes before the 5-second delay, so a cancel during the delay
@@ -1024,7 +1027,7 @@ namespace Selfcare.PCL.ViewModels.Base
             {
                 while (shouldCheckTransactionStatus)
                 {
-                    if (!PaymentToken.IsCancellationRequested)
+                    if (!paymentToken.IsCancellationRequested)
                     {
                         await Task.Delay(5000);
                         Matrixx20Response<FetchTransactionStatusResponse> objFetchTransactionStatusResponse = null;
@@ -1038,7 +1041,7 @@ namespace Selfcare.PCL.ViewModels.Base
                             objFetchTransactionStatusResponse = await Matrixx20BillingManager.VerifyPaymentTransaction(new Matrixx20TransactionStatusRequest
                             {
                                 UserId = userId,
-                                TransactionId = (int)TransactionId
+                                TransactionId = (int)transactionId
                             });
                         }
                         else if (flowType == GenericPaymentCardFlowEnum.GIFT_CARD.ToString() || flowType == GenericPaymentCardFlowEnum.ESIM_REPLACEMENT.ToString())
@@ -1053,7 +1056,7 @@ namespace Selfcare.PCL.ViewModels.Base
                             objFetchTransactionStatusResponse = await Matrixx20BillingManager.VerifyPaymentTransaction(new Matrixx20TransactionStatusRequest
                             {
                                 UserId = userId,
-                                TransactionId = (int)TransactionId
+                                TransactionId = (int)transactionId
                             });
                         }
                         if (objFetchTransactionStatusResponse?.Result.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
@@ -1063,8 +1066,8 @@ namespace Selfcare.PCL.ViewModels.Base
                             // Cancel stops this loop and makes PaymentToken report cancellation.
                             Messenger.Default.Send("closeIt", GenericPaymentCardFlowEnum.PaymentDoneSuccessfully.ToString());
                             shouldCheckTransactionStatus = false;
-                            PaymentCancellationSourceToken.Cancel();
-                            await GenericPaymentCardPaymentDoneSuccessfulyHandlerAsync(TransactionId.GetValueOrDefault(), flowType, GenericProductID, valueToBePayed, objFetchTransactionStatusResponse.Result.cardType ?? string.Empty);
+                            cancellationSource.Cancel();
+                            await GenericPaymentCardPaymentDoneSuccessfulyHandlerAsync(transactionId.GetValueOrDefault(), flowType, GenericProductID, valueToBePayed, objFetchTransactionStatusResponse.Result.cardType ?? string.Empty);
                         }
                         else if (objFetchTransactionStatusResponse?.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                         {
@@ -1072,7 +1075,7 @@ namespace Selfcare.PCL.ViewModels.Base
                             // polling, then show the failed result screen.
                             Messenger.Default.Send("closeIt", GenericPaymentCardFlowEnum.PaymentFailed.ToString());
                             shouldCheckTransactionStatus = false;
-                            PaymentCancellationSourceToken.Cancel();
+                            cancellationSource.Cancel();
                             GenericPaymentCardPaymentFailedHandler(flowType);
                         }
                     }
@@ -1082,7 +1085,7 @@ namespace Selfcare.PCL.ViewModels.Base
                     }
                 }
 
-            }, PaymentToken);
+            }, paymentToken);
         }
 
         public RelayCommand CancelPaymentCommand { get; private set; }
