@@ -76,6 +76,9 @@ namespace Selfcare.PCL.ViewModels.Base
             PaymentCancellationSourceToken = new CancellationTokenSource();
             bool shouldCheckTransactionStatus = true;
             PaymentToken = PaymentCancellationSourceToken.Token;
+            var cancellationSource = PaymentCancellationSourceToken;
+            var paymentToken = PaymentToken;
+            var transactionId = TransactionId;
 
             // StartNew with an async lambda returns a task of a task that no one awaits.
             // Exceptions inside the loop are never observed, and the token only stops the loop
@@ -86,7 +89,7 @@ namespace Selfcare.PCL.ViewModels.Base
                 {
                     // Cancellation is checked only before each wait. A cancel during the
                     // five-second delay still sends one more status request.
-                    if (!PaymentToken.IsCancellationRequested)
+                    if (!paymentToken.IsCancellationRequested)
                     {
                         // The status is polled every 5 seconds. Any status other than SUCCESS or
                         // FAILED keeps the loop running.
@@ -95,7 +98,7 @@ namespace Selfcare.PCL.ViewModels.Base
                         var requestCheckTransactionStatus = await Matrixx20BillingManager.VerifyPaymentTransaction(new CymevikData.Matrixx20.Models.RequestModels.Matrixx20TransactionStatusRequest()
                         {
                             UserId = userId,
-                            TransactionId = TransactionId.Value
+                            TransactionId = transactionId.Value
                         });
 
                         // The status arrives as a string and is compared with the enum name, so
@@ -106,21 +109,21 @@ namespace Selfcare.PCL.ViewModels.Base
                             // The handler can run on a thread-pool thread, not on the UI thread.
                             Messenger.Default.Send<string>("closeIt", BasePaymentMessengerKeys.PaymentDoneSuccessfully);
                             shouldCheckTransactionStatus = false;
-                            PaymentCancellationSourceToken.Cancel();
-                            PaymentDoneSuccessfulyHandler(TransactionId.GetValueOrDefault());
+                            cancellationSource.Cancel();
+                            PaymentDoneSuccessfulyHandler(transactionId.GetValueOrDefault());
                         }
                         else if (requestCheckTransactionStatus.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                         {
                             Messenger.Default.Send<string>("closeIt", BasePaymentMessengerKeys.PaymentFailed);
                             shouldCheckTransactionStatus = false;
-                            PaymentCancellationSourceToken.Cancel();
+                            cancellationSource.Cancel();
                             PaymentFailedHandler();
                         }
                     }
                     else
                         shouldCheckTransactionStatus = false;
                 }
-            }, PaymentToken);
+            }, paymentToken);
         }
 
         /// <summary>
