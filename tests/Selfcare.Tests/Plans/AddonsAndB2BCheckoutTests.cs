@@ -111,5 +111,14 @@ namespace Selfcare.Tests.Plans
             Assert.Contains($"TextView #b2b_checkout_voice_value \"{voice}\"", Screen);
             Assert.Contains($"LinearLayout #b2b_checkout_roaming_section{roaming}\n", Screen);
         }
+
+        /// <summary>An offer without a closed user group quota still shows the rest of its inclusions.</summary>
+        [Fact]
+        public void A_b2b_offer_without_a_closed_user_group_quota_still_shows_its_inclusions()
+        {
+            backend.Data("plans")["b2bPlans"][1]["inclusions"].AsObject().Remove("cugVoiceQuota");
+            CheckoutB2BOffer(1);
+            Assert.Contains("TextView #b2b_checkout_data_value \"3\"", Screen);
+        }
     }
 }
