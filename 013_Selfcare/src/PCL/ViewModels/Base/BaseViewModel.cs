@@ -1059,7 +1059,7 @@ namespace Selfcare.PCL.ViewModels.Base
                                 TransactionId = (int)transactionId
                             });
                         }
-                        if (objFetchTransactionStatusResponse?.Result.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
+                        if (objFetchTransactionStatusResponse?.Result?.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
                         {
 
                             // Closes the payment web page before the success handling starts.
@@ -1069,7 +1069,7 @@ namespace Selfcare.PCL.ViewModels.Base
                             cancellationSource.Cancel();
                             await GenericPaymentCardPaymentDoneSuccessfulyHandlerAsync(transactionId.GetValueOrDefault(), flowType, GenericProductID, valueToBePayed, objFetchTransactionStatusResponse.Result.cardType ?? string.Empty);
                         }
-                        else if (objFetchTransactionStatusResponse?.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
+                        else if (objFetchTransactionStatusResponse?.Result?.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                         {
                             // The FAILED branch follows the same order: close the page, stop
                             // polling, then show the failed result screen.
