@@ -103,7 +103,7 @@ namespace Selfcare.PCL.ViewModels.Base
 
                         // The status arrives as a string and is compared with the enum name, so
                         // the match is exact and case-sensitive.
-                        if (requestCheckTransactionStatus.Result.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
+                        if (requestCheckTransactionStatus.Result?.status == Matrixx20TransactionStatusEnum.SUCCESS.ToString())
                         {
                             // The message to close the web dialog is sent before the handler runs.
                             // The handler can run on a thread-pool thread, not on the UI thread.
@@ -112,7 +112,7 @@ namespace Selfcare.PCL.ViewModels.Base
                             cancellationSource.Cancel();
                             PaymentDoneSuccessfulyHandler(transactionId.GetValueOrDefault());
                         }
-                        else if (requestCheckTransactionStatus.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
+                        else if (requestCheckTransactionStatus.Result?.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                         {
                             Messenger.Default.Send<string>("closeIt", BasePaymentMessengerKeys.PaymentFailed);
                             shouldCheckTransactionStatus = false;
