@@ -194,6 +194,25 @@ namespace Selfcare.Tests.Onboarding
             Assert.Empty(backend.Data("onboarding")["orders"].AsArray());
         }
 
+        [Theory]
+        [InlineData("OBUserCheckOut", false)]
+        [InlineData("MNPUserCheckoutView", true)]
+        public void A_refused_payment_status_check_does_not_stop_the_checks_that_close_the_payment_page(string pageKey, bool mnp)
+        {
+            ScannedNewLine(pageKey, mnp);
+            Fill("91234567", "layla@example.com");
+            DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
+            DeviceHost.Tap(Id("checkout_confirm_button"));
+
+            var payment = backend.Data("payments")["transactions"].AsArray().Last();
+            var id = (int)payment["id"];
+            payment["id"] = -id;                // the first status check (after five seconds) is refused: no such payment
+            WaitFor(() => false, 70);
+            payment["id"] = id;
+            WaitFor(() => DeviceHost.Dialogs.Count == 0);
+            Assert.Empty(DeviceHost.Dialogs);   // the next check found it, unpaid, and closed the payment page
+        }
+
         [Fact]
         public void With_nothing_to_pay_now_the_order_goes_in_unpaid_without_a_payment()
         {
