@@ -973,6 +973,9 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
             this.PaymentCancellationSourceToken = new CancellationTokenSource();
             var shouldCheckTransactionStatus = true;
             this.PaymentToken = this.PaymentCancellationSourceToken.Token;
+            var cancellationSource = this.PaymentCancellationSourceToken;
+            var paymentToken = this.PaymentToken;
+            var transactionId = this.TransactionId;
 
             // StartNew with an async lambda completes as soon as the lambda first awaits, so
             // nothing here waits for the loop.
@@ -980,7 +983,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
             {
                 while (shouldCheckTransactionStatus)
                 {
-                    if (!this.PaymentToken.IsCancellationRequested)
+                    if (!paymentToken.IsCancellationRequested)
                     {
                         // Cancellation is checked only before this wait, so a cancel during these
                         // 5 seconds still lets one more status request through and its outcome is
@@ -991,7 +994,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
                         var result = await Matrixx20BillingManager.VerifyPaymentTransaction(new Matrixx20TransactionStatusRequest
                         {
                             UserId = userId,
-                            TransactionId = this.TransactionId.Value
+                            TransactionId = transactionId.Value
                         });
 
                         if (result?.Result == null)
@@ -1007,14 +1010,14 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
                             shouldCheckTransactionStatus = false;
                             // Cancelling here means a later CancelPaymentCommand has nothing left
                             // to stop for this transaction.
-                            this.PaymentCancellationSourceToken.Cancel();
-                            this.PaymentDoneSuccessfulyHandler(result.Result, this.TransactionId.Value);
+                            cancellationSource.Cancel();
+                            this.PaymentDoneSuccessfulyHandler(result.Result, transactionId.Value);
                         }
                         else if (result.Result.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                         {
                             Messenger.Default.Send<string>("closeIt", BaseCheckoutMessengerKeys.PaymentFailed.ToString());
                             shouldCheckTransactionStatus = false;
-                            this.PaymentCancellationSourceToken.Cancel();
+                            cancellationSource.Cancel();
                             this.PaymentFailedHandler(result.Result);
                         }
                     }
@@ -1023,7 +1026,7 @@ public class MNPUserCheckoutViewModel : BaseCheckoutViewModel, IUserCheckoutView
                         shouldCheckTransactionStatus = false;
                     }
                 }
-            }, this.PaymentToken);
+            }, paymentToken);
         }
         catch (Exception)
         {
