@@ -1010,6 +1010,9 @@ namespace Selfcare.PCL.ViewModels
                 PaymentCancellationSourceToken = new CancellationTokenSource();
                 bool shouldCheckTransactionStatus = true;
                 PaymentToken = PaymentCancellationSourceToken.Token;
+                var cancellationSource = PaymentCancellationSourceToken;
+                var paymentToken = PaymentToken;
+                var transactionId = TransactionId;
                 // Polls the payment status every 5 seconds until the server reports SUCCESS or
                 // FAILED, or the token is cancelled. Any other status keeps the loop going, with
                 // no limit on attempts. The token passed to StartNew only stops the task from
@@ -1018,7 +1021,7 @@ namespace Selfcare.PCL.ViewModels
                 {
                     while (shouldCheckTransactionStatus)
                     {
-                        if (!PaymentToken.IsCancellationRequested)
+                        if (!paymentToken.IsCancellationRequested)
                         {
                             // The cancel check runs before this wait. A cancel that arrives during
                             // the 5 s delay therefore still lets one more status request go out,
@@ -1029,7 +1032,7 @@ namespace Selfcare.PCL.ViewModels
                             var request = new Matrixx20TransactionStatusRequest
                             {
                                 UserId = userId,
-                                TransactionId = TransactionId.Value
+                                TransactionId = transactionId.Value
                             };
 
                             var response = await Matrixx20BillingManager.VerifyPaymentTransaction(request);
@@ -1041,8 +1044,8 @@ namespace Selfcare.PCL.ViewModels
                                 // while the handler submits the cart.
                                 Messenger.Default.Send<string>("closeIt", BaseCheckoutMessengerKeys.PaymentDoneSuccessfully);
                                 shouldCheckTransactionStatus = false;
-                                PaymentCancellationSourceToken.Cancel();
-                                PaymentDoneSuccessfulyHandler(response.Result, TransactionId.Value);
+                                cancellationSource.Cancel();
+                                PaymentDoneSuccessfulyHandler(response.Result, transactionId.Value);
                             }
                             else if (response.Result?.status == Matrixx20TransactionStatusEnum.FAILED.ToString())
                             {
@@ -1051,7 +1054,7 @@ namespace Selfcare.PCL.ViewModels
                                 // analytics.
                                 Messenger.Default.Send<string>("closeIt", BaseCheckoutMessengerKeys.PaymentFailed);
                                 shouldCheckTransactionStatus = false;
-                                PaymentCancellationSourceToken.Cancel();
+                                cancellationSource.Cancel();
                                 PaymentFailedHandler(response.Result);
                             }
                         }
@@ -1060,7 +1063,7 @@ namespace Selfcare.PCL.ViewModels
                             shouldCheckTransactionStatus = false;
                         }
                     }
-                }, PaymentToken);
+                }, paymentToken);
             }
             catch (Exception)
             {
