@@ -1132,7 +1132,9 @@ namespace Selfcare.PCL.ViewModels.Base
                 if (OnBoardingDataManager.Instance.Countries == null)
                     await GetCountries();
 
-                OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
+                var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality);
+                if (country != null)
+                    OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.Nationality;
                 // Document type "1" is a civil ID and "6" a resident card. Every other value is
                 // recorded as a passport.
@@ -1176,7 +1178,8 @@ namespace Selfcare.PCL.ViewModels.Base
                 // above.
                 if (OnBoardingDataManager.Instance.Countries == null)
                     await GetCountries();
-                OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
+                if (country != null)
+                    OnBoardingDataManager.Instance.UserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.UserInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
                 OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new CymevikData.IdentificationDocument()
                 {
@@ -1361,7 +1364,13 @@ namespace Selfcare.PCL.ViewModels.Base
                 // Countries are loaded here when missing, before this Find runs.
                 if (OnBoardingDataManager.Instance.Countries == null)
                     await GetCountries();
-                FiberOnboardingManager.Instance.FixedRequestData.personalInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality).Id;
+                var nationality = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.Nationality);
+                if (nationality == null)
+                {
+                    ShowWarningMessage(_languageManager.Language.Error.BlinkInvalidScan);
+                    return;
+                }
+                FiberOnboardingManager.Instance.FixedRequestData.personalInformation.NationalityId = nationality.Id;
                 FiberOnboardingManager.Instance.FixedRequestData.personalInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.Nationality;
                 if (VeltezoData.FrontImageId != null)
@@ -1562,7 +1571,9 @@ namespace Selfcare.PCL.ViewModels.Base
                 if (OnBoardingDataManager.Instance.Countries == null)
                     await GetCountries();
 
-                OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode).Id;
+                var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode);
+                if (country != null)
+                    OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.NationalityCode;
                 if (VeltezoData.DocumentTypeID == 1.ToString())
                 {
@@ -1600,7 +1611,8 @@ namespace Selfcare.PCL.ViewModels.Base
                 OnBoardingDataManager.Instance.UserInformation.Gender = VeltezoData.Gender;
                 if (OnBoardingDataManager.Instance.Countries == null)
                     await GetCountries();
-                OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode).Id;
+                if (country != null)
+                    OnBoardingDataManager.Instance.UserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.UserInformation.NationalityCode = VeltezoData.NationalityCode;
                 OnBoardingDataManager.Instance.UserInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
                 OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new CymevikData.IdentificationDocument()
