@@ -628,10 +628,12 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                     await GetCountries();
                 }
 
-                // Find returns null when no country matches the ISO code, and reading Id then
-                // throws. The placeholder entry inserted at index 0 has no ISO set, so it matches
-                // only a missing nationality code.
-                OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode).Id;
+                // Find returns null when no country matches the ISO code, and the nationality id
+                // is then left unset. The placeholder entry inserted at index 0 has no ISO set, so
+                // it matches only a missing nationality code.
+                var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode);
+                if (country != null)
+                    OnBoardingDataManager.Instance.DigitalUserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.DigitalUserInformation.NationalityShortCode = VeltezoData.NationalityCode;
 
                 // Document type "1" maps to the Omani Civil ID and "6" to the resident card; every
@@ -691,7 +693,9 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 {
                     await GetCountries();
                 }
-                OnBoardingDataManager.Instance.UserInformation.NationalityId = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode).Id;
+                var country = OnBoardingDataManager.Instance.Countries.Find(c => c.ISO == VeltezoData.NationalityCode);
+                if (country != null)
+                    OnBoardingDataManager.Instance.UserInformation.NationalityId = country.Id;
                 OnBoardingDataManager.Instance.UserInformation.NationalityCode = VeltezoData.NationalityCode;
                 OnBoardingDataManager.Instance.UserInformation.BirthDate = DateUtils.ConvertStringToLongDate(VeltezoData.DateOfBirth);
                 OnBoardingDataManager.Instance.UserInformation.IdentificationDocument = new IdentificationDocument
