@@ -279,45 +279,36 @@ namespace Selfcare.PCL
                         }
                         else
                         {
-                            HeaderIcon = Resources.PclImages.FiveGFailure;
-                            HeaderFiveGText = _languageManager.Language.Error.Oops;
-                            EshopUpgradeButtonText = _languageManager.Language.BtnLabel.VisitEshop;
-                            HomeButtonText = _languageManager.Language.BtnLabel.OpenHome.ToUpper();
-                            ShowEShopButton = true;
-                            ShowHomeButton = true;
                             // Forces NotCompatible so the upgrade button opens the e-shop.
-                            FiveGStatus = FiveGStatusEnum.NotCompatible;
-                            loadFormattedText(_languageManager.Language.Label.FiveGDevicenotCompatible);
+                            ShowFiveGFailure();
                         }
                     }
                 }
                 else
                 {
                     _clevertapService?.PushFailedEventWithProperties(CleverTapConstants.FailureName.VALIDATE_5G_SERVICE_FAILURE);
-                    HeaderIcon = Resources.PclImages.FiveGFailure;
-                    HeaderFiveGText = _languageManager.Language.Error.Oops;
-                    EshopUpgradeButtonText = _languageManager.Language.BtnLabel.VisitEshop;
-                    HomeButtonText = _languageManager.Language.BtnLabel.OpenHome.ToUpper();
-                    ShowEShopButton = true;
-                    ShowHomeButton = true;
                     // A failed call is shown the same way as an incompatible device.
-                    FiveGStatus = FiveGStatusEnum.NotCompatible;
-                    loadFormattedText(_languageManager.Language.Label.FiveGDevicenotCompatible);
+                    ShowFiveGFailure();
                 }
             }
             catch (Exception)
             {
-                HeaderIcon = Resources.PclImages.FiveGFailure;
-                HeaderFiveGText = _languageManager.Language.Error.Oops;
-                EshopUpgradeButtonText = _languageManager.Language.BtnLabel.VisitEshop;
-                HomeButtonText = _languageManager.Language.BtnLabel.OpenHome.ToUpper();
-                ShowEShopButton = true;
-                ShowHomeButton = true;
-                FiveGStatus = FiveGStatusEnum.NotCompatible;
-                loadFormattedText(_languageManager.Language.Label.FiveGDevicenotCompatible);
+                ShowFiveGFailure();
             }
 
             IsLoading = false;
+        }
+
+        private void ShowFiveGFailure()
+        {
+            HeaderIcon = Resources.PclImages.FiveGFailure;
+            HeaderFiveGText = _languageManager.Language.Error.Oops;
+            EshopUpgradeButtonText = _languageManager.Language.BtnLabel.VisitEshop;
+            HomeButtonText = _languageManager.Language.BtnLabel.OpenHome.ToUpper();
+            ShowEShopButton = true;
+            ShowHomeButton = true;
+            FiveGStatus = FiveGStatusEnum.NotCompatible;
+            loadFormattedText(_languageManager.Language.Label.FiveGDevicenotCompatible);
         }
 
         /// <summary>
