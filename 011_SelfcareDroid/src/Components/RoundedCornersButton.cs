@@ -82,9 +82,9 @@ namespace Selfcare.Droid.Components
                 else //Otherwise, specify each of them {override}
                 {
                     // The attribute-to-slot mapping differs between the Arabic and non-Arabic
-                    // branches, so a corner named in the layout lands on a different slot
-                    // depending on the language.
-                    if (Selfcare.Utils.Globals.BestMatch == BL.Enum.Language.ARABIC)
+                    // branches: a corner named in the layout gets its own slot, and in Arabic it
+                    // is mirrored left to right, as in SetCornerTypes.
+                    if (Selfcare.Utils.Globals.BestMatch != BL.Enum.Language.ARABIC)
                     {
                         if (attributes.GetBoolean(Resource.Styleable.RoundedCornersView_cornerTypeTopRightSmooth, false))
                         {
