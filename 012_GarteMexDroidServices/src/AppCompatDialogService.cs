@@ -275,7 +275,7 @@ namespace GarteMex.Droid.Services
 
         public void ShowOGConfirmationMessageWithHeaderImage(string headerImageName, string title, string leftButtonTitle, RelayCommand leftButtonCommand, string rightButtonTitle, RelayCommand rightButtonCommand, string message, bool hasSecondaryButton = true, bool hasBottomView = true, bool primaryButtonClickClosesPopup = true, bool secondaryButtonClickClosesPopup = true, bool _isMVVMDialog = false)
         {
-            new OGConfirmationMessageDialog(headerImageName, AppCompatActivityBase.CurrentActivity, title, leftButtonTitle, leftButtonCommand, rightButtonTitle, rightButtonCommand, message).Show();
+            new OGConfirmationMessageDialog(headerImageName, AppCompatActivityBase.CurrentActivity, title, hasSecondaryButton ? leftButtonTitle : null, hasSecondaryButton ? leftButtonCommand : null, rightButtonTitle, rightButtonCommand, message).Show();
         }
 
         public void ShowSuccessScreen(string title, string description, string buttonTitle, string imageName = null, RelayCommand primaryCommand = null, RelayCommand closeCommand = null)

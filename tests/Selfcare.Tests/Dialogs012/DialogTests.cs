@@ -71,5 +71,18 @@ namespace Selfcare.Tests.Dialogs012
             Assert.Equal(1, paid);
             Assert.Empty(DeviceHost.Dialogs);
         }
+
+        [Fact]
+        public void A_message_shown_without_a_secondary_button_has_only_its_primary_button()
+        {
+            SimpleIoc.Default.Register<IMyDialogService, AppCompatDialogService>();
+            DeviceHost.Start<HostActivity>();
+
+            DeviceHost.Run(() => SimpleIoc.Default.GetInstance<IMyDialogService>().ShowOGConfirmationMessageWithHeaderImage(Selfcare.PCL.Resources.PclImages.ErrorAlert, "", "", null,
+                "OK", null, "Please select an option", false, true, true, true, false));
+
+            Assert.IsType<OGConfirmationMessageDialog>(Assert.Single(DeviceHost.Dialogs));
+            Assert.Equal(ViewStates.Gone, DeviceHost.FindView(Resource.Id.oo_dialog_left_button).Visibility);
+        }
     }
 }
