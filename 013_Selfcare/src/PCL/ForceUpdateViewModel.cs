@@ -77,8 +77,9 @@ namespace Selfcare.PCL
 
         public ForceUpdateViewModel()
         {
-            // Every assignment sits in one try block, so a failure part way, such as a missing
-            // label, leaves the later properties unset, including the command.
+            // The command is made before the try block, so a failure part way, such as a missing
+            // label, leaves only the later properties unset and the update action still works.
+            ForceUpdateNow = ForceUpdateNowCommand();
             try
             {
                 IsToShowToolbarShadow = false;
@@ -88,7 +89,6 @@ namespace Selfcare.PCL
                 NavigationBarColor = "#ED1C24";
                 HeaderIcon = PclImages.ForceUpdateImage;
                 ForceUpdateHeaderText = _languageManager.Language.Label.ForceUpdateHeader;
-                ForceUpdateNow = ForceUpdateNowCommand();
                 // ToUpper uses the current culture, so the button casing follows the device
                 // language.
                 ForceUpdateUpdateNowButtonText = _languageManager.Language.BtnLabel.UpdateNow.ToUpper();
