@@ -29,38 +29,43 @@ namespace Selfcare.Droid
     public class FAQDetailFragment : Fragment, ITitledFragment
     {
         /// <summary>
-        /// Set only through the constructor; a fragment recreated by the framework without it would
-        /// fail on faqItem.
+        /// Argument keys: the texts travel in the Bundle so that they survive the fragment being
+        /// recreated by the framework.
         /// </summary>
-        FAQItemManager.FAQItem faqItem;
+        static readonly string TOPIC = "TOPIC";
+        static readonly string TITLE = "TITLE";
+        static readonly string SUBTOPIC = "SUBTOPIC";
         View rootView;
-        Selfcare.BL.Enum.Language userLanguage;
 
         public int Title => Resource.String.FAQ;
-        public FAQDetailFragment(FAQItemManager.FAQItem faqItem)
+        public FAQDetailFragment()
         {
-            this.faqItem = faqItem;
         }
 
         public static FAQDetailFragment NewInstance(FAQItemManager.FAQItem faqItem)
         {
-            return new FAQDetailFragment(faqItem);
+            var userLanguage = Language.CurrentAppLanguage;
+            var arguments = new Bundle();
+            // Assumes the item has a Parent; a top-level item would throw here.
+            arguments.PutString(TOPIC, faqItem.Parent.GetTitle(userLanguage));
+            arguments.PutString(TITLE, faqItem.GetTitle(userLanguage));
+            // Only the first child's title is shown, even when there are several children.
+            if (faqItem.HasChildren)
+                arguments.PutString(SUBTOPIC, faqItem.Children[0].GetTitle(userLanguage));
+            return new FAQDetailFragment { Arguments = arguments };
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             rootView = inflater.Inflate(Resource.Layout.fragment_faq_detail, container, false);
-            userLanguage = Language.CurrentAppLanguage;
 
-            // Assumes the item has a Parent; a top-level item would throw here.
-            rootView.FindViewById<TextView>(Resource.Id.faq_topic).Text = faqItem.Parent.GetTitle(userLanguage);
-            rootView.FindViewById<TextView>(Resource.Id.faq_title).Text = faqItem.GetTitle(userLanguage);
+            rootView.FindViewById<TextView>(Resource.Id.faq_topic).Text = Arguments.GetString(TOPIC);
+            rootView.FindViewById<TextView>(Resource.Id.faq_title).Text = Arguments.GetString(TITLE);
 
             TextView subTopicView = rootView.FindViewById<TextView>(Resource.Id.faq_subtopic);
 
-            // Only the first child's title is shown, even when there are several children.
-            if (faqItem.HasChildren)
-                subTopicView.Text = faqItem.Children[0].GetTitle(userLanguage);
+            if (Arguments.ContainsKey(SUBTOPIC))
+                subTopicView.Text = Arguments.GetString(SUBTOPIC);
             else
                 subTopicView.Visibility = ViewStates.Gone;
 

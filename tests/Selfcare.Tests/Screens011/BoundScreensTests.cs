@@ -1,10 +1,12 @@
 // The 011 screens bound to a view model open on the platform stand-in with their view model from SimpleIoc and show
-// what it holds: the recharge result, the quick payment's card tab, the payment cards sheet.
+// what it holds: the recharge result, the quick payment's card tab, the payment cards sheet; the FAQ answer page made
+// again from its arguments.
 using System;
 using Android.App;
 using Android.Widget;
 using GalaSoft.MvvmLight.Ioc;
 using Newtonsoft.Json;
+using Selfcare.BL.App;
 using Selfcare.DAL;
 using Selfcare.DAL.Models;
 using Selfcare.Droid;
@@ -100,6 +102,27 @@ namespace Selfcare.Tests.Screens011
             Assert.Equal("Credit or debit card", Text("generic_payment_title"));
             Assert.Equal("**** 1234", Text("row_title"));
             Assert.Equal("card-1", sheet.ViewModel.GenericPaymentCardTokenData);
+        }
+
+        [Fact]
+        public void An_FAQ_answer_made_again_by_the_framework_after_process_death_shows_the_same_question()
+        {
+            Language.AppLanguage = "en";
+            var host = DeviceHost.Start<HostActivity>();
+            var question = new FAQItemManager.FAQItem(2, "How do I recharge?", "", 2, FAQItem.FAQItemType.QUESTION, true)
+            {
+                Parent = new FAQItemManager.FAQItem(1, "Recharge", "", 1, FAQItem.FAQItemType.CATEGORY, true)
+            };
+            question.Children.Add(new FAQItemManager.FAQItem(3, "Use Quick payment.", "", 3, FAQItem.FAQItemType.ANSWER, false));
+            var shown = FAQDetailFragment.NewInstance(question);
+
+            // The framework makes the fragment again with its no-argument constructor and hands it the saved arguments.
+            var restored = (FAQDetailFragment)Activator.CreateInstance(typeof(FAQDetailFragment));
+            restored.Arguments = shown.Arguments;
+            DeviceHost.Run(() => host.SupportFragmentManager.BeginTransaction().Add(HostActivity.ContainerId, restored).Commit());
+
+            Assert.Equal("How do I recharge?", Text("faq_title"));
+            Assert.Equal("Use Quick payment.", Text("faq_subtopic"));
         }
     }
 }
