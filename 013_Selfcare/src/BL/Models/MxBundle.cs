@@ -453,5 +453,15 @@ namespace Selfcare.BL.Models
         }
         #endregion
 
+        /// <summary>
+        /// A copy with its own balances list, so removing balances from the copy leaves this
+        /// bundle as it is.
+        /// </summary>
+        public MxBundle Clone()
+        {
+            var copy = (MxBundle)MemberwiseClone();
+            copy.balances = new List<MxBalance>(balances);
+            return copy;
+        }
     }
 }

@@ -100,20 +100,19 @@ namespace Selfcare.BL.Models
         {
             get
             {
-                var items = BasePlans;
+                // Copies, so the balance filter below leaves the stored bundles as they are.
+                var items = BasePlans.Select(bundle => bundle.Clone()).ToList();
 
                 // Check if this is a postpaid digital line:
                 var user = UserManager.Instance.ActiveUser;
 
                 if (user.GetSelectedNumber().SubscriptionType == SubscriptionType.POSTPAID_DIGITAL)
                 {
-                    // Appends the shared bundles from others into the list; the balance filter
-                    // below then strips them in place too, which also affects Balances.
-                    items.AddRange(others);
+                    // Appends copies of the shared bundles from others into the list.
+                    items.AddRange(others.Select(bundle => bundle.Clone()));
                 }
 
-                // Keeps only balances of the listed display types; any other type is removed from
-                // the bundle permanently.
+                // Keeps only balances of the listed display types in the copies.
                 items.ForEach(bundle =>
                     bundle.balances.RemoveAll(balance =>
                         balance.GetDataBillInformationType() != DataBillInformationTypeEnum.DATA &&
