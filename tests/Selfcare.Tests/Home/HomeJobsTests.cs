@@ -154,6 +154,18 @@ namespace Selfcare.Tests.Home
         }
 
         [Fact]
+        public void Reading_a_digital_lines_home_plans_leaves_its_plans_their_other_balances()
+        {
+            SignIn();
+            var data = Newtonsoft.Json.JsonConvert.DeserializeObject<MxPrepaidData>(@"{""basePlanBundles"":[{""name"":""Smart 5"",
+                ""endTime"":4102444800000,""balances"":[{""name"":""Local Data"",""className"":""Local Data"",""thresholdLimit"":""5120"",""availableAmount"":""3200""},
+                {""name"":""CUG"",""className"":""CUG"",""thresholdLimit"":""100"",""availableAmount"":""100""}]}],""others"":[]}");
+
+            Assert.Equal("Local Data", Assert.Single(Assert.Single(data.HomeBasePlans).balances).Name);
+            Assert.Equal(2, Assert.Single(data.BasePlans).balances.Count);
+        }
+
+        [Fact]
         public void Another_number_picked_on_home_shows_its_balance_and_plan_bars()
         {
             SignIn();

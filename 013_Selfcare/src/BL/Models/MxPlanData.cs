@@ -91,14 +91,15 @@ namespace Selfcare.BL.Models
 		{
 			get
 			{
-				var basePlans = BasePlans;
+				// Copies, so FilterMxBundlePlans below leaves the stored bundles' balances as they are.
+				var basePlans = BasePlans.Select(bundle => bundle.Clone()).ToList();
 				// Others must be non-null here; four catalog items are kept off the home list by
 				// id.
 				var otherPlans = Others.Where(o => o.CatalogItemId !=
 				                                   Globals.MyBestDealCatalogItemId.ToString() &&
 				                                   o.CatalogItemId != Globals.DeviceOfferCtlgItemID.ToString() &&
 				                                   o.CatalogItemId != Globals.RaffleDrawCtglgItemId.ToString() && 
-				                                   o.CatalogItemId != Globals.RaffleDrawPrepaidCtglgItemId.ToString()).ToList();
+				                                   o.CatalogItemId != Globals.RaffleDrawPrepaidCtglgItemId.ToString()).Select(o => o.Clone()).ToList();
 
 				// BasePlans builds a new list on each get, so AddRange does not change
 				// BasePlanBundles.
