@@ -9,9 +9,9 @@ namespace Selfcare.DAL.Models
     public class GetTicketHistoryResponse
     {
         /// <summary>
-        /// Private, so only the constructor fills it and nothing outside this class can read it.
+        /// Only the constructor fills it; callers read the tickets from it.
         /// </summary>
-        List<Ticket> incidents { get; set; }
+        public List<Ticket> incidents { get; private set; }
         [JsonConstructor]
         public GetTicketHistoryResponse(List<Ticket> incidents)
         {
