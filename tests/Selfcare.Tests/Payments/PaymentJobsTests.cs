@@ -1,6 +1,7 @@
 // The payment jobs as a signed-in subscriber runs them on the device against the backend stand-in: credit transfer
 // at home and abroad (the sender's balance changes in the backend), the quick payment's number check, a card
 // payment that the backend leaves unpaid (or a test settles as paid), direct debit cards and the payment history.
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Newtonsoft.Json;
@@ -176,6 +177,20 @@ namespace Selfcare.Tests.Payments
 
             DeviceHost.Tap(Id("text_add_card"));
             Assert.Contains("Payment failed", ScreenAfterPoll());
+        }
+
+        [Fact]
+        public void A_direct_debit_card_payment_still_pending_is_asked_again_until_it_is_settled()
+        {
+            DeviceHost.Start<DirectDebitActivity>();
+            DeviceHost.Tap(Id("text_add_card"));
+            var payment = backend.Data("payments")["transactions"].AsArray().Last();
+            payment["status"] = "PENDING";
+
+            WaitFor(() => DeviceHost.Describe().Contains("feedback_title"), 70);
+            Assert.DoesNotContain("feedback_title", DeviceHost.Describe());
+            backend.SetPaymentPaid((int)payment["id"]);
+            Assert.Contains("Payment successful", ScreenAfterPoll());
         }
 
         [Fact]

@@ -191,7 +191,7 @@ namespace Selfcare.PCL.Legacy.BL.EntityManagers
 
                             // A non-pending response is reported once and clears the flag, which
                             // ends the loop after this pass.
-                            if (!response.Equals("PENDING"))
+                            if (response.status != "PENDING")
                             {
                                 requestHandler.ExecuteSuccessDelegate(response);
                                 Globals.shouldCheckTransactionStatus = false;
