@@ -5,9 +5,11 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using Android.App;
 using Selfcare.BL.EntityManager;
+using Selfcare.DAL.Brokerage.Base;
 using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.Droid.Activities.Plans;
 using Selfcare.Tests.AfterSales;
+using Selfcare.Tests.Core013;
 using Xunit;
 
 namespace Selfcare.Tests.Plans
@@ -42,6 +44,26 @@ namespace Selfcare.Tests.Plans
             Assert.Equal(("PLAN_PURCHASE", 10.0), ((string)payment["transactionType"], (double)payment["amount"]));
             Assert.Contains("WebView #oo_web_view", Screen);
             Assert.Contains("#og_title \"Something went wrong\"", Screen);
+        }
+
+        [Fact]
+        public void A_move_to_postpaid_whose_deposit_is_paid_by_card_submits_its_order_as_paid()
+        {
+            DeviceHost.Start(typeof(ASPreToPostPlansActivity));
+            DeviceHost.Tap(DeviceHost.FindView(Id("plan_selection_choose_button"), 1));
+            // The backend stand-in asks no deposit; the validation the app keeps is given one.
+            ASPlanDataManager.Instance.PreToPostValidateUserResponse.requirePayment = true;
+            ASPlanDataManager.Instance.PreToPostValidateUserResponse.requiredPayableAmount = "5.000";
+            DeviceHost.Start(typeof(ASPlanCheckoutActivity));
+            DeviceHost.Tap(Id("terms_and_conditions_checkbox"));
+            DeviceHost.Tap(Id("checkout_confirm_button"));
+
+            // The payment's status, the line's plan and the order go to a backend that answers the payment settled.
+            using var settled = new LocalBackend { Answer = "{\"data\":{\"status\":\"SUCCESS\",\"planDetails\":{\"serviceClassId\":4}},\"status\":\"SUCCESS\"}" };
+            System.Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, settled.BaseUrl);
+            WaitFor(() => settled.Requests.Any(r => r.Path.EndsWith("submitCart")));
+            var order = JsonNode.Parse(settled.Requests.Last(r => r.Path.EndsWith("submitCart")).Body);
+            Assert.Equal(("PAID", "9001"), ((string)order["paymentInfo"]["paymentStatus"], (string)order["transactionId"]));
         }
 
         [Theory]

@@ -786,9 +786,9 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 // submit with an error message.
                 createCartRequest.OrderItems[0].ProductOffering[0].Product.Add(productCatalog);
 
-                // PaymentStatus is the unpaid status on every path, including the one that arrives
-                // with a card transactionId.
-                paymentStatus = Globals.digitalUnPaidStatus;
+                // PaymentStatus is the paid status when the call arrives with a card transactionId,
+                // and the unpaid status otherwise.
+                paymentStatus = transactionId != 0 ? Globals.digitalPaidStatus : Globals.digitalUnPaidStatus;
 
                 // TaxPrice carries the VAT-inclusive amount and RegularPrice the amount without
                 // VAT. For example, 10.5 and 10. PaidDate is local midnight of today, passed
