@@ -825,7 +825,7 @@ namespace Selfcare.PCL.ViewModels.AfterSales
                 // ends the submission.
                 request.OrderItems[0].ProductOffering[0].Product.Add(productCatalog);
 
-                status = Globals.digitalUnPaidStatus;
+                status = transactionId != 0 ? Globals.digitalPaidStatus : Globals.digitalUnPaidStatus;
                 // PaidDate is built from today's date at local midnight.
                 var paymentInfo = new PaymentInfo()
                 {
