@@ -1072,16 +1072,20 @@ namespace Selfcare.PCL
 
         private async Task ValidateOTP(string otpString)
         {
+            IsLoading = true;
             try
             {
+                var response = await Matrixx20UserManager.Instance.ValidateOTP(PhoneNumber, otpString, false);
                 djv.DismissOTPDialog();
-                IsPhoneVerified = IsOTPVerified = true;
+                IsPhoneVerified = IsOTPVerified = response.HasSuccess && response.Result;
+                if (!IsPhoneVerified)
+                    djv.ShowGenericConfirmationDialog(PclImages.HeaderImage, _languageManager.Language.Error.PinCodeVerificationFailed, "", _languageManager.Language.BtnLabel.Ok, GoCancelCommand);
             }
             catch (Exception)
             {
                 // Log or hanlde exception
             }
-
+            IsLoading = false;
         }
 
         private void GetOTPString(string otpString)

@@ -18,6 +18,8 @@ using Selfcare.PCL.CymevikWidgetsElements.Base;
 using Selfcare.PCL.CymevikWidgetsElements.Base.Plan;
 using Selfcare.PCL.XamarinUtils.Interfaces;
 using Android.Views;
+using Newtonsoft.Json.Linq;
+using Selfcare.Tests.Core013;
 using Xunit;
 
 namespace Selfcare.Tests.Onboarding
@@ -315,10 +317,13 @@ namespace Selfcare.Tests.Onboarding
         [Fact]
         public void The_fibre_form_takes_a_number_changed_after_its_code_as_unverified()
         {
-            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            using var codes = CodeBackend();
             var form = new FTTHFormViewModel { EmailText = "layla@example.com", PhoneNumber = "99123456" };
             WaitFor(() => !form.IsLoading);
+            codes.Answer = "{\"status\":\"OK\",\"data\":true}"; // the code is right
+            form.OTP = "4321";
             form.VerifyOTPButtonCommand.Execute(null); // the code dialog's OK
+            WaitFor(() => !form.IsLoading);
             Assert.True(form.ConfirmButtonEnabled);
 
             form.PhoneNumber = "99123457";
@@ -326,6 +331,33 @@ namespace Selfcare.Tests.Onboarding
 
             Assert.False(form.IsPhoneVerified);
             Assert.False(form.ConfirmButtonEnabled);
+        }
+
+        [Fact]
+        public void The_fibre_form_leaves_the_number_unverified_when_the_backend_refuses_its_code()
+        {
+            using var codes = CodeBackend();
+            var form = new FTTHFormViewModel { EmailText = "layla@example.com", PhoneNumber = "99123456" };
+            WaitFor(() => !form.IsLoading);
+            codes.Answer = "{\"status\":\"OK\",\"data\":false}"; // a wrong code
+            form.OTP = "0000";
+
+            form.VerifyOTPButtonCommand.Execute(null); // the code dialog's OK
+            WaitFor(() => !form.IsLoading);
+
+            Assert.False(form.IsPhoneVerified);
+            Assert.False(form.ConfirmButtonEnabled);
+            Assert.Equal(("/otp/validate", "0000"), (codes.Last.Path, (string)JObject.Parse(codes.Last.Body)["otp"]));
+            Assert.Contains("PIN code verification failed.", DeviceHost.Describe());
+        }
+
+        /// <summary>The app started, then a backend of the test's own that sends the fibre form's code by SMS.</summary>
+        static LocalBackend CodeBackend()
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            var codes = new LocalBackend { Answer = "{\"status\":\"OK\",\"data\":{\"result\":\"SENT\"}}" };
+            System.Environment.SetEnvironmentVariable(Selfcare.DAL.Brokerage.Base.BaseEntityBroker.BaseUrlSetting, codes.BaseUrl);
+            return codes;
         }
     }
 }
