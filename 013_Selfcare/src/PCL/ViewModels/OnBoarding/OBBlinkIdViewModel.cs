@@ -702,8 +702,8 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// Any exception is caught and dropped, so a failure here leaves the user on this screen
-        /// with no message.
+        /// Any exception is caught and shown as the generic error popup; the user stays on this
+        /// screen.
         /// </summary>
         private async Task SaveChangesAsync()
         {
@@ -717,7 +717,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
                 OnBoardingDataManager.Instance.IsDocumentExpired = false;
                 camesFromScanService = false;
                 // Reads VeltezoData, so reaching this method from the result dialog without a
-                // completed Veltezo exchange lands in the empty catch.
+                // completed Veltezo exchange lands in the catch.
                 OnBoardingDataManager.Instance.UqodoData = new Veltezo()
                 {
                     AccessToken = AccessTokenForVeltezo,
@@ -746,6 +746,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
             }
             catch (System.Exception)
             {
+                ShowGenericErrorPopup(_languageManager.Language.Error.SomethingWentWrong);
             }
 
 
