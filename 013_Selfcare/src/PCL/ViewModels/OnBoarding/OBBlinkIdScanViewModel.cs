@@ -299,7 +299,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
 
         /// <summary>
         /// Fills the profiles first, then records the resource ids. If VeltezoData is null, the
-        /// object initializer throws and the catch drops the navigation silently.
+        /// object initializer throws and the catch shows the error message instead of navigating.
         /// </summary>
         async Task SaveChangesAsync()
         {
@@ -325,6 +325,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
             }
             catch (Exception ex)
             {
+                ShowErrorMessage(_languageManager.Language.Error.SomethingWentWrong);
             }
         }
         /// <summary>
