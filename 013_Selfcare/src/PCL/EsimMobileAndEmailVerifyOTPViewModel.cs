@@ -432,13 +432,12 @@ namespace Selfcare.PCL
 
                     djv.ShowGenericConfirmationDialog("header_image", _languageManager.Language.Error.PinCodeVerificationFailed, "", _languageManager.Language.BtnLabel.Ok, GoCancelCommand);
                 }
-
-                IsLoading = false;
             }
             catch (Exception ex)
             {
             }
 
+            IsLoading = false;
             return isValid;
         }
 
