@@ -11,6 +11,7 @@ using Selfcare.Droid.Activities;
 using Selfcare.Droid.Activities.Onboarding;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData;
+using Selfcare.PCL.CymevikCore.Managers;
 using Selfcare.PCL.CymevikCore.Managers.OnBoarding;
 using Selfcare.PCL.CymevikData.Enums;
 using Selfcare.PCL.CymevikWidgetsElements;
@@ -349,6 +350,26 @@ namespace Selfcare.Tests.Onboarding
             Assert.False(form.ConfirmButtonEnabled);
             Assert.Equal(("/otp/validate", "0000"), (codes.Last.Path, (string)JObject.Parse(codes.Last.Body)["otp"]));
             Assert.Contains("PIN code verification failed.", DeviceHost.Describe());
+        }
+
+        [Fact]
+        public void The_postpaid_plan_preference_offers_the_stored_plan_on_three_contracts_and_a_choice_enables_continue()
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            ASPlanDataManager.Clean();
+            ASPlanDataManager.Instance.SelectedSubscription = new Matrixx20PlanSubscription { Plan = new Matrixx20UnsubscribedPlan { Id = 301, PlanName = "Baqati 8" } };
+            var preference = new Selfcare.PCL.ViewModels.OnBoarding.ASPostPaidPlanPreferenceViewModel();
+
+            var load = preference.LoadDataAsync();
+            WaitFor(() => load.IsCompleted);
+
+            Assert.Equal(new[] { "No contract", "12-month contract", "24-month contract" }, preference.PlanSubscriptions.Select(s => s.Title));
+            Assert.All(preference.PlanSubscriptions, s => Assert.Equal("Baqati 8", s.Plan.PlanName));
+            Assert.False(preference.IsFooterEnabled);
+            preference.SelectPlan(preference.PlanSubscriptions[1]);
+            Assert.True(preference.IsFooterEnabled);
+            Assert.Same(preference.PlanSubscriptions[1], ASPlanDataManager.Instance.SelectedSubscription);
+            ASPlanDataManager.Clean();
         }
 
         /// <summary>The app started, then a backend of the test's own that sends the fibre form's code by SMS.</summary>

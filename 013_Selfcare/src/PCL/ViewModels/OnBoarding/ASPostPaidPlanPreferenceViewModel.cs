@@ -40,10 +40,13 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
 
             await base.LoadDataAsync();
 
-            // Both values come from the stored subscription, so they stay null until SelectPlan
-            // has stored one.
+            // Both values come from the subscription the plan page stored, and the three contract
+            // options are built from its plan; with none stored they stay null and no option is
+            // offered.
             TitleView = ASPlanDataManager.Instance.SelectedSubscription?.Plan?.PlanName;
             SelectedPlan = ASPlanDataManager.Instance.SelectedSubscription?.Plan;
+            if (SelectedPlan != null)
+                CreateSubscriptions();
             PrimaryButtonText = _languageManager.Language.BtnLabel.ActivatePlan;
             OptimizePlanText = _languageManager.Language.Label.OptimizeText;
             IsFooterEnabled = CheckIfFooterEnabled();
