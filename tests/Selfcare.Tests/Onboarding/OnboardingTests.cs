@@ -372,6 +372,19 @@ namespace Selfcare.Tests.Onboarding
             ASPlanDataManager.Clean();
         }
 
+        [Fact]
+        public void The_new_account_form_enables_next_once_the_email_is_typed_and_disables_it_when_cleared()
+        {
+            DeviceHost.Launch(typeof(SelfCareApplication).Assembly);
+            var form = new Selfcare.PCL.ViewModels.OnBoarding.OBCreateNewAccountViewModel { MobileNumber = "92345670" };
+
+            form.EmailText = "amal@mail.example";
+            Assert.True(form.IsFooterEnabled);
+
+            form.EmailText = "";
+            Assert.False(form.IsFooterEnabled);
+        }
+
         /// <summary>The app started, then a backend of the test's own that sends the fibre form's code by SMS.</summary>
         static LocalBackend CodeBackend()
         {

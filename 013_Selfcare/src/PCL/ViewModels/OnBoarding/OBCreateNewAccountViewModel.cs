@@ -129,17 +129,15 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// CheckIfFooterIsEnabled runs before Set, so it reads the values that were there before
-        /// this assignment. The footer state therefore lags one change behind the field being
-        /// edited.
+        /// CheckIfFooterIsEnabled runs after Set, so the footer follows the value just entered.
         /// </summary>
         public string EmailText
         {
             get { return _emailText; }
             set
             {
-                IsFooterEnabled = CheckIfFooterIsEnabled();
                 Set(() => EmailText, ref _emailText, value);
+                IsFooterEnabled = CheckIfFooterIsEnabled();
             }
         }
 
@@ -148,8 +146,8 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
             get { return _mobileNumber; }
             set
             {
-                IsFooterEnabled = CheckIfFooterIsEnabled();
                 Set(() => MobileNumber, ref _mobileNumber, value);
+                IsFooterEnabled = CheckIfFooterIsEnabled();
             }
         }
 
@@ -211,7 +209,7 @@ namespace Selfcare.PCL.ViewModels.OnBoarding
             NextButtonTitle = _languageManager.Language.BtnLabel.CreateNewAccountNext;
 
             // The footer is forced on here. The later assignments to MobileNumber and EmailText
-            // then recompute it, based on the values before each assignment.
+            // then recompute it from the values they set.
             IsMobileNumberEditable = true;
             IsFooterEnabled = true;
             MobileNumber = OnBoardingDataManager.Instance.IsOoMigration ? OnBoardingDataManager.Instance.SelectedNumber : string.IsNullOrEmpty(OnBoardingDataManager.Instance.UserInformation.MobileNumber) ? string.Empty : OnBoardingDataManager.Instance.UserInformation.MobileNumber;
