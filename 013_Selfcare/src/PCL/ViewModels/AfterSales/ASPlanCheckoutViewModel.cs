@@ -426,15 +426,16 @@ namespace Selfcare.PCL.ViewModels.AfterSales
 
         protected override async void ConfirmOrderClick(OoPaymentMethodElement method)
         {
+            // This guard stops a second tap from submitting again while a submit is still
+            // running. It sits before the try, so the finally block below, which resets the
+            // loading flag and re-enables the button even when an exception is swallowed, is
+            // left to the running submit.
+            if (IsLoading)
+            {
+                return;
+            }
             try
             {
-                // This guard stops a second tap from submitting again while a submit is still
-                // running. The finally block below resets the loading flag and re-enables the
-                // button, even when an exception is swallowed.
-                if (IsLoading)
-                {
-                    return;
-                }
                 IsLoading = true;
                 ConfirmButtonEnabled = false;
                 // The prepaid-to-postpaid flow always returns here. The plan price logic below
