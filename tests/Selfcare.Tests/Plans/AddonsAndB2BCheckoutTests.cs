@@ -2,6 +2,8 @@
 // sets what the caller sets (the chosen add-ons from the backend's list in the add-ons data manager; the chosen B2B
 // offer as the navigation parameter) and runs the caller's own navigation. Each page shows what it sells with its
 // cost rows and total, and confirm ends in the app's failure screen for the card payment the backend leaves unpaid.
+// The B2B e-shop's pages have no screen either: their view models run as their pages run them, against a backend of
+// the test's own for the e-shop's calls.
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
@@ -9,13 +11,17 @@ using GalaSoft.MvvmLight.Ioc;
 using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
 using Selfcare.Droid.Activities.Plans;
+using Selfcare.DAL.Brokerage.Base;
 using Selfcare.PCL.B2B.DAL.Models;
+using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.CymevikCore.Managers.AfterSales;
 using Selfcare.PCL;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.ViewModels.AfterSales;
+using Selfcare.PCL.ViewModels.B2B;
 using Selfcare.PCL.ViewModels.B2B.B2BPrepaid;
 using Selfcare.Tests.AfterSales;
+using Selfcare.Tests.Core013;
 using Selfcare.Utils;
 using Xunit;
 
@@ -119,6 +125,36 @@ namespace Selfcare.Tests.Plans
             backend.Data("plans")["b2bPlans"][1]["inclusions"].AsObject().Remove("cugVoiceQuota");
             CheckoutB2BOffer(1);
             Assert.Contains("TextView #b2b_checkout_data_value \"3\"", Screen);
+        }
+
+        /// <summary>The e-shop's calls go to a backend of the test's own, which answers each with the body the test set.</summary>
+        static LocalBackend EShopBackend(string answer)
+        {
+            var eshop = new LocalBackend { Answer = answer };
+            System.Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, eshop.BaseUrl);
+            SimpleIoc.Default.GetInstance<IB2BEShopManager>().SelectedPlan = new PlanViewModel { ID = "7", SKU = "BIZ-7", PlanName = "Business 7" };
+            return eshop;
+        }
+
+        /// <summary>The numbers screen opens on the normal numbers the search finds, and the user picks them all.</summary>
+        static ChooseNumbersViewModel PickNumbers()
+        {
+            var choose = SimpleIoc.Default.GetInstance<ChooseNumbersViewModel>();
+            DeviceHost.Run(() => _ = choose.LoadDataAsync());
+            WaitFor(() => choose.PhoneNumbers.Count > 0);
+            DeviceHost.Run(() => { foreach (var number in choose.PhoneNumbers.ToList()) choose.NumberSelectedCommand.Execute(number); });
+            return choose;
+        }
+
+        [Fact]
+        public void A_number_that_fails_to_reserve_leaves_the_cart()
+        {
+            using var eshop = EShopBackend("{\"status\":\"OK\",\"data\":[{\"PhoneNumber\":\"91000001\"},{\"PhoneNumber\":\"91000002\"}]}");
+            var choose = PickNumbers();
+            eshop.Answer = "{\"status\":\"OK\",\"data\":{\"reserveNumbersStatus\":[{\"name\":\"91000001\",\"value\":\"0\"},{\"name\":\"91000002\",\"value\":\"1\"}]}}";
+            DeviceHost.Run(() => choose.AddToCartButtonCommand.Execute(null));
+            Assert.Contains("\"We could not reserve these numbers: 91000002\"", Screen);
+            Assert.Null(SimpleIoc.Default.GetInstance<IB2BEShopManager>().GetPhoneNumberFromCart("91000002", "7"));
         }
     }
 }

@@ -267,13 +267,15 @@ namespace Selfcare.PCL.ViewModels.B2B
         }
 
         public RelayCommand<PhoneNumberViewModel> NumberRemoveCommand { get; private set; }
-        private void RemoveNumberFromSumamry(PhoneNumberViewModel number)
+        private void RemoveNumberFromSumamry(PhoneNumberViewModel number, bool isFromAddToCart = false)
         {
+            // A tap from the summary is dropped while another job runs; add to cart removes its
+            // failed numbers here while it is busy, and stays busy afterwards.
+            if (IsBusy && !isFromAddToCart)
+                return;
+
             try
             {
-                if (IsBusy)
-                    return;
-
                 IsBusy = true;
                 CanRemoveNumber = false;
                 // The summary entry is marked unselected before it is removed from the cart and
@@ -307,7 +309,7 @@ namespace Selfcare.PCL.ViewModels.B2B
             }
             finally
             {
-                IsBusy = false;
+                IsBusy = isFromAddToCart;
                 CanRemoveNumber = true;
             }
         }
@@ -404,7 +406,7 @@ namespace Selfcare.PCL.ViewModels.B2B
                         foreach (var number in failedNumbers)
                         {
                             var phoneNumber = PhoneNumbers.FirstOrDefault(item => item.PhoneNumber == number);
-                            RemoveNumberFromSumamry(phoneNumber);
+                            RemoveNumberFromSumamry(phoneNumber, true);
                         }
                         string message = string.Format(_languageManager.Language.Error.NumberReservationFailed, String.Join(",", failedNumbers));
                         djv.ShowAlert(_languageManager.Language.Error.Oops, _languageManager.Language.BtnLabel.Ok, null, message);
