@@ -147,7 +147,7 @@ namespace Selfcare.Tests.Plans
         }
 
         [Fact]
-        public void A_number_that_fails_to_reserve_leaves_the_cart()
+        public void A_number_that_fails_to_reserve_leaves_the_cart_and_the_summary()
         {
             using var eshop = EShopBackend("{\"status\":\"OK\",\"data\":[{\"PhoneNumber\":\"91000001\"},{\"PhoneNumber\":\"91000002\"}]}");
             var choose = PickNumbers();
@@ -155,6 +155,7 @@ namespace Selfcare.Tests.Plans
             DeviceHost.Run(() => choose.AddToCartButtonCommand.Execute(null));
             Assert.Contains("\"We could not reserve these numbers: 91000002\"", Screen);
             Assert.Null(SimpleIoc.Default.GetInstance<IB2BEShopManager>().GetPhoneNumberFromCart("91000002", "7"));
+            Assert.Equal(new[] { "91000001" }, choose.NumberSummaryDialogViewModel.FreePhoneNumbers.Select(number => number.PhoneNumber));
         }
     }
 }

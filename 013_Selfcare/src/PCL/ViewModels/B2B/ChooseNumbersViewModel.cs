@@ -405,7 +405,7 @@ namespace Selfcare.PCL.ViewModels.B2B
 
                         foreach (var number in failedNumbers)
                         {
-                            var phoneNumber = PhoneNumbers.FirstOrDefault(item => item.PhoneNumber == number);
+                            var phoneNumber = NumberSummaryDialogViewModel.FreePhoneNumbers.Concat(NumberSummaryDialogViewModel.SilverPhoneNumbers).FirstOrDefault(item => item.PhoneNumber == number);
                             RemoveNumberFromSumamry(phoneNumber, true);
                         }
                         string message = string.Format(_languageManager.Language.Error.NumberReservationFailed, String.Join(",", failedNumbers));
