@@ -157,5 +157,16 @@ namespace Selfcare.Tests.Plans
             Assert.Null(SimpleIoc.Default.GetInstance<IB2BEShopManager>().GetPhoneNumberFromCart("91000002", "7"));
             Assert.Equal(new[] { "91000001" }, choose.NumberSummaryDialogViewModel.FreePhoneNumbers.Select(number => number.PhoneNumber));
         }
+
+        [Fact]
+        public void When_no_picked_number_can_be_reserved_the_user_is_told_and_it_leaves_the_summary()
+        {
+            using var eshop = EShopBackend("{\"status\":\"OK\",\"data\":[{\"PhoneNumber\":\"91000002\"}]}");
+            var choose = PickNumbers();
+            eshop.Answer = "{\"status\":\"OK\",\"data\":{\"reserveNumbersStatus\":[{\"name\":\"91000002\",\"value\":\"1\"}]}}";
+            DeviceHost.Run(() => choose.AddToCartButtonCommand.Execute(null));
+            Assert.Contains("\"We could not reserve these numbers: 91000002\"", Screen);
+            Assert.Empty(choose.NumberSummaryDialogViewModel.FreePhoneNumbers);
+        }
     }
 }

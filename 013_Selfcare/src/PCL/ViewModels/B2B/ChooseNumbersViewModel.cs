@@ -397,20 +397,20 @@ namespace Selfcare.PCL.ViewModels.B2B
                     // A is released, and B and C are named in the message.
                     failedNumbers = response.Numbers;
                     var successNumbers = selectedNumbers.Except(failedNumbers);
-                    // The release, the summary cleanup and the alert happen only when at least one
-                    // number was reserved.
+                    // The release happens only when at least one number was reserved; the summary
+                    // cleanup and the alert happen also when none was.
                     if (successNumbers != null && successNumbers.Any())
                     {
                         await EShopServiceManager.UnReserveNumbers(successNumbers.ToList());
-
-                        foreach (var number in failedNumbers)
-                        {
-                            var phoneNumber = NumberSummaryDialogViewModel.FreePhoneNumbers.Concat(NumberSummaryDialogViewModel.SilverPhoneNumbers).FirstOrDefault(item => item.PhoneNumber == number);
-                            RemoveNumberFromSumamry(phoneNumber, true);
-                        }
-                        string message = string.Format(_languageManager.Language.Error.NumberReservationFailed, String.Join(",", failedNumbers));
-                        djv.ShowAlert(_languageManager.Language.Error.Oops, _languageManager.Language.BtnLabel.Ok, null, message);
                     }
+
+                    foreach (var number in failedNumbers)
+                    {
+                        var phoneNumber = NumberSummaryDialogViewModel.FreePhoneNumbers.Concat(NumberSummaryDialogViewModel.SilverPhoneNumbers).FirstOrDefault(item => item.PhoneNumber == number);
+                        RemoveNumberFromSumamry(phoneNumber, true);
+                    }
+                    string message = string.Format(_languageManager.Language.Error.NumberReservationFailed, String.Join(",", failedNumbers));
+                    djv.ShowAlert(_languageManager.Language.Error.Oops, _languageManager.Language.BtnLabel.Ok, null, message);
                 }
             }
             catch (RequestError ex)
