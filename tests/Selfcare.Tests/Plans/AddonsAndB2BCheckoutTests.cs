@@ -12,6 +12,7 @@ using Selfcare.BL.EntityManager;
 using Selfcare.BL.Enum;
 using Selfcare.Droid.Activities.Plans;
 using Selfcare.DAL.Brokerage.Base;
+using Selfcare.PCL.B2B.BL.Enums;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.CymevikCore.Managers.AfterSales;
@@ -136,12 +137,18 @@ namespace Selfcare.Tests.Plans
             return eshop;
         }
 
-        /// <summary>The numbers screen opens on the normal numbers the search finds, and the user picks them all.</summary>
-        static ChooseNumbersViewModel PickNumbers()
+        /// <summary>The numbers screen opens on the normal numbers the search finds (the user may switch to special
+        /// ones), and the user picks them all.</summary>
+        static ChooseNumbersViewModel PickNumbers(PhoneNumberType type = PhoneNumberType.Free)
         {
             var choose = SimpleIoc.Default.GetInstance<ChooseNumbersViewModel>();
             DeviceHost.Run(() => _ = choose.LoadDataAsync());
             WaitFor(() => choose.PhoneNumbers.Count > 0);
+            if (type != PhoneNumberType.Free)
+            {
+                DeviceHost.Run(() => choose.SelectedNumberType = type);
+                WaitFor(() => choose.PhoneNumbers.Count > 0);
+            }
             DeviceHost.Run(() => { foreach (var number in choose.PhoneNumbers.ToList()) choose.NumberSelectedCommand.Execute(number); });
             return choose;
         }
@@ -167,6 +174,17 @@ namespace Selfcare.Tests.Plans
             DeviceHost.Run(() => choose.AddToCartButtonCommand.Execute(null));
             Assert.Contains("\"We could not reserve these numbers: 91000002\"", Screen);
             Assert.Empty(choose.NumberSummaryDialogViewModel.FreePhoneNumbers);
+        }
+
+        [Fact]
+        public void A_special_number_removed_from_the_summary_leaves_its_total()
+        {
+            using var eshop = EShopBackend("{\"status\":\"OK\",\"data\":[{\"PhoneNumber\":\"91000009\",\"Cost\":5}]}");
+            var choose = PickNumbers(PhoneNumberType.Silver);
+            var summary = choose.NumberSummaryDialogViewModel;
+            Assert.Equal(5, summary.TotalCostOfNumbers);
+            DeviceHost.Run(() => choose.NumberRemoveCommand.Execute(summary.SilverPhoneNumbers.Single()));
+            Assert.Equal(0, summary.TotalCostOfNumbers);
         }
     }
 }

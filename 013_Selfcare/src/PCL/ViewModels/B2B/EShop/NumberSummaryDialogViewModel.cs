@@ -123,9 +123,9 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
             set
             {
                 Set(() => SilverPhoneNumbers, ref _silverPhoneNumbers, value);
-                // The total is recomputed only when this collection is replaced. Adding or
-                // removing items, including through RemoveSilverNumber, leaves TotalCostOfNumbers
-                // unchanged until updateTotalCost is called.
+                // The total is recomputed when this collection is replaced and when a number is
+                // removed through RemoveSilverNumber or RemoveFreeNumber. Adding items leaves
+                // TotalCostOfNumbers unchanged until updateTotalCost is called.
                 updateTotalCost();
             }
         }
@@ -151,12 +151,14 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
             // for bindings on the property itself.
             FreePhoneNumbers.RemoveItemSafely(number);
             RaisePropertyChanged("FreePhoneNumbers");
+            updateTotalCost();
         }
         
         public void RemoveSilverNumber(PhoneNumberViewModel number)
         {
             SilverPhoneNumbers.RemoveItemSafely(number);
             RaisePropertyChanged("SilverPhoneNumbers");
+            updateTotalCost();
         }
         
         /// <summary>
