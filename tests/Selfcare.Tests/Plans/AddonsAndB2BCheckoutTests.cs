@@ -14,6 +14,7 @@ using Selfcare.Droid.Activities.Plans;
 using Selfcare.DAL.Brokerage.Base;
 using Selfcare.PCL.B2B.BL.Enums;
 using Selfcare.PCL.B2B.DAL.Models;
+using Selfcare.PCL.B2B.Enums;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.CymevikCore.Managers.AfterSales;
 using Selfcare.PCL;
@@ -185,6 +186,23 @@ namespace Selfcare.Tests.Plans
             Assert.Equal(5, summary.TotalCostOfNumbers);
             DeviceHost.Run(() => choose.NumberRemoveCommand.Execute(summary.SilverPhoneNumbers.Single()));
             Assert.Equal(0, summary.TotalCostOfNumbers);
+        }
+
+        /// <summary>The plan builder opens on local roaming, the smallest voice and data, and their price.</summary>
+        [Fact]
+        public void A_built_plan_with_the_default_local_roaming_is_saved()
+        {
+            using var eshop = EShopBackend("{\"status\":\"OK\",\"data\":{\"options\":[{\"option_id\":\"1\",\"value\":[{\"option_type_id\":\"11\",\"title\":\"500\"},{\"option_type_id\":\"12\",\"title\":\"1000\"}]},"
+                + "{\"option_id\":\"2\",\"value\":[{\"option_type_id\":\"21\",\"title\":\"10\"},{\"option_type_id\":\"22\",\"title\":\"20\"}]},{\"option_id\":\"3\",\"value\":[{\"option_type_id\":\"31\",\"title\":\"LOCAL\"}]}],"
+                + "\"byop_prices\":[{\"access_type\":\"LOCAL\",\"data_quota\":\"10\",\"voice_quota\":\"500\",\"total_price\":\"12\"}],\"byop_inclusions\":[]}}");
+            var create = SimpleIoc.Default.GetInstance<CreatePlanViewModel>();
+            create.NavigationParams = new CreatePlanNavParams { PageFrom = "BYOPHomeView" };
+            DeviceHost.Run(() => _ = create.LoadDataAsync());
+            Assert.Equal(12, create.MonthlyCost);
+            create.PlanName = "Team";
+            eshop.Answer = "{\"status\":\"OK\",\"data\":false}";
+            DeviceHost.Run(() => create.SaveCommand.Execute(null));
+            Assert.Contains(eshop.Requests, request => request.Path == "/user/eshop/plans/savePlan" && request.Body.Contains("\"accessType\":\"LOCAL\""));
         }
     }
 }

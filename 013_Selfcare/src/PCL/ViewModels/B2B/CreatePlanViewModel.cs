@@ -471,9 +471,9 @@ namespace Selfcare.PCL.ViewModels.B2B
                     // CRN is preferred, and the civil ID is used when CRN is null.
                     string crn = UserManager.Instance.ActiveUser.CRN ?? UserManager.Instance.ActiveUser.CivilId;
 
-                    // A save only goes ahead for a priced plan with non-local roaming. Otherwise
-                    // the method ends silently, with no message shown.
-                    if (MonthlyCost > 0 && DataRoamingType != DataRoamingType.LOCAL)
+                    // A save only goes ahead for a priced plan with a roaming type chosen (local,
+                    // GCC or world). Otherwise the method ends silently, with no message shown.
+                    if (MonthlyCost > 0 && DataRoamingType != DataRoamingType.NA)
                     {
                         // The account template limit is checked against the server before every
                         // save attempt.
