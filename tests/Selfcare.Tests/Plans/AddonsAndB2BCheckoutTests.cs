@@ -21,6 +21,7 @@ using Selfcare.PCL;
 using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.ViewModels.AfterSales;
 using Selfcare.PCL.ViewModels.B2B;
+using Selfcare.PCL.ViewModels.B2B.EShop;
 using Selfcare.PCL.ViewModels.B2B.B2BPrepaid;
 using Selfcare.Tests.AfterSales;
 using Selfcare.Tests.Core013;
@@ -203,6 +204,17 @@ namespace Selfcare.Tests.Plans
             eshop.Answer = "{\"status\":\"OK\",\"data\":false}";
             DeviceHost.Run(() => create.SaveCommand.Execute(null));
             Assert.Contains(eshop.Requests, request => request.Path == "/user/eshop/plans/savePlan" && request.Body.Contains("\"accessType\":\"LOCAL\""));
+        }
+
+        /// <summary>A change of plan without an early termination charge is confirmed once the code is valid.</summary>
+        [Fact]
+        public void A_confirmation_that_comes_again_while_the_plan_change_runs_asks_for_no_second_change()
+        {
+            using var eshop = EShopBackend("{\"status\":\"OK\",\"data\":false}");
+            var checkout = SimpleIoc.Default.GetInstance<ChangePlanOrderCheckoutViewModel>();
+            checkout.IsValidOTP = true;
+            DeviceHost.Run(() => { for (int i = 0; i < 3; i++) checkout.OrderSummarySuccessCommand.Execute(null); });
+            Assert.Single(eshop.Requests, request => request.Path == "/user/eshop/order/changeDigitalPricePlan");
         }
     }
 }

@@ -111,15 +111,17 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
 
         async Task ChangePlan()
         {
+            // Checked before the try, so a call that comes while a change runs leaves its busy
+            // flag and its outcome to it.
+            if (IsBusy)
+            {
+                return;
+            }
+
             bool success = false;
             string isSuccessMessage = string.Empty;
             try
             {
-                if (IsBusy)
-                {
-                    return;
-                }
-
                 IsBusy = true;
                 IsLoading = true;
 
