@@ -216,5 +216,17 @@ namespace Selfcare.Tests.Plans
             DeviceHost.Run(() => { for (int i = 0; i < 3; i++) checkout.OrderSummarySuccessCommand.Execute(null); });
             Assert.Single(eshop.Requests, request => request.Path == "/user/eshop/order/changeDigitalPricePlan");
         }
+
+        /// <summary>An e-shop order with a delivery charge is paid by card once the code is valid.</summary>
+        [Fact]
+        public void A_confirmation_that_comes_again_while_the_order_payment_starts_starts_no_second_payment()
+        {
+            SimpleIoc.Default.GetInstance<IB2BEShopManager>().ShippingCost = 2;
+            var checkout = SimpleIoc.Default.GetInstance<OrderCheckoutViewModel>();
+            checkout.IsValidOTP = true;
+            DeviceHost.Run(() => { for (int i = 0; i < 3; i++) checkout.OrderSummarySuccessCommand.Execute(null); });
+            checkout.CancelPaymentCommand.Execute(null);
+            Assert.Single(backend.Data("payments")["transactions"].AsArray());
+        }
     }
 }

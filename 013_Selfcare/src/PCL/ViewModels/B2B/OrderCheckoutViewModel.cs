@@ -128,13 +128,13 @@ namespace Selfcare.PCL.ViewModels.B2B
 
                 if (payAmount > 0)
                 {
+                    // This check is before the try, so a tap that comes while a payment starts
+                    // leaves IsBusy and IsLoading to it.
+                    if (IsBusy || !IsValidOTP)
+                        return;
+
                     try
                     {
-                        // This check is inside the try, so an early return still runs the finally
-                        // and resets IsBusy and IsLoading.
-                        if (IsBusy || !IsValidOTP)
-                            return;
-
                         IsBusy = true;
                         IsLoading = true;
 
