@@ -228,5 +228,16 @@ namespace Selfcare.Tests.Plans
             checkout.CancelPaymentCommand.Execute(null);
             Assert.Single(backend.Data("payments")["transactions"].AsArray());
         }
+
+        /// <summary>An e-shop order with nothing to pay is placed once the code is valid.</summary>
+        [Fact]
+        public void A_confirmation_that_comes_again_while_a_free_order_is_placed_places_no_second_order()
+        {
+            using var eshop = EShopBackend("{\"status\":\"OK\",\"data\":[]}");
+            var checkout = SimpleIoc.Default.GetInstance<OrderCheckoutViewModel>();
+            checkout.IsValidOTP = true;
+            DeviceHost.Run(() => { for (int i = 0; i < 3; i++) checkout.OrderSummarySuccessCommand.Execute(null); });
+            Assert.Single(eshop.Requests, request => request.Path.EndsWith("/placeOrder"));
+        }
     }
 }

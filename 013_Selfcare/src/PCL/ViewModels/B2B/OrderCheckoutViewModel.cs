@@ -236,13 +236,15 @@ namespace Selfcare.PCL.ViewModels.B2B
         private async Task PlaceOrder()
         {
 
+            // Guard against a second tap placing the order twice while a request is running. It
+            // sits before the try, so the running request keeps IsBusy and IsLoading.
+            if (IsBusy)
+                return;
+
             bool success = false;
             string orderId = string.Empty;
             try
             {
-                // Guard against a second tap placing the order twice while a request is running.
-                if (IsBusy)
-                    return;
                 IsBusy = true;
                 IsLoading = true;
 
