@@ -22,6 +22,7 @@ using Selfcare.PCL.CymevikData.Matrixx20.Managers;
 using Selfcare.PCL.ViewModels.AfterSales;
 using Selfcare.PCL.ViewModels.B2B;
 using Selfcare.PCL.ViewModels.B2B.EShop;
+using Selfcare.PCL.ViewModels.B2B.Order;
 using Selfcare.PCL.ViewModels.B2B.B2BPrepaid;
 using Selfcare.Tests.AfterSales;
 using Selfcare.Tests.Core013;
@@ -238,6 +239,15 @@ namespace Selfcare.Tests.Plans
             checkout.IsValidOTP = true;
             DeviceHost.Run(() => { for (int i = 0; i < 3; i++) checkout.OrderSummarySuccessCommand.Execute(null); });
             Assert.Single(eshop.Requests, request => request.Path.EndsWith("/placeOrder"));
+        }
+
+        [Fact]
+        public void A_ticket_submitted_again_while_it_is_sent_is_raised_once()
+        {
+            using var eshop = EShopBackend("{\"status\":\"OK\",\"data\":{\"ticketId\":\"T-1\"}}");
+            var ticket = SimpleIoc.Default.GetInstance<RaiseTicketAlertViewModel>();
+            DeviceHost.Run(() => { for (int i = 0; i < 3; i++) ticket.SubmitButtonCommand.Execute(null); });
+            Assert.Single(eshop.Requests);
         }
     }
 }

@@ -187,10 +187,10 @@ namespace Selfcare.PCL.ViewModels.B2B.Order
         {
             return new RelayCommand(async () =>
             {
+                if (IsBusy)
+                    return;
                 try
                 {
-                    if (IsBusy)
-                        return;
                     IsBusy = true;
                     IsLoading = true;
 
