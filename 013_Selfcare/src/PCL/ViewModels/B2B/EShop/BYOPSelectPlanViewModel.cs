@@ -59,15 +59,15 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
         /// </summary>
         private async Task DeleteTemplate()
         {
+            if (IsBusy)
+            {
+                return;
+            }
+
             bool status = false;
 
             try
             {
-                if (IsBusy)
-                {
-                    return;
-                }
-
                 IsBusy = true;
                 IsLoading = true;
 
