@@ -71,14 +71,15 @@ namespace Selfcare.Utils
 
         public static String CurrentTimeStamp()
         {
-            // Divides by 1000 so the result is in whole seconds, not milliseconds.
-            return (GetUnixTimestamp(DateTime.Now) / 1000).ToString();
+            // Divides by 1000 so the result is in whole seconds, not milliseconds. UtcNow, as
+            // GetUnixTimestamp counts from the epoch as if the time were UTC.
+            return (GetUnixTimestamp(DateTime.UtcNow) / 1000).ToString();
         }
 
         public static String TimeStampForXDate(double numberOfdays)
         {
             // Negates the day count so a positive value gives a time in the past.
-            return (DateUtils.GetUnixTimestamp(DateTime.Now.AddDays(-numberOfdays))/1000).ToString();
+            return (DateUtils.GetUnixTimestamp(DateTime.UtcNow.AddDays(-numberOfdays))/1000).ToString();
 
         }
 

@@ -53,6 +53,26 @@ namespace Selfcare.Tests.AfterSales
             Assert.Contains("TextView #row_title \"App stores\"", Screen);
         }
 
+        [Fact]
+        public void On_a_device_in_Oman_the_purchase_history_is_asked_from_the_current_moment()
+        {
+            System.Environment.SetEnvironmentVariable("TZ", "Asia/Muscat");
+            System.TimeZoneInfo.ClearCachedData();
+            try
+            {
+                OpenFromMenu("Gift cards");
+                DeviceHost.Tap(Id("gift_card_history_tab_button"));
+
+                long from = long.Parse(SimpleIoc.Default.GetInstance<VASGiftCardViewModel>().FromDateTimeStamp);
+                Assert.InRange(System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - from, 0, 60);
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("TZ", null);
+                System.TimeZoneInfo.ClearCachedData();
+            }
+        }
+
         JsonArray Bought => backend.Data("aftersales")["giftCards"]["salim"].AsArray();
 
         void ChooseCard(int card)
