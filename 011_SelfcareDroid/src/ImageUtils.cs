@@ -228,7 +228,9 @@ namespace Selfcare.Droid
                 }
                 catch (System.Exception)
                 {
-
+                    // A failed download or an undecodable image removes its partly written file,
+                    // so a later call downloads it again.
+                    imageFile.Delete();
                 }
 
             }

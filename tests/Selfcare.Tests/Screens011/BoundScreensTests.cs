@@ -1,6 +1,6 @@
 // The 011 screens bound to a view model open on the platform stand-in with their view model from SimpleIoc and show
 // what it holds: the recharge result, the quick payment's card tab, the payment cards sheet; the FAQ answer page made
-// again from its arguments.
+// again from its arguments; an offer image that fails to decode is fetched again.
 using System;
 using Android.App;
 using Android.Widget;
@@ -123,6 +123,28 @@ namespace Selfcare.Tests.Screens011
 
             Assert.Equal("How do I recharge?", Text("faq_title"));
             Assert.Equal("Use Quick payment.", Text("faq_subtopic"));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task An_image_that_cannot_be_decoded_is_downloaded_again_on_the_next_call()
+        {
+            using var images = new Selfcare.Tests.Core013.LocalBackend { Answer = "not an image" };
+            Environment.SetEnvironmentVariable(Selfcare.DAL.Brokerage.Base.BaseEntityBroker.BaseUrlSetting, images.BaseUrl);
+            var cached = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), Android.OS.Environment.DirectoryPictures, "offer-7");
+            try
+            {
+                var view = new ImageView(DeviceHost.Start<HostActivity>());
+                await Selfcare.Droid.ImageUtils.DownloadAndSetImage(null, "offer-7", view);
+                await Selfcare.Droid.ImageUtils.DownloadAndSetImage(null, "offer-7", view);
+
+                Assert.Equal(2, images.Requests.Length);
+                Assert.False(System.IO.File.Exists(cached));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(Selfcare.DAL.Brokerage.Base.BaseEntityBroker.BaseUrlSetting, null);
+                System.IO.File.Delete(cached);
+            }
         }
     }
 }
