@@ -23,7 +23,8 @@ using Xunit;
 namespace Selfcare.Tests.Managers013
 {
     // The after-sales checkout buys the cart for the signed-in user's selected number: here a
-    // postpaid line in a fresh database, against a local backend.
+    // postpaid line in a fresh database, against a local backend. A PIN asked for with no user
+    // stored comes back to its handler as an error.
     [Collection(BaseEntityBroker.BaseUrlSetting)]
     public class CheckoutTests : IDisposable
     {
@@ -47,6 +48,18 @@ namespace Selfcare.Tests.Managers013
             UserManager.Instance.ReloadActiveUser();
             Environment.SetEnvironmentVariable(BaseEntityBroker.BaseUrlSetting, null);
             backend.Dispose();
+        }
+
+        [Fact]
+        public void A_pin_asked_for_with_no_user_stored_reaches_the_handler_as_an_error()
+        {
+            DatabaseEntity<User>.GetInstance(db).DeleteRecords();
+            UserManager.Instance.ReloadActiveUser();
+            RequestError error = null;
+
+            UserManager.GenerateOTP(new RequestHandler<GenerateOtpResponse>(_ => { }, e => error = e));
+
+            Assert.NotNull(error);
         }
 
         [Theory]

@@ -1004,8 +1004,7 @@ namespace Selfcare.BL.EntityManager
         #endregion
 
         /// <summary>
-        /// Only RequestError is caught. Any other exception escapes the async void method and is
-        /// not routed to the handler.
+        /// Any other exception, such as no stored user, reaches the handler as a general error.
         /// </summary>
         public static async void GenerateOTP(RequestHandler<GenerateOtpResponse> requestHandler)
         {
@@ -1018,6 +1017,13 @@ namespace Selfcare.BL.EntityManager
             catch (RequestError error)
             {
                 requestHandler.ExecuteErrorDelegate(error);
+            }
+            catch (Exception ex)
+            {
+                RequestError requestError = new RequestError(brokerEntity: BrokerEntity.User
+                    , errorType: CustomRequestError.GeneralPurposeException
+                    , message: ex.Message);
+                requestHandler.ExecuteErrorDelegate(requestError);
             }
         }
 
