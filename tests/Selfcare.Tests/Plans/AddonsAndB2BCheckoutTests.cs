@@ -15,6 +15,7 @@ using Selfcare.DAL.Brokerage.Base;
 using Selfcare.PCL.B2B.BL.Enums;
 using Selfcare.PCL.B2B.DAL.Models;
 using Selfcare.PCL.B2B.Enums;
+using Selfcare.PCL.B2B.NavigationParams;
 using Selfcare.PCL.B2B.UI;
 using Selfcare.PCL.CymevikCore.Managers.AfterSales;
 using Selfcare.PCL;
@@ -228,6 +229,29 @@ namespace Selfcare.Tests.Plans
             DeviceHost.Run(() => { for (int i = 0; i < 3; i++) checkout.OrderSummarySuccessCommand.Execute(null); });
             checkout.CancelPaymentCommand.Execute(null);
             Assert.Single(backend.Data("payments")["transactions"].AsArray());
+        }
+
+        /// <summary>An e-shop order whose only charge is its delivery is shown with that amount to pay.</summary>
+        [Fact]
+        public void An_order_with_only_a_delivery_charge_is_shown_to_be_paid()
+        {
+            SimpleIoc.Default.GetInstance<IB2BEShopManager>().ShippingCost = 2;
+            var checkout = SimpleIoc.Default.GetInstance<OrderCheckoutViewModel>();
+            DeviceHost.Run(() => _ = checkout.LoadDataAsync());
+            Assert.True(checkout.IsPaymentOptionVisible);
+            Assert.Contains("2.000", checkout.UpfrontCost);
+        }
+
+        /// <summary>An order result outside the e-shop and the plan change offers back to home, and goes there.</summary>
+        [Fact]
+        public void An_order_result_whose_button_reads_back_to_home_goes_home()
+        {
+            string page = null;
+            GalaSoft.MvvmLight.Messaging.Messenger.Default.Register<string>(this, "NativeOrMvvmNavigation", key => page = key);
+            var result = new OrderSuccessViewModel { NavigationParams = new OrderSuccessParameter { IsSuccess = true } };
+            DeviceHost.Run(() => _ = result.LoadDataAsync());
+            DeviceHost.Run(() => result.NextCommand.Execute(null));
+            Assert.Equal("HomeView", page);
         }
 
         /// <summary>An e-shop order with nothing to pay is placed once the code is valid.</summary>

@@ -85,11 +85,13 @@ namespace Selfcare.PCL.ViewModels.B2B
             CartCount = _eshopManager.CartLinesCount;
             RaisePropertyChanged(() => CartCount);
 
-            // When there is an upfront cost, the amount is shown with three decimals and the pay
-            // button and payment options appear; otherwise the order is shown as free.
-            if (_eshopManager.UpfrontCost > 0)
+            // When there is an amount to pay (upfront cost and shipping, as the pay command charges),
+            // it is shown with three decimals and the pay button and payment options appear;
+            // otherwise the order is shown as free.
+            float payAmount = _eshopManager.UpfrontCost + _eshopManager.ShippingCost;
+            if (payAmount > 0)
             {
-                UpfrontCost = string.Format(Selfcare.Utils.Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.iOS ? _languageManager.Language.Unit.OmrSymbolWithValueForiOS : _languageManager.Language.Unit.OmrSymbolWithValue, _eshopManager.UpfrontCost.ToString("f3"));
+                UpfrontCost = string.Format(Selfcare.Utils.Globals.OPERATIVE_SYSTEM == Selfcare.Utils.OperativeSystem.iOS ? _languageManager.Language.Unit.OmrSymbolWithValueForiOS : _languageManager.Language.Unit.OmrSymbolWithValue, payAmount.ToString("f3"));
                 CheckoutButtonText = _languageManager.Language.BtnLabel.CheckoutPay.ToUpper();
                 IsPaymentOptionVisible = true;
             }

@@ -250,11 +250,16 @@ namespace Selfcare.PCL.ViewModels.B2B.EShop
                     orders.IsEshopFlow = true;
                     this.NavigateTo("OrderDetailsView", orders, NavigationStackMode.NORMAL);
                 }
+                else if (orderSuccessParameter?.IsChangePlanFlow == true)
+                {
+                    // The plan-change flow, its cancellation included, goes back to change plan,
+                    // as its button label reads.
+                    NavigateTo("ChangePlanChooseNumberView", NavigationStackMode.NORMAL);
+                }
                 else
                 {
-                    // Every non-e-shop flow goes here, cancellations included, even though the
-                    // button label may read back to home.
-                    NavigateTo("ChangePlanChooseNumberView", NavigationStackMode.NORMAL);
+                    // Any other flow's button reads back to home.
+                    NativeOrMvvmNavigateTo("HomeView");
                 }
 
                 IsBusy = false;
