@@ -252,13 +252,14 @@ namespace Selfcare.PCL
                 // Asks for a single available number to offer as the suggestion.
                 var availableNumberResponse = await CymevikData.Matrixx20.Managers.Matrixx20OnBoardingManager.Matrixx20GetAvailableNumbers("*", "", "1", "1", true);
                 ProcessGetAvailableNumbersServiceResponse(availableNumberResponse);
-                // Runs after the suggestion is fetched. If fetching throws, the catch below
-                // swallows it and detection is skipped for this load.
-                await ProcessHEorOTPLogic();
             }
             catch (Exception ex)
             {
+                // Shown as a failed answer is, and detection still runs.
+                ShowRetryMessageWithCloseCommand(ex.Message, BackCommand);
             }
+            // Runs after the suggestion is fetched, whether or not that succeeded.
+            await ProcessHEorOTPLogic();
 
             IsLoading = false;
         }
