@@ -38,9 +38,13 @@ namespace Selfcare.Droid
 		string destinationCurrency = "";
 		string localCurrency = "";
 		/// <summary>
-		/// Product list and callback live only in fields, not in Arguments, so a fragment recreated
-		/// by the system without this constructor has neither.
+		/// Used by the system to recreate the page; product list and callback live only in fields,
+		/// not in Arguments, so a recreated page lists no offers.
 		/// </summary>
+		public InternationalCreditOffersFragment()
+		{
+		}
+
 		public InternationalCreditOffersFragment(List<InternationalCreditTransferProduct> productList, Action<String, String> callback)
 		{
 			this.callback = callback;

@@ -1,5 +1,6 @@
 // The pop-ups of 011's screens open on the platform stand-in from their layouts and show what they were given; the
-// ones that hand a choice back (offers, PIN, confirmation) hand it to their caller.
+// ones that hand a choice back (offers, PIN, confirmation) hand it to their caller; the offers page is made again by
+// the framework.
 using System;
 using System.Collections.Generic;
 using Android.Views;
@@ -88,6 +89,20 @@ namespace Selfcare.Tests.Screens011
 
             Assert.Equal(new[] { "100 | 100 INR / 1.5 OMR" }, chosen);
             Assert.Empty(Android.App.DeviceHost.Dialogs);
+        }
+
+        [Fact]
+        public void The_offers_page_made_again_by_the_framework_opens_with_no_offers()
+        {
+            var host = Android.App.DeviceHost.Start<HostActivity>();
+            var shown = InternationalCreditOffersFragment.NewInstance(new List<InternationalCreditTransferProduct>(), "INR", "OMR", null);
+
+            // The framework makes the page again with its no-argument constructor and hands it the saved arguments.
+            var restored = (InternationalCreditOffersFragment)Activator.CreateInstance(typeof(InternationalCreditOffersFragment));
+            restored.Arguments = shown.Arguments;
+            Android.App.DeviceHost.Run(() => restored.Show(host.SupportFragmentManager, "offers"));
+
+            Assert.Equal(0, ((ViewGroup)Android.App.DeviceHost.FindView(Id("scroll_view"))).ChildCount);
         }
 
         [Fact]
