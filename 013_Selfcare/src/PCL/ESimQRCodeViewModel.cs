@@ -357,10 +357,10 @@ namespace Selfcare.PCL
                 if (result.Result != null)
                 {
                     Matrixx20SimProfile = result.Result;
-                    // The limit and count replace the constructor defaults, for example limit 10
-                    // and count 3 display as "3" and "/10".
+                    // The limit and the activations left replace the constructor defaults, for
+                    // example limit 10 and count 3 display as "7" and "/10".
                     ESimQRCountText = "/" + Matrixx20SimProfile.downloadlimit;
-                    ESimQRCountRemainingText = Matrixx20SimProfile.downloadcount;
+                    ESimQRCountRemainingText = (Convert.ToInt32(Matrixx20SimProfile.downloadlimit) - Convert.ToInt32(Matrixx20SimProfile.downloadcount)).ToString();
                     // The values are compared as given, so the limit counts as reached only when
                     // both are exactly equal. At that point the footer offers more activations and
                     // the count turns red.

@@ -1,7 +1,7 @@
 // SIM replacement from the signed-in app: the number and SIM option chosen open a journey on the backend and are
 // kept for the later steps; the identity scan runs the document SDK's enrollment flow with the backend's session
 // token and the backend reads its signed result; the document step sends nothing without an ID number and shows the
-// backend's refusal of a wrong one; confirming a free eSIM places the order.
+// backend's refusal of a wrong one; confirming a free eSIM places the order; the eSIM QR code counts the activations left.
 using System.Linq;
 using Android.App;
 using Android.Content;
@@ -97,6 +97,21 @@ namespace Selfcare.Tests.AfterSales
 
             var order = Assert.Single(backend.Data("aftersales")["simOrders"].AsArray());
             Assert.Equal(("96891234567", "salim@mail.example"), ((string)order["msisdn"], (string)order["email"]));
+        }
+
+        /// <summary>The eSIM QR code page (no screen here) of a line whose profile was downloaded 3 times of 10.</summary>
+        [Fact]
+        public void The_esim_qr_code_counts_the_activations_left()
+        {
+            using var profile = new Selfcare.Tests.Core013.LocalBackend { Answer = "{\"status\":\"OK\",\"data\":{\"isEmailVerified\":true,"
+                + "\"linkedNumbersDetails\":[{\"msisdn\":\"96891234567\"}],\"downloadlimit\":\"10\",\"downloadcount\":\"3\"}}" };
+            System.Environment.SetEnvironmentVariable(Selfcare.DAL.Brokerage.Base.BaseEntityBroker.BaseUrlSetting, profile.BaseUrl);
+            var qrCode = new ESimQRCodeViewModel();
+
+            var load = qrCode.LoadDataAsync();
+            WaitFor(() => load.IsCompleted);
+
+            Assert.Equal(("7", "/10"), (qrCode.ESimQRCountRemainingText, qrCode.ESimQRCountText));
         }
     }
 }
