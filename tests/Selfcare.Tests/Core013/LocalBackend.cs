@@ -11,7 +11,7 @@ namespace Selfcare.Tests.Core013
 {
     /// <summary>
     /// An HTTP server on 127.0.0.1 at a free port: answers every request with the status and body
-    /// the test set and keeps what it received.
+    /// the test set and keeps what it received, but for payment status polls.
     /// </summary>
     sealed class LocalBackend : IDisposable
     {
@@ -62,7 +62,10 @@ namespace Selfcare.Tests.Core013
                 using (var reader = new StreamReader(context.Request.InputStream))
                 {
                     var request = new Request(context.Request.HttpMethod, context.Request.Url.AbsolutePath, context.Request.Headers, await reader.ReadToEndAsync());
-                    lock (requests) requests.Add(request);
+                    // Payment status polls are not kept: an earlier test's payment, left open as its page was, still
+                    // polls whichever backend the setting names.
+                    if (!request.Path.EndsWith("getPaymentTransactionStatus"))
+                        lock (requests) requests.Add(request);
                 }
                 var bytes = Encoding.UTF8.GetBytes(Answer);
                 context.Response.StatusCode = Status;
