@@ -344,7 +344,7 @@ namespace Selfcare.Tests.Onboarding
             form.OTP = "0000";
 
             form.VerifyOTPButtonCommand.Execute(null); // the code dialog's OK
-            WaitFor(() => !form.IsLoading);
+            WaitFor(() => !form.IsLoading && DeviceHost.Describe().Contains("PIN code verification failed."));
 
             Assert.False(form.IsPhoneVerified);
             Assert.False(form.ConfirmButtonEnabled);
@@ -394,7 +394,7 @@ namespace Selfcare.Tests.Onboarding
             var choose = SimpleIoc.Default.GetInstance<OBChooseNumberViewModel>();
 
             var load = choose.LoadDataAsync();
-            WaitFor(() => load.IsCompleted);
+            WaitFor(() => load.IsCompleted && DeviceHost.Dialogs.Count > 0);
 
             Assert.NotEmpty(DeviceHost.Dialogs);
             Assert.Contains(backend.Requests, request => request.Path.EndsWith("check/quicklogin"));
