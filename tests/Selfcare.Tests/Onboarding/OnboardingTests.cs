@@ -389,15 +389,15 @@ namespace Selfcare.Tests.Onboarding
         [Fact]
         public void A_suggested_number_that_fails_to_load_is_told_and_the_number_detection_still_runs()
         {
-            using var backend = CodeBackend();
-            backend.Answer = "{\"status\":\"OK\",\"data\":{\"numbers\":[{\"msisdn\":\"91234567\",\"vatInfo1Str\":\"incl. VAT\"}]}}";
+            using var numbers = CodeBackend();
+            numbers.Answer = "{\"status\":\"OK\",\"data\":{\"numbers\":[{\"msisdn\":\"91234567\",\"vatInfo1Str\":\"incl. VAT\"}]}}";
             var choose = SimpleIoc.Default.GetInstance<OBChooseNumberViewModel>();
 
             var load = choose.LoadDataAsync();
             WaitFor(() => load.IsCompleted && DeviceHost.Dialogs.Count > 0);
 
             Assert.NotEmpty(DeviceHost.Dialogs);
-            Assert.Contains(backend.Requests, request => request.Path.EndsWith("check/quicklogin"));
+            Assert.Contains(numbers.Requests, request => request.Path.EndsWith("check/quicklogin"));
         }
 
         /// <summary>The app started, then a backend of the test's own that sends the fibre form's code by SMS.</summary>
